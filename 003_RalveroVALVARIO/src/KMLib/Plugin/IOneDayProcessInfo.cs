@@ -1,0 +1,17 @@
+using Ralvero.VALVARIO.KMLib.ToolRelated;
+using GalleVio;
+using GalleVioDir.ServiceHandles;
+using Newtonsoft.Json;
+
+namespace Ralvero.VALVARIO.KMLib.Plugin
+{
+    /// <summary>
+    /// ILoadResultConfig.TargetProcess uses this type, and here it exposes only the program name.
+    /// </summary>
+    public interface IOneDayProcessInfo
+    {
+        string PrgName { get; set; }
+    }
+
+
+}

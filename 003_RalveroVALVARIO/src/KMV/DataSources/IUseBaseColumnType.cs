@@ -1,0 +1,13 @@
+using System;
+
+namespace Ralvero.VALVARIO.KMV.DataSources
+{
+    /// <summary>
+    /// BaseType is a System.Type rather than an enum value.
+    /// </summary>
+    public interface IUseBaseColumnType
+    {
+        Type BaseType { get; }
+    }
+
+}

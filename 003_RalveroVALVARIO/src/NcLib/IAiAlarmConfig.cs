@@ -1,0 +1,10 @@
+namespace Ralvero.VALVARIO.NcLib
+{
+    /// <summary>
+    /// A single settable flag.
+    /// </summary>
+    public interface IAiAlarmConfig
+    {
+        bool Enabled { get; set; }
+    }
+}

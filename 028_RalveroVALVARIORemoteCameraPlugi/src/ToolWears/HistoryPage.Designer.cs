@@ -1,0 +1,22 @@
+namespace Ralvero.VALVARIO.RemoteCameraPlugin.ToolWears
+{
+    internal partial class HistoryPage
+    {
+        private System.ComponentModel.IContainer components;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+    }
+}
