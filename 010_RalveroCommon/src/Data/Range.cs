@@ -16,7 +16,7 @@ namespace Ralvero.Common.Data {
         }
     }
 
-    public static class RangeMixIn {
+    public static partial class RangeMixIn {
         public static TimeSpan Span(this Range<DateTime> range) {
             // Negative when Max is earlier than Min.
             return range.Max - range.Min;
