@@ -2,7 +2,6 @@ using System;
 
 namespace Ralvero.Common.Data {
     public static partial class BoolMixIn {
-        public static bool Not(this bool value) => !value;
         public static bool IsNot(this bool value) => !value;
         public static bool IsFalse(this bool value) => !value;
 
@@ -10,16 +9,11 @@ namespace Ralvero.Common.Data {
         public static string To01Str(this bool value) => value ? "1" : "0";
         public static string ToOnOff(this bool value) => value ? "ON" : "OFF";
 
-        public static void IfFalseThenException(this bool value) => value.IfFalseThenException("");
 
         public static void IfFalseThenException(this bool value, string message) {
             if (!value) throw message.IsNullOrEmpty() ? new ApplicationException() : new ApplicationException(message);
         }
 
-        /// <summary>Throws exception (with message added in front when given) when value is false.</summary>
-        public static void IfFalseThenException(this bool value, Exception exception, string message) {
-            if (!value) throw message.IsNullOrEmpty() ? exception : new ApplicationException(message, exception);
-        }
 
         /// <summary>Throws <see cref="CanceledException"/> when value is false.</summary>
         public static void IfFalseThenCancel(this bool value) {

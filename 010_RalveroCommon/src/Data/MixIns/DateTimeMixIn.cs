@@ -15,7 +15,6 @@ namespace Ralvero.Common.Data {
         public static string ToYYYYMM(this DateTime date) => date.ToYYYYMM(false);
         public static string ToYYYYMM(this DateTime date, bool noSeparator) => Fmt(date, "yyyy/MM", "yyyyMM", noSeparator);
         public static string ToYYYYMMDD(this DateTime date) => date.ToYYYYMMDD(false);
-        public static string ToYYYYMMDD(this DateTime date, bool noSeparator) => Fmt(date, "yyyy/MM/dd", "yyyyMMdd", noSeparator);
         public static string ToYYMMDD(this DateTime date) => date.ToYYMMDD(false);
         public static string ToYYMMDD(this DateTime date, bool noSeparator) => Fmt(date, "yy/MM/dd", "yyMMdd", noSeparator);
         public static string ToHHMM(this DateTime date) => date.ToHHMM(false);
@@ -23,9 +22,7 @@ namespace Ralvero.Common.Data {
         public static string ToHHMMSS(this DateTime date) => date.ToHHMMSS(false);
         public static string ToHHMMSS(this DateTime date, bool noSeparator) => Fmt(date, "HH:mm:ss", "HHmmss", noSeparator);
         public static string ToHHMMSSFFF(this DateTime date) => date.ToHHMMSSFFF(false);
-        public static string ToHHMMSSFFF(this DateTime date, bool noSeparator) => Fmt(date, "HH:mm:ss.fff", "HHmmssfff", noSeparator);
         public static string ToYYMMDD_HHMMSS(this DateTime date) => date.ToYYMMDD_HHMMSS(false);
-        public static string ToYYMMDD_HHMMSS(this DateTime date, bool noSeparator) => Fmt(date, "yy/MM/dd HH:mm:ss", "yyMMdd_HHmmss", noSeparator);
         public static string ToYYMMDD_HHMMSSFFF(this DateTime date) => date.ToYYMMDD_HHMMSSFFF(false);
         public static string ToYYMMDD_HHMMSSFFF(this DateTime date, bool noSeparator) => Fmt(date, "yy/MM/dd HH:mm:ss.fff", "yyMMdd_HHmmssfff", noSeparator);
         public static string ToYYYYMMDD_HHMM(this DateTime date) => date.ToYYYYMMDD_HHMM(false);
@@ -34,7 +31,6 @@ namespace Ralvero.Common.Data {
         public static string ToYYYYMMDD_HHMMSS(this DateTime date) => date.ToYYYYMMDD_HHMMSS(false);
         public static string ToYYYYMMDD_HHMMSS(this DateTime date, bool noSeparator) => Fmt(date, "yyyy/MM/dd HH:mm:ss", "yyyyMMdd_HHmmss", noSeparator);
         public static string ToYYYYMMDD_HHMMSSFFF(this DateTime date) => date.ToYYYYMMDD_HHMMSSFFF(false);
-        public static string ToYYYYMMDD_HHMMSSFFF(this DateTime date, bool noSeparator) => Fmt(date, "yyyy/MM/dd HH:mm:ss.fff", "yyyyMMdd_HHmmssfff", noSeparator);
 
         public static bool IsDefault(this DateTime date) => date == default(DateTime);
         public static DateTime WithoutMsec(this DateTime date) => date.AddTicks(-(date.Ticks % TimeSpan.TicksPerSecond));

@@ -12,7 +12,6 @@ namespace Ralvero.Common.Data {
         public static float ToFloat(this double value) => (float)value;
         public static decimal ToDecimal(this double value) => (decimal)value;
 
-        public static double Abs(this double value) => Math.Abs(value);
         public static double Round(this double value) => Math.Round(value, MidpointRounding.AwayFromZero);
         public static double Round(this double value, int digits) => Math.Round(value, digits, MidpointRounding.AwayFromZero);
         public static double Floor(this double value) => Math.Floor(value);

@@ -5,10 +5,7 @@ using System.Threading;
 
 namespace Ralvero.Common.Data {
     public static partial class IntMixIn {
-        public static TimeSpan MSec(this int value) => TimeSpan.FromMilliseconds(value);
-        public static TimeSpan Sec(this int value) => TimeSpan.FromSeconds(value);
         public static TimeSpan Minute(this int value) => TimeSpan.FromMinutes(value);
-        public static TimeSpan Hour(this int value) => TimeSpan.FromHours(value);
         public static TimeSpan Day(this int value) => TimeSpan.FromDays(value);
         public static TimeSpan Week(this int value) => TimeSpan.FromDays(value * 7.0);
         public static TimeSpan Year(this int value) => TimeSpan.FromDays(value * 365.0);

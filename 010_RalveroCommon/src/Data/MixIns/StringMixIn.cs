@@ -10,17 +10,9 @@ using System.Text.RegularExpressions;
 
 namespace Ralvero.Common.Data {
     public static partial class StringMixIn {
-        public static bool IsNullOrEmpty(this string str) => string.IsNullOrEmpty(str);
-        public static bool IsNullOrWhiteSpace(this string str) => string.IsNullOrWhiteSpace(str);
-        public static bool IsNotEmpty(this string str) => !string.IsNullOrEmpty(str);
         public static string ToNotEmpty(this string str, string valueIfEmpty) => string.IsNullOrEmpty(str) ? valueIfEmpty : str;
 
-        public static string FormatStr(this string format, params object[] args) => string.Format(format, args);
 
-        public static string Left(this string str, int length) => str.Length <= length ? str : str.Substring(0, Math.Max(length, 0));
-        public static string Right(this string str, int length) => str.Length <= length ? str : str.Substring(str.Length - Math.Max(length, 0));
-        public static string Mid(this string str, int start) => start >= str.Length ? "" : str.Substring(start);
-        public static string Mid(this string str, int start, int length) => str.Mid(start).Left(length);
 
         /// <summary>Text after the first separator is dropped (separator too); str when not found.</summary>
         public static string DeleteAfter(this string str, string separator) {
@@ -43,11 +35,8 @@ namespace Ralvero.Common.Data {
             return i < 0 ? Tuple.Create(str, "") : Tuple.Create(str.Substring(0, i), str.Substring(i + 1));
         }
 
-        public static string[] SplitCRLF(this string str) => str.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
-        public static string ReplaceCRLF(this string str, string replacement) => str.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", replacement);
 
         /// <summary>"[" + str + "]"</summary>
-        public static string AddBracket(this string str) => str.AddBracket("[");
 
         /// <summary>Encloses str in open and its closing partner ("(" -> ")", "[" -> "]", "{" -> "}", "&lt;" -> "&gt;", other: the same text).</summary>
         public static string AddBracket(this string str, string open) {
@@ -76,7 +65,6 @@ namespace Ralvero.Common.Data {
         public static string RemoveWPipe(this string str) => str.Replace("||", "");
 
         public static bool EqualsIgnoreCase(this string str, string value) => string.Equals(str, value, StringComparison.OrdinalIgnoreCase);
-        public static bool ContainsIgnoreCase(this string str, string value) => str.IndexOf(value, StringComparison.OrdinalIgnoreCase) >= 0;
         public static bool StartsWithIgnoreCase(this string str, string value) => str.StartsWith(value, StringComparison.OrdinalIgnoreCase);
         public static bool EqualsAny(this string str, params string[] values) => values.Contains(str);
         public static bool ContainsAny(this string str, IEnumerable<char> chars) => chars.Any(c => str.IndexOf(c) >= 0);
@@ -86,7 +74,6 @@ namespace Ralvero.Common.Data {
         public static bool NearlyContains(this string str, string value) => Regex.Replace(str ?? "", @"\s", "").ContainsIgnoreCase(Regex.Replace(value ?? "", @"\s", ""));
 
         public static bool IsMatch(this string str, string pattern) => Regex.IsMatch(str, pattern);
-        public static Match Match(this string str, string pattern) => Regex.Match(str, pattern);
         public static string ReplaceByRegex(this string str, string pattern, string replacement) => Regex.Replace(str, pattern, replacement);
 
         /// <summary>Control characters (other than tab) are dropped.</summary>
@@ -100,8 +87,6 @@ namespace Ralvero.Common.Data {
 
         public static bool IsFullPath(this string path) => !path.IsNullOrWhiteSpace() && Path.IsPathRooted(path) && (path.StartsWith(@"\\") || path.StartsWith("/") || Regex.IsMatch(path, @"^[A-Za-z]:[\\/]"));
 
-        public static FileInfo ToFile(this string path) => new FileInfo(path);
-        public static DirectoryInfo ToDir(this string path) => new DirectoryInfo(path);
 
         public static bool IsInt(this string str) => int.TryParse(str, NumberStyles.Integer, CultureInfo.InvariantCulture, out _);
         public static int ToInt(this string str) => int.Parse(str.Trim(), NumberStyles.Integer | NumberStyles.AllowThousands, CultureInfo.InvariantCulture);
@@ -119,8 +104,6 @@ namespace Ralvero.Common.Data {
             }
         }
 
-        public static byte[] EncodeToBytes(this string str) => str.EncodeToBytes(Encoding.UTF8);
-        public static byte[] EncodeToBytes(this string str, Encoding encoding) => encoding.GetBytes(str);
 
         /// <summary>"0A1B.." (two hex digits a byte, optional '-' or ' ' between) to bytes.</summary>
         public static byte[] HexStrToBytes(this string hex) {

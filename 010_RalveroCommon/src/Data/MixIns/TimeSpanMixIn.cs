@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 
 namespace Ralvero.Common.Data {
     public static partial class TimeSpanMixIn {
-        public static void Sleep(this TimeSpan span) => Thread.Sleep(span);
         public static Task Delay(this TimeSpan span) => Task.Delay(span);
 
         /// <summary>Now minus span.</summary>
