@@ -4,7 +4,7 @@ namespace Ralvero.Common.Data {
     /// <summary>
     /// <see cref="KeyValuePair.Key"/>, <see cref="KeyValuePair.Value"/> 拡張メソッド
     /// </summary>
-    public static class KeyValuePairMixIn {
+    public static partial class KeyValuePairMixIn {
         /// <summary>
         /// <see cref="KeyValuePair.Key"/> を列挙する
         /// </summary>

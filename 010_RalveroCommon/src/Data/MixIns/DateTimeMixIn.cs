@@ -60,8 +60,5 @@ namespace Ralvero.Common.Data {
         public static DateTime ToOver(this DateTime date, DateTime min) => date < min ? min : date;
         public static DateTime ToUnder(this DateTime date, DateTime max) => date > max ? max : date;
         public static DateTime ToBetween(this DateTime date, DateTime min, DateTime max) => date.ToOver(min).ToUnder(max);
-
-        /// <summary>TeeChart keeps date-time values as OLE automation dates.</summary>
-        public static double ToDblForTChart(this DateTime date) => date.ToOADate();
     }
 }

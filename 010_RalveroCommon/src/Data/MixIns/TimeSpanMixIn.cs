@@ -16,9 +16,6 @@ namespace Ralvero.Common.Data {
         public static TimeSpan Divide(this TimeSpan span, double divisor) => TimeSpan.FromTicks((long)(span.Ticks / divisor));
         public static TimeSpan Divide(this TimeSpan span, long divisor) => TimeSpan.FromTicks(span.Ticks / divisor);
 
-        /// <summary>TeeChart keeps date-time values as OLE automation dates (days).</summary>
-        public static double ToDblForTChart(this TimeSpan span) => span.TotalDays;
-        public static DateTime ToDateTimeForTChart(this TimeSpan span) => DateTime.FromOADate(span.TotalDays);
 
         public static string ToHHMMSS(this TimeSpan span) => span.ToHHMMSS(false);
 
