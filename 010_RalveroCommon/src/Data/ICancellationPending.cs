@@ -1,0 +1,7 @@
+namespace Ralvero.Common.Data
+{
+    public interface ICancellationPending
+    {
+        bool CancellationPending { get; }
+    }
+}

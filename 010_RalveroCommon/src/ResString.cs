@@ -1,0 +1,24 @@
+using System.Resources;
+
+namespace Ralvero.Common
+{
+    /// <summary>
+    /// Numbered resource strings named "{category}_{no}_{language}", for example "App_4_JP".
+    /// </summary>
+    public class ResString
+    {
+        public ResString(ResourceManager resourceManager)
+        {
+            ResourceManager = resourceManager;
+        }
+
+        public static string Language { get; set; } = "JP";
+
+        private ResourceManager ResourceManager { get; }
+
+        public string Get(string category, int no, string language = null)
+        {
+            return ResourceManager.GetString($"{category}_{no}_{language ?? Language}") ?? "";
+        }
+    }
+}
