@@ -107,7 +107,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.btnItemSelect.Name = "btnItemSelect";
             this.btnItemSelect.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.btnItemSelect.Size = new System.Drawing.Size(133, 30);
-            this.btnItemSelect.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnItemSelect.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnItemSelect.TabIndex = 3;
             this.btnItemSelect.Text = "||学習設定選択||";
             this.btnItemSelect.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -142,7 +142,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.btnMcSelect.Name = "btnMcSelect";
             this.btnMcSelect.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.btnMcSelect.Size = new System.Drawing.Size(120, 30);
-            this.btnMcSelect.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnMcSelect.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnMcSelect.TabIndex = 5;
             this.btnMcSelect.Text = "||設備選択||";
             this.btnMcSelect.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -169,7 +169,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.btnConfigEdit.Name = "btnConfigEdit";
             this.btnConfigEdit.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.btnConfigEdit.Size = new System.Drawing.Size(128, 30);
-            this.btnConfigEdit.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnConfigEdit.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnConfigEdit.TabIndex = 6;
             this.btnConfigEdit.Text = "||パラメータ設定||";
             this.btnConfigEdit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
@@ -199,7 +199,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.btnSend.Size = new System.Drawing.Size(300, 60);
             this.btnSend.TabIndex = 3;
             this.btnSend.Text = "||設定をサーバに送信||";
-            this.linerPanel1.SetVerticalDock(this.btnSend, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.btnSend, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 
             // linerPanel1
@@ -372,7 +372,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.btnItemRefresh.Name = "btnItemRefresh";
             this.btnItemRefresh.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.btnItemRefresh.Size = new System.Drawing.Size(133, 30);
-            this.btnItemRefresh.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnItemRefresh.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnItemRefresh.TabIndex = 7;
             this.btnItemRefresh.Text = "||学習設定更新||";
             this.btnItemRefresh.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;

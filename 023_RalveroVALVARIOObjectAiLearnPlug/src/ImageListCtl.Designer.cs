@@ -248,12 +248,12 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             }
 
             // 確認メッセージ
-            MsgBox.Show(ResStr(2).FormatStr(selectedItems.Count), Program.Name, MsgBoxButtons.OkCancel, MessageBoxIcon.Question).IfNotOkThenCancel();
+            MsgBox.Show(ResStr(2).FormatStr(selectedItems.Count), Program.Name, MsgBoxButtons.OKCancel, MessageBoxIcon.Question).IfNotOkThenCancel();
 
             if (selectedItems.Any(x => x.AnnotInfo.IsAnnotated))
             {
                 // 確認メッセージ
-                MsgBox.Show(ResStr(3), Program.Name, MsgBoxButtons.OkCancel, MessageBoxIcon.Warning).IfNotOkThenCancel();
+                MsgBox.Show(ResStr(3), Program.Name, MsgBoxButtons.OKCancel, MessageBoxIcon.Warning).IfNotOkThenCancel();
             }
 
             Changing(this, EventArgs.Empty);
@@ -375,7 +375,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.lblCount.Size = new System.Drawing.Size(29, 18);
             this.lblCount.TabIndex = 9;
             this.lblCount.Text = "***";
-            this.pnlTitle1.SetVerticalDock(this.lblCount, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlTitle1.SetVerticalDock(this.lblCount, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // linerPanelSeparator1
             // 
@@ -386,7 +386,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.linerPanelSeparator1.SeparatorWidth = 0;
             this.linerPanelSeparator1.Size = new System.Drawing.Size(10, 10);
             this.linerPanelSeparator1.TabIndex = 10;
-            this.pnlTitle1.SetVerticalDock(this.linerPanelSeparator1, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlTitle1.SetVerticalDock(this.linerPanelSeparator1, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // btnDelete1
             // 
@@ -394,7 +394,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnDelete1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnDelete1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDelete1.BackgroundImage")));
             this.btnDelete1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnDelete1.BackgroundSize = ((Ralvero.Common.UI.BackgroundSize)(0));
+            this.btnDelete1.BackgroundSize = 0;
             this.btnDelete1.DisabledImage = null;
             this.btnDelete1.EnabledImage = null;
             this.btnDelete1.FillColor = System.Drawing.Color.Transparent;
@@ -408,7 +408,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnDelete1.TabIndex = 8;
             this.btnDelete1.Text = "||選択画像を削除||";
             this.btnDelete1.UseVisualStyleBackColor = true;
-            this.pnlTitle1.SetVerticalDock(this.btnDelete1, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlTitle1.SetVerticalDock(this.btnDelete1, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnDelete1.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // dgv
@@ -605,7 +605,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnDelete2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnDelete2.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnDelete2.BackgroundImage")));
             this.btnDelete2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnDelete2.BackgroundSize = ((Ralvero.Common.UI.BackgroundSize)(0));
+            this.btnDelete2.BackgroundSize = 0;
             this.btnDelete2.DisabledImage = null;
             this.btnDelete2.EnabledImage = null;
             this.btnDelete2.FillColor = System.Drawing.Color.Transparent;
@@ -619,7 +619,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnDelete2.TabIndex = 8;
             this.btnDelete2.Text = "||選択画像を削除||";
             this.btnDelete2.UseVisualStyleBackColor = true;
-            this.pnlTitle2.SetVerticalDock(this.btnDelete2, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlTitle2.SetVerticalDock(this.btnDelete2, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnDelete2.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnAutoAnnot
@@ -628,7 +628,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnAutoAnnot.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnAutoAnnot.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("btnAutoAnnot.BackgroundImage")));
             this.btnAutoAnnot.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.btnAutoAnnot.BackgroundSize = ((Ralvero.Common.UI.BackgroundSize)(0));
+            this.btnAutoAnnot.BackgroundSize = 0;
             this.btnAutoAnnot.DisabledImage = null;
             this.btnAutoAnnot.EnabledImage = null;
             this.btnAutoAnnot.FillColor = System.Drawing.Color.Transparent;
@@ -642,7 +642,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnAutoAnnot.TabIndex = 9;
             this.btnAutoAnnot.Text = "||自動アノテーション||";
             this.btnAutoAnnot.UseVisualStyleBackColor = true;
-            this.pnlTitle2.SetVerticalDock(this.btnAutoAnnot, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlTitle2.SetVerticalDock(this.btnAutoAnnot, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAutoAnnot.Click += new System.EventHandler(this.btnAutoAnnot_Click);
             // 
             // ImageListCtl

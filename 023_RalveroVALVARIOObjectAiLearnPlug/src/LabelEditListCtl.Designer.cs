@@ -123,7 +123,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             this.btnCopyPrev.TabIndex = 5;
             this.btnCopyPrev.Text = "||前画像のラベルをコピー||";
             this.btnCopyPrev.UseVisualStyleBackColor = true;
-            this.linerPanel1.SetVerticalDock(this.btnCopyPrev, LinerPanelVerticalDock.Stretch);
+            this.linerPanel1.SetVerticalDock(this.btnCopyPrev, LinerPanelVerticalDock.Fill);
             this.btnCopyPrev.Click += new System.EventHandler(this.btnCopyPrev_Click);
             // 
             // btnRemove

@@ -176,7 +176,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
             if (Seq.LabelList.Any() && Seq.IsNoObject.Not() && this.chkIsNoObject.Checked)
             {
                 // OK の場合
-                bool yn = MsgBox.Show(ResStr(1), Program.Name, MsgBoxButtons.OkCancel, MessageBoxIcon.Exclamation).IsOk();
+                bool yn = MsgBox.Show(ResStr(1), Program.Name, MsgBoxButtons.OKCancel, MessageBoxIcon.Exclamation).IsOk();
                 if (yn)
                 {
                     Seq.LabelList.Clear();

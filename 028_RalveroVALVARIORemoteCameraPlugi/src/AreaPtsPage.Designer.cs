@@ -138,7 +138,7 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
 			this.btnClear.Location = new System.Drawing.Point(0, 10);
 			this.btnClear.Name = "btnClear";
 			this.btnClear.Size = new System.Drawing.Size(200, 30);
-			this.btnClear.Style = Ralvero.Common.UI.ButtonStyle.Default;
+			this.btnClear.Style = Ralvero.Common.UI.ButtonStyle.Normal;
 			this.btnClear.TabIndex = 0;
 			this.btnClear.Text = "||選択範囲クリア||";
 			this.btnClear.UseVisualStyleBackColor = true;

@@ -522,7 +522,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
             }
             catch (Exception e)
             {
-                Program.ShowErrMsgBox(e, MsgBoxButtons.Ok);
+                Program.ShowErrMsgBox(e, MsgBoxButtons.OK);
                 return false;
             }
         }

@@ -165,7 +165,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.btnUpdate.Size = new System.Drawing.Size(160, 50);
 			this.btnUpdate.TabIndex = 2;
 			this.btnUpdate.Text = "||更新||";
-			this.linerPanel1.SetVerticalDock(this.btnUpdate, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+			this.linerPanel1.SetVerticalDock(this.btnUpdate, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
 			this.btnUpdate.Click += new System.EventHandler(this.btnUpdate_Click);
 			// 
 			// pnlResult
@@ -308,7 +308,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.lblSearchCount.Size = new System.Drawing.Size(0, 16);
 			this.lblSearchCount.TabIndex = 2;
 			this.lblSearchCount.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.linerPanel4.SetVerticalDock(this.lblSearchCount, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+			this.linerPanel4.SetVerticalDock(this.lblSearchCount, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
 			// 
 			// editor
 			// 
@@ -418,7 +418,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.linerPanel7.TabIndex = 8;
 			this.linerPanel7.UnderlineColor = System.Drawing.SystemColors.ControlDark;
 			this.linerPanel7.UnderlineVisible = false;
-			this.linerPanel6.SetVerticalDock(this.linerPanel7, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+			this.linerPanel6.SetVerticalDock(this.linerPanel7, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
 			// 
 			// chkAutoUpdate
 			// 
@@ -436,7 +436,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.chkAutoUpdate.TabIndex = 17;
 			this.chkAutoUpdate.Text = "||自動更新||";
 			this.chkAutoUpdate.UseVisualStyleBackColor = true;
-			this.linerPanel7.SetVerticalDock(this.chkAutoUpdate, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+			this.linerPanel7.SetVerticalDock(this.chkAutoUpdate, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
 			// 
 			// btnReset
 			// 
@@ -461,7 +461,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.btnReset.Text = "||条件クリア||";
 			this.btnReset.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.btnReset.UseVisualStyleBackColor = true;
-			this.linerPanel7.SetVerticalDock(this.btnReset, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+			this.linerPanel7.SetVerticalDock(this.btnReset, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
 			this.btnReset.Click += new System.EventHandler(this.btnReset_Click);
 			// 
 			// btnOutToExcel

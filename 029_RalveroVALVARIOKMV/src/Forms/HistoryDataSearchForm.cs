@@ -404,7 +404,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 		/// <param name="e"></param>
 		private void btnReset_Click(object sender, EventArgs e)
         {
-            if (MsgBox.Show(ResStr(21), ResStr(22), MsgBoxButtons.OkCancel).IsCancel())
+            if (MsgBox.Show(ResStr(21), ResStr(22), MsgBoxButtons.OKCancel).IsCancel())
             {
                 return;
             }
@@ -1499,7 +1499,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             var row = this.dgv.SelectedRows.ToList().FirstOrDefault();
             if (row == null)
             {
-                Program.ShowErrMsgBox(ResStr(225), MsgBoxButtons.Ok);
+                Program.ShowErrMsgBox(ResStr(225), MsgBoxButtons.OK);
                 return;
             }
 

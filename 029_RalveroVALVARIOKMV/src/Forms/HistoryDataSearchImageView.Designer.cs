@@ -150,7 +150,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             this.btnOutJudgeImage.Location = new System.Drawing.Point(599, 0);
             this.btnOutJudgeImage.Name = "btnOutJudgeImage";
             this.btnOutJudgeImage.Size = new System.Drawing.Size(40, 30);
-            this.btnOutJudgeImage.Style = Ralvero.Common.UI.ButtonStyle.NormalButton;
+            this.btnOutJudgeImage.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnOutJudgeImage.TabIndex = 4;
             this.btnOutJudgeImage.UseVisualStyleBackColor = true;
             this.linerPanel3.SetVerticalDock(this.btnOutJudgeImage, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
@@ -276,7 +276,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             this.btnOutCaptireImage.Location = new System.Drawing.Point(599, 0);
             this.btnOutCaptireImage.Name = "btnOutCaptireImage";
             this.btnOutCaptireImage.Size = new System.Drawing.Size(40, 30);
-            this.btnOutCaptireImage.Style = Ralvero.Common.UI.ButtonStyle.NormalButton;
+            this.btnOutCaptireImage.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnOutCaptireImage.TabIndex = 2;
             this.btnOutCaptireImage.UseVisualStyleBackColor = true;
             this.linerPanel2.SetVerticalDock(this.btnOutCaptireImage, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);

@@ -122,7 +122,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Forms
             this.btnCancel.Text = IsStarted() || IsNotStart() ? ResStr(1) : ResStr(2);
         }
 
-        static bool Confirm(string msg) => MsgBox.Show(msg, ResStr(3), MsgBoxButtons.OkCancel).IsOk();
+        static bool Confirm(string msg) => MsgBox.Show(msg, ResStr(3), MsgBoxButtons.OKCancel).IsOk();
 
         /// <summary>
         /// 開始ボタン

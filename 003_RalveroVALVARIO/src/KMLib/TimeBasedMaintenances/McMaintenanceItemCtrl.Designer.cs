@@ -245,7 +245,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.clmInputContentEdit});
             this.dgvConfirmItems.DoubleBuffered = true;
             this.dgvConfirmItems.HideSelection = false;
-            this.linerPanel9.SetHorizontalDock(this.dgvConfirmItems, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel9.SetHorizontalDock(this.dgvConfirmItems, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.dgvConfirmItems.Location = new System.Drawing.Point(10, 5);
             dataGridViewMouseOverCellStyle2.BackColor = System.Drawing.Color.Empty;
             dataGridViewMouseOverCellStyle2.ColumnFrozenIgnore = false;
@@ -496,13 +496,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel24.Controls.Add(this.lblReportTemplates);
             this.panel24.Controls.Add(this.labelEx41);
-            this.linerPanel12.SetHorizontalDock(this.panel24, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel12.SetHorizontalDock(this.panel24, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel24.Location = new System.Drawing.Point(242, 0);
             this.panel24.Name = "panel24";
             this.panel24.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel24.Size = new System.Drawing.Size(243, 38);
             this.panel24.TabIndex = 2;
-            this.linerPanel12.SetVerticalDock(this.panel24, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel12.SetVerticalDock(this.panel24, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // lblReportTemplates
             // 
@@ -540,13 +540,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel25.Controls.Add(this.lblManuals);
             this.panel25.Controls.Add(this.labelEx43);
-            this.linerPanel12.SetHorizontalDock(this.panel25, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel12.SetHorizontalDock(this.panel25, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel25.Location = new System.Drawing.Point(0, 0);
             this.panel25.Name = "panel25";
             this.panel25.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel25.Size = new System.Drawing.Size(242, 38);
             this.panel25.TabIndex = 1;
-            this.linerPanel12.SetVerticalDock(this.panel25, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel12.SetVerticalDock(this.panel25, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // lblManuals
             // 
@@ -588,7 +588,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel26.Name = "panel26";
             this.panel26.Size = new System.Drawing.Size(115, 38);
             this.panel26.TabIndex = 0;
-            this.linerPanel12.SetVerticalDock(this.panel26, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel12.SetVerticalDock(this.panel26, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // linerPanel16
             // 
@@ -617,15 +617,15 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.btnDocuments.EnabledImage = null;
             this.btnDocuments.FillColor = System.Drawing.Color.Transparent;
             this.btnDocuments.FillColor2 = System.Drawing.Color.Transparent;
-            this.linerPanel16.SetHorizontalDock(this.btnDocuments, Ralvero.Common.UI.LinerPanelHorizontalDock.Middle);
+            this.linerPanel16.SetHorizontalDock(this.btnDocuments, Ralvero.Common.UI.LinerPanelHorizontalDock.Center);
             this.btnDocuments.Location = new System.Drawing.Point(7, 4);
             this.btnDocuments.Name = "btnDocuments";
             this.btnDocuments.Size = new System.Drawing.Size(100, 30);
-            this.btnDocuments.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnDocuments.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnDocuments.TabIndex = 2;
             this.btnDocuments.Text = "||資料登録||";
             this.btnDocuments.UseVisualStyleBackColor = true;
-            this.linerPanel16.SetVerticalDock(this.btnDocuments, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel16.SetVerticalDock(this.btnDocuments, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnDocuments.Click += new System.EventHandler(this.btnDocuments_Click);
             // 
             // panelEx8
@@ -726,12 +726,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel18.Controls.Add(this.linerPanel15);
             this.panel18.Controls.Add(this.labelEx33);
-            this.linerPanel11.SetHorizontalDock(this.panel18, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel11.SetHorizontalDock(this.panel18, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel18.Location = new System.Drawing.Point(521, 0);
             this.panel18.Name = "panel18";
             this.panel18.Size = new System.Drawing.Size(79, 38);
             this.panel18.TabIndex = 1;
-            this.linerPanel11.SetVerticalDock(this.panel18, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel11.SetVerticalDock(this.panel18, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // linerPanel15
             // 
@@ -764,7 +764,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             0,
             0,
             0});
-            this.linerPanel15.SetVerticalDock(this.nbxPlannedManHours, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel15.SetVerticalDock(this.nbxPlannedManHours, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.nbxPlannedManHours.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // labelEx33
@@ -790,7 +790,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(20, 38);
             this.panel3.TabIndex = 4;
-            this.linerPanel11.SetVerticalDock(this.panel3, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel11.SetVerticalDock(this.panel3, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // panel19
             // 
@@ -803,7 +803,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel19.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel19.Size = new System.Drawing.Size(501, 38);
             this.panel19.TabIndex = 0;
-            this.linerPanel11.SetVerticalDock(this.panel19, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel11.SetVerticalDock(this.panel19, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // pnlStaffMailAddress
             // 
@@ -829,7 +829,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.labelEx7.ForeColor2 = System.Drawing.Color.Empty;
             this.labelEx7.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
-            this.pnlStaffMailAddress.SetHorizontalDock(this.labelEx7, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.pnlStaffMailAddress.SetHorizontalDock(this.labelEx7, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.labelEx7.Location = new System.Drawing.Point(297, 0);
             this.labelEx7.Name = "labelEx7";
             this.labelEx7.ShadowColor = System.Drawing.Color.Empty;
@@ -838,7 +838,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx7.TabIndex = 2;
             this.labelEx7.Text = "@";
             this.labelEx7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.pnlStaffMailAddress.SetVerticalDock(this.labelEx7, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlStaffMailAddress.SetVerticalDock(this.labelEx7, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx7.WordWrap = true;
             // 
             // tbxStaffMailAddressDomain
@@ -848,7 +848,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.tbxStaffMailAddressDomain.Name = "tbxStaffMailAddressDomain";
             this.tbxStaffMailAddressDomain.Size = new System.Drawing.Size(177, 19);
             this.tbxStaffMailAddressDomain.TabIndex = 1;
-            this.pnlStaffMailAddress.SetVerticalDock(this.tbxStaffMailAddressDomain, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlStaffMailAddress.SetVerticalDock(this.tbxStaffMailAddressDomain, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.tbxStaffMailAddressDomain.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // tbxStaffMailAddressBody
@@ -858,7 +858,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.tbxStaffMailAddressBody.Name = "tbxStaffMailAddressBody";
             this.tbxStaffMailAddressBody.Size = new System.Drawing.Size(297, 19);
             this.tbxStaffMailAddressBody.TabIndex = 0;
-            this.pnlStaffMailAddress.SetVerticalDock(this.tbxStaffMailAddressBody, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlStaffMailAddress.SetVerticalDock(this.tbxStaffMailAddressBody, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.tbxStaffMailAddressBody.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // lblStaffMailAddress
@@ -990,12 +990,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel13.Controls.Add(this.pnlCycles);
             this.panel13.Controls.Add(this.lblCycleWithUnit);
             this.panel13.Controls.Add(this.labelEx23);
-            this.linerPanel2.SetHorizontalDock(this.panel13, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel2.SetHorizontalDock(this.panel13, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel13.Location = new System.Drawing.Point(360, 0);
             this.panel13.Name = "panel13";
             this.panel13.Size = new System.Drawing.Size(240, 41);
             this.panel13.TabIndex = 1;
-            this.linerPanel2.SetVerticalDock(this.panel13, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel2.SetVerticalDock(this.panel13, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // pnlCycles
             // 
@@ -1023,12 +1023,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             // panel28
             // 
-            this.pnlCycles.SetHorizontalDock(this.panel28, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.pnlCycles.SetHorizontalDock(this.panel28, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel28.Location = new System.Drawing.Point(235, 0);
             this.panel28.Name = "panel28";
             this.panel28.Size = new System.Drawing.Size(5, 21);
             this.panel28.TabIndex = 6;
-            this.pnlCycles.SetVerticalDock(this.panel28, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.panel28, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // labelEx5
             // 
@@ -1043,7 +1043,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx5.TabIndex = 5;
             this.labelEx5.Text = "]";
             this.labelEx5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.pnlCycles.SetVerticalDock(this.labelEx5, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.labelEx5, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx5.WordWrap = true;
             // 
             // rbCycleUnitDay
@@ -1057,7 +1057,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.rbCycleUnitDay.TabStop = true;
             this.rbCycleUnitDay.Text = "||日||";
             this.rbCycleUnitDay.UseVisualStyleBackColor = true;
-            this.pnlCycles.SetVerticalDock(this.rbCycleUnitDay, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.rbCycleUnitDay, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.rbCycleUnitDay.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // rbCycleUnitMonth
@@ -1071,7 +1071,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.rbCycleUnitMonth.TabStop = true;
             this.rbCycleUnitMonth.Text = "||月||";
             this.rbCycleUnitMonth.UseVisualStyleBackColor = true;
-            this.pnlCycles.SetVerticalDock(this.rbCycleUnitMonth, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.rbCycleUnitMonth, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.rbCycleUnitMonth.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // labelEx4
@@ -1087,7 +1087,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx4.TabIndex = 2;
             this.labelEx4.Text = "[";
             this.labelEx4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.pnlCycles.SetVerticalDock(this.labelEx4, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.labelEx4, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx4.WordWrap = true;
             // 
             // panel27
@@ -1097,7 +1097,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel27.Name = "panel27";
             this.panel27.Size = new System.Drawing.Size(10, 21);
             this.panel27.TabIndex = 1;
-            this.pnlCycles.SetVerticalDock(this.panel27, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlCycles.SetVerticalDock(this.panel27, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // nbxCycle
             // 
@@ -1112,7 +1112,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             0,
             0,
             0});
-            this.pnlCycles.SetVerticalDock(this.nbxCycle, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlCycles.SetVerticalDock(this.nbxCycle, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.nbxCycle.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // lblCycleWithUnit
@@ -1154,7 +1154,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(30, 41);
             this.panel7.TabIndex = 5;
-            this.linerPanel2.SetVerticalDock(this.panel7, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel2.SetVerticalDock(this.panel7, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // panel14
             // 
@@ -1166,7 +1166,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel14.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel14.Size = new System.Drawing.Size(330, 41);
             this.panel14.TabIndex = 0;
-            this.linerPanel2.SetVerticalDock(this.panel14, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel2.SetVerticalDock(this.panel14, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // pnlLblsFromToDate
             // 
@@ -1206,12 +1206,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.btnClearToDate.Location = new System.Drawing.Point(290, 0);
             this.btnClearToDate.Name = "btnClearToDate";
             this.btnClearToDate.Size = new System.Drawing.Size(30, 21);
-            this.btnClearToDate.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnClearToDate.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnClearToDate.TabIndex = 8;
             this.btnClearToDate.Text = "x";
             this.btnClearToDate.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnClearToDate.UseVisualStyleBackColor = true;
-            this.pnlLblsFromToDate.SetVerticalDock(this.btnClearToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.btnClearToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.btnClearToDate.Click += new System.EventHandler(this.btnClearToDate_Click);
             // 
             // btnToDate
@@ -1228,12 +1228,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.btnToDate.Location = new System.Drawing.Point(260, 0);
             this.btnToDate.Name = "btnToDate";
             this.btnToDate.Size = new System.Drawing.Size(30, 21);
-            this.btnToDate.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnToDate.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnToDate.TabIndex = 7;
             this.btnToDate.Text = "...";
             this.btnToDate.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnToDate.UseVisualStyleBackColor = true;
-            this.pnlLblsFromToDate.SetVerticalDock(this.btnToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.btnToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.btnToDate.Click += new System.EventHandler(this.btnToDate_Click);
             // 
             // lblToDate
@@ -1249,7 +1249,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.lblToDate.TabIndex = 4;
             this.lblToDate.Text = "****/**/**";
             this.lblToDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.pnlLblsFromToDate.SetVerticalDock(this.lblToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.lblToDate, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.lblToDate.WordWrap = true;
             // 
             // labelEx10
@@ -1265,7 +1265,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx10.TabIndex = 3;
             this.labelEx10.Text = "||～||";
             this.labelEx10.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.pnlLblsFromToDate.SetVerticalDock(this.labelEx10, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.labelEx10, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx10.WordWrap = true;
             // 
             // btnFromDate
@@ -1282,12 +1282,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.btnFromDate.Location = new System.Drawing.Point(100, 0);
             this.btnFromDate.Name = "btnFromDate";
             this.btnFromDate.Size = new System.Drawing.Size(30, 21);
-            this.btnFromDate.Style = Ralvero.Common.UI.ButtonStyle.Default;
+            this.btnFromDate.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnFromDate.TabIndex = 6;
             this.btnFromDate.Text = "...";
             this.btnFromDate.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnFromDate.UseVisualStyleBackColor = true;
-            this.pnlLblsFromToDate.SetVerticalDock(this.btnFromDate, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.btnFromDate, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.btnFromDate.Click += new System.EventHandler(this.btnFromDate_Click);
             // 
             // lblFromDate
@@ -1303,7 +1303,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.lblFromDate.TabIndex = 5;
             this.lblFromDate.Text = "****/**/**";
             this.lblFromDate.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.pnlLblsFromToDate.SetVerticalDock(this.lblFromDate, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlLblsFromToDate.SetVerticalDock(this.lblFromDate, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.lblFromDate.WordWrap = true;
             // 
             // labelEx25
@@ -1419,13 +1419,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // panel21
             // 
             this.panel21.Controls.Add(this.tbxContent);
-            this.pnlContent.SetHorizontalDock(this.panel21, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.pnlContent.SetHorizontalDock(this.panel21, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel21.Location = new System.Drawing.Point(148, 0);
             this.panel21.Name = "panel21";
             this.panel21.Padding = new System.Windows.Forms.Padding(0, 0, 3, 3);
             this.panel21.Size = new System.Drawing.Size(452, 100);
             this.panel21.TabIndex = 1;
-            this.pnlContent.SetVerticalDock(this.panel21, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlContent.SetVerticalDock(this.panel21, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // tbxContent
             // 
@@ -1446,7 +1446,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel20.Name = "panel20";
             this.panel20.Size = new System.Drawing.Size(148, 100);
             this.panel20.TabIndex = 0;
-            this.pnlContent.SetVerticalDock(this.panel20, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.pnlContent.SetVerticalDock(this.panel20, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // label1
             // 
@@ -1485,17 +1485,17 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel12.Name = "panel12";
             this.panel12.Size = new System.Drawing.Size(200, 30);
             this.panel12.TabIndex = 2;
-            this.linerPanel3.SetVerticalDock(this.panel12, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel3.SetVerticalDock(this.panel12, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // tbxMaintenanceName
             // 
-            this.linerPanel3.SetHorizontalDock(this.tbxMaintenanceName, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel3.SetHorizontalDock(this.tbxMaintenanceName, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.tbxMaintenanceName.Location = new System.Drawing.Point(148, 6);
             this.tbxMaintenanceName.Name = "tbxMaintenanceName";
             this.tbxMaintenanceName.Size = new System.Drawing.Size(252, 19);
             this.tbxMaintenanceName.TabIndex = 1;
             this.tbxMaintenanceName.Text = "***";
-            this.linerPanel3.SetVerticalDock(this.tbxMaintenanceName, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel3.SetVerticalDock(this.tbxMaintenanceName, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.tbxMaintenanceName.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // labelEx1
@@ -1512,7 +1512,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx1.TabIndex = 0;
             this.labelEx1.Text = "||作業・工事名称||";
             this.labelEx1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel3.SetVerticalDock(this.labelEx1, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel3.SetVerticalDock(this.labelEx1, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx1.WordWrap = true;
             // 
             // panelEx4
@@ -1614,13 +1614,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel2.Controls.Add(this.labelEx6);
             this.panel2.Controls.Add(this.tbxMcPartsNo);
-            this.linerPanel10.SetHorizontalDock(this.panel2, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel10.SetHorizontalDock(this.panel2, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel2.Location = new System.Drawing.Point(449, 0);
             this.panel2.Name = "panel2";
             this.panel2.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel2.Size = new System.Drawing.Size(151, 38);
             this.panel2.TabIndex = 3;
-            this.linerPanel10.SetVerticalDock(this.panel2, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel10.SetVerticalDock(this.panel2, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // labelEx6
             // 
@@ -1651,13 +1651,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel4.Controls.Add(this.labelEx8);
             this.panel4.Controls.Add(this.tbxMcPartsMaker);
-            this.linerPanel10.SetHorizontalDock(this.panel4, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel10.SetHorizontalDock(this.panel4, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel4.Location = new System.Drawing.Point(298, 0);
             this.panel4.Name = "panel4";
             this.panel4.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel4.Size = new System.Drawing.Size(151, 38);
             this.panel4.TabIndex = 2;
-            this.linerPanel10.SetVerticalDock(this.panel4, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel10.SetVerticalDock(this.panel4, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // labelEx8
             // 
@@ -1688,13 +1688,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel5.Controls.Add(this.labelEx12);
             this.panel5.Controls.Add(this.tbxMcPartsName);
-            this.linerPanel10.SetHorizontalDock(this.panel5, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel10.SetHorizontalDock(this.panel5, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel5.Location = new System.Drawing.Point(148, 0);
             this.panel5.Name = "panel5";
             this.panel5.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel5.Size = new System.Drawing.Size(150, 38);
             this.panel5.TabIndex = 1;
-            this.linerPanel10.SetVerticalDock(this.panel5, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel10.SetVerticalDock(this.panel5, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // labelEx12
             // 
@@ -1730,7 +1730,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(148, 38);
             this.panel1.TabIndex = 4;
-            this.linerPanel10.SetVerticalDock(this.panel1, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel10.SetVerticalDock(this.panel1, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // panel6
             // 
@@ -1855,7 +1855,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.lblImpactLevel.AutoSize = true;
             this.lblImpactLevel.ForeColor2 = System.Drawing.Color.Empty;
             this.lblImpactLevel.GradientMode = System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal;
-            this.linerPanel1.SetHorizontalDock(this.lblImpactLevel, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel1.SetHorizontalDock(this.lblImpactLevel, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.lblImpactLevel.Location = new System.Drawing.Point(374, 9);
             this.lblImpactLevel.Name = "lblImpactLevel";
             this.lblImpactLevel.ShadowColor = System.Drawing.Color.Empty;
@@ -1863,7 +1863,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.lblImpactLevel.Size = new System.Drawing.Size(23, 12);
             this.lblImpactLevel.TabIndex = 2;
             this.lblImpactLevel.Text = "***";
-            this.linerPanel1.SetVerticalDock(this.lblImpactLevel, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.lblImpactLevel, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.lblImpactLevel.Visible = false;
             this.lblImpactLevel.WordWrap = true;
             // 
@@ -1871,12 +1871,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.cbxImpactLevel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbxImpactLevel.FormattingEnabled = true;
-            this.linerPanel1.SetHorizontalDock(this.cbxImpactLevel, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel1.SetHorizontalDock(this.cbxImpactLevel, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.cbxImpactLevel.Location = new System.Drawing.Point(148, 5);
             this.cbxImpactLevel.Name = "cbxImpactLevel";
             this.cbxImpactLevel.Size = new System.Drawing.Size(226, 20);
             this.cbxImpactLevel.TabIndex = 1;
-            this.linerPanel1.SetVerticalDock(this.cbxImpactLevel, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.cbxImpactLevel, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.cbxImpactLevel.Validated += new System.EventHandler(this.ctrl_Change);
             // 
             // labelEx2
@@ -1893,7 +1893,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             this.labelEx2.TabIndex = 0;
             this.labelEx2.Text = "||影響度||";
             this.labelEx2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel1.SetVerticalDock(this.labelEx2, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel1.SetVerticalDock(this.labelEx2, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             this.labelEx2.WordWrap = false;
             // 
             // panelEx2
@@ -1994,13 +1994,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.pnlInspectionType.Controls.Add(this.lblInspectionType);
             this.pnlInspectionType.Controls.Add(this.labelEx9);
-            this.linerPanel4.SetHorizontalDock(this.pnlInspectionType, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel4.SetHorizontalDock(this.pnlInspectionType, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.pnlInspectionType.Location = new System.Drawing.Point(400, 0);
             this.pnlInspectionType.Name = "pnlInspectionType";
             this.pnlInspectionType.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.pnlInspectionType.Size = new System.Drawing.Size(200, 35);
             this.pnlInspectionType.TabIndex = 2;
-            this.linerPanel4.SetVerticalDock(this.pnlInspectionType, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel4.SetVerticalDock(this.pnlInspectionType, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // lblInspectionType
             // 
@@ -2040,13 +2040,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel9.Controls.Add(this.lblMcId);
             this.panel9.Controls.Add(this.labelEx11);
-            this.linerPanel4.SetHorizontalDock(this.panel9, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel4.SetHorizontalDock(this.panel9, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel9.Location = new System.Drawing.Point(200, 0);
             this.panel9.Name = "panel9";
             this.panel9.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel9.Size = new System.Drawing.Size(200, 35);
             this.panel9.TabIndex = 1;
-            this.linerPanel4.SetVerticalDock(this.panel9, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel4.SetVerticalDock(this.panel9, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // lblMcId
             // 
@@ -2086,13 +2086,13 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // 
             this.panel10.Controls.Add(this.lblMaintenanceId);
             this.panel10.Controls.Add(this.labelEx13);
-            this.linerPanel4.SetHorizontalDock(this.panel10, Ralvero.Common.UI.LinerPanelHorizontalDock.Both);
+            this.linerPanel4.SetHorizontalDock(this.panel10, Ralvero.Common.UI.LinerPanelHorizontalDock.Fill);
             this.panel10.Location = new System.Drawing.Point(0, 0);
             this.panel10.Name = "panel10";
             this.panel10.Padding = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.panel10.Size = new System.Drawing.Size(200, 35);
             this.panel10.TabIndex = 0;
-            this.linerPanel4.SetVerticalDock(this.panel10, Ralvero.Common.UI.LinerPanelVerticalDock.Both);
+            this.linerPanel4.SetVerticalDock(this.panel10, Ralvero.Common.UI.LinerPanelVerticalDock.Fill);
             // 
             // lblMaintenanceId
             // 

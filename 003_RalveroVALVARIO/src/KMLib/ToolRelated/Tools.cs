@@ -466,7 +466,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
                 }
 
                 // Without useException the check fails whichever button is pressed.
-                App.ShowErrMsgBox(msg, MsgBoxButtons.RetryOrCancel);
+                App.ShowErrMsgBox(msg, MsgBoxButtons.RetryCancel);
                 return false;
             }
 

@@ -182,7 +182,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.linerPanelToolBar.TabIndex = 3;
             this.linerPanelToolBar.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.linerPanelToolBar.UnderlineVisible = false;
-            this.linerPanel1.SetVerticalDock(this.linerPanelToolBar, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.linerPanelToolBar, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // linerPanelMoveToOrigin
             // 
@@ -209,7 +209,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.linerPanelMoveToOrigin.TabIndex = 5;
             this.linerPanelMoveToOrigin.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.linerPanelMoveToOrigin.UnderlineVisible = false;
-            this.linerPanelToolBar.SetVerticalDock(this.linerPanelMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.linerPanelMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // pnlWorkBoxScale
             // 
@@ -232,7 +232,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.pnlWorkBoxScale.TabIndex = 7;
             this.pnlWorkBoxScale.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.pnlWorkBoxScale.UnderlineVisible = false;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.pnlWorkBoxScale, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.pnlWorkBoxScale, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // tBarWorkBoxScale
             // 
@@ -253,7 +253,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.tBarWorkBoxScale.TabIndex = 5;
             this.tBarWorkBoxScale.TickFrequency = 50;
             this.tBarWorkBoxScale.Value = 100;
-            this.pnlWorkBoxScale.SetVerticalDock(this.tBarWorkBoxScale, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlWorkBoxScale.SetVerticalDock(this.tBarWorkBoxScale, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.tBarWorkBoxScale.Scroll += new System.EventHandler(this.tBarWorkBoxScale_Scroll);
             // 
             // label2
@@ -267,7 +267,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label2.TabIndex = 0;
             this.label2.Text = "||ボックスサイズ||";
             this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.pnlWorkBoxScale.SetVerticalDock(this.label2, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlWorkBoxScale.SetVerticalDock(this.label2, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // chkVisibleWorkBox
             // 
@@ -285,7 +285,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.chkVisibleWorkBox.TabIndex = 5;
             this.chkVisibleWorkBox.Text = "||ボックス表示||";
             this.chkVisibleWorkBox.UseVisualStyleBackColor = true;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.chkVisibleWorkBox, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.chkVisibleWorkBox, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.chkVisibleWorkBox.CheckedChanged += new System.EventHandler(this.chkVisibleWorkBox_CheckedChanged);
             // 
             // linerPanel3
@@ -309,7 +309,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.linerPanel3.TabIndex = 6;
             this.linerPanel3.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.linerPanel3.UnderlineVisible = false;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.linerPanel3, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.linerPanel3, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // cboOrigin
             // 
@@ -334,7 +334,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label1.TabIndex = 0;
             this.label1.Text = "||移動先原点||";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.linerPanel3.SetVerticalDock(this.label1, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel3.SetVerticalDock(this.label1, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // btnMoveToOrigin
             // 
@@ -355,7 +355,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnMoveToOrigin.TabIndex = 4;
             this.btnMoveToOrigin.Text = "||移動||";
             this.btnMoveToOrigin.UseVisualStyleBackColor = true;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnMoveToOrigin.Click += new System.EventHandler(this.btnMoveToOrigin_Click);
             // 
             // btnCancelMoveToOrigin
@@ -377,7 +377,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnCancelMoveToOrigin.TabIndex = 3;
             this.btnCancelMoveToOrigin.Text = "||キャンセル||";
             this.btnCancelMoveToOrigin.UseVisualStyleBackColor = true;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnCancelMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnCancelMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnCancelMoveToOrigin.Click += new System.EventHandler(this.btnCancelMoveToOrigin_Click);
             // 
             // btnOkMoveToOrigin
@@ -399,7 +399,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnOkMoveToOrigin.TabIndex = 2;
             this.btnOkMoveToOrigin.Text = "OK";
             this.btnOkMoveToOrigin.UseVisualStyleBackColor = true;
-            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnOkMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelMoveToOrigin.SetVerticalDock(this.btnOkMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnOkMoveToOrigin.Click += new System.EventHandler(this.btnOkMoveToOrigin_Click);
             // 
             // linerPanelEditWorkModelPosition
@@ -426,7 +426,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.linerPanelEditWorkModelPosition.TabIndex = 4;
             this.linerPanelEditWorkModelPosition.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.linerPanelEditWorkModelPosition.UnderlineVisible = false;
-            this.linerPanelToolBar.SetVerticalDock(this.linerPanelEditWorkModelPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.linerPanelEditWorkModelPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // btnStartMoveToOrigin
             // 
@@ -447,7 +447,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnStartMoveToOrigin.TabIndex = 4;
             this.btnStartMoveToOrigin.Text = "||原点移動||";
             this.btnStartMoveToOrigin.UseVisualStyleBackColor = true;
-            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnStartMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnStartMoveToOrigin, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnStartMoveToOrigin.Click += new System.EventHandler(this.btnStartMoveToOrigin_Click);
             // 
             // pnlAdjustWay
@@ -472,7 +472,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.pnlAdjustWay.TabIndex = 13;
             this.pnlAdjustWay.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.pnlAdjustWay.UnderlineVisible = false;
-            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.pnlAdjustWay, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.pnlAdjustWay, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // rdoEditingByMouse
             // 
@@ -484,7 +484,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.rdoEditingByMouse.TabIndex = 18;
             this.rdoEditingByMouse.Text = "||マウス指示||";
             this.rdoEditingByMouse.UseVisualStyleBackColor = true;
-            this.pnlAdjustWay.SetVerticalDock(this.rdoEditingByMouse, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlAdjustWay.SetVerticalDock(this.rdoEditingByMouse, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.rdoEditingByMouse.CheckedChanged += new System.EventHandler(this.rdoEditingByMouse_CheckedChanged);
             // 
             // panel6
@@ -494,7 +494,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel6.Name = "panel6";
             this.panel6.Size = new System.Drawing.Size(5, 31);
             this.panel6.TabIndex = 20;
-            this.pnlAdjustWay.SetVerticalDock(this.panel6, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlAdjustWay.SetVerticalDock(this.panel6, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // rdoEditingByNumeric
             // 
@@ -508,7 +508,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.rdoEditingByNumeric.TabStop = true;
             this.rdoEditingByNumeric.Text = "||数値指示||";
             this.rdoEditingByNumeric.UseVisualStyleBackColor = true;
-            this.pnlAdjustWay.SetVerticalDock(this.rdoEditingByNumeric, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlAdjustWay.SetVerticalDock(this.rdoEditingByNumeric, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.rdoEditingByNumeric.CheckedChanged += new System.EventHandler(this.rdoEditingByNumeric_CheckedChanged);
             // 
             // panel7
@@ -518,7 +518,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(5, 31);
             this.panel7.TabIndex = 22;
-            this.pnlAdjustWay.SetVerticalDock(this.panel7, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlAdjustWay.SetVerticalDock(this.panel7, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // btnCancelEditingWorkPosition
             // 
@@ -539,7 +539,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnCancelEditingWorkPosition.TabIndex = 3;
             this.btnCancelEditingWorkPosition.Text = "||キャンセル||";
             this.btnCancelEditingWorkPosition.UseVisualStyleBackColor = true;
-            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnCancelEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnCancelEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnCancelEditingWorkPosition.Click += new System.EventHandler(this.BtnCancelEditingWorkPosition_Click);
             // 
             // btnConfirmEditingWorkPosition
@@ -561,7 +561,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnConfirmEditingWorkPosition.TabIndex = 2;
             this.btnConfirmEditingWorkPosition.Text = "||編集を確定||";
             this.btnConfirmEditingWorkPosition.UseVisualStyleBackColor = true;
-            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnConfirmEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelEditWorkModelPosition.SetVerticalDock(this.btnConfirmEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnConfirmEditingWorkPosition.Click += new System.EventHandler(this.BtnConfirmEditingWorkPosition_Click);
             // 
             // btnStartEditingWorkPosition
@@ -583,7 +583,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnStartEditingWorkPosition.TabIndex = 1;
             this.btnStartEditingWorkPosition.Text = "||位置編集||";
             this.btnStartEditingWorkPosition.UseVisualStyleBackColor = true;
-            this.linerPanelToolBar.SetVerticalDock(this.btnStartEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.btnStartEditingWorkPosition, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnStartEditingWorkPosition.Click += new System.EventHandler(this.BtnStartEditingWorkPosition_Click);
             // 
             // btnReadWorkModel
@@ -604,7 +604,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnReadWorkModel.TabIndex = 0;
             this.btnReadWorkModel.Text = "||ワーク読込||";
             this.btnReadWorkModel.UseVisualStyleBackColor = true;
-            this.linerPanelToolBar.SetVerticalDock(this.btnReadWorkModel, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.btnReadWorkModel, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnReadWorkModel.Click += new System.EventHandler(this.btnReadWorkModel_Click);
             // 
             // panel3
@@ -615,7 +615,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(16, 31);
             this.panel3.TabIndex = 6;
-            this.linerPanelToolBar.SetVerticalDock(this.panel3, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.panel3, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // pnlSelectTrend
             // 
@@ -638,7 +638,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.pnlSelectTrend.TabIndex = 8;
             this.pnlSelectTrend.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.pnlSelectTrend.UnderlineVisible = false;
-            this.linerPanelToolBar.SetVerticalDock(this.pnlSelectTrend, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.pnlSelectTrend, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.pnlSelectTrend.Visible = false;
             // 
             // cboSelectTrend
@@ -664,7 +664,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label3.TabIndex = 12;
             this.label3.Text = "||表示データ||";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.pnlSelectTrend.SetVerticalDock(this.label3, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlSelectTrend.SetVerticalDock(this.label3, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // panel5
             // 
@@ -673,7 +673,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel5.Name = "panel5";
             this.panel5.Size = new System.Drawing.Size(8, 29);
             this.panel5.TabIndex = 11;
-            this.pnlSelectTrend.SetVerticalDock(this.panel5, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlSelectTrend.SetVerticalDock(this.panel5, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // linerPanelAxisB
             // 
@@ -696,7 +696,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.linerPanelAxisB.TabIndex = 5;
             this.linerPanelAxisB.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.linerPanelAxisB.UnderlineVisible = false;
-            this.linerPanelToolBar.SetVerticalDock(this.linerPanelAxisB, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.linerPanelAxisB, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // cboDisplayAxisBValue
             // 
@@ -721,7 +721,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.labelEx1.TabIndex = 0;
             this.labelEx1.Text = "||B軸||";
             this.labelEx1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.linerPanelAxisB.SetVerticalDock(this.labelEx1, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelAxisB.SetVerticalDock(this.labelEx1, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // pnlPlayPause
             // 
@@ -741,7 +741,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.pnlPlayPause.TabIndex = 0;
             this.pnlPlayPause.UnderlineColor = System.Drawing.SystemColors.ControlDark;
             this.pnlPlayPause.UnderlineVisible = false;
-            this.linerPanelToolBar.SetVerticalDock(this.pnlPlayPause, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.pnlPlayPause, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // btnPlayPause
             // 
@@ -759,7 +759,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnPlayPause.Style = Ralvero.Common.UI.ButtonStyle.Flat;
             this.btnPlayPause.TabIndex = 6;
             this.btnPlayPause.UseVisualStyleBackColor = true;
-            this.pnlPlayPause.SetVerticalDock(this.btnPlayPause, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.pnlPlayPause.SetVerticalDock(this.btnPlayPause, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnPlayPause.Click += new System.EventHandler(this.btnPlayPause_Click);
             // 
             // chkMovieMode
@@ -788,7 +788,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(8, 31);
             this.panel2.TabIndex = 2;
-            this.linerPanelToolBar.SetVerticalDock(this.panel2, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanelToolBar.SetVerticalDock(this.panel2, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // lblDescriptionMove
             // 
@@ -811,7 +811,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel4.Name = "panel4";
             this.panel4.Size = new System.Drawing.Size(16, 33);
             this.panel4.TabIndex = 3;
-            this.linerPanel1.SetVerticalDock(this.panel4, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.panel4, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // legendView
             // 
@@ -843,7 +843,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(16, 33);
             this.panel1.TabIndex = 2;
-            this.linerPanel1.SetVerticalDock(this.panel1, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel1.SetVerticalDock(this.panel1, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // lblCoordinate
             // 
@@ -956,7 +956,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.chkAdjustShowBbox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.chkAdjustShowBbox.FillColor = System.Drawing.Color.Transparent;
             this.chkAdjustShowBbox.FillColor2 = System.Drawing.Color.Transparent;
-            this.linerPanel7.SetHorizontalDock(this.chkAdjustShowBbox, Ralvero.Common.UI.LinerPanelHorizontalDock.Middle);
+            this.linerPanel7.SetHorizontalDock(this.chkAdjustShowBbox, Ralvero.Common.UI.LinerPanelHorizontalDock.Center);
             this.chkAdjustShowBbox.Location = new System.Drawing.Point(22, 8);
             this.chkAdjustShowBbox.MaximumSize = new System.Drawing.Size(220, 0);
             this.chkAdjustShowBbox.Name = "chkAdjustShowBbox";
@@ -1012,7 +1012,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleZPlus.TabIndex = 4;
             this.btnAdjustAngleZPlus.Text = "||＋||";
             this.btnAdjustAngleZPlus.UseVisualStyleBackColor = true;
-            this.linerPanel10.SetVerticalDock(this.btnAdjustAngleZPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel10.SetVerticalDock(this.btnAdjustAngleZPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleZPlus.Click += new System.EventHandler(this.btnAdjustAngleZp_Click);
             // 
             // btnAdjustAngleZMinus
@@ -1034,7 +1034,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleZMinus.TabIndex = 5;
             this.btnAdjustAngleZMinus.Text = "||－||";
             this.btnAdjustAngleZMinus.UseVisualStyleBackColor = true;
-            this.linerPanel10.SetVerticalDock(this.btnAdjustAngleZMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel10.SetVerticalDock(this.btnAdjustAngleZMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleZMinus.Click += new System.EventHandler(this.btnAdjustAngleZm_Click);
             // 
             // label16
@@ -1047,7 +1047,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label16.TabIndex = 2;
             this.label16.Text = "||度||";
             this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel10.SetVerticalDock(this.label16, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel10.SetVerticalDock(this.label16, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustAngleZ
             // 
@@ -1112,7 +1112,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveZPlus.TabIndex = 4;
             this.btnAdjustMoveZPlus.Text = "||＋||";
             this.btnAdjustMoveZPlus.UseVisualStyleBackColor = true;
-            this.linerPanel11.SetVerticalDock(this.btnAdjustMoveZPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel11.SetVerticalDock(this.btnAdjustMoveZPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveZPlus.Click += new System.EventHandler(this.btnAdjustMoveZp_Click);
             // 
             // btnAdjustMoveZMinus
@@ -1134,7 +1134,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveZMinus.TabIndex = 5;
             this.btnAdjustMoveZMinus.Text = "||－||";
             this.btnAdjustMoveZMinus.UseVisualStyleBackColor = true;
-            this.linerPanel11.SetVerticalDock(this.btnAdjustMoveZMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel11.SetVerticalDock(this.btnAdjustMoveZMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveZMinus.Click += new System.EventHandler(this.btnAdjustMoveZm_Click);
             // 
             // label18
@@ -1147,7 +1147,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label18.TabIndex = 2;
             this.label18.Text = "mm";
             this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel11.SetVerticalDock(this.label18, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel11.SetVerticalDock(this.label18, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustMoveZ
             // 
@@ -1224,7 +1224,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleYPlus.TabIndex = 4;
             this.btnAdjustAngleYPlus.Text = "||＋||";
             this.btnAdjustAngleYPlus.UseVisualStyleBackColor = true;
-            this.linerPanel9.SetVerticalDock(this.btnAdjustAngleYPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel9.SetVerticalDock(this.btnAdjustAngleYPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleYPlus.Click += new System.EventHandler(this.btnAdjustAngleYp_Click);
             // 
             // btnAdjustAngleYMinus
@@ -1246,7 +1246,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleYMinus.TabIndex = 5;
             this.btnAdjustAngleYMinus.Text = "||－||";
             this.btnAdjustAngleYMinus.UseVisualStyleBackColor = true;
-            this.linerPanel9.SetVerticalDock(this.btnAdjustAngleYMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel9.SetVerticalDock(this.btnAdjustAngleYMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleYMinus.Click += new System.EventHandler(this.btnAdjustAngleYm_Click);
             // 
             // label14
@@ -1259,7 +1259,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label14.TabIndex = 2;
             this.label14.Text = "||度||";
             this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel9.SetVerticalDock(this.label14, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel9.SetVerticalDock(this.label14, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustAngleY
             // 
@@ -1324,7 +1324,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveYPlus.TabIndex = 4;
             this.btnAdjustMoveYPlus.Text = "||＋||";
             this.btnAdjustMoveYPlus.UseVisualStyleBackColor = true;
-            this.linerPanel8.SetVerticalDock(this.btnAdjustMoveYPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel8.SetVerticalDock(this.btnAdjustMoveYPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveYPlus.Click += new System.EventHandler(this.btnAdjustMoveYp_Click);
             // 
             // btnAdjustMoveYMinus
@@ -1346,7 +1346,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveYMinus.TabIndex = 5;
             this.btnAdjustMoveYMinus.Text = "||－||";
             this.btnAdjustMoveYMinus.UseVisualStyleBackColor = true;
-            this.linerPanel8.SetVerticalDock(this.btnAdjustMoveYMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel8.SetVerticalDock(this.btnAdjustMoveYMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveYMinus.Click += new System.EventHandler(this.btnAdjustMoveYm_Click);
             // 
             // label12
@@ -1359,7 +1359,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label12.TabIndex = 2;
             this.label12.Text = "mm";
             this.label12.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel8.SetVerticalDock(this.label12, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel8.SetVerticalDock(this.label12, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustMoveY
             // 
@@ -1436,7 +1436,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleXPlus.TabIndex = 4;
             this.btnAdjustAngleXPlus.Text = "||＋||";
             this.btnAdjustAngleXPlus.UseVisualStyleBackColor = true;
-            this.linerPanel5.SetVerticalDock(this.btnAdjustAngleXPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel5.SetVerticalDock(this.btnAdjustAngleXPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleXPlus.Click += new System.EventHandler(this.btnAdjustAngleXp_Click);
             // 
             // btnAdjustAngleXMinus
@@ -1458,7 +1458,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustAngleXMinus.TabIndex = 5;
             this.btnAdjustAngleXMinus.Text = "||－||";
             this.btnAdjustAngleXMinus.UseVisualStyleBackColor = true;
-            this.linerPanel5.SetVerticalDock(this.btnAdjustAngleXMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel5.SetVerticalDock(this.btnAdjustAngleXMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustAngleXMinus.Click += new System.EventHandler(this.btnAdjustAngleXm_Click);
             // 
             // label7
@@ -1471,7 +1471,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label7.TabIndex = 2;
             this.label7.Text = "||度||";
             this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel5.SetVerticalDock(this.label7, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel5.SetVerticalDock(this.label7, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustAngleX
             // 
@@ -1536,7 +1536,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveXPlus.TabIndex = 4;
             this.btnAdjustMoveXPlus.Text = "||＋||";
             this.btnAdjustMoveXPlus.UseVisualStyleBackColor = true;
-            this.linerPanel2.SetVerticalDock(this.btnAdjustMoveXPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel2.SetVerticalDock(this.btnAdjustMoveXPlus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveXPlus.Click += new System.EventHandler(this.btnAdjustMoveXp_Click);
             // 
             // btnAdjustMoveXMinus
@@ -1558,7 +1558,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.btnAdjustMoveXMinus.TabIndex = 5;
             this.btnAdjustMoveXMinus.Text = "||－||";
             this.btnAdjustMoveXMinus.UseVisualStyleBackColor = true;
-            this.linerPanel2.SetVerticalDock(this.btnAdjustMoveXMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel2.SetVerticalDock(this.btnAdjustMoveXMinus, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             this.btnAdjustMoveXMinus.Click += new System.EventHandler(this.btnAdjustMoveXm_Click);
             // 
             // label10
@@ -1571,7 +1571,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.label10.TabIndex = 2;
             this.label10.Text = "mm";
             this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.linerPanel2.SetVerticalDock(this.label10, Ralvero.Common.UI.LinerPanelVerticalDock.Middle);
+            this.linerPanel2.SetVerticalDock(this.label10, Ralvero.Common.UI.LinerPanelVerticalDock.Center);
             // 
             // numAdjustMoveX
             // 
