@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 
 namespace Ralvero.Common {

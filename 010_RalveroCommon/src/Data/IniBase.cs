@@ -96,7 +96,7 @@ namespace Ralvero.Common.Data
             result = null;
             if (type == typeof(string) || type == typeof(byte[]))
                 return false;
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Range<>))
+            if (IsRange(type))
             {
                 var itemType = type.GetGenericArguments()[0];
                 GetValue(FullKey(key + ".Min"), out var min, null);
@@ -147,7 +147,7 @@ namespace Ralvero.Common.Data
         {
             if (type == typeof(string) || type == typeof(byte[]))
                 return false;
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Range<>))
+            if (IsRange(type))
             {
                 SetValue(FullKey(key + ".Min"), TToStr(type.GetProperty("Min").GetValue(value)));
                 SetValue(FullKey(key + ".Max"), TToStr(type.GetProperty("Max").GetValue(value)));
@@ -180,6 +180,9 @@ namespace Ralvero.Common.Data
             SetValue(FullKey(key + ".Count"), i.ToString());
             return true;
         }
+
+        private static bool IsRange(Type type) =>
+            type.IsGenericType && type.GetGenericTypeDefinition().FullName == "Ralvero.Common.Data.Range`1";
 
         private static Type GetInterface(Type type, Type generic)
         {

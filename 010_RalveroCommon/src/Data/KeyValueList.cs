@@ -7,7 +7,7 @@ namespace Ralvero.Common.Data {
     /// </summary>
     /// <typeparam name="TKey">キーの型</typeparam>
     /// <typeparam name="TValue">値の型</typeparam>
-    public class KeyValueList<TKey, TValue> : List<KeyValuePair<TKey, TValue>> {
+    public partial class KeyValueList<TKey, TValue> : List<KeyValuePair<TKey, TValue>> {
         #region Constractor
         public KeyValueList() {
         }
@@ -27,7 +27,9 @@ namespace Ralvero.Common.Data {
 
         #endregion
 
-
+        public void Add(TKey key, TValue value) {
+            Add(new KeyValuePair<TKey, TValue>(key, value));
+        }
     }
     /// <summary>
     /// <see cref="KeyValueList"/> 生成

@@ -196,7 +196,7 @@ namespace Ralvero.Common.Data
                 {
                     // The window gets its own STA thread with a DoEvents loop, because a form
                     // needs STA and a message pump to paint and to take the Cancel click.
-                    Thread progressThread = new Thread(delegate {
+                    Thread progressThread = new Thread(delegate () {
                         ProgressForm lpfrm = new ProgressForm();
                         lpfrm.ChangeToBorderlessStyle();
                         lpfrm.Message = msg;
