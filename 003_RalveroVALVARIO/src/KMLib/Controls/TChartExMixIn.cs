@@ -6,11 +6,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ralvero.Common.UI;
 using Steema.TeeChart;
-using Steema.TeeChart.Export;
 using Steema.TeeChart.Styles;
 using Steema.TeeChart.Tools;
 using Steema.TeeChart.Drawing;
-using Steema.TeeChart.Printing;
 
 using Ralvero.Common.Data;
 
