@@ -182,7 +182,7 @@ namespace Ralvero.Common.Data
         }
 
         private static bool IsRange(Type type) =>
-            type.IsGenericType && type.GetGenericTypeDefinition().FullName == "Ralvero.Common.Data.Range`1";
+            type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Range<>);
 
         private static Type GetInterface(Type type, Type generic)
         {
