@@ -31,6 +31,8 @@ namespace Ralvero.Common.UI
         public Color MouseDownBackColor { get; set; } = Color.Empty;
         public Color MouseOverBackColor { get; set; } = Color.Empty;
         public bool MouseWheelEnabled { get; set; } = true;
+        /// <summary>When false, a child getting the focus does not scroll the panel.</summary>
+        public bool AutoScrollControlIntoView { get; set; } = true;
         public Color SeparatorColor { get; set; } = SystemColors.ControlDark;
         public int SeparatorWidth { get; set; } = 1;
         public bool ShowHSeparator { get; set; }
@@ -118,6 +120,11 @@ namespace Ralvero.Common.UI
         protected override void OnMouseDown(MouseEventArgs e) { this.MouseDowned = true; this.Invalidate(); base.OnMouseDown(e); }
 
         protected override void OnMouseUp(MouseEventArgs e) { this.MouseDowned = false; this.Invalidate(); base.OnMouseUp(e); }
+
+        protected override Point ScrollToControl(Control activeControl)
+        {
+            return this.AutoScrollControlIntoView ? base.ScrollToControl(activeControl) : this.AutoScrollPosition;
+        }
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
