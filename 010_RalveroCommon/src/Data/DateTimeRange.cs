@@ -48,6 +48,9 @@ namespace Ralvero.Common.Data {
             return default(T);
         }
 
+        /// <summary>The first item whose span holds date; null (default) when none.</summary>
+        public static T Find<T>(this IEnumerable<T> items, DateTime date) where T : IDateTimeRange => items.FirstOrDefault(x => x.Contains(date));
+
         /// <summary>For each date, the items whose span holds it (an item may come more than once).</summary>
         public static IEnumerable<T> FindItems<T>(this IEnumerable<T> items, IEnumerable<DateTime> dates) where T : IDateTimeRange {
             var list = items.ToList();

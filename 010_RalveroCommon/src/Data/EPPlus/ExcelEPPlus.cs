@@ -62,6 +62,17 @@ namespace Ralvero.Common.Data.EPPlus {
             return ret;
         }
 
+        /// <summary>Adds a copy of sheet sheetName of the workbook at templatePath, under the same name.</summary>
+        public static ExcelWorksheet Add(this ExcelWorksheets sheets, string templatePath, string sheetName) {
+            using (var stream = new FileStream(templatePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            using (var template = new ExcelPackage(stream)) {
+                return sheets.Add(sheetName, template.Workbook.Worksheets[sheetName]);
+            }
+        }
+
+        public static object GetValue(this ExcelRangeBase range) => range.Value;
+        public static void SetValue(this ExcelRangeBase range, object value) => range.Value = value;
+
         /// <summary>Sets the sheet name, dropping the characters Excel forbids and cutting it to 31 characters.</summary>
         public static void SetName(this ExcelWorksheet sheet, string name) {
             var valid = new string(name.Where(c => "[]:*?/\\".IndexOf(c) < 0).ToArray()).Left(31);

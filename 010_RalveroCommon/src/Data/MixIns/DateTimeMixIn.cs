@@ -18,6 +18,7 @@ namespace Ralvero.Common.Data {
         public static string ToYYMMDD(this DateTime date) => date.ToYYMMDD(false);
         public static string ToYYMMDD(this DateTime date, bool noSeparator) => Fmt(date, "yy/MM/dd", "yyMMdd", noSeparator);
         public static string ToHHMM(this DateTime date) => date.ToHHMM(false);
+        public static string ToHHMM(this DateTimeOffset date) => date.LocalDateTime.ToHHMM(false);
         public static string ToHHMM(this DateTime date, bool noSeparator) => Fmt(date, "HH:mm", "HHmm", noSeparator);
         public static string ToHHMMSS(this DateTime date) => date.ToHHMMSS(false);
         public static string ToHHMMSS(this DateTime date, bool noSeparator) => Fmt(date, "HH:mm:ss", "HHmmss", noSeparator);

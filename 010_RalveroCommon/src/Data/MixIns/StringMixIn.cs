@@ -68,6 +68,7 @@ namespace Ralvero.Common.Data {
         public static bool StartsWithIgnoreCase(this string str, string value) => str.StartsWith(value, StringComparison.OrdinalIgnoreCase);
         public static bool EqualsAny(this string str, params string[] values) => values.Contains(str);
         public static bool ContainsAny(this string str, IEnumerable<char> chars) => chars.Any(c => str.IndexOf(c) >= 0);
+        public static bool ContainsAny(this string str, params char[] chars) => str.IndexOfAny(chars) >= 0;
         public static bool ContainsAny(this string str, params string[] values) => values.Any(v => str.Contains(v));
 
         /// <summary>Both texts with white space removed and compared case-insensitively.</summary>

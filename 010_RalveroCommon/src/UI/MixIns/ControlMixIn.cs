@@ -111,6 +111,15 @@ namespace Ralvero.Common.UI {
             list.AddRange(items.Select(x => (object)new Nameable<T>(toStr(x), x)).ToArray());
         }
 
+        /// <summary>The selected item (or the value of a selected <see cref="Nameable{T}"/>) as T; default when none.</summary>
+        public static T SelectedItem<T>(this ComboBox comboBox) {
+            switch (comboBox.SelectedItem) {
+                case T v: return v;
+                case Nameable<T> n: return n.Value;
+                default: return default(T);
+            }
+        }
+
         /// <summary>Selects the item equal to value (or holding it as a Nameable value); no selection when none.</summary>
         public static void SelectItem<T>(this ComboBox comboBox, T value) {
             comboBox.SelectedIndex = comboBox.Items.Cast<object>().ToList().FindIndex(x => Equals(x, value) || (x is Nameable<T> n && Equals(n.Value, value)));

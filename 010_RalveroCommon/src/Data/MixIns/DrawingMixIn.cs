@@ -1,0 +1,95 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+namespace Ralvero.Common.Data {
+    public static partial class ColorMixIn {
+        /// <summary>color moved towards other by rate (0: color, 1: other); alpha kept.</summary>
+        public static Color Blend(this Color color, Color other, double rate) {
+            int Mix(int a, int b) => (int)Math.Round(a + (b - a) * rate).ToBetween(0, 255);
+            return Color.FromArgb(color.A, Mix(color.R, other.R), Mix(color.G, other.G), Mix(color.B, other.B));
+        }
+
+        /// <summary>Text colour readable on color as background (black on light, white on dark).</summary>
+        public static Color BackToFore(this Color color) => color.IsLight() ? Color.Black : Color.White;
+
+        public static Color Invert(this Color color) => Color.FromArgb(color.A, 255 - color.R, 255 - color.G, 255 - color.B);
+
+        /// <summary>Same hue and saturation with the lightness turned over (dark red to light red).</summary>
+        public static Color InvertNaturally(this Color color) =>
+            FromHsl(color.A, color.GetHue(), color.GetSaturation(), 1 - color.GetBrightness());
+
+        /// <summary>HSV value (brightness) multiplied by rate.</summary>
+        public static Color MulV(this Color color, double rate) {
+            double max = Math.Max(color.R, Math.Max(color.G, color.B));
+            if (max == 0) return color;
+            double target = (max * rate).ToBetween(0, 255);
+            int Scale(int c) => (int)Math.Round(c * target / max).ToBetween(0, 255);
+            return Color.FromArgb(color.A, Scale(color.R), Scale(color.G), Scale(color.B));
+        }
+
+        /// <summary>CIE XYZ (D65) of the sRGB colour, scaled so white has Y = 255.</summary>
+        public static (double X, double Y, double Z) ToXyz(this Color color) {
+            double Lin(int c) {
+                double v = c / 255.0;
+                return v <= 0.04045 ? v / 12.92 : Math.Pow((v + 0.055) / 1.055, 2.4);
+            }
+            double r = Lin(color.R), g = Lin(color.G), b = Lin(color.B);
+            return ((0.4124 * r + 0.3576 * g + 0.1805 * b) * 255, (0.2126 * r + 0.7152 * g + 0.0722 * b) * 255, (0.0193 * r + 0.1192 * g + 0.9505 * b) * 255);
+        }
+
+        private static Color FromHsl(int alpha, float hue, float saturation, float lightness) {
+            double q = lightness < 0.5 ? lightness * (1 + saturation) : lightness + saturation - lightness * saturation;
+            double p = 2 * lightness - q;
+            double h = hue / 360.0;
+            int Channel(double t) {
+                if (t < 0) t += 1;
+                if (t > 1) t -= 1;
+                double v = t < 1 / 6.0 ? p + (q - p) * 6 * t : t < 0.5 ? q : t < 2 / 3.0 ? p + (q - p) * (2 / 3.0 - t) * 6 : p;
+                return (int)Math.Round(v * 255).ToBetween(0, 255);
+            }
+            return Color.FromArgb(alpha, Channel(h + 1 / 3.0), Channel(h), Channel(h - 1 / 3.0));
+        }
+    }
+
+    public static partial class ImageMixIn {
+        public static Rectangle GetRect(this Image image) => new Rectangle(0, 0, image.Width, image.Height);
+
+        /// <summary>A copy drawn at size.</summary>
+        public static Bitmap Zoom(this Image image, Size size) {
+            var ret = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
+            using (var g = Graphics.FromImage(ret)) {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, new Rectangle(Point.Empty, ret.Size));
+            }
+            return ret;
+        }
+
+        /// <summary>A copy shrunk (aspect kept) to fit in maxSize; a same-size copy when it already fits.</summary>
+        public static Bitmap ToSmallSize(this Image image, Size maxSize) {
+            double rate = Math.Min(1.0, Math.Min((double)maxSize.Width / image.Width, (double)maxSize.Height / image.Height));
+            return image.Zoom(new Size((int)Math.Round(image.Width * rate), (int)Math.Round(image.Height * rate)));
+        }
+
+        /// <summary>A greyed copy for a disabled look: colours moved towards their grey by forceDisableStyle (0..1) and lightened.</summary>
+        public static Bitmap ToDisabled(this Image image, float forceDisableStyle) {
+            float k = forceDisableStyle, g = 1 - k;
+            const float r = 0.299f, gr = 0.587f, b = 0.114f;
+            var matrix = new ColorMatrix(new[] {
+                new[] { g + k * r, k * r, k * r, 0, 0 },
+                new[] { k * gr, g + k * gr, k * gr, 0, 0 },
+                new[] { k * b, k * b, g + k * b, 0, 0 },
+                new[] { 0f, 0, 0, 0.5f, 0 },
+                new[] { 0.2f * k, 0.2f * k, 0.2f * k, 0, 1 },
+            });
+            var ret = new Bitmap(image.Width, image.Height);
+            using (var gfx = Graphics.FromImage(ret))
+            using (var attr = new ImageAttributes()) {
+                attr.SetColorMatrix(matrix);
+                gfx.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attr);
+            }
+            return ret;
+        }
+    }
+}
