@@ -20,6 +20,8 @@ namespace Ralvero.Common.Data {
         public DateTime BeginDate { get; set; }
         public DateTime EndDate { get; set; }
 
+        public List<DateTime> GetDates(int intervalMsec) => GetDates(TimeSpan.FromMilliseconds(intervalMsec));
+
         /// <summary>BeginDate, BeginDate + interval, ... while not past EndDate.</summary>
         public List<DateTime> GetDates(TimeSpan interval) {
             var ret = new List<DateTime>();
@@ -30,7 +32,7 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class IDateTimeRangeMixIn {
-        public static bool Contains(this IDateTimeRange range, DateTime date) => range.BeginDate <= date && date <= range.EndDate;
+        public static bool ContainsDate(this IDateTimeRange range, DateTime date) => range.BeginDate <= date && date <= range.EndDate;
 
         /// <summary>
         /// The item whose span holds date, found by binary search over items sorted by BeginDate;
@@ -49,12 +51,12 @@ namespace Ralvero.Common.Data {
         }
 
         /// <summary>The first item whose span holds date; null (default) when none.</summary>
-        public static T Find<T>(this IEnumerable<T> items, DateTime date) where T : IDateTimeRange => items.FirstOrDefault(x => x.Contains(date));
+        public static T Find<T>(this IEnumerable<T> items, DateTime date) where T : IDateTimeRange => items.FirstOrDefault(x => x.ContainsDate(date));
 
         /// <summary>For each date, the items whose span holds it (an item may come more than once).</summary>
         public static IEnumerable<T> FindItems<T>(this IEnumerable<T> items, IEnumerable<DateTime> dates) where T : IDateTimeRange {
             var list = items.ToList();
-            return dates.SelectMany(d => list.Where(x => x.Contains(d)));
+            return dates.SelectMany(d => list.Where(x => x.ContainsDate(d)));
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Ralvero.Common.Data
     /// <summary>
     /// Type and method name of a caller, for log categories (see ObjectMixIn.Method).
     /// </summary>
-    public class MethodInfoLite
+    public partial class MethodInfoLite
     {
         public MethodInfoLite(string typeName, string name)
         {
