@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Ralvero.Common.Data;
 
 namespace Ralvero.Common.CommandLine
 {
