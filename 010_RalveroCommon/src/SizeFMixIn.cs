@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Ralvero.Common.Data;
 
 public static class SizeFMixIn {
     public static SizeF Multiply(this SizeF size, float value) {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using Ralvero.Common.Data;
 
 public static class SizeMixIn {
     public static Size ChangeWidthHeight(this Size size) {

@@ -1,4 +1,5 @@
 using System;
+using Ralvero.Common.Data;
 
 public static class SpecialFolderMixIn {
     public static System.IO.DirectoryInfo Dir(this Environment.SpecialFolder item) {

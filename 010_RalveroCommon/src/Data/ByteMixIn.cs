@@ -14,7 +14,7 @@ namespace Ralvero.Common.Data
 	/// Extension methods on byte arrays and single bytes; most array overloads return null or a
 	/// caller default instead of throwing on null or out-of-range input.
 	/// </summary>
-	public static class ByteMixIn
+	public static partial class ByteMixIn
 	{
 		public static byte[] Compress(this byte[] bytes)
 		{

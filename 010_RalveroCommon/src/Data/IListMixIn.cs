@@ -13,6 +13,35 @@ namespace Ralvero.Common.Data
         public static string JoinStr<T>(this IEnumerable<T> items, string separator, Func<T, string> toStr) =>
             string.Join(separator, items.Select(toStr));
 
+        public static T GetMin<T>(this IList<T> list, int minIndex, int maxIndex) where T : IComparable =>
+            list[list.GetMinIndex(minIndex, maxIndex)];
+
+        /// <summary>
+        /// Index of the smallest item from minIndex to maxIndex (both included); the first one
+        /// on a tie.
+        /// </summary>
+        public static int GetMinIndex<T>(this IList<T> list, int minIndex, int maxIndex) where T : IComparable
+        {
+            var result = minIndex;
+            for (var i = minIndex + 1; i <= maxIndex; i++)
+            {
+                if (list[i].CompareTo(list[result]) < 0)
+                    result = i;
+            }
+            return result;
+        }
+
+        public static int GetMaxIndex<T>(this IList<T> list, int minIndex, int maxIndex) where T : IComparable
+        {
+            var result = minIndex;
+            for (var i = minIndex + 1; i <= maxIndex; i++)
+            {
+                if (list[i].CompareTo(list[result]) > 0)
+                    result = i;
+            }
+            return result;
+        }
+
         /// <summary>
         /// Sorts in place by insertion, so items that compare equal keep their order.
         /// </summary>
