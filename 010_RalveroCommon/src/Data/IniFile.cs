@@ -331,7 +331,7 @@ namespace Ralvero.Common.Data
 
             using (var reader = GetTable(key)) // 非繰り返し処理
             {
-                if (reader != null && reader.HasRows)
+                if (reader != null && reader.Read())
                 {
                     value = reader[0].ToString();
                 }
@@ -356,7 +356,7 @@ namespace Ralvero.Common.Data
 
             using (var reader = GetTableWithCreate(key)) // 非繰り返し処理
             {
-                if (reader.HasRows)
+                if (reader.Read())
                 {
                     // 同じなら何もしない
                     if (value != reader[0].ToString())

@@ -120,8 +120,9 @@ namespace Ralvero.Common.Data {
             }
             TableContainsCmd.Parameters[0].Value = tableName;
             using (SQLiteDataReader reader = TableContainsCmd.ExecuteReader()) {
-                // COUNT(*) always yields one row, read here without Read(); LIMIT 1 applies to
-                // that single row, so the result is 0 or 1.
+                // COUNT(*) always yields one row; LIMIT 1 applies to that single row, so the
+                // result is 0 or 1.
+                reader.Read();
                 return reader[0].ToString() == "1";
             }
         }

@@ -57,7 +57,8 @@ namespace Ralvero.Tests.Common
 
             protected override IniBase CreateIni(string path) =>
                 Kind == "gzip" ? new IniOnMemoryGZip(path) :
-                Kind == "encryption" ? new IniOnMemoryEncryption(path) : base.CreateIni(path);
+                Kind == "encryption" ? new IniOnMemoryEncryption(path) :
+                Kind == "sqlite" ? new IniOnSQLite(path) : base.CreateIni(path);
 
             protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
             protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
@@ -67,6 +68,7 @@ namespace Ralvero.Tests.Common
         [InlineData("plain")]
         [InlineData("gzip")]
         [InlineData("encryption")]
+        [InlineData("sqlite")]
         public void WriteAndReadBack(string kind)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".ini");

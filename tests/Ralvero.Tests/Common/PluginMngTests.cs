@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ralvero.Common.Data;
+using Xunit;
+
+namespace Ralvero.Tests.Common
+{
+    public class KeyedTestPlugin : PluginBase
+    {
+        public override string AuthenticationKey => "TestKey";
+    }
+
+    public class OtherKeyTestPlugin : PluginBase
+    {
+        public override string AuthenticationKey => "OtherKey";
+    }
+
+    public class PluginMngTests
+    {
+        [Fact]
+        public void LoadsOnlyPluginsWithTheKeyAndRemembersThemInTheHint()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var self = typeof(PluginMngTests).Assembly.Location;
+            File.Copy(self, Path.Combine(dir, Path.GetFileName(self)));
+            var hint = new FileInfo(Path.Combine(dir, "hint", "PluginInitHint.ini"));
+
+            var mng = new PluginMng();
+            mng.Init(dir, "TestKey", hint);
+            Assert.Equal(new[] { typeof(KeyedTestPlugin).FullName }, mng.Plugins.Select(x => x.GetType().FullName));
+
+            var read = new PluginInitHint();
+            Assert.True(read.Read(hint));
+            Assert.Contains(typeof(OtherKeyTestPlugin).FullName, read.Files.Single().ClassNames);
+
+            // The second scan takes the class names from the hint.
+            mng.Init(dir, "TestKey", hint);
+            Assert.Single(mng.Plugins);
+            mng.Term();
+            Directory.Delete(dir, true);
+        }
+    }
+}
