@@ -47,7 +47,8 @@ namespace Ralvero.Common.Remoting
                 }
                 result = new IpcBothConnectionChannel(portName);
             });
-            ChannelServices.RegisterChannel(result, true);
+            // Mono's IpcChannel cannot be secured, so it is registered without; .NET secures it as before.
+            ChannelServices.RegisterChannel(result, (object)result is ISecurableChannel);
             return result;
         }
     }
