@@ -63,11 +63,6 @@ namespace Ralvero.Common.Data
         }
     }
 
-    public static partial class IDataRecordMixIn
-    {
-        public static string GetString(this IDataRecord record, string name) => record[name]?.ToString() ?? "";
-    }
-
     public static partial class PointMixIn
     {
         public static Point Transform(this Point pt, Matrix mat) => Point.Round(((PointF)pt).Transform(mat));
