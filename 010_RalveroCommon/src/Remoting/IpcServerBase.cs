@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Ralvero.Common.Data;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
@@ -46,7 +47,8 @@ namespace Ralvero.Common.Remoting
                 }
                 result = new IpcBothConnectionChannel(portName);
             });
-            ChannelServices.RegisterChannel(result, true);
+            // Mono's IpcChannel cannot be secured, so it is registered without; .NET secures it as before.
+            ChannelServices.RegisterChannel(result, (object)result is ISecurableChannel);
             return result;
         }
     }
