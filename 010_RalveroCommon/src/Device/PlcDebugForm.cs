@@ -423,7 +423,7 @@ namespace Ralvero.Common.Device
 					// Pads with zeros or truncates to exactly two bytes; a one-character entry
 					// gets a zero high byte, and text longer than two bytes loses everything past
 					// the second byte.
-					bytes.Resize( 2, 0 );	//文字列長を2文字と見て2Byte＝Shortサイズに強制調整
+					bytes.Resize( 2, (byte)0 );	//文字列長を2文字と見て2Byte＝Shortサイズに強制調整
 					// The bytes are read in machine order, matching the GetBytes used when
 					// drawing, so text typed here draws back the same.
 					SetValue( item.Key, BitConverter.ToInt16( bytes.ToArray(), 0 ), item.IsBit );
