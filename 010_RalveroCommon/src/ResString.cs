@@ -5,7 +5,7 @@ namespace Ralvero.Common
     /// <summary>
     /// Numbered resource strings named "{category}_{no}_{language}", for example "App_4_JP".
     /// </summary>
-    public class ResString
+    public partial class ResString
     {
         public ResString(ResourceManager resourceManager)
         {

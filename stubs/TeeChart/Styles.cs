@@ -88,6 +88,13 @@ namespace Steema.TeeChart.Styles
         public Axis CustomVertAxis { get { return this.customVertAxis; } set { this.customVertAxis = value; if (value != null) { this.VertAxis = VerticalAxis.Custom; } } }
         public int Count => this.YValues.Count;
 
+        private HashSet<int> Nulls { get; } = new HashSet<int>();
+
+        /// <summary>A null point is kept but not drawn and not counted in the axis range.</summary>
+        public void SetNull(int index) { this.Nulls.Add(index); }
+
+        public bool IsNull(int index) => this.Nulls.Contains(index);
+
         public event GetSeriesMarkEventHandler GetSeriesMark;
 
         /// <summary>The mark text of a point: its label, or its value, as handlers of GetSeriesMark leave it.</summary>
@@ -148,6 +155,7 @@ namespace Steema.TeeChart.Styles
             this.XValues.Values.Clear();
             this.YValues.Values.Clear();
             this.Labels.Clear();
+            this.Nulls.Clear();
             this.Chart?.Invalidate();
         }
 

@@ -72,7 +72,7 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor.Forms
             // X values are offsets from ChartMinDate rather than absolute dates. With ChartMinHour
             // 2 and ChartMaxHour 6, the axis runs from 0 to 8 h. Labels and the hover text add
             // ChartMinDate back.
-            Steema.TeeChart.AxisMixIn.SetParam(graph.XAxis, true,
+            Ralvero.Common.UI.AxisMixIn.SetParam(graph.XAxis, true,
                 min: IntMixIn.Day(0).ToDblForTChart(),
                 max: (maxDate - ChartMinDate).ToDblForTChart(),
                 inc: IntMixIn.Minute(1).ToDblForTChart());
@@ -242,13 +242,13 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor.Forms
             McKey = mc;
             graph.ShowPosLabel = true;
             graph.AddDummySeries().XValues.DateTime = true;
-            Steema.TeeChart.AxisMixIn.SetParam(graph.XAxis, true,
+            Ralvero.Common.UI.AxisMixIn.SetParam(graph.XAxis, true,
                 min: IntMixIn.Day(0).ToDblForTChart(),
                 max: IntMixIn.Day(1).ToDblForTChart(), inc: IntMixIn.Minute(1).ToDblForTChart());
-            Steema.TeeChart.AxisMixIn.SetParam(graph.XAxis.Title, false,
+            Ralvero.Common.UI.AxisMixIn.SetParam(graph.XAxis.Title, false,
                 default(float?),
                 ResStr(1));
-            Steema.TeeChart.AxisMixIn.SetParam(graph.XAxis.Labels, true,
+            Ralvero.Common.UI.AxisMixIn.SetParam(graph.XAxis.Labels, true,
                 10 * ControlMixIn.ForcedFontSizeRate,
             null
             );
@@ -257,7 +257,7 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor.Forms
             graph.XAxis.SetLimit(graph.XAxis.Minimum, graph.XAxis.Maximum);
 
             graph.YAxis.Automatic = false;
-            Steema.TeeChart.AxisMixIn.SetParam(graph.YAxis, true, 0, BaseYRange);
+            Ralvero.Common.UI.AxisMixIn.SetParam(graph.YAxis, true, 0, BaseYRange);
             graph.YAxis.SetLimit(graph.YAxis.Minimum, graph.YAxis.Maximum);
             graph.YAxis.Visible = true;
             graph.YAxis.Grid.Visible = false;
