@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace Ralvero.Common.Device
 {
@@ -22,6 +23,14 @@ namespace Ralvero.Common.Device
         public Dictionary<string, string> CloneNames()
         {
             lock (this.Names) { return new Dictionary<string, string>(this.Names); }
+        }
+
+        /// <summary>Opens the register list of this PLC, where the debug values can be watched and set.</summary>
+        public Form ShowDebugForm()
+        {
+            var frm = new PlcDebugForm(this);
+            frm.Show();
+            return frm;
         }
     }
 

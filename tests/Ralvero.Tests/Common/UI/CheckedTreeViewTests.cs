@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Ralvero.Tests.Common.UI
 {
+    [Collection("WinForms")]
     public class CheckedTreeViewTests
     {
         private static Control Find(Control parent, string name) => parent.Controls.Find(name, true).Single();
