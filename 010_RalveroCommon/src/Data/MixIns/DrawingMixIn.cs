@@ -48,6 +48,27 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
+        /// <summary>The centre part of the image with the aspect of size, drawn at size.</summary>
+        public static Bitmap ResizeByCenter(this Image image, Size size) {
+            double rate = Math.Min((double)image.Width / size.Width, (double)image.Height / size.Height);
+            var src = new RectangleF((float)((image.Width - size.Width * rate) / 2), (float)((image.Height - size.Height * rate) / 2), (float)(size.Width * rate), (float)(size.Height * rate));
+            var ret = new Bitmap(size.Width, size.Height);
+            using (var g = Graphics.FromImage(ret)) {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, new RectangleF(0, 0, size.Width, size.Height), src, GraphicsUnit.Pixel);
+            }
+            return ret;
+        }
+
+        public static Bitmap ToGrayscale(this Image image) => image.ToDisabledLike(1f, 1f, 0f);
+
+        public static byte[] ToByteArray(this Image image, ImageFormat format) {
+            using (var ms = new System.IO.MemoryStream()) {
+                image.Save(ms, format);
+                return ms.ToArray();
+            }
+        }
+
         /// <summary>A copy drawn at size.</summary>
         public static Bitmap Zoom(this Image image, Size size) {
             var ret = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
@@ -65,15 +86,18 @@ namespace Ralvero.Common.Data {
         }
 
         /// <summary>A greyed copy for a disabled look: colours moved towards their grey by forceDisableStyle (0..1) and lightened.</summary>
-        public static Bitmap ToDisabled(this Image image, float forceDisableStyle) {
-            float k = forceDisableStyle, g = 1 - k;
+        public static Bitmap ToDisabled(this Image image, float forceDisableStyle) => image.ToDisabledLike(forceDisableStyle, 0.5f, 0.2f * forceDisableStyle);
+
+        // Colours moved towards their grey by k, alpha times alpha, lifted by lighten.
+        private static Bitmap ToDisabledLike(this Image image, float k, float alpha, float lighten) {
+            float g = 1 - k;
             const float r = 0.299f, gr = 0.587f, b = 0.114f;
             var matrix = new ColorMatrix(new[] {
                 new[] { g + k * r, k * r, k * r, 0, 0 },
                 new[] { k * gr, g + k * gr, k * gr, 0, 0 },
                 new[] { k * b, k * b, g + k * b, 0, 0 },
-                new[] { 0f, 0, 0, 0.5f, 0 },
-                new[] { 0.2f * k, 0.2f * k, 0.2f * k, 0, 1 },
+                new[] { 0f, 0, 0, alpha, 0 },
+                new[] { lighten, lighten, lighten, 0, 1 },
             });
             var ret = new Bitmap(image.Width, image.Height);
             using (var gfx = Graphics.FromImage(ret))
@@ -83,5 +107,46 @@ namespace Ralvero.Common.Data {
             }
             return ret;
         }
+    }
+
+    public static partial class FontMixIn {
+        /// <summary>Size text takes when drawn with font.</summary>
+        public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
+    }
+
+    public static partial class GraphicsMixIn {
+        /// <summary>Draws text over a rectangle filled with backBrush.</summary>
+        public static void FillString(this Graphics g, string text, Font font, Brush brush, Brush backBrush, PointF point, StringFormat format) {
+            var size = g.MeasureString(text, font, point, format);
+            var x = point.X;
+            if (format.Alignment == StringAlignment.Center) x -= size.Width / 2;
+            else if (format.Alignment == StringAlignment.Far) x -= size.Width;
+            var y = point.Y;
+            if (format.LineAlignment == StringAlignment.Center) y -= size.Height / 2;
+            else if (format.LineAlignment == StringAlignment.Far) y -= size.Height;
+            g.FillRectangle(backBrush, x, y, size.Width, size.Height);
+            g.DrawString(text, font, brush, point, format);
+        }
+    }
+
+    public static partial class PointMixIn {
+        /// <summary>pt + other, as a Size.</summary>
+        public static Size GetOffset(this Point pt, Point other) => new Size(pt.X + other.X, pt.Y + other.Y);
+        public static Point GetOffset(this Point pt, Size size) => pt + size;
+    }
+
+    public static partial class SizeDrawingMixIn {
+        /// <summary>size - pt</summary>
+        public static Size GetDif(this Size size, Point pt) => new Size(size.Width - pt.X, size.Height - pt.Y);
+
+        /// <summary>Angle (degrees, counter-clockwise from +X) of the line from size to other.</summary>
+        public static double GetAngle(this Size size, Size other) => Math.Atan2(other.Height - size.Height, other.Width - size.Width) * 180 / Math.PI;
+
+        public static PointF ToPointF(this Size size) => new PointF(size.Width, size.Height);
+    }
+
+    public static partial class RectangleFMixIn {
+        public static double Area(this RectangleF rect) => rect.Width * rect.Height;
+        public static Rectangle ToRect(this RectangleF rect) => Rectangle.Round(rect);
     }
 }

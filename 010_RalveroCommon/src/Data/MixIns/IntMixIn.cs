@@ -24,7 +24,16 @@ namespace Ralvero.Common.Data {
         /// <summary>0 .. count-1</summary>
         public static IEnumerable<int> Times(this int count) => Enumerable.Range(0, Math.Max(count, 0));
 
-        public static IEnumerable<T> Times<T>(this int count, Func<int, T> selector) => count.Times().Select(selector);
+        /// <summary>selector(0) .. selector(count-1).</summary>
+        public static TimesList<T> Times<T>(this int count, Func<int, T> selector) => new TimesList<T>(count.Times().Select(selector));
+
+        /// <summary>count values made by creator.</summary>
+        public static TimesList<T> Times<T>(this int count, Func<T> creator) => count.Times(_ => creator());
+
+        /// <summary>Runs action for 0 .. count-1.</summary>
+        public static void Times(this int count, Action<int> action) {
+            foreach (var i in count.Times()) action(i);
+        }
 
         /// <summary>from .. to (both included, counts down when to &lt; from)</summary>
         public static IEnumerable<int> To(this int from, int to) {
@@ -50,6 +59,13 @@ namespace Ralvero.Common.Data {
                 }
             }
         }
+    }
+
+    /// <summary>The list <see cref="IntMixIn.Times{T}(int, Func{int, T})"/> gives; it also converts to an array.</summary>
+    public class TimesList<T> : List<T> {
+        public TimesList(IEnumerable<T> items) : base(items) { }
+
+        public static implicit operator T[](TimesList<T> list) => list.ToArray();
     }
 
     public static partial class LongMixIn {

@@ -102,6 +102,12 @@ namespace Ralvero.Common.UI {
         public static bool IsCancel(this DialogResult result) => result == DialogResult.Cancel;
         public static bool IsYes(this DialogResult result) => result == DialogResult.Yes;
         public static bool IsNo(this DialogResult result) => result == DialogResult.No;
+        public static bool IsNotOk(this DialogResult result) => result != DialogResult.OK;
+
+        /// <summary>Throws <see cref="CanceledException"/> unless result is OK.</summary>
+        public static void IfNotOkThenCancel(this DialogResult result) {
+            if (result != DialogResult.OK) throw new CanceledException();
+        }
     }
 
     public static partial class ComboBoxMixIn {
