@@ -22,6 +22,9 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class DataContractSerializerMixIn {
+        /// <summary>obj written by a DataContractSerializer of its type as XML text (a key for equal contents).</summary>
+        public static string ToStringByDataContractSerializer<T>(this T obj) => new DataContractSerializer(obj.GetType()).GetText(obj);
+
         /// <summary>obj written by serializer as XML text.</summary>
         public static string GetText(this DataContractSerializer serializer, object obj) {
             using (var ms = new MemoryStream()) {
