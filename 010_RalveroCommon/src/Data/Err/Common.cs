@@ -32,7 +32,7 @@ namespace Ralvero.Common.Data.Err
 
         public static void SetErr(Exception ex, string msg)
         {
-            if (ex is CancelException)
+            if (ex is CanceledException)
             {
                 SetCancel();
                 return;
@@ -56,7 +56,7 @@ namespace Ralvero.Common.Data.Err
         public static void ThrowCancel()
         {
             SetCancel();
-            throw new CancelException();
+            throw new CanceledException();
         }
 
         [DoesNotReturn]
@@ -97,14 +97,5 @@ namespace Ralvero.Common.Data.Err
             SetErr(ex);
             return ShowErrMsgBox(ex.Message, buttons);
         }
-    }
-
-    /// <summary>
-    /// Raised by ThrowCancel: the user cancelled, which is recorded as a cancel and not logged as
-    /// an error.
-    /// </summary>
-    public class CancelException : OperationCanceledException
-    {
-        public CancelException() : base("Cancel") { }
     }
 }
