@@ -154,8 +154,9 @@ namespace Ralvero.Common.Data
             work.Start(delegate {
                 ThreadMixIn.SetName(Thread.CurrentThread, "Progress");
                 // Without an interactive session (for example, running as a service), no window is
-                // ever created, and only the counters are kept.
-                if (BoolMixIn.Not(Environment.UserInteractive))
+                // ever created, and only the counters are kept. Mono reports every session as not
+                // interactive, so there a display (DISPLAY set) counts as one.
+                if (BoolMixIn.Not(Environment.UserInteractive || Environment.GetEnvironmentVariable("DISPLAY") != null))
                 {
                     return;
                 }
