@@ -106,7 +106,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             this.blnEnabled.Name = "blnEnabled";
             this.blnEnabled.ReversArrange = false;
             this.blnEnabled.Size = new System.Drawing.Size(990, 40);
-            this.blnEnabled.Style = BoolBoxStyle.部分ボタン;
+            this.blnEnabled.Style = BoolBoxStyle.Normal;
             this.blnEnabled.TabIndex = 20;
             this.blnEnabled.TrueText = "||有効||";
             this.blnEnabled.Value = true;

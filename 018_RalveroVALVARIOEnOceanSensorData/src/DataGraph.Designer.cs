@@ -58,7 +58,7 @@ partial class DataGraph
             this.btnGraphSetting.Location = new System.Drawing.Point(2, 2);
             this.btnGraphSetting.Name = "btnGraphSetting";
             this.btnGraphSetting.Size = new System.Drawing.Size(192, 36);
-            this.btnGraphSetting.Style = Ralvero.Common.UI.ButtonStyle.王冠;
+            this.btnGraphSetting.Style = Ralvero.Common.UI.ButtonStyle.Normal;
             this.btnGraphSetting.TabIndex = 12;
             this.btnGraphSetting.Text = "||表示値設定||";
             this.btnGraphSetting.UseVisualStyleBackColor = true;

@@ -125,7 +125,7 @@ namespace Ralvero.VALVARIO.McIndicatorMakePlugin.Ctrls
             this.capProcessForAll.Location = new System.Drawing.Point(3, 551);
             this.capProcessForAll.Name = "capProcessForAll";
             this.capProcessForAll.Size = new System.Drawing.Size(299, 30);
-            this.capProcessForAll.Style = Ralvero.Common.UI.CaptionStyle.Default;
+            this.capProcessForAll.Style = Ralvero.Common.UI.CaptionStyle.Normal;
             this.capProcessForAll.TabIndex = 10;
             this.capProcessForAll.TabStop = false;
             this.capProcessForAll.Text = "||対象工程(品番:品名 or メインプログラム)||";

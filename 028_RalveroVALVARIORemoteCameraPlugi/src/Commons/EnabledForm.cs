@@ -104,7 +104,7 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin.Commons
 			blnEnabled.Name = "blnEnabled";
 			blnEnabled.ReversArrange = false;
 			blnEnabled.Size = new System.Drawing.Size(284, 50);
-			blnEnabled.Style = Ralvero.Common.UI.BoolBoxStyle.Radio;
+			blnEnabled.Style = Ralvero.Common.UI.BoolBoxStyle.RadioButton;
 			blnEnabled.TabIndex = 28;
 			blnEnabled.TrueText = "||有効||";
 			blnEnabled.Value = true;
