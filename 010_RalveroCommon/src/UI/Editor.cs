@@ -68,3 +68,14 @@ namespace Ralvero.Common.UI
         }
     }
 }
+
+namespace Ralvero.Common.UI
+{
+    public class ConfigCtlChangeEventArgs : EventArgs
+    {
+        public ConfigCtlChangeEventArgs(bool doCtlToConfig) { this.DoCtlToConfig = doCtlToConfig; }
+
+        /// <summary>Whether the change has to be copied from the controls to the settings.</summary>
+        public bool DoCtlToConfig { get; }
+    }
+}
