@@ -61,7 +61,7 @@ namespace Ralvero.Common.UI
             this.Add(expr, x => numericBox.Value = Math.Max(numericBox.Minimum, Math.Min(numericBox.Maximum, Convert.ToDecimal(x))),
                 () => (TProp)Convert.ChangeType(numericBox.Value, typeof(TProp)));
 
-        /// <summary>The range of the target sets the limits of the box before its value.</summary>
+        /// <summary>The range of the target sets the limits and step of the box before its value.</summary>
         public EditorFlow<T> Add<TProp>(NumericBox numericBox, Expression<Func<T, TProp>> expr, Func<T, Range<double>> range)
         {
             this.AddConfigToCtl(() =>
@@ -69,6 +69,12 @@ namespace Ralvero.Common.UI
                 var r = range(this.Target);
                 numericBox.Minimum = Convert.ToDecimal(r.Min);
                 numericBox.Maximum = Convert.ToDecimal(r.Max);
+                if (r.Step is double step && step > 0)
+                {
+                    // A step of 0.0001 gives four decimal places.
+                    numericBox.Increment = Convert.ToDecimal(step);
+                    numericBox.DecimalPlaces = Math.Max(0, (int)Math.Ceiling(-Math.Log10(step)));
+                }
             });
             return this.Add(numericBox, expr);
         }
