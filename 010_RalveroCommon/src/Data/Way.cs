@@ -2,6 +2,8 @@ namespace Ralvero.Common.Data
 {
     public enum Way2H { Left, Center, Right }
 
+    public enum Way4 { LeftCenter, TopCenter, RightCenter, BottomCenter }
+
     public enum Way8 { TopLeft, Top, TopRight, Right, BottomRight, Bottom, BottomLeft, Left }
 
     public enum Way9 { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
