@@ -115,6 +115,11 @@ namespace OpenCvSharp
                 Mu20 = m.Mu20, Mu11 = m.Mu11, Mu02 = m.Mu02, Mu30 = m.Mu30, Mu21 = m.Mu21, Mu12 = m.Mu12, Mu03 = m.Mu03,
             };
         }
+        public static void Moments(CvSeq<CvPoint> contour, out CvMoments moments)
+        {
+            var m = Cv2.Moments(Pts(contour));
+            moments = new CvMoments { M00 = m.M00, M10 = m.M10, M01 = m.M01, M20 = m.M20, M11 = m.M11, M02 = m.M02 };
+        }
         public static double GetSpatialMoment(CvMoments m, int xOrder, int yOrder) => (xOrder, yOrder) switch
         {
             (0, 0) => m.M00, (1, 0) => m.M10, (0, 1) => m.M01, (2, 0) => m.M20, (1, 1) => m.M11, (0, 2) => m.M02,
@@ -161,22 +166,35 @@ namespace OpenCvSharp
             var r = Cv2.FitEllipse(Pts(points));
             return new CvBox2D(new CvPoint2D32f(r.Center.X, r.Center.Y), new CvSize2D32f(r.Size.Width, r.Size.Height), r.Angle);
         }
-        /// <summary>Draws the contour (and, for maxLevel above 0, its children) with the given thickness; negative fills.</summary>
+        /// <summary>
+        /// As cvDrawContours: maxLevel 0 draws the contour, 1 also the contours after it on its level,
+        /// 2 one level of children more, and so on; a negative maxLevel draws no following contours but
+        /// |maxLevel|-1 levels of children. Negative thickness fills.
+        /// </summary>
         public static void DrawContours(CvArr img, CvSeq<CvPoint> contour, CvScalar externalColor, CvScalar holeColor, int maxLevel, int thickness = 1, LineType lineType = LineType.Link8, CvPoint offset = default)
         {
             var list = new List<Point[]>();
             var holes = new List<bool>();
-            void add(CvSeq<CvPoint> c, int level, bool hole)
+            int levels = maxLevel > 0 ? maxLevel : Math.Max(1, -maxLevel);
+            void add(CvSeq<CvPoint> c, int depth, bool hole, bool siblings)
             {
-                for (; c != null; c = level == 0 ? null : c.HNext)
+                for (; c != null; c = siblings ? c.HNext : null)
                 {
                     list.Add(Pts(c)); holes.Add(hole);
-                    if (level < maxLevel && c.VNext != null) add(c.VNext, level + 1, !hole);
+                    if (depth + 1 < levels && c.VNext != null) add(c.VNext, depth + 1, !hole, true);
                 }
             }
-            add(contour, 0, false);
+            add(contour, 0, false, maxLevel > 0);
             for (int i = 0; i < list.Count; i++)
                 Cv2.DrawContours(img.M, list, i, S(holes[i] ? holeColor : externalColor), thickness, (LineTypes)lineType, null, int.MaxValue, P(offset));
         }
+    }
+}
+
+namespace OpenCvSharp
+{
+    public static class CvSeqEx
+    {
+        public static CvRect BoundingRect(this CvSeq<CvPoint> points) => Cv.BoundingRect(points);
     }
 }

@@ -1,0 +1,9 @@
+namespace Ralvero.Common.IA
+{
+    internal enum TaskState
+    {
+        Wait,
+        Doing,
+        Complete,
+    }
+}
