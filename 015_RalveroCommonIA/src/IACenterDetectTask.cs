@@ -1,6 +1,5 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using InfLib40.NewFeature.DynamicDataClass;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -7,7 +7,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using DSLab;
 using OpenCvSharp;
 
 namespace Ralvero.Common.IA

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using OpenCvSharp;
-using Ralvero.Common.IA.FreeSearch;
 using Ralvero.Common.Data;
 using System.Runtime.CompilerServices;
 using System.IO;

@@ -131,7 +131,7 @@ namespace Ralvero.Common.IA
             string expression;
             SplitKey(key, out keys, out expression);
 
-            return keys.Select(x => x.TaskKey).ToList().RemoveOverlap().RemoveNullOrWhiteSpace();
+            return keys.Select(x => x.TaskKey).ToList().RemoveOverlap().RemoveNullOrWhiteSpace().ToList();
         }
         internal static List<string> ExpressionToTaskKeys(string expression)
         {
@@ -139,7 +139,7 @@ namespace Ralvero.Common.IA
             string destExpression;
             SplitExpression(expression, out keys, out destExpression);
 
-            return keys.Select(x => x.TaskKey).ToList().RemoveOverlap().RemoveNullOrWhiteSpace();
+            return keys.Select(x => x.TaskKey).ToList().RemoveOverlap().RemoveNullOrWhiteSpace().ToList();
         }
 
         /// <summary>

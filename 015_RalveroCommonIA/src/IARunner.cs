@@ -1,5 +1,7 @@
 using Ralvero.Common.Data;
+using Err = Ralvero.Common.Data.Err;
 using Ralvero.Common.IA;
+using Ralvero.Common.Remoting;
 using OpenCvSharp;
 using System;
 using System.Collections.Concurrent;

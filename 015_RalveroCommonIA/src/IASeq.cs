@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using Ralvero.Common.IA;
 using Ralvero.Common.Data;
+using Err = Ralvero.Common.Data.Err;
 using Ralvero.Common.UI;
 using System.ComponentModel;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Ralvero.Common.Collections;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using OpenCvSharp;

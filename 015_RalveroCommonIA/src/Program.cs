@@ -12,7 +12,10 @@ namespace Ralvero.Common.IA
     {
         public static ResString ResStr { get; } = new ResString(new ResourceManager("Ralvero.Common.IA.Resources.IAResString", typeof(Program).Assembly));
 
-        public static string AppDataPath => Ralvero.Common.Program.AppDataPath;
+        /// <summary>
+        /// Data folder of the running program: local application data, then the exe's name.
+        /// </summary>
+        public static string AppDataPath => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), System.IO.Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetEntryAssembly()?.Location ?? "Ralvero"));
 
         public static void ParallelForEach<T>(IEnumerable<T> source, Action<T> body)
         {

@@ -1,4 +1,3 @@
-using Ralvero.Common.Collections;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using OpenCvSharp;

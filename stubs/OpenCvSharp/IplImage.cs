@@ -44,6 +44,7 @@ namespace OpenCvSharp
         public void MulAddS(CvScalar scale, CvArr src2, CvArr dst) { Cv2.ScaleAdd(M, scale.Val0, src2.M, dst.M); }
         /// <summary>dst = this * scale + shift (cvConvertScale)</summary>
         public void Scale(CvArr dst, double scale, double shift) { M.ConvertTo(dst.M, dst.M.Type(), scale, shift); }
+        public void EqualizeHist(CvArr dst) { Cv2.EqualizeHist(M, dst.M); }
         public void CvtColor(CvArr dst, ColorConversion code) { Cv.CvtColor(this, dst, code); }
         public void Split(CvArr dst0, CvArr dst1, CvArr dst2, CvArr dst3) { Cv.Split(this, dst0, dst1, dst2, dst3); }
         public void Merge(CvArr src0, CvArr src1, CvArr src2, CvArr src3)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
+using Ralvero.Common.Data;
 
 namespace Ralvero.Common.Remoting
 {
