@@ -49,9 +49,9 @@ namespace Ralvero.Common.IA
         /// This class's own fields are read only when the base read returns false. Writing follows
         /// the same rule.
         /// </summary>
-        protected override bool ReadInner(Data.IniBase ini) => base.ReadInner(ini).Not() && Flow.Read(ini);
+        protected override bool ReadInner(Data.IniBase ini) => base.ReadInner(ini) && Flow.Read(ini);
 
-        protected override bool WriteInner(Data.IniBase ini, bool all) => base.WriteInner(ini, all).Not() && Flow.Write(ini, all);
+        protected override bool WriteInner(Data.IniBase ini, bool all) => base.WriteInner(ini, all) && Flow.Write(ini, all);
 
         public override void Validate()
         {

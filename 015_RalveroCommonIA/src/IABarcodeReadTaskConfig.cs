@@ -47,9 +47,9 @@ namespace Ralvero.Common.IA
         /// This class's own fields are read only when the base read returns false. Writing follows
         /// the same rule.
         /// </summary>
-        protected override bool ReadInner(IniBase ini) => base.ReadInner(ini).Not() && CreateFlow().Read(ini);
+        protected override bool ReadInner(IniBase ini) => base.ReadInner(ini) && CreateFlow().Read(ini);
 
-        protected override bool WriteInner(IniBase ini, bool all) => base.WriteInner(ini, all).Not() && CreateFlow().Write(ini, all);
+        protected override bool WriteInner(IniBase ini, bool all) => base.WriteInner(ini, all) && CreateFlow().Write(ini, all);
 
         public override void Validate()
         {

@@ -8,7 +8,7 @@ namespace Ralvero.Common.IA
 {
     /// <summary>
     /// A sequence: its task configs in order and how many may run at once. In the ini each task
-    /// is the child section "IAConfig.TaskN" holding its Type and its own keys.
+    /// is the child section "IAConfig.TaskN" holding its IATaskType (class name) and its own keys.
     /// </summary>
     public class IAConfig : ConfigBase
     {
@@ -37,7 +37,7 @@ namespace Ralvero.Common.IA
             {
                 bool ok = ini.DoChild("Task" + i, () =>
                 {
-                    string typeName = ini.GetValue("Type", "");
+                    string typeName = ini.GetValue("IATaskType", "");
                     Type type = typeof(IAConfig).Assembly.GetType(typeName) ?? Type.GetType(typeName);
                     if (type == null)
                         throw new Exception("IAConfig: unknown task type " + typeName);
@@ -62,7 +62,7 @@ namespace Ralvero.Common.IA
                 var task = Tasks[i];
                 bool ok = ini.DoChild("Task" + i, () =>
                 {
-                    ini.SetValue("Type", task.GetType().FullName);
+                    ini.SetValue("IATaskType", task.GetType().FullName);
                     return task.Write(ini, all);
                 });
                 if (ok.Not())

@@ -243,6 +243,13 @@ namespace Ralvero.Common.Data
                 if (type == typeof(Guid)) return Guid.Parse(str);
                 if (type == typeof(Color)) return Color.FromArgb(int.Parse(str, inv));
                 if (type == typeof(byte[])) return Convert.FromBase64String(str);
+                if (typeof(IConvertible).IsAssignableFrom(type).Not())
+                {
+                    // Types with a string converter, e.g. the IA tags.
+                    var converter = System.ComponentModel.TypeDescriptor.GetConverter(type);
+                    if (converter.CanConvertFrom(typeof(string)))
+                        return converter.ConvertFromInvariantString(str);
+                }
                 return Convert.ChangeType(str, type, inv);
             }
             catch (Exception)
