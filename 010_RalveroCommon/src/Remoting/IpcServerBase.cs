@@ -47,7 +47,8 @@ namespace Ralvero.Common.Remoting
                 }
                 result = new IpcBothConnectionChannel(portName);
             });
-            ChannelServices.RegisterChannel(result, true);
+            // Mono's IpcChannel (a Unix socket) is not securable: there it registers without ensureSecurity.
+            ChannelServices.RegisterChannel(result, Type.GetType("Mono.Runtime") == null);
             return result;
         }
     }
