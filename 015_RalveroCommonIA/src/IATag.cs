@@ -82,7 +82,17 @@ namespace Ralvero.Common.IA
         public IAColorTag() { }
         public IAColorTag(Color value) : base(value) { }
         public IAColorTag(int argb) : base(Color.FromArgb(argb)) { }
+        public IAColorTag(IAColorEnum color) : base(Color.FromName(color.ToString())) { }
         public static implicit operator IAColorTag(Color value) => new IAColorTag(value);
+    }
+
+    /// <summary>
+    /// Named colours for IAColorTag defaults.
+    /// </summary>
+    public enum IAColorEnum
+    {
+        Black,
+        White,
     }
 
     internal interface IATagText

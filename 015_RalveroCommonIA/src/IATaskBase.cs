@@ -49,6 +49,7 @@ namespace Ralvero.Common.IA
         protected SortedList<int, IplImage> GetImages(string key) => IAResult.GetImages(key);
         protected T GetObject<T>(string key) => IAResult.GetObject<T>(key);
         protected T GetObject<T>(IATag<T> tag) => IAResult.GetObject(tag);
+        protected T GetObjectByExpression<T>(string expression) => IAResult.GetObjectByExpression<T>(expression);
         protected SortedList<int, T> GetObjects<T>(string key) => IAResult.GetObjects<T>(key);
         protected SortedList<int, T> GetObjects<T>(IATag<T> tag) => IAResult.GetObjects(tag);
     }

@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 
 namespace Ralvero.Common.Data
 {
@@ -12,7 +14,7 @@ namespace Ralvero.Common.Data
         public static DirectoryInfo GetDirectory(this DirectoryInfo dir, string name) => new DirectoryInfo(Path.Combine(dir.FullName, name));
     }
 
-    public static class ObjectMixIn
+    public static partial class ObjectMixIn
     {
         /// <summary>
         /// Runs act on obj and gives obj back, for chained calls.
@@ -50,6 +52,7 @@ namespace Ralvero.Common.Data
 
     public static class PointMixIn
     {
+        public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
         public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
         public static Point GetOffset(this Point pt, int x, int y) => new Point(pt.X + x, pt.Y + y);
         public static Point GetDif(this Point pt, Point pt2) => new Point(pt.X - pt2.X, pt.Y - pt2.Y);
@@ -79,5 +82,81 @@ namespace Ralvero.Common.Data
     public static class AsyncWorkMixIn
     {
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
+    }
+
+    public static partial class ObjectMixIn
+    {
+        /// <summary>
+        /// Runs act on obj only when condition holds; gives obj back.
+        /// </summary>
+        public static T VIf<T>(this T obj, bool condition, Action<T> act)
+        {
+            if (condition)
+                act(obj);
+            return obj;
+        }
+    }
+
+    public static class ColorMixIn
+    {
+        /// <summary>
+        /// Black or white, whichever reads better on the colour as a background.
+        /// </summary>
+        public static Color BackToFore(this Color color) => color.R * 0.299 + color.G * 0.587 + color.B * 0.114 >= 128 ? Color.Black : Color.White;
+    }
+
+    public static class GraphicsMixIn
+    {
+        /// <summary>
+        /// Draws the text over a box of its own size filled with backBrush.
+        /// </summary>
+        public static void FillString(this Graphics graphics, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format)
+        {
+            var size = graphics.MeasureString(text, font, PointF.Empty, format);
+            float x = point.X - (format.Alignment == StringAlignment.Center ? size.Width / 2 : format.Alignment == StringAlignment.Far ? size.Width : 0);
+            float y = point.Y - (format.LineAlignment == StringAlignment.Center ? size.Height / 2 : format.LineAlignment == StringAlignment.Far ? size.Height : 0);
+            graphics.FillRectangle(backBrush, x, y, size.Width, size.Height);
+            graphics.DrawString(text, font, brush, point, format);
+        }
+    }
+
+    public static partial class IEnumerableZipMixIn
+    {
+        public static IEnumerable<(T1, T2, T3)> Zip<T1, T2, T3>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3) =>
+            items1.Zip(items2, (a, b) => (a, b)).Zip(items3, (ab, c) => (ab.a, ab.b, c));
+
+        public static IEnumerable<(T1, T2, T3, T4)> Zip<T1, T2, T3, T4>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3, IEnumerable<T4> items4) =>
+            items1.Zip(items2, items3).Zip(items4, (abc, d) => (abc.Item1, abc.Item2, abc.Item3, d));
+    }
+
+    public static partial class RangeMixIn
+    {
+        /// <summary>
+        /// count values evenly from Min to Max (count 1: Min).
+        /// </summary>
+        public static List<double> GetValues(this Range<double> range, int count)
+        {
+            if (count <= 1)
+                return new List<double> { range.Min };
+            var min = range.Min;
+            var step = (range.Max - range.Min) / (count - 1);
+            return Enumerable.Range(0, count).Select(i => min + step * i).ToList();
+        }
+    }
+
+    public partial class IniFlow<T> : IEnumerable
+    {
+        /// <summary>
+        /// A child config read and written in the current section and sub key.
+        /// </summary>
+        public void AddConfig(ConfigBase config)
+        {
+            AddStep(() => config.Read(Ini), () => config.Write(Ini, All));
+        }
+
+        /// <summary>
+        /// Only for collection initializers of Add entries.
+        /// </summary>
+        IEnumerator IEnumerable.GetEnumerator() => Steps.GetEnumerator();
     }
 }
