@@ -4,10 +4,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Ralvero.Common.Data;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
-using Ralvero.Common.Data;
 
 namespace Ralvero.Common.Remoting
 {
@@ -47,8 +47,8 @@ namespace Ralvero.Common.Remoting
                 }
                 result = new IpcBothConnectionChannel(portName);
             });
-            // Mono's IpcChannel (a Unix socket) is not securable: there it registers without ensureSecurity.
-            ChannelServices.RegisterChannel(result, Type.GetType("Mono.Runtime") == null);
+            // Mono's IpcChannel cannot be secured, so it is registered without; .NET secures it as before.
+            ChannelServices.RegisterChannel(result, (object)result is ISecurableChannel);
             return result;
         }
     }
