@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace Ralvero.Common.UI
 {
     /// <summary>
-    /// Lets a settings object open as its properties in a PropertyGrid.
+    /// Shows an object's properties as an expandable entry in a property grid.
     /// </summary>
     public class CommentPropertyConverter : ExpandableObjectConverter
     {

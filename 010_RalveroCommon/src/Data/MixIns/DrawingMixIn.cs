@@ -5,12 +5,6 @@ using System.Drawing.Imaging;
 
 namespace Ralvero.Common.Data {
     public static partial class ColorMixIn {
-        /// <summary>color moved towards other by rate (0: color, 1: other); alpha kept.</summary>
-        public static Color Blend(this Color color, Color other, double rate) {
-            int Mix(int a, int b) => (int)Math.Round(a + (b - a) * rate).ToBetween(0, 255);
-            return Color.FromArgb(color.A, Mix(color.R, other.R), Mix(color.G, other.G), Mix(color.B, other.B));
-        }
-
         /// <summary>Text colour readable on color as background (black on light, white on dark).</summary>
         public static Color BackToFore(this Color color) => color.IsLight() ? Color.Black : Color.White;
 
@@ -54,8 +48,6 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
-        public static Rectangle GetRect(this Image image) => new Rectangle(0, 0, image.Width, image.Height);
-
         /// <summary>A copy drawn at size.</summary>
         public static Bitmap Zoom(this Image image, Size size) {
             var ret = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
