@@ -1,0 +1,7 @@
+namespace GalleVio.Ai
+{
+    public enum AiAlarmResultType
+    {
+        Warning,
+    }
+}

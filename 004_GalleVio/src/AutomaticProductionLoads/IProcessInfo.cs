@@ -1,0 +1,6 @@
+namespace GalleVio.AutomaticProductionLoads
+{
+    public interface IProcessInfo
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace GalleVio.AzureDb
+{
+    public enum AlarmTargetType
+    {
+        NC,
+        Ai,
+    }
+}

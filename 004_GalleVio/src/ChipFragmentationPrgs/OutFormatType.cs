@@ -1,0 +1,9 @@
+namespace GalleVio.ChipFragmentationPrgs
+{
+    public enum OutFormatType
+    {
+        FormatOut,
+        CustomMacro,
+        AutoTuneCustomMacro,
+    }
+}

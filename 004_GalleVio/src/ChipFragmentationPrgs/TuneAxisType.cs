@@ -1,0 +1,9 @@
+namespace GalleVio.ChipFragmentationPrgs
+{
+    public enum TuneAxisType
+    {
+        X,
+        Y,
+        Z,
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.CutResults
+{
+    public enum CutResultTrendStrType
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalleVio.Enums
+{
+    public enum GCodeType
+    {
+        None,
+        A,
+        B,
+        C,
+    }
+}

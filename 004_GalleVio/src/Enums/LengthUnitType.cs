@@ -1,0 +1,8 @@
+namespace GalleVio.Enums
+{
+    public enum LengthUnitType
+    {
+        MM,
+        Inch,
+    }
+}

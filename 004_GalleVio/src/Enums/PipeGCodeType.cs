@@ -1,0 +1,10 @@
+namespace GalleVio.Enums
+{
+    public enum PipeGCodeType
+    {
+        None,
+        A,
+        B,
+        C,
+    }
+}

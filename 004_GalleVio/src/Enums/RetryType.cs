@@ -1,0 +1,6 @@
+namespace GalleVio.Enums
+{
+    public enum RetryType
+    {
+    }
+}

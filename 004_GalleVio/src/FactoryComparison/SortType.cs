@@ -1,0 +1,7 @@
+namespace GalleVio.FactoryComparison
+{
+    public enum SortType
+    {
+        Name,
+    }
+}

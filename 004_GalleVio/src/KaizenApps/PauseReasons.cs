@@ -1,0 +1,33 @@
+namespace GalleVio.KaizenApps
+{
+    public enum PauseReasons
+    {
+        Unknown,
+        All,
+        Normal,
+        TurretChange,
+        ToolChange,
+        ToolCheck,
+        ToolSheet,
+        ToolCard,
+        Chuck,
+        WorkChange,
+        WorkCheck,
+        PalletClampUnclampChange,
+        JigFixture,
+        ProgramCheck,
+        DryRun,
+        Replacement,
+        Cutting,
+        Test,
+        Else,
+        PowerOff,
+        PowerOn,
+        Read,
+        WorkInterruption,
+        NotCount,
+        AUTORUNCHANGED,
+        UnPublished,
+        SmallCategory,
+    }
+}

@@ -1,0 +1,8 @@
+namespace GalleVio.LoadViews
+{
+    public enum MachineAxisDirection
+    {
+        Horizontal,
+        Vertical,
+    }
+}

@@ -1,0 +1,11 @@
+namespace GalleVio.McIndicators
+{
+    public enum IndicatorAggregateType
+    {
+        All,
+        Mean,
+        Max,
+        Min,
+        LastMax,
+    }
+}

@@ -1,0 +1,10 @@
+namespace GalleVio.McIndicators
+{
+    public enum IndicatorExcludeType
+    {
+        None,
+        All,
+        UpperOnly,
+        LowerOnly,
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalleVio.McIndicators
+{
+    public enum IndicatorTargetType
+    {
+        Operations,
+        ProcessData,
+        ProcessDataAll,
+        SensorData,
+        Sensors,
+        Programs,
+        Time,
+    }
+}

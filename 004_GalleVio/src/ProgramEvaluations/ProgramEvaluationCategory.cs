@@ -1,0 +1,10 @@
+namespace GalleVio.ProgramEvaluations
+{
+    public enum ProgramEvaluationCategory
+    {
+        CycleTime,
+        Prg,
+        Feature,
+        Comment,
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalleVio.ProgramEvaluations
+{
+    public enum ProgramEvaluationFeature
+    {
+        WireCut,
+        Cleaner,
+        TipChange,
+        GasCheck,
+        InterruptRetry,
+        ChipChange,
+    }
+}

@@ -1,0 +1,9 @@
+namespace GalleVio.ProgramEvaluations
+{
+    public enum ProgramEvaluationMode
+    {
+        Info,
+        WeldingConditionCount,
+        JobCount,
+    }
+}

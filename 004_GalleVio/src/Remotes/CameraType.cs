@@ -1,0 +1,7 @@
+namespace GalleVio.Remotes
+{
+    public enum CameraType
+    {
+        Fa,
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.Remotes
+{
+    public enum RemoteCameraResolutionRate
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace GalleVio.Remotes
+{
+    public enum RemoteCameraTiming
+    {
+        Start,
+        Pause,
+        ProcessEnd,
+        MacroChanged,
+        DataChanged,
+        Alarm,
+        AiAlarm,
+    }
+}

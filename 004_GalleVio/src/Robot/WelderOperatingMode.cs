@@ -1,0 +1,7 @@
+namespace GalleVio.Robot
+{
+    public enum WelderOperatingMode
+    {
+        Manual,
+    }
+}

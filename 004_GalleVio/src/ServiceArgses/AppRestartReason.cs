@@ -1,0 +1,7 @@
+namespace GalleVio.ServiceArgses
+{
+    public enum AppRestartReason
+    {
+        None,
+    }
+}

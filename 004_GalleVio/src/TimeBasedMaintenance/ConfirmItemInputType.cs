@@ -1,0 +1,10 @@
+namespace GalleVio.TimeBasedMaintenance
+{
+    public enum ConfirmItemInputType
+    {
+        Normal,
+        Ok,
+        Integer,
+        Decimal,
+    }
+}

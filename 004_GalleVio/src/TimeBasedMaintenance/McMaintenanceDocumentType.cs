@@ -1,0 +1,11 @@
+namespace GalleVio.TimeBasedMaintenance
+{
+    public enum McMaintenanceDocumentType
+    {
+        Report,
+        Illustration,
+        Broken,
+        Quotation,
+        Manual,
+    }
+}

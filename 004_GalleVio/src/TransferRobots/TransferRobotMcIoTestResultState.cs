@@ -1,0 +1,9 @@
+namespace GalleVio.TransferRobots
+{
+    public enum TransferRobotMcIoTestResultState
+    {
+        None,
+        Completed,
+        Error,
+    }
+}
