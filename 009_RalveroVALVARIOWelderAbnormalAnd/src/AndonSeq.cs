@@ -55,7 +55,7 @@ namespace Ralvero.VALVARIO.WelderAbnormalAndonPlugin.Dashboards
         public MachineInfo CurrentMcInfo { get; set; } = new();
 
         private readonly MachineMajorType targetMajorType =
-            MachineMajorType.Welders;
+            MachineMajorType.ArcWelder;
 
         public List<MachineInfo> GetSelectedMcInfos()
         {

@@ -124,7 +124,7 @@ namespace Ralvero.VALVARIO.KMLib
 		/// App.CanShowDisposalMachine is set.
 		/// </summary>
 		public bool IsValidMc
-			=> !MachineMajorTypeMixIn.IsVirtual(this.MajorType)
+			=> !GalleVio.MachineMajorTypeMixIn.IsVirtual(this.MajorType)
 			&& !this.IsPcRemoval()
 			&& (App.CanShowDisposalMachine || !this.IsMachineDisposal());
 

@@ -101,8 +101,8 @@ namespace GalleVio.ProgramEvaluations
         {
             //加重平均でつかう、全体の重み。
             var config = majorType.Switch()
-                .Case<ProgramEvaluationConfig>(MachineMajorType.Mc, CreateDefaultForMc(isFanuc))
-                .Case(MachineMajorType.Welder, CreateDefaultForWelder)
+                .Case<ProgramEvaluationConfig>(MachineMajorType.Machine, CreateDefaultForMc(isFanuc))
+                .Case(MachineMajorType.ArcWelder, CreateDefaultForWelder)
                 .Default(new ProgramEvaluationConfig());
             // Any weights the type-specific builder set are discarded. The four below sum to 1.0
             // (0.5 + 0.2 + 0.2 + 0.1).

@@ -1700,7 +1700,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         {
             var mcId = configEditor.SelectedMcIdAtProcessEnd;
             // Falls back to MachineTool when the selected machine is not in the list.
-            var form = new BatchOutputCutResultForm(configEditor.Mcs.FirstOrDefault(x => x.McId == mcId)?.MajorType ?? MachineMajorType.MachineTool);
+            var form = new BatchOutputCutResultForm(configEditor.Mcs.FirstOrDefault(x => x.McId == mcId)?.MajorType ?? MachineMajorType.Machine);
             if (form.ShowDialogAndDispose(this).IsNotOk())
             {
                 return;

@@ -286,7 +286,7 @@ namespace Ralvero.VALVARIO.KMLib.FactoryComparisonFuncs
             }
             Name = "";
             McId = "";
-            MajorType = MachineMajorType.MACHINE;
+            MajorType = MachineMajorType.Machine;
 
             if (type.Equals(GroupType.Building))
             {
@@ -475,33 +475,33 @@ namespace Ralvero.VALVARIO.KMLib.FactoryComparisonFuncs
 
                 .Switch()
 
-                .Case(x => x.Any(y => y.MajorType.IsMcGroup()), MachineMajorType.MACHINE)
+                .Case(x => x.Any(y => y.MajorType.IsMcGroup()), MachineMajorType.Machine)
 
-                .Case(x => x.Any(y => y.MajorType.IsArcWelder()), MachineMajorType.ARC_WELIDER)
+                .Case(x => x.Any(y => y.MajorType.IsArcWelder()), MachineMajorType.ArcWelder)
 
-                .Case(x => x.Any(y => y.MajorType.IsIotPositioner()), MachineMajorType.AIR_TIG)
+                .Case(x => x.Any(y => y.MajorType.IsIotPositioner()), MachineMajorType.IotPositioner)
 
-                .Case(x => x.Any(y => y.MajorType.IsLaserWelder()), MachineMajorType.LASER_WELDER)
+                .Case(x => x.Any(y => y.MajorType.IsLaserWelder()), MachineMajorType.LaserWelder)
 
-                .Case(x => x.Any(y => y.MajorType.IsCsvGroup()), MachineMajorType.CSV_UPLOAD)
+                .Case(x => x.Any(y => y.MajorType.IsCsvGroup()), MachineMajorType.Csv)
 
-                .Case(x => x.Any(y => y.MajorType.IsEnOcean()), MachineMajorType.ENOCEAN)
+                .Case(x => x.Any(y => y.MajorType.IsEnOcean()), MachineMajorType.EnOcean)
 
-                .Case(x => x.Any(y => y.MajorType.IsCamera()), MachineMajorType.CAMERA)
+                .Case(x => x.Any(y => y.MajorType.IsCamera()), MachineMajorType.Camera)
 
-                .Case(x => x.Any(y => y.MajorType.IsUnconnect()), MachineMajorType.UNCONNECT)
+                .Case(x => x.Any(y => y.MajorType.IsUnconnect()), MachineMajorType.Unconnect)
 
-                .Case(x => x.Any(y => y.MajorType.IsHumanDetect()), MachineMajorType.HUMAN_DETECT_SENSOR_T9046B)
+                .Case(x => x.Any(y => y.MajorType.IsHumanDetect()), MachineMajorType.HumanDetect)
 
-                .Case(x => x.Any(y => y.MajorType.IsRemote()), MachineMajorType.REMOTE)
+                .Case(x => x.Any(y => y.MajorType.IsRemote()), MachineMajorType.Remote)
 
-                .Case(x => x.Any(y => y.MajorType.IsObjectDetection()), MachineMajorType.OBJECT_DETECTION)
+                .Case(x => x.Any(y => y.MajorType.IsObjectDetection()), MachineMajorType.ObjectDetection)
 
-                .Case(x => x.Any(y => y.MajorType.IsNoLogger()), MachineMajorType.NO_LOGGER)
+                .Case(x => x.Any(y => y.MajorType.IsNoLogger()), MachineMajorType.NoLogger)
 
-                .Case(x => x.Any(y => y.MajorType.IsFallbackServer()), MachineMajorType.FALLBACK_SERVER)
+                .Case(x => x.Any(y => y.MajorType.IsFallbackServer()), MachineMajorType.FallbackServer)
 
-                .Default(MachineMajorType.MACHINE);
+                .Default(MachineMajorType.Machine);
         }
 
         private static string ResStr(int no)

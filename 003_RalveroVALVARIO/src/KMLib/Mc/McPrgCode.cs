@@ -377,7 +377,7 @@ public class McPrgCode : ReadOnlyCollection<string>
 
         var preserve = new List<double>();
         searchCount++;
-        if (MachineMajorTypeMixIn.IsMc(majorType).Not())
+        if (GalleVio.MachineMajorTypeMixIn.IsMc(majorType).Not())
         {
             return preserve;
         }
@@ -670,7 +670,7 @@ public class McPrgCode : ReadOnlyCollection<string>
         CommentEndInfo.EndCommentBlocks.Clear();
         // Comments are rebuilt only for puma_Mg; other types use the ones built in the constructor
         // or Set.
-        if (mcInfoMajorType == MachineMajorType.puma_Mg)
+        if (mcInfoMajorType == MachineMajorType.Machine)
         {
             Comments = GetPrgComments();
         }

@@ -37,7 +37,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
 
                 // Robot machines match only the robot end comment. Other machines match the
                 // EndComments list. Both compare the bracket-stripped, trimmed text exactly.
-                if (mcInfoMajorType == MachineMajorType.Robot)
+                if (mcInfoMajorType == MachineMajorType.ArcWelder)
                 {
                     stripComment = stripComment.Trim();
                     if (stripComment == FanucRobotEndComment)

@@ -166,7 +166,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
                 result.TorqueSource = ini.GetValue("TorqueSource", CutTorqueSrc.Spindle);
                 result.TargetPathNo = ini.GetValue("TargetPathNo", 0);
 
-                result.MachineMajorType = ini.GetValue("MachineMajorType", MachineMajorType.UNKNOWN);
+                result.MachineMajorType = ini.GetValue("MachineMajorType", MachineMajorType.Unknown);
 
                 // The stored name is used only when this flag is set. Otherwise the name built
                 // from MainPrgNo stays.

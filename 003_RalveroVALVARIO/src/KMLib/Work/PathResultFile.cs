@@ -57,7 +57,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
             this.CutBeginDate = cutBeginDate;
 
             // PmcAddressCount is derived from the machine type.
-            this.PmcAddressCount = MachineMajorTypeMixIn.PmcAddressCount(majorType);
+            this.PmcAddressCount = GalleVio.MachineMajorTypeMixIn.PmcAddressCount(majorType);
         }
 
         public string CuttingDataFilePath { get

@@ -231,7 +231,7 @@ namespace Ralvero.VALVARIO.MideRa.Ai
 						LineName = "CSV",
 						Name = "CSV",
 						McId = "",
-						MajorType = MachineMajorType.OtherMachine
+						MajorType = MachineMajorType.Csv
 					});
 				}
 			}

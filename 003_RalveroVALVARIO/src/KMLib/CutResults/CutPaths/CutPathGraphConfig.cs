@@ -64,7 +64,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             var dic = new Dictionary<OperationType, CutPathGraphItemConfig>();
             // Only lathe operation types that pass IsPrgExec(true) get an entry, each with its own
             // new item config.
-            dic.Initialize(OperationTypeMixIn.GetAll(MachineMajorType.Lathe, false, true)
+            dic.Initialize(OperationTypeMixIn.GetAll(MachineMajorType.Machine, false, true)
                 .Where(x => x.IsPrgExec(true)).ToList(),
                 _ => new CutPathGraphItemConfig());
             Items = dic.AsReadOnly();

@@ -99,7 +99,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc.PrgCommentInfos
         public List<string> EditPrg(List<string> prgs) {
             var pg = new McPrgCode(prgs);
             // Parsing locates the existing info comment rows and the program row.
-            pg.SetPrgCodeInfos(GalleVio.MachineMajorType.HCH, new List<GalleVio.SqlServerModel.PartsNoFormat>(), false);
+            pg.SetPrgCodeInfos(GalleVio.MachineMajorType.Machine, new List<GalleVio.SqlServerModel.PartsNoFormat>(), false);
             //プログラム記述位置取得
             var pgRow = pg.GetPrgRow();
             //既存の情報コメント行の削除
