@@ -1,6 +1,9 @@
 namespace GalleVio
 {
+    /// <summary>機械の識別に要る最小限の情報。</summary>
     public interface IMachineInfoLite
     {
+        string McId { get; }
+        MachineMajorType MajorType { get; }
     }
 }

@@ -1,6 +1,70 @@
+using System.Collections.Generic;
+using System.Linq;
+using Ralvero.Common.Data;
+
 namespace GalleVio
 {
-    public class MachineInfoKey
+    /// <summary>機械の登録情報 (サーバーの機械一覧の1件)。</summary>
+    public class MachineInfoKey : ConfigBase, IMachineInfoLite
     {
+        public MachineInfoKey() { }
+        public MachineInfoKey(MachineInfoKey src) { CopyFrom(src); }
+
+        public string McId { get; set; } = "";
+        public string Name { get; set; } = "";
+        public string Country { get; set; } = "";
+        public string Company { get; set; } = "";
+        public string Factory { get; set; } = "";
+        public string Building { get; set; } = "";
+        public string LineName { get; set; } = "";
+        public MachineMajorType MajorType { get; set; }
+        public string McType { get; set; } = "";
+        public string FocusType { get; set; } = "";
+        public string CncType { get; set; } = "";
+        public string CommType { get; set; } = "";
+        public string NcLibGuid { get; set; } = "";
+        public string LoggerVersion { get; set; } = "";
+        public string EditUser { get; set; } = "";
+        public string WireDiameter { get; set; } = "";
+        public double ProcessCapacity { get; set; }
+        public bool NcIsMazak { get; set; }
+        public bool NcIsOsp { get; set; }
+        public bool MachineMakerIsOM { get; set; }
+        public bool ToolLifeMacroLinkEnable { get; set; }
+
+        /// <summary>所属と名前を sep で繋ぐ (空の項目は飛ばす)。</summary>
+        public string McStr(string sep) => string.Join(sep, new[] { Company, Factory, Building, LineName, Name }.Where(x => !string.IsNullOrEmpty(x)));
+
+        IniFlow<MachineInfoKey> Flow
+        {
+            get
+            {
+                var ret = new IniFlow<MachineInfoKey>(this);
+                ret.Add(x => x.McId, "");
+                ret.Add(x => x.Name, "");
+                ret.Add(x => x.Country, "");
+                ret.Add(x => x.Company, "");
+                ret.Add(x => x.Factory, "");
+                ret.Add(x => x.Building, "");
+                ret.Add(x => x.LineName, "");
+                ret.Add(x => x.MajorType, MachineMajorType.Unknown);
+                ret.Add(x => x.McType, "");
+                ret.Add(x => x.FocusType, "");
+                ret.Add(x => x.CncType, "");
+                ret.Add(x => x.CommType, "");
+                ret.Add(x => x.NcLibGuid, "");
+                ret.Add(x => x.LoggerVersion, "");
+                ret.Add(x => x.EditUser, "");
+                ret.Add(x => x.WireDiameter, "");
+                ret.Add(x => x.ProcessCapacity, 0.0);
+                ret.Add(x => x.NcIsMazak, false);
+                ret.Add(x => x.NcIsOsp, false);
+                ret.Add(x => x.MachineMakerIsOM, false);
+                ret.Add(x => x.ToolLifeMacroLinkEnable, false);
+                return ret;
+            }
+        }
+        protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+        protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
     }
 }
