@@ -1,0 +1,12 @@
+namespace GalleVio.Callbacks
+{
+    public enum CallbackNotifyType
+    {
+        RemoteCameraCapture,
+        RemoteCameraComplete,
+        RemoteSwitchPress,
+        ChipFragAutoTuneStart,
+        RobotMcLinkNotification,
+        TransferRobotRunMcIoTest,
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using GalleVio.Remotes;
+using Ralvero.Common.Data;
+
+namespace GalleVio.SqlServerModel
+{
+    public class ChipDetectionConfig : ConfigBase
+    {
+        public string RemoteMcId { get; set; } = "";
+        public int CameraIndex { get; set; }
+        public RemoteCameraTiming Timing { get; set; }
+        public PhotoFilter Filter { get; set; } = new PhotoFilter();
+        public DateTimeOffset UpdateDate { get; set; }
+
+        IniFlow<ChipDetectionConfig> Flow
+        {
+            get
+            {
+                var flow = new IniFlow<ChipDetectionConfig>(this);
+                flow.Add(x => x.RemoteMcId, "");
+                flow.Add(x => x.CameraIndex);
+                flow.Add(x => x.Timing);
+                flow.Add(x => x.UpdateDate);
+                return flow;
+            }
+        }
+        protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+        protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using GalleVio.Remotes;
+using Ralvero.Common.Data;
+
+namespace GalleVio.SqlServerModel
+{
+    public class ToolWearConfig : ConfigBase
+    {
+        public string RemoteMcId { get; set; } = "";
+        public int CameraIndex { get; set; }
+        public RemoteCameraTiming Timing { get; set; }
+        public int ToolNo { get; set; }
+        public DateTimeOffset UpdateDate { get; set; }
+
+        IniFlow<ToolWearConfig> Flow
+        {
+            get
+            {
+                var flow = new IniFlow<ToolWearConfig>(this);
+                flow.Add(x => x.RemoteMcId, "");
+                flow.Add(x => x.CameraIndex);
+                flow.Add(x => x.Timing);
+                flow.Add(x => x.UpdateDate);
+                flow.Add(x => x.ToolNo);
+                return flow;
+            }
+        }
+        protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+        protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
+    }
+}
