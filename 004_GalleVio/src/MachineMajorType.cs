@@ -21,5 +21,6 @@ namespace GalleVio
         TransferRobotsArm,
         TransferRobot,
         FallbackServer,
+        puma_Mg,
     }
 }

@@ -670,7 +670,7 @@ public class McPrgCode : ReadOnlyCollection<string>
         CommentEndInfo.EndCommentBlocks.Clear();
         // Comments are rebuilt only for puma_Mg; other types use the ones built in the constructor
         // or Set.
-        if (mcInfoMajorType == MachineMajorType.Machine)
+        if (mcInfoMajorType == MachineMajorType.puma_Mg)
         {
             Comments = GetPrgComments();
         }
