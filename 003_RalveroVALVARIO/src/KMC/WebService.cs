@@ -42,6 +42,8 @@ namespace Ralvero.Valvario.KMC
         public string OperationUserName { get; private set; } = "";
         /// <summary> Name of the program using the service (a folder name of the server logs). </summary>
         public string ProcessName { get; }
+        /// <summary> The account record of the login (Id, Password, IsMaster ...). </summary>
+        private JObject Account { get; set; } = new JObject();
         /// <summary> The error of the last Init that failed. </summary>
         public Exception LastError { get; private set; }
 
@@ -53,6 +55,7 @@ namespace Ralvero.Valvario.KMC
             var res = Send(new JObject { ["op"] = "login", ["user"] = loginId, ["password"] = passwd });
             _session = (string)res["session"];
             OperationUserName = (string)res["user"];
+            Account = (JObject)res["account"];
         }
 
         /// <summary> Init that keeps the failure in LastError instead of throwing; IsConnected tells the outcome. </summary>
