@@ -83,6 +83,14 @@ namespace GalleVioServer
                     if (Store.Get(kind, id) == null) throw new ServerException("NotFound", $"No {kind} {id}.");
                     return Store.Put(kind, id, req["item"]);
                 case "delete": return Store.Delete(kind, id);
+                case "token": // gives the record a new random value in the field, not told to the caller
+                    var record = Store.Get(kind, id) ?? throw new ServerException("NotFound", $"No {kind} {id}.");
+                    record[(string)req["field"]] = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                    Store.Put(kind, id, record);
+                    return true;
+                case "check": // whether the record's field holds the value
+                    var value = Store.Get(kind, id)?[(string)req["field"]];
+                    return value != null && (string)value == (string)req["value"];
                 case "find": return new JArray(Store.Find(kind, req["filter"] as JObject).Select(x => new JObject { ["id"] = x.Key, ["item"] = x.Value }));
                 default: throw new ServerException("UnknownOperation", $"Unknown operation {op}.");
             }

@@ -62,21 +62,25 @@ namespace GalleVioServer
 
         /// <summary>
         /// A record matches when every set field of the filter agrees with it: "MinX"/"XFrom"/"StartX"
-        /// is at most and "MaxX"/"XTo"/"EndX" at least the record's "X" (or, for a time, the record's
-        /// field of the same name); else the field of the same name is equal (or in the list given);
-        /// else a list "Xs"/"XList" holds the record's "X". Fields the record lacks are ignored.
+        /// is at most and "MaxX"/"XTo"/"EndX" at least the record's "X" (for a time: else the field of
+        /// the same name, else the record's first time); else the field of the same name is equal (or
+        /// in the list given); else a list "[Selected]Xs"/"[Selected]XList" holds the record's "X".
+        /// "XFilterEnabled": false turns off the fields naming X. Fields the record lacks are ignored.
         /// </summary>
         public static bool Matches(JToken item, JObject filter)
         {
             if (filter == null || !(item is JObject obj)) return true;
+            var off = filter.Properties().Where(x => x.Name.EndsWith("FilterEnabled") && x.Value.Type == JTokenType.Boolean && !(bool)x.Value)
+                .Select(x => x.Name.Substring(0, x.Name.Length - 13)).ToList();
             foreach (var p in filter.Properties())
             {
                 var v = p.Value;
+                if (off.Any(x => x.Length > 0 && p.Name.Contains(x))) continue;
                 if (v.Type == JTokenType.Null || v.Type == JTokenType.String && (string)v == ""
                     || v.Type == JTokenType.Date && ((DateTime)v == DateTime.MinValue || (DateTime)v == DateTime.MaxValue)) continue;
                 var (name, min) = Bound(p.Name);
                 if (v is JValue bv && name != null
-                    && (obj[name] ?? (v.Type == JTokenType.Date ? obj[p.Name] : null)) is JValue tv && tv.Type != JTokenType.Null)
+                    && (obj[name] ?? (v.Type == JTokenType.Date ? obj[p.Name] ?? obj.Properties().FirstOrDefault(x => x.Value.Type == JTokenType.Date)?.Value : null)) is JValue tv && tv.Type != JTokenType.Null)
                 {
                     var c = tv.CompareTo(bv);
                     if (min ? c < 0 : c > 0) return false;
@@ -87,7 +91,8 @@ namespace GalleVioServer
                     if (v is JArray list && !(field is JArray) ? !list.Any(x => JToken.DeepEquals(x, field)) : !JToken.DeepEquals(v, field)) return false;
                     continue;
                 }
-                var single = p.Name.EndsWith("List") ? p.Name.Substring(0, p.Name.Length - 4) : p.Name.TrimEnd('s');
+                var n = p.Name.StartsWith("Selected") ? p.Name.Substring(8) : p.Name;
+                var single = n.EndsWith("List") ? n.Substring(0, n.Length - 4) : n.TrimEnd('s');
                 if (v is JArray values && obj.TryGetValue(single, out field) && !values.Any(x => JToken.DeepEquals(x, field))) return false;
             }
             return true;

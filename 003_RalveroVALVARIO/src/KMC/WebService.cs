@@ -119,6 +119,12 @@ namespace Ralvero.Valvario.KMC
         /// <summary> Overwrites an existing record; a missing one gives WebServiceException with Code "NotFound". </summary>
         protected void Update(string kind, string id, object item) => Call("update", kind, id, ToJson(item));
         protected bool Delete(string kind, string id) => (bool)Call("delete", kind, id);
+        /// <summary> Has the server put a new random value into the record's field, which the client does not see. </summary>
+        protected void NewToken(string kind, string id, string field) => Send(new JObject { ["op"] = "token", ["session"] = _session, ["kind"] = kind, ["id"] = id, ["field"] = field });
+        /// <summary> Whether the record's field holds the value. </summary>
+        protected bool Check(string kind, string id, string field, string value) =>
+            (bool)Send(new JObject { ["op"] = "check", ["session"] = _session, ["kind"] = kind, ["id"] = id, ["field"] = field, ["value"] = value });
+        protected static string NewId() => Guid.NewGuid().ToString("N");
         /// <summary> Records of the kind that match the filter's fields (see the server's Store.Matches), with their ids. </summary>
         protected List<(string id, T item)> FindWithIds<T>(string kind, object filter = null) =>
             Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
