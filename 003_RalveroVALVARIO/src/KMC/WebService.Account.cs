@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalleVio;
+using GalleVio.Enums;
+using GalleVio.ServiceArgses;
+using GalleVio.SqlServerModel;
+
+namespace Ralvero.Valvario.KMC
+{
+    // The login account (kind Account, id = login id: Password, IsMaster, IsInternalConnection,
+    // LengthUnit, Company, FullAccessMcIds ...), the server's info (ServerInfo, id ""), PC
+    // authentication (PcAuthenticationRequest and PcAuthentication, id = PC key), admins (AdminInfo,
+    // id = user) and machines (MachineInfo, id = machine id).
+    public partial class WebService
+    {
+        public ServerInfo ServerInfo => Get<ServerInfo>(nameof(ServerInfo), "") ?? new ServerInfo();
+
+        public LengthUnitType AccountLengthUnit => Account["LengthUnit"]?.ToObject<LengthUnitType>() ?? default(LengthUnitType);
+
+        public LoginInfo GetLoginInfo() => Account.ToObject<LoginInfo>();
+
+        public UserLocation GetUserLocation() => Get<UserLocation>(nameof(UserLocation), OperationUserName) ?? new UserLocation();
+
+        public List<PersonalInfo> GetPersonalInfos() => Find<PersonalInfo>(nameof(PersonalInfo));
+
+        public PcAuthenticationInfo GetPcAuthentication() =>
+            Get<PcAuthenticationInfo>("PcAuthentication", CreatePcKey()) ?? throw new WebServiceException("NotFound", "This PC is not authenticated.");
+
+        public void ResetPcAuthenticationEditFlag()
+        {
+            var info = GetPcAuthentication();
+            info.DataEditedFlag = false;
+            Put("PcAuthentication", CreatePcKey(), info);
+        }
+
+        public void SetAccessLevel(AccessLevelSetInfo info) => Put("AccessLevel", OperationUserName, info);
+
+        /// <summary> Files the request; the server gives it a token, which an admin reads from the request list and hands to the user. </summary>
+        public void RequestPcToken(PcAuthenticationRequestInfo info)
+        {
+            Put("PcAuthenticationRequest", info.PcKey, info);
+            NewToken("PcAuthenticationRequest", info.PcKey, "Token");
+        }
+
+        /// <summary> Checks the token of the PC's request and returns the PC's new authentication key. </summary>
+        public string AuthenticatePc(string pcToken, string pcKey)
+        {
+            if (!Check("PcAuthenticationRequest", pcKey, "Token", pcToken)) throw new WebServiceException("InvalidToken", "The PC token is wrong.");
+            var request = Get<PcAuthenticationRequestInfo>("PcAuthenticationRequest", pcKey);
+            var info = new PcAuthenticationInfo();
+            info.CopyPersonalInfoFrom(request);
+            Put("PcAuthentication", pcKey, info);
+            NewToken("PcAuthentication", pcKey, "Key");
+            Delete("PcAuthenticationRequest", pcKey);
+            return Get<Newtonsoft.Json.Linq.JObject>("PcAuthentication", pcKey).Value<string>("Key");
+        }
+
+        /// <summary> Level 1 (a master's own PC): authenticated without a token. </summary>
+        public void AuthenticateLv1Pc(string pcKey)
+        {
+            if (!IsMasterId()) throw new WebServiceException("NotMaster", "Only a master account authenticates a PC without a token.");
+            Put("PcAuthentication", pcKey, new PcAuthenticationInfo());
+        }
+
+        public List<PcAuthenticationRequestInfo> GetEditPcAuthenticationList() => Find<PcAuthenticationRequestInfo>("PcAuthenticationRequest");
+
+        public void AgreeTerms(TermsAgreementInfo info) => Put(nameof(TermsAgreementInfo), OperationUserName, info);
+
+        public AdminInfo GetEditAdmin() => Get<AdminInfo>(nameof(AdminInfo), OperationUserName) ?? new AdminInfo { OperationUser = OperationUserName };
+        public void SetEditAdmin(AdminInfo info) => Put(nameof(AdminInfo), OperationUserName, info);
+        public List<AdminInfo> GetEditAdminList() => Find<AdminInfo>(nameof(AdminInfo));
+
+        public void SetEditAdminList(List<AdminInfo> admins, List<string> removeUsers)
+        {
+            removeUsers.ForEach(x => Delete(nameof(AdminInfo), x));
+            admins.ForEach(x => Put(nameof(AdminInfo), x.OperationUser, x));
+        }
+
+        public MachineInfoKey GetMcInfo(string mcId) => Get<MachineInfoKey>("MachineInfo", mcId);
+
+        /// <summary> The machines (enabled ones only when enableOnly; those of the account's company when myCompanyOnly). </summary>
+        public List<MachineInfoKey> GetMcInfos(bool myCompanyOnly, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker) =>
+            Find<MachineInfoKey>("MachineInfo", new { Enabled = enableOnly ? true : (bool?)null, Company = myCompanyOnly ? (string)Account["Company"] : null });
+
+        public List<MachineInfoKey> GetMcList(bool enableOnly) => GetMcInfos(false, enableOnly, false, false);
+
+        /// <summary> All machines, and the ids of those the account has full access to (all for a master). </summary>
+        public (List<MachineInfoKey> mcInfos, List<string> fullAccessMcIds) GetAllMcInfosAndFullAccessMcIds(bool enableOnly, bool strokesRefresh)
+        {
+            var mcs = GetMcInfos(false, enableOnly, strokesRefresh, false);
+            var full = IsMasterId() ? mcs.Select(x => x.McId).ToList() : Account["FullAccessMcIds"]?.ToObject<List<string>>() ?? new List<string>();
+            return (mcs, full);
+        }
+
+        public List<MachineInfoKey> GetMcInfosForToolMaker() => Find<MachineInfoKey>("MachineInfo", new { DataDisclosureToToolMaker = true });
+
+        public List<MachineInfoKey> GetEditMcList() => GetMcInfos(false, false, false, false);
+        public void SetEditMcList(List<MachineInfoKey> list) => list.ForEach(x => Put("MachineInfo", x.McId, x));
+        public List<string> GetEditMcTypeList() => FindWithIds<object>("McType").Select(x => x.id).ToList();
+        public void SetEditMcTypeList(List<string> list) => list.ForEach(x => Put("McType", x, new { Name = x }));
+        public List<string> GetEditToolTypeList() => GetToolTypeList();
+        public void SetEditToolTypeList(List<string> list) => list.ForEach(x => Put("ToolType", x, new { Name = x }));
+        public List<string> GetToolTypeList() => FindWithIds<object>("ToolType").Select(x => x.id).ToList();
+    }
+}
