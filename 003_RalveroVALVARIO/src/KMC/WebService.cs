@@ -129,6 +129,8 @@ namespace Ralvero.Valvario.KMC
         protected List<(string id, T item)> FindWithIds<T>(string kind, object filter = null) =>
             Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
         protected List<T> Find<T>(string kind, object filter = null) => FindWithIds<T>(kind, filter).Select(x => x.item).ToList();
+        /// <summary> An object of type T with the values given (by property name), so the callers need not name the types of its members. </summary>
+        protected static T Make<T>(object values) => FromJson<T>(ToJson(values));
         #endregion
 
         /// <summary> Lets the serializer fill properties with a private setter. </summary>
