@@ -9,6 +9,7 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
+using GalleVio;
 using Ralvero.Valvario.KMC.Plugin;
 
 namespace Ralvero.Valvario.KMC
@@ -46,6 +47,21 @@ namespace Ralvero.Valvario.KMC
         private JObject Account { get; set; } = new JObject();
         /// <summary> The error of the last Init that failed. </summary>
         public Exception LastError { get; private set; }
+
+        /// <param name="isViewer"> true for the viewer, false for a logger </param>
+        /// <param name="useCallback"> whether Callback is polled for the server's notifications </param>
+        /// <param name="processName"> name of the program (a folder name of the server logs) </param>
+        /// <param name="mcId"> the machine a logger serves, to which its notifications are addressed </param>
+        public WebService(bool isViewer, bool useCallback, string processName, string mcId, MachineMajorType mcType, bool isFallback)
+        {
+            IsViewer = isViewer; UseCallback = useCallback; ProcessName = processName; McId = mcId; McType = mcType; IsFallback = isFallback;
+        }
+
+        public bool IsViewer { get; }
+        public bool UseCallback { get; }
+        public string McId { get; private set; }
+        public MachineMajorType McType { get; }
+        public bool IsFallback { get; private set; }
 
         /// <summary> Connects to the server and logs in. </summary>
         public void Init(string loginId, string passwd, string url)

@@ -12,7 +12,7 @@ namespace Ralvero.Tests.KMC
     public class WebServiceTests : IDisposable
     {
         private readonly Server _server;
-        private readonly WebService _service = new WebService();
+        private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
 
         public WebServiceTests()
         {
@@ -38,7 +38,7 @@ namespace Ralvero.Tests.KMC
         [Fact]
         public void WrongPasswordDoesNotConnect()
         {
-            var other = new WebService();
+            var other = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
             other.InitIgnoreException("user", "bad", _server.Url);
             Assert.False(other.IsConnected);
             Assert.Equal("LoginFailed", ((WebServiceException)other.LastError).Code);
