@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalleVio;
+using GalleVio.ServiceArgses;
+using GalleVio.SqlServerModel;
+using Ralvero.VALVARIO.KMLib.Ai;
+
+namespace Ralvero.Valvario.KMC
+{
+    // Image judge configs (a kind per config type, id = config id) and their learning state
+    // (ImageAiLearning, id = config id); object AI learning projects, images (ObjectAiLearnImageConfig
+    // and ObjectAiLearnImageFile, id = image id), learning runs (ObjectAiLearnResult, id = project id)
+    // and models (ObjectAiLearnModelFile, id = project id/file type), which the learning job puts there.
+    public partial class WebService
+    {
+        private void PutConfigs<T>(IEnumerable<T> configs, Func<T, string> id, Action<T, string> setId)
+        {
+            foreach (var c in configs)
+            {
+                if (string.IsNullOrEmpty(id(c))) setId(c, NewId());
+                Put(typeof(T).Name, id(c), c);
+            }
+        }
+
+        public List<ChipDetectionConfig> GetChipDetectionConfigs(GetChipDetectionConfigArgs args) => Find<ChipDetectionConfig>(nameof(ChipDetectionConfig), new { args.McIds });
+        public void UpdateChipDetectionConfigs(UpdateChipDetectionConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void DeleteChipDetectionConfigs(DeleteChipDetectionConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ChipDetectionConfig), x));
+        public List<ImageAiAlarmConfig> GetImageAiAlarmConfigs(GetImageAiAlarmConfigArgs args) => Find<ImageAiAlarmConfig>(nameof(ImageAiAlarmConfig), new { args.McIds });
+        public void UpdateImageAiAlarmConfigs(UpdateImageAiAlarmConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void DeleteImageAiAlarmConfigs(DeleteImageAiAlarmConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ImageAiAlarmConfig), x));
+
+        /// <summary> The outcome of the config's last learning run (kind ImageAiAlarmResult, put there by the learning job). </summary>
+        public GetImageAiAlarmResultResult GetImageAiAlarmResult(string configId) =>
+            Get<GetImageAiAlarmResultResult>("ImageAiAlarmResult", configId) ?? throw new WebServiceException("NotFound", configId);
+
+        public void StartImageAiLearning(string configId) => Put("ImageAiLearning", configId, new { ConfigId = configId, State = "Requested", Date = Now, User = OperationUserName });
+        public void CancelImageAiLearning(string configId) => Delete("ImageAiLearning", configId);
+        public List<ToolWearConfig> GetToolWearConfigs(GetToolWearConfigArgs args) => Find<ToolWearConfig>(nameof(ToolWearConfig), new { args.McIds });
+        public void UpdateToolWearConfigs(UpdateToolWearConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void DeleteToolWearConfigs(DeleteToolWearConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ToolWearConfig), x));
+
+        public void AddObjectAiLearnProject(AddObjectAiLearnProjectArgs args)
+        {
+            if (string.IsNullOrEmpty(args.Config.ProjectId)) args.Config.ProjectId = NewId();
+            Put(nameof(ObjectAiLearnProjectConfig), args.Config.ProjectId, args.Config);
+        }
+
+        public void UpdateObjectAiLearnProject(UpdateObjectAiLearnProjectArgs args) => Update(nameof(ObjectAiLearnProjectConfig), args.Config.ProjectId, args.Config);
+
+        public List<ObjectAiLearnProjectConfig> GetObjectAiLearnProjcets(GetObjectAiLearnProjectsArgs args) =>
+            Find<ObjectAiLearnProjectConfig>(nameof(ObjectAiLearnProjectConfig), new { args.ProjectIds });
+
+        public void DeleteObjectAiLearnProject(DeleteObjectAiLearnProjectArgs args)
+        {
+            DeleteObjectAiLearnImages(new DeleteObjectAiLearnImagesArgs {
+                ImageIds = GetObjectAiLearnImageConfigs(new GetObjectAiLearnImageConfigsArgs { ProjectId = args.ProjectId }).Select(x => x.ImageId).ToList() });
+            Delete(nameof(ObjectAiLearnResult), args.ProjectId);
+            Delete(nameof(ObjectAiLearnProjectConfig), args.ProjectId);
+        }
+
+        /// <summary> Stores each image's file and a config naming it in the project. </summary>
+        public void AddObjectAiLearnImages(AddObjectAiLearnImagesArgs args)
+        {
+            foreach (var item in args.Images)
+            {
+                var id = NewId();
+                Put(nameof(ObjectAiLearnImageFile), id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
+                Put(nameof(ObjectAiLearnImageConfig), id, Make<ObjectAiLearnImageConfig>(new {
+                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, RegistDate = DateTime.Now }));
+            }
+        }
+
+        public List<ObjectAiLearnImageConfig> GetObjectAiLearnImageConfigs(GetObjectAiLearnImageConfigsArgs args) =>
+            Find<ObjectAiLearnImageConfig>(nameof(ObjectAiLearnImageConfig), new { args.ProjectId });
+
+        public void UpdateObjectAiLearnImageConfigs(UpdateObjectAiLearnImageConfigsArgs args) =>
+            args.Configs.ForEach(x => Update(nameof(ObjectAiLearnImageConfig), x.ImageId, x));
+
+        public void DeleteObjectAiLearnImages(DeleteObjectAiLearnImagesArgs args) => args.ImageIds.ForEach(x => {
+            Delete(nameof(ObjectAiLearnImageConfig), x);
+            Delete(nameof(ObjectAiLearnImageFile), x);
+        });
+
+        /// <summary> The image files in the order of the ids asked for (missing ones left out). </summary>
+        public List<ObjectAiLearnImageFile> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args) =>
+            args.ImageIds.Select(x => Get<ObjectAiLearnImageFile>(nameof(ObjectAiLearnImageFile), x)).Where(x => x != null).ToList();
+
+        /// <summary> Files a learning run of the project for the learning job, which updates the result as it goes. </summary>
+        public void StartObjectAiLearning(string projectId) => Put(nameof(ObjectAiLearnResult), projectId, Make<ObjectAiLearnResult>(new {
+            ProjectId = projectId, LearnId = NewId(), State = ObjectAiLearnState.Learning, EpochProgress = 0,
+            LearnCond = GetObjectAiLearnProjcets(new GetObjectAiLearnProjectsArgs { ProjectIds = new List<string> { projectId } }).FirstOrDefault()?.LearnCond,
+        }));
+
+        public void CancelObjectAiLearning(string projectId)
+        {
+            var result = Get<ObjectAiLearnResult>(nameof(ObjectAiLearnResult), projectId) ?? throw new WebServiceException("NotFound", projectId);
+            result.State = ObjectAiLearnState.Cancel;
+            Put(nameof(ObjectAiLearnResult), projectId, result);
+        }
+
+        public List<ObjectAiLearnResult> GetObjectAiLearnResults(GetObjectAiLearnResultsArgs args) =>
+            Find<ObjectAiLearnResult>(nameof(ObjectAiLearnResult), new { args.ProjectIds });
+
+        public ReadObjectAiLearnModelFileResult ReadObjectAiLearnModelFile(ReadObjectAiLearnModelFileArgs args)
+        {
+            var file = Get<ReadObjectAiLearnModelFileResult>("ObjectAiLearnModelFile", $"{args.ProjectId}/{args.FileType}");
+            if (file == null) return new ReadObjectAiLearnModelFileResult { Exist = false };
+            file.Exist = true;
+            return file;
+        }
+
+        public List<LearningResultInfo> GetAiLearningResultInfos() => Find<LearningResultInfo>(nameof(LearningResultInfo));
+        public List<WelderAbnormalPreDetConfig> GetWelderAbnormalPreDetConfigs(GetWelderAbnormalPreDetConfigsArgs args) =>
+            Find<WelderAbnormalPreDetConfig>(nameof(WelderAbnormalPreDetConfig), new { args.McIds });
+        public List<WelderAbnormalDetExpInfo> GetWelderAbnormalDetExpInfoList() => Find<WelderAbnormalDetExpInfo>(nameof(WelderAbnormalDetExpInfo));
+    }
+}
