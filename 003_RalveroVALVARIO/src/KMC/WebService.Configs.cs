@@ -4,7 +4,7 @@ using System.Linq;
 using GalleVio;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.KMLib.Ai;
+using Ralvero.VALVARIO.MideRa.Ai;
 
 namespace Ralvero.Valvario.KMC
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using GalleVio;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.KMLib.Ai;
+using Ralvero.VALVARIO.MideRa.Ai;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GalleVio;
+using GalleVio.Callbacks;
+using GalleVio.ServiceArgses;
+using GalleVio.SqlServerModel;
+
+namespace Ralvero.Valvario.KMC.Plugin
+{
+    public partial interface IWebService
+    {
+        WebServiceCallback Callback { get; }
+        GetRemoteConfigResult GetRemoteConfig(string mcId);
+        void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args);
+        void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args);
+        List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args);
+        void CancelableProgress(string msg, Action action);
+        T CancelableProgress<T>(string msg, Func<T> func);
+        List<ServerFileReadData2> CompareAndReadFiles(IList<ClientFileInfo> fileInfos, string rootDir, bool writeFiles, bool forRefresh);
+        List<ServerFileReadData2> ReadDriverFolder(string folder);
+        List<ServerFileInfo> SearchFileInfos(string dir, bool allLevels, bool withData);
+        void ReadOpcServerInstaller(FileInfo file);
+        bool ReadLatestToolFile(string mcId, string path);
+        bool WriteToolManageFile(string mcId, string path);
+        List<McDocumentInfo> GetMcDocumentInfos(string mcId);
+        List<byte> GetMcDocument(string docId);
+        void AddMcDocument(string mcId, string path, McDocumentType type, string user);
+        void RemoveMcDocument(string docId);
+        byte[] GetChatAttachment(GetChatAttachmentArgs args);
+        GetHumanDetectVideoResult GetHumanDetectVideo(GetHumanDetectVideoArgs args);
+        List<DriveInfoData> GetDriveInfo();
+        List<UpdateInfo> ReadUpdateInfo(string program);
+        void WriteUpdateInfo(string program, UpdateInfo info);
+        void RemoveUpdateInfo(string program, UpdateInfo info);
+        List<WorkMaterial> GetDbWorkMaterials();
+        List<UserUsageMaterial> GetMaterialUsageList();
+        List<WorkMaterialCategory> GetAllWorkCategory();
+        void AddCustomWorkMaterial(WorkMaterial material);
+        List<ToolCategory> GetToolCategory();
+        List<ToolSubcategory> GetToolSubcategory();
+        List<ToolManufacture> GetToolManufacture();
+        List<ToolSubstrate> GetToolSubstrate();
+        List<PartsNoFormat> GetRelationPartsNoFormatList();
+        List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos();
+        List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos();
+        List<ToolBase> GetToolSpecList(GetToolSpecListArgs args);
+        void ToolLifeUpdate(string mcId, List<ToolLife> lifeList);
+        void SetMcStateDetails(McStateDetail detail);
+        List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args);
+        List<McToolWearRate> SearchMcToolWearRate(SearchMcToolWearRateArgs args);
+        McMaintenanceItemSearchResult SearchMcMaintenanceItem(McMaintenanceItemSearchCondition condition);
+        List<DataAttributeInfo> GetDataAttributeInfos();
+        List<ShareAttributeInfo> GetDataShareList();
+        List<ShareAttributeInfo> GetAllDataShareList();
+        List<DataDisclosureInfo> GetDataDisclosuresToMachineMaker();
+        void SetDataDisclosuresToMachineMaker(List<DataDisclosureInfo> list);
+        List<DataDisclosureInfo> GetDataDisclosuresToToolMaker();
+        void SetDataDisclosuresToToolMaker(List<DataDisclosureInfo> list);
+        OperationRateThreshold GetOperationRateThresholds();
+        void UpdateOperationRateThresholds(OperationRateThreshold threshold);
+        List<OperationInfo> GetOperations(List<string> mcIds, bool latestOnly);
+        List<Aggregate> GetFactoryComparisonData(SearchCondition condition);
+        List<CycleTimeAnalysisInfo> SearchCycleTimeAnalysisInfos(CycleTimeAnalysisSearchCondition condition);
+        List<CycleTimeAnalysisHistoryData> SearchCycleTimeHistory(SearchCycleTimeHistoryArgs args);
+        void DeleteCycleTimeData(DeleteCycleTimeAnalysisDataArgs args);
+        List<ProductionScheduleCsvInfo> GetProductionScheduleCsvInfos();
+        void UpdateProductionScheduleCsvInfos(List<ProductionScheduleCsvInfo> infos);
+        void DeleteProductionScheduleCsvInfos(List<ProductionScheduleCsvInfo> infos);
+        string SearchScheduleData(GetAutomaticProductionDataArgs args);
+        ScheduleDataList WaitSearchScheduleData(string taskId);
+        GetWorkIdScheduleResult GetWorkIdSchedule(string mcId);
+        void SetWorkIdSchedule(SetWorkIdScheduleArgs args);
+        LoadViewsResult GetLoadViewData(LoadViewsArgs args);
+        SearchResult<UnusualPcOff> SearchUnusualPcOffHistory(UnusualPcOffSearchCondition condition);
+        Stream GetDebugActionStream(string key, List<object> parameters);
+        StartPerformanceCheckResult StartPerformanceCheck(StartPerformanceCheckArgs args);
+    }
+}

@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using GalleVio;
+using GalleVio.Callbacks;
+using GalleVio.ServiceArgses;
+using GalleVio.SqlServerModel;
+using Ralvero.Common;
+
+namespace Ralvero.Valvario.KMC
+{
+    // Notifications (CallbackNotification), remote camera configs (RemoteConfig, id = machine id),
+    // server files (File, id = path: Path, LastWriteDate, Data), documents (McDocumentInfo and
+    // McDocument, id = document id), update infos (UpdateInfo, id = program/version), master tables
+    // and the other records read and written as they are (a kind per type).
+    public partial class WebService
+    {
+        private WebServiceCallback _callback;
+
+        /// <summary> Events of the server's notifications to this program's machine; polled once a second from the first use. </summary>
+        public WebServiceCallback Callback => _callback ?? (_callback = new WebServiceCallback(this));
+
+        public GetRemoteConfigResult GetRemoteConfig(string mcId) =>
+            Get<GetRemoteConfigResult>("RemoteConfig", mcId) ?? new GetRemoteConfigResult();
+
+        /// <summary> A notification for its machine, kept until fetched or its life time ends. </summary>
+        private void Notify(CallbackNotifyInfo info) =>
+            Put("CallbackNotification", null, new { info.McId, Expire = DateTime.Now + info.LifeTime, Info = info });
+
+        public void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args) => Notify(new RemoteCameraCaptureCallbackNotifyInfo(args));
+        public void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args) => Notify(new RemoteCameraCompleteCallbackNotifyInfo(args));
+
+        public List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args)
+        {
+            var found = FindWithIds<Newtonsoft.Json.Linq.JObject>("CallbackNotification", new { args.McId });
+            if (remove) found.ForEach(x => Delete("CallbackNotification", x.id));
+            return found.Where(x => (DateTime)x.item["Expire"] > DateTime.Now).Select(x => FromJson<CallbackNotifyInfo>(x.item["Info"])).ToList();
+        }
+
+        /// <summary> Runs the call under a progress display that can be cancelled. </summary>
+        public void CancelableProgress(string msg, Action action) => Skin.ForcedCancelableProgress(msg, _ => action());
+        public T CancelableProgress<T>(string msg, Func<T> func) => Skin.ForcedCancelableProgress(msg, _ => func());
+
+        #region files
+        private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<Newtonsoft.Json.Linq.JObject>("File", Norm(path)) is { } f
+            ? new { Info = new { Path = (string)f["Path"], Exists = true, LastWriteDate = f["LastWriteDate"], Length = ((string)f["Data"] ?? "").Length * 3 / 4 }, Data = f["Data"] }
+            : (object)new { Info = new { Path = path, Exists = false } });
+
+        /// <summary> The server files newer than the client's copies (or that the client lacks), written under rootDir when writeFiles. </summary>
+        public List<ServerFileReadData2> CompareAndReadFiles(IList<ClientFileInfo> fileInfos, string rootDir, bool writeFiles, bool forRefresh)
+        {
+            var ret = fileInfos.Select(x => (client: x, server: ReadFile(x.Path)))
+                .Where(x => !x.client.Exists || !x.server.Info.Exists || x.client.LastWriteDate < x.server.Info.LastWriteDate).Select(x => x.server).ToList();
+            if (writeFiles) ret.Where(x => x.Info.Exists).ToList().ForEach(x => CreateFileFromFileData(rootDir, x, false));
+            return ret;
+        }
+
+        /// <summary> Writes the file's data to its path under dir (keeping an existing file unless overwrite). </summary>
+        public static void CreateFileFromFileData(string dir, ServerFileReadData2 data, bool keepExisting)
+        {
+            var path = Path.Combine(dir, data.Info.Path.Replace('\\', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar));
+            if (keepExisting && File.Exists(path)) return;
+            LockForFileAccess(() => {
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                File.WriteAllBytes(path, data.Data);
+            });
+        }
+
+        public List<ServerFileReadData2> ReadDriverFolder(string folder) =>
+            FilePaths().Where(x => Norm(x).StartsWith(Norm(folder) + "\\", StringComparison.OrdinalIgnoreCase)).Select(ReadFile).ToList();
+
+        public List<ServerFileInfo> SearchFileInfos(string dir, bool allLevels, bool withData) =>
+            FilePaths().Where(x => Norm(x).StartsWith(Norm(dir) + "\\", StringComparison.OrdinalIgnoreCase)
+                && (allLevels || !Norm(x).Substring(Norm(dir).Length + 1).Contains("\\"))).Select(x => ReadFile(x).Info).ToList();
+
+        public void ReadOpcServerInstaller(FileInfo file) => File.WriteAllBytes(file.FullName,
+            (ReadDriverFolder("OpcServer").FirstOrDefault() ?? throw new WebServiceException("NotFound", "OpcServer")).Data);
+
+        /// <summary> Downloads the newest tool file of the machine (files under Tools\&lt;mcId&gt;) to path. </summary>
+        public bool ReadLatestToolFile(string mcId, string path)
+        {
+            var latest = ReadDriverFolder("Tools\\" + mcId).OrderByDescending(x => x.Info.LastWriteDate).FirstOrDefault();
+            if (latest == null) return false;
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
+            File.WriteAllBytes(path, latest.Data);
+            return true;
+        }
+
+        public bool WriteToolManageFile(string mcId, string path)
+        {
+            var name = $"Tools\\{mcId}\\{DateTime.Now:yyyyMMdd_HHmmss}_{Path.GetFileName(path)}";
+            Put("File", name, new { Path = name, LastWriteDate = DateTime.Now, Data = File.ReadAllBytes(path) });
+            return true;
+        }
+        #endregion
+
+        public List<McDocumentInfo> GetMcDocumentInfos(string mcId) => Find<McDocumentInfo>(nameof(McDocumentInfo), new { McId = mcId });
+        public List<byte> GetMcDocument(string docId) => Get<List<byte>>("McDocument", docId) ?? throw new WebServiceException("NotFound", docId);
+
+        public void AddMcDocument(string mcId, string path, McDocumentType type, string user)
+        {
+            var id = NewId();
+            Put("McDocument", id, File.ReadAllBytes(path).ToList());
+            Put(nameof(McDocumentInfo), id, Make<McDocumentInfo>(new { Id = id, McId = mcId, FileName = Path.GetFileName(path), Type = type, User = user, Date = DateTime.Now }));
+        }
+
+        public void RemoveMcDocument(string docId)
+        {
+            Delete(nameof(McDocumentInfo), docId);
+            Delete("McDocument", docId);
+        }
+
+        public byte[] GetChatAttachment(GetChatAttachmentArgs args) =>
+            Get<byte[]>("ChatAttachment", $"{args.ThreadId}/{args.MessageId}/{args.AttachmentId}") ?? throw new WebServiceException("NotFound", args.AttachmentId);
+
+        public GetHumanDetectVideoResult GetHumanDetectVideo(GetHumanDetectVideoArgs args)
+        {
+            var video = Find<GetHumanDetectVideoResult>("HumanDetectVideo", new { args.HumanDetectMcId, args.Date }).FirstOrDefault();
+            if (video != null) video.Exist = true;
+            return video ?? new GetHumanDetectVideoResult { Exist = false };
+        }
+
+        /// <summary> The server's drives (kind DriveInfo, from its data). </summary>
+        public List<DriveInfoData> GetDriveInfo() => Find<DriveInfoData>("DriveInfo");
+
+        public List<UpdateInfo> ReadUpdateInfo(string program) => Find<UpdateInfo>(nameof(UpdateInfo), new { Program = program });
+        public void WriteUpdateInfo(string program, UpdateInfo info) => Put(nameof(UpdateInfo), $"{program}/{info.Version}", Make<UpdateInfo>(Merge(info, new { Program = program })));
+        public void RemoveUpdateInfo(string program, UpdateInfo info) => Delete(nameof(UpdateInfo), $"{program}/{info.Version}");
+
+        private static Newtonsoft.Json.Linq.JObject Merge(object o, object more)
+        {
+            var j = (Newtonsoft.Json.Linq.JObject)ToJson(o);
+            j.Merge(ToJson(more));
+            return j;
+        }
+
+        public List<WorkMaterial> GetDbWorkMaterials() => Find<WorkMaterial>(nameof(WorkMaterial));
+        public List<UserUsageMaterial> GetMaterialUsageList() => Find<UserUsageMaterial>(nameof(UserUsageMaterial), new { User = OperationUserName });
+        public List<WorkMaterialCategory> GetAllWorkCategory() => Find<WorkMaterialCategory>(nameof(WorkMaterialCategory));
+        public void AddCustomWorkMaterial(WorkMaterial material) => Put(nameof(WorkMaterial), null, material);
+        public List<ToolCategory> GetToolCategory() => Find<ToolCategory>(nameof(ToolCategory));
+        public List<ToolSubcategory> GetToolSubcategory() => Find<ToolSubcategory>(nameof(ToolSubcategory));
+        public List<ToolManufacture> GetToolManufacture() => Find<ToolManufacture>(nameof(ToolManufacture));
+        public List<ToolSubstrate> GetToolSubstrate() => Find<ToolSubstrate>(nameof(ToolSubstrate));
+        public List<PartsNoFormat> GetRelationPartsNoFormatList() => Find<PartsNoFormat>(nameof(PartsNoFormat));
+        public List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos() => Find<SpecificCutForceKcInfo>(nameof(SpecificCutForceKcInfo));
+        public List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos() => Find<ChipDischargeExpressionInfo>(nameof(ChipDischargeExpressionInfo));
+        public List<ToolBase> GetToolSpecList(GetToolSpecListArgs args) => Find<ToolBase>("ToolSpec", new { args.ArticleNumber });
+        public void ToolLifeUpdate(string mcId, List<ToolLife> lifeList) => Put(nameof(ToolLife), mcId, lifeList);
+        public void SetMcStateDetails(McStateDetail detail) => Put(nameof(McStateDetail), detail.McId, detail);
+        public List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args) => Find<MachinerySchedule>(nameof(MachinerySchedule), args);
+        public List<McToolWearRate> SearchMcToolWearRate(SearchMcToolWearRateArgs args) => Find<McToolWearRate>(nameof(McToolWearRate), args);
+
+        /// <summary> The maintenance items by machine id. </summary>
+        public McMaintenanceItemSearchResult SearchMcMaintenanceItem(McMaintenanceItemSearchCondition condition) => Make<McMaintenanceItemSearchResult>(new {
+            McMaintenanceItems = Find<Newtonsoft.Json.Linq.JObject>("McMaintenanceItem", condition).GroupBy(x => (string)x["McId"]).ToDictionary(x => x.Key, x => x.ToList()),
+        });
+
+        public List<DataAttributeInfo> GetDataAttributeInfos() => Find<DataAttributeInfo>(nameof(DataAttributeInfo), new { User = OperationUserName });
+        public List<ShareAttributeInfo> GetDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo), new { User1 = OperationUserName });
+        public List<ShareAttributeInfo> GetAllDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo));
+        public List<DataDisclosureInfo> GetDataDisclosuresToMachineMaker() => Get<List<DataDisclosureInfo>>("DataDisclosureToMachineMaker", OperationUserName) ?? new List<DataDisclosureInfo>();
+        public void SetDataDisclosuresToMachineMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToMachineMaker", OperationUserName, list);
+        public List<DataDisclosureInfo> GetDataDisclosuresToToolMaker() => Get<List<DataDisclosureInfo>>("DataDisclosureToToolMaker", OperationUserName) ?? new List<DataDisclosureInfo>();
+        public void SetDataDisclosuresToToolMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToToolMaker", OperationUserName, list);
+        public OperationRateThreshold GetOperationRateThresholds() => Get<OperationRateThreshold>(nameof(OperationRateThreshold), "") ?? new OperationRateThreshold();
+        public void UpdateOperationRateThresholds(OperationRateThreshold threshold) => Put(nameof(OperationRateThreshold), "", threshold);
+
+        /// <summary> The operation states the loggers wrote (WriteOperation) of the machines. </summary>
+        public List<OperationInfo> GetOperations(List<string> mcIds, bool latestOnly) => Find<OperationInfo>("Operation", new { McIds = mcIds });
+
+        /// <summary> Aggregates of the machines compared (the data warehouse's Aggregate records). </summary>
+        public List<Aggregate> GetFactoryComparisonData(SearchCondition condition) => Find<Aggregate>(nameof(Aggregate), condition);
+
+        public List<CycleTimeAnalysisInfo> SearchCycleTimeAnalysisInfos(CycleTimeAnalysisSearchCondition condition) => Find<CycleTimeAnalysisInfo>(nameof(CycleTimeAnalysisInfo), condition);
+        public List<CycleTimeAnalysisHistoryData> SearchCycleTimeHistory(SearchCycleTimeHistoryArgs args) => Find<CycleTimeAnalysisHistoryData>(nameof(CycleTimeAnalysisHistoryData), args);
+        public void DeleteCycleTimeData(DeleteCycleTimeAnalysisDataArgs args) => args.Ids.ForEach(x => Delete(nameof(CycleTimeAnalysisInfo), x));
+        public List<ProductionScheduleCsvInfo> GetProductionScheduleCsvInfos() => Find<ProductionScheduleCsvInfo>(nameof(ProductionScheduleCsvInfo));
+        public void UpdateProductionScheduleCsvInfos(List<ProductionScheduleCsvInfo> infos) => infos.ForEach(x => Put(nameof(ProductionScheduleCsvInfo), x.Id, x));
+        public void DeleteProductionScheduleCsvInfos(List<ProductionScheduleCsvInfo> infos) => infos.ForEach(x => Delete(nameof(ProductionScheduleCsvInfo), x.Id));
+
+        /// <summary> Files the search; WaitSearchScheduleData gives the schedule data the server holds for it (kind ScheduleDataList, id = schedule id). </summary>
+        public string SearchScheduleData(GetAutomaticProductionDataArgs args) => Put("ScheduleSearchTask", null, args);
+
+        public ScheduleDataList WaitSearchScheduleData(string taskId)
+        {
+            var args = Get<GetAutomaticProductionDataArgs>("ScheduleSearchTask", taskId) ?? throw new WebServiceException("NotFound", taskId);
+            Delete("ScheduleSearchTask", taskId);
+            return Get<ScheduleDataList>(nameof(ScheduleDataList), args.TargetScheduleId) ?? new ScheduleDataList();
+        }
+
+        public GetWorkIdScheduleResult GetWorkIdSchedule(string mcId) =>
+            Make<GetWorkIdScheduleResult>(new { McId = mcId, Schedule = Get<Newtonsoft.Json.Linq.JToken>("WorkIdSchedule", mcId) });
+
+        /// <summary> Replaces the machine's schedule; refused when it changed since PrevSchedule was read. </summary>
+        public void SetWorkIdSchedule(SetWorkIdScheduleArgs args)
+        {
+            var stored = Get<Newtonsoft.Json.Linq.JToken>("WorkIdSchedule", args.McId);
+            if (stored != null && !Newtonsoft.Json.Linq.JToken.DeepEquals(stored, ToJson(args.PrevSchedule)))
+                throw new WebServiceException("AlreadyEdited", "The schedule was changed by someone else.");
+            Put("WorkIdSchedule", args.McId, args.Schedule);
+        }
+
+        public LoadViewsResult GetLoadViewData(LoadViewsArgs args) => Find<LoadViewsResult>("LoadView", args).FirstOrDefault() ?? new LoadViewsResult();
+
+        public SearchResult<UnusualPcOff> SearchUnusualPcOffHistory(UnusualPcOffSearchCondition condition) => Search<UnusualPcOff>(condition, int.MaxValue, 0);
+
+        /// <summary> Debug action: the records of the kind named by key, as JSON. </summary>
+        public Stream GetDebugActionStream(string key, List<object> parameters) =>
+            new MemoryStream(Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(Find<object>(key))));
+
+        /// <summary> Times the round trips to the server's store. </summary>
+        public StartPerformanceCheckResult StartPerformanceCheck(StartPerformanceCheckArgs args)
+        {
+            List<long> Times(int n, string kind) => Enumerable.Range(0, n).Select(_ => { var sw = Stopwatch.StartNew(); Find<object>(kind); return sw.ElapsedMilliseconds; }).ToList();
+            return Make<StartPerformanceCheckResult>(new {
+                Success = true, Errs = new List<string>(),
+                DwhTimes = Times(args.DwhCheckCount, nameof(ProcessEnd)), DbTimes = Times(args.DbCheckCount, "MachineInfo"), BlobTimes = Times(args.BlobCheckCount, "File"),
+            });
+        }
+    }
+}
