@@ -72,6 +72,7 @@ namespace GalleVioServer
                 _sessions[session] = (string)req["user"];
                 return new JObject { ["session"] = session, ["user"] = req["user"], ["account"] = account };
             }
+            if (op == "get" && kind.StartsWith("Public")) return Store.Get(kind, id); // readable without login
             if (!_sessions.TryGetValue((string)req["session"] ?? "", out var user))
                 throw new ServerException("NotLoggedIn", "Not logged in.");
             switch (op)

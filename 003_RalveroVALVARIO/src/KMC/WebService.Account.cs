@@ -77,6 +77,14 @@ namespace Ralvero.Valvario.KMC
             admins.ForEach(x => Put(nameof(AdminInfo), x.OperationUser, x));
         }
 
+        /// <summary> Names the server on host (same port) that calls go to when the main one cannot be reached, and the machine served. </summary>
+        public void InitFallbackService(bool enabled, string host, MachineInfoKey mc)
+        {
+            IsFallback = enabled;
+            FallbackUrl = enabled ? new UriBuilder(_url ?? ServerUrlSetting) { Host = host }.Uri.ToString() : null;
+            if (!string.IsNullOrEmpty(mc?.McId)) McId = mc.McId;
+        }
+
         public MachineInfoKey GetMcInfo(string mcId) => Get<MachineInfoKey>("MachineInfo", mcId);
 
         /// <summary> The machines (enabled ones only when enableOnly; those of the account's company when myCompanyOnly). </summary>

@@ -66,13 +66,19 @@ namespace Ralvero.Valvario.KMC
         /// <summary> Connects to the server and logs in. </summary>
         public void Init(string loginId, string passwd, string url)
         {
-            _url = Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Scheme == Uri.UriSchemeHttp ? url : ServerUrlSetting;
+            SetUrl(url);
             _loginId = loginId; _password = passwd;
             var res = Send(new JObject { ["op"] = "login", ["user"] = loginId, ["password"] = passwd });
             _session = (string)res["session"];
             OperationUserName = (string)res["user"];
             Account = (JObject)res["account"];
         }
+
+        protected void SetUrl(string url) =>
+            _url = Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Scheme == Uri.UriSchemeHttp ? url : ServerUrlSetting;
+
+        /// <summary> A record of a Public* kind, which the server gives without a login. </summary>
+        protected T GetPublic<T>(string kind, string id) => FromJson<T>(Send(new JObject { ["op"] = "get", ["kind"] = kind, ["id"] = id }));
 
         /// <summary> Init that keeps the failure in LastError instead of throwing; IsConnected tells the outcome. </summary>
         public void InitIgnoreException(string loginId, string passwd, string url, string pcName = "", bool isFallback = false)
@@ -106,7 +112,16 @@ namespace Ralvero.Valvario.KMC
         #region transport
         private JToken Send(JObject req)
         {
-            var request = (HttpWebRequest)WebRequest.Create(_url ?? ServerUrlSetting);
+            try { return Send(req, _url ?? ServerUrlSetting); }
+            catch (WebException) when (FallbackUrl != null) { return Send(req, FallbackUrl); }
+        }
+
+        /// <summary> The server tried when the main one cannot be reached (InitFallbackService). </summary>
+        protected string FallbackUrl { get; set; }
+
+        private static JToken Send(JObject req, string url)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/json";
             var body = Encoding.UTF8.GetBytes(req.ToString(Formatting.None));
