@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Ralvero.Common.Data;
 
 namespace Ralvero.Valvario.KMC
 {
@@ -10,6 +11,10 @@ namespace Ralvero.Valvario.KMC
     public partial class WebService
     {
         private static string Now => DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff");
+
+        /// <summary> Runs the call under a progress display that can be cancelled. </summary>
+        public void CancelableProgress(string msg, Action action) => Skin.ForcedCancelableProgress(msg, _ => action());
+        public T CancelableProgress<T>(string msg, Func<T> func) => Skin.ForcedCancelableProgress(msg, _ => func());
 
         /// <summary> Whether the login account is a master account. </summary>
         public bool IsMasterId() => (bool?)Account["IsMaster"] ?? false;

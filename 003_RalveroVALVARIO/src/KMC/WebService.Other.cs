@@ -8,7 +8,6 @@ using GalleVio;
 using GalleVio.Callbacks;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.Common;
 
 namespace Ralvero.Valvario.KMC
 {
@@ -39,10 +38,6 @@ namespace Ralvero.Valvario.KMC
             if (remove) found.ForEach(x => Delete("CallbackNotification", x.id));
             return found.Where(x => (DateTime)x.item["Expire"] > DateTime.Now).Select(x => FromJson<CallbackNotifyInfo>(x.item["Info"])).ToList();
         }
-
-        /// <summary> Runs the call under a progress display that can be cancelled. </summary>
-        public void CancelableProgress(string msg, Action action) => Skin.ForcedCancelableProgress(msg, _ => action());
-        public T CancelableProgress<T>(string msg, Func<T> func) => Skin.ForcedCancelableProgress(msg, _ => func());
 
         #region files
         private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<Newtonsoft.Json.Linq.JObject>("File", Norm(path)) is { } f

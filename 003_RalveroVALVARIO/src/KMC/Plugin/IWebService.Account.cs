@@ -25,17 +25,5 @@ namespace Ralvero.Valvario.KMC.Plugin
         void SetEditAdmin(AdminInfo info);
         List<AdminInfo> GetEditAdminList();
         void SetEditAdminList(List<AdminInfo> admins, List<string> removeUsers);
-        MachineInfoKey GetMcInfo(string mcId);
-        List<MachineInfoKey> GetMcInfos(bool myCompanyOnly, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker);
-        List<MachineInfoKey> GetMcList(bool enableOnly);
-        (List<MachineInfoKey> mcInfos, List<string> fullAccessMcIds) GetAllMcInfosAndFullAccessMcIds(bool enableOnly, bool strokesRefresh);
-        List<MachineInfoKey> GetMcInfosForToolMaker();
-        List<MachineInfoKey> GetEditMcList();
-        void SetEditMcList(List<MachineInfoKey> list);
-        List<string> GetEditMcTypeList();
-        void SetEditMcTypeList(List<string> list);
-        List<string> GetEditToolTypeList();
-        void SetEditToolTypeList(List<string> list);
-        List<string> GetToolTypeList();
     }
 }

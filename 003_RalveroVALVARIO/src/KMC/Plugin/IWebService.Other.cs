@@ -15,8 +15,6 @@ namespace Ralvero.Valvario.KMC.Plugin
         void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args);
         void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args);
         List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args);
-        void CancelableProgress(string msg, Action action);
-        T CancelableProgress<T>(string msg, Func<T> func);
         List<ServerFileReadData2> CompareAndReadFiles(IList<ClientFileInfo> fileInfos, string rootDir, bool writeFiles, bool forRefresh);
         List<ServerFileReadData2> ReadDriverFolder(string folder);
         List<ServerFileInfo> SearchFileInfos(string dir, bool allLevels, bool withData);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 
@@ -11,6 +12,8 @@ namespace Ralvero.Valvario.KMC.Plugin
         string ProcessName { get; }
         void Relogin();
         bool IsMasterId();
+        void CancelableProgress(string msg, Action action);
+        T CancelableProgress<T>(string msg, Func<T> func);
         string GetMySecretKey();
         void StartToolManageLock(string mcId);
         void EndToolManageLock(string mcId);
