@@ -4,7 +4,7 @@ using GalleVio.Data;
 using Ralvero.Common.Data;
 using Xunit;
 
-namespace Ralvero.Tests.GalleVio
+namespace Ralvero.Tests.GalleVioModel
 {
     public class GalleVioTests
     {
