@@ -1,0 +1,6 @@
+namespace GalleVio.AzureDb.SearchConditions
+{
+    public class ProcessPauseSearchCondition
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.McAccidentStatus
+{
+    public class McAccidentState
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.McAccidentStatus2
+{
+    public class McAccident2StaffList
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio
+{
+    public class QualityDataKey
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.TransferRobots
+{
+    public class TransferRobotScheduleInfo
+    {
+    }
+}
