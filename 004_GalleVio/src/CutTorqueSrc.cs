@@ -1,6 +1,19 @@
 namespace GalleVio
 {
-    public class CutTorqueSrc
+    public enum CutTorqueSrc
     {
+        Max,
+        Undefined,
+        AutoCut,
+        None,
+        Spindle,
+        EstCutResistance,
+        NewtonMeter,
+        Percent,
+        POWER,
+        Both,
+        Ncpath,
+        Default,
+        SpindleMeter,
     }
 }

@@ -1,6 +1,11 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio
 {
     public class QualityDataKey
     {
+        public string McId { get; set; }
+        public DateTime StartDate { get; set; }
     }
 }

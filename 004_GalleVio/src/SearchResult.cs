@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio
 {
     public class SearchResult<T>
     {
+        public string Message { get; set; }
+        public List<T> ResultList { get; set; }
+        public int Count { get; set; }
     }
 }

@@ -1,6 +1,13 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio
 {
     public class WorkerLinkTimeInfo
     {
+        public DateTime StartDate { get; set; }
+        public DateTime EndDate { get; set; }
+        public double WorkerLinkWorkingTime { get; set; }
+        public string WorkerLinkOperationalLoss { get; set; }
     }
 }

@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb
 {
     public class McAccidentDocumentInfo
     {
+        public string MaintenanceId { get; set; }
+        public string Id { get; set; }
+        public string McId { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb
 {
     public class ProcessStart
     {
+        public string McId { get; set; }
     }
 }

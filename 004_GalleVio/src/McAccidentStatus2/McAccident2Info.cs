@@ -1,6 +1,13 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.McAccidentStatus2
 {
     public class McAccident2Info
     {
+        public DateTime UpdatedDate { get; set; }
+        public string McId { get; set; }
+        public DateTimeOffset OccuredDate { get; set; }
+        public string Id { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.McAccidentStatus2
 {
     public class McAccident2StaffList
     {
+        public string Name { get; set; }
     }
 }

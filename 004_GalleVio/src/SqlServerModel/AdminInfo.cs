@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class AdminInfo
     {
+        [Column] public string OperationUser { get; set; }
     }
 }

@@ -1,6 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class FloorPlanInfo
     {
+        [Column] public System.Drawing.Image Image { get; set; }
+        [Column] public string Id { get; set; }
     }
 }

@@ -1,6 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class McIdInfo
     {
+        [Column] public string McId { get; set; }
+        [Column] public string SystemNo { get; set; }
+        [Column] public string Name { get; set; }
     }
 }

@@ -1,6 +1,30 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class McIndicatorInfo
     {
+        [Column] public string ConfigBinary { get; set; }
+        [Column] public string IndicatorName { get; set; }
+        [Column] public string NewId { get; set; }
+        [Column] public string Id { get; set; }
+        [Column] public string McId { get; set; }
+        [Column] public string Country { get; set; }
+        [Column] public string Company { get; set; }
+        [Column] public string Factory { get; set; }
+        [Column] public string Building { get; set; }
+        [Column] public string LineName { get; set; }
+        [Column] public string MachineryName { get; set; }
+        [Column] public DateTime UpdateDate { get; set; }
+        [Column] public string TargetType { get; set; }
+        [Column] public double TargetValue { get; set; }
+        [Column] public string AggregateType { get; set; }
+        [Column] public int PartsNum { get; set; }
+        [Column] public string PartsName { get; set; }
+        [Column] public string ProcessName { get; set; }
+        [Column] public string MainPrgName { get; set; }
     }
 }

@@ -1,6 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class ProductionScheduleCsvInfo
     {
+        [Column] public string Id { get; set; }
+        [Column] public DateTime UpdateDate { get; set; }
+        [Column] public string ScheduleName { get; set; }
+        [Column] public string CsvName { get; set; }
+        [Column] public bool IsAutoUploadData { get; set; }
+        [Column] public string AutoScheduleDisplayName { get; set; }
     }
 }

@@ -1,6 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Data.Linq.Mapping;
+
 namespace GalleVio.SqlServerModel
 {
+    [Table]
     public class WorkMaterial
     {
+        [Column] public string Id { get; set; }
+        [Column] public bool SetAutoMaterialCodeDisable { get; set; }
+        [Column] public string Name { get; set; }
     }
 }

@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class AggregateSearchCondition
+    public class AggregateSearchCondition : SearchConditionBase
     {
+        public string SelectedAggregateType { get; set; }
     }
 }

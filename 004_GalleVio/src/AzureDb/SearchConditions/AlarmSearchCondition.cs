@@ -1,6 +1,16 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class AlarmSearchCondition
+    public class AlarmSearchCondition : SearchConditionBase
     {
+        public bool AlarmNoFilterEnabled { get; set; }
+        public List<string> SelectedAlarmNoList { get; set; }
+        public bool AlarmContentFilterEnabled { get; set; }
+        public List<string> SelectedAlarmContentList { get; set; }
+        public bool AbnormalityFilterEnabled { get; set; }
+        public List<string> SelectedAbnormalityList { get; set; }
+        public bool Valid { get; set; }
     }
 }

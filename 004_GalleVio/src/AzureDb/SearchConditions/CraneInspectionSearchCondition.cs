@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class CraneInspectionSearchCondition
+    public class CraneInspectionSearchCondition : SearchConditionBase
     {
+
     }
 }

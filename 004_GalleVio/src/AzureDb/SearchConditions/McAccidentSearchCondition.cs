@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class McAccidentSearchCondition
+    public class McAccidentSearchCondition : SearchConditionBase
     {
+        public DateTime CompletedMinEndDate { get; set; }
     }
 }

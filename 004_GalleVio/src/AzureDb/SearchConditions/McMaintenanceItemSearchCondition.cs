@@ -1,6 +1,12 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class McMaintenanceItemSearchCondition
+    public class McMaintenanceItemSearchCondition : SearchConditionBase
     {
+        public string InspectionScheguledFromToDateRange { get; set; }
+        public DateTime InspectionScheguledToDate { get; set; }
+        public DateTime InspectionScheguledFromDate { get; set; }
     }
 }

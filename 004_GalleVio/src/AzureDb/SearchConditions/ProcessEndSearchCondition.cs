@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessEndSearchCondition
+    public class ProcessEndSearchCondition : SearchConditionBase
     {
+        public bool WorkPartsNoFilterEnabled { get; set; }
     }
 }

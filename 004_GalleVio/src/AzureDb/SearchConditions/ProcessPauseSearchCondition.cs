@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessPauseSearchCondition
+    public class ProcessPauseSearchCondition : SearchConditionBase
     {
+
     }
 }

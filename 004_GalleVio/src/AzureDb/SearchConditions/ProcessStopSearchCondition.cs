@@ -1,6 +1,10 @@
+using System;
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessStopSearchCondition
+    public class ProcessStopSearchCondition : SearchConditionBase
     {
+        public string Valid { get; set; }
     }
 }
