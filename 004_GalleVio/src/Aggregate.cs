@@ -14,7 +14,7 @@ namespace GalleVio
         public double PositioningTime { get; set; }
         public double MoveAndWaitTime { get; set; }
         public double WaitTime { get; set; }
-        public DateTime ChipChangeTime { get; set; }
+        public double ChipChangeTime { get; set; }
         public double RetryTime { get; set; }
         public double GougingTime { get; set; }
         public double GrinderTime { get; set; }
@@ -34,5 +34,7 @@ namespace GalleVio
         public double OperationTime { get; set; }
         public DateTime AggregateFrom { get; set; }
         public string McId { get; set; }
+        public double PowerOnTimeRate { get; set; }
+        public double RunningTimeRate { get; set; }
     }
 }

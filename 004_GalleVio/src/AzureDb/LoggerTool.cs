@@ -36,6 +36,6 @@ namespace GalleVio.AzureDb
         public string PartsNo { get; set; }
         public string McId { get; set; }
         public bool IsUsedTool { get; set; }
-        public string PathNo { get; set; }
+        public int PathNo { get; set; }
     }
 }

@@ -9,17 +9,17 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public string ToolNo { get; set; }
         [Column] public bool IsPauseData { get; set; }
-        [Column] public string MainRowNo { get; set; }
-        [Column] public double MainRowNoMax { get; set; }
+        [Column] public int MainRowNo { get; set; }
+        [Column] public int MainRowNoMax { get; set; }
         [Column] public string ProcessGuid { get; set; }
         [Column] public string McId { get; set; }
-        [Column] public int PartsNum { get; set; }
+        [Column] public string PartsNum { get; set; }
         [Column] public string ProcessName { get; set; }
         [Column] public string MainPrgNo { get; set; }
         [Column] public DateTime ProcessStartDate { get; set; }
         [Column] public int ExecOrder { get; set; }
         [Column] public string PauseFactor { get; set; }
-        [Column] public string BlockNo { get; set; }
+        [Column] public int BlockNo { get; set; }
         [Column] public string PrgNo { get; set; }
         [Column] public string Id { get; set; }
     }

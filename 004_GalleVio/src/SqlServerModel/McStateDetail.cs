@@ -11,17 +11,17 @@ namespace GalleVio.SqlServerModel
         [Column] public int M0StopCount { get; set; }
         [Column] public int ToolChangeCount { get; set; }
         [Column] public string ToolNo { get; set; }
-        [Column] public string MainProgramBlockNo { get; set; }
+        [Column] public int MainProgramBlockNo { get; set; }
         public List<string> GCodeList { get; set; }
-        [Column] public string ElapsedMinutesFromToolChange { get; set; }
+        [Column] public int ElapsedMinutesFromToolChange { get; set; }
         [Column] public string PartsNum { get; set; }
         [Column] public string ProcessName { get; set; }
         [Column] public string MainProgramNo { get; set; }
         [Column] public DateTime StartDate { get; set; }
-        [Column] public string PrevIsProcess { get; set; }
-        [Column] public DateTime PrevIsTypeProcessEnd { get; set; }
-        [Column] public string PauseIsM0 { get; set; }
-        [Column] public string CurrentBlock { get; set; }
+        [Column] public bool PrevIsProcess { get; set; }
+        [Column] public bool PrevIsTypeProcessEnd { get; set; }
+        [Column] public bool PauseIsM0 { get; set; }
+        [Column] public int CurrentBlock { get; set; }
         [Column] public string ProgramNo { get; set; }
         [Column] public string PauseComment { get; set; }
     }

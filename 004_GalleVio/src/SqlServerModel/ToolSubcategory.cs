@@ -1,14 +1,17 @@
-using System;
-using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class ToolSubcategory
+    public class ToolSubcategory : PropertiesConfigBase, IToolInfo
     {
-        [Column] public string ParentCategoryNo { get; set; }
-        [Column] public string Tag { get; set; }
-        [Column] public string No { get; set; }
+        [Column] public int No { get; set; }
+        [Column] public int ParentCategoryNo { get; set; }
+        [Column] public string Tag { get; set; } = "";
+        [Column] public string JapaneseStr { get; set; } = "";
+        [Column] public string EnglishStr { get; set; } = "";
+
+        /// <summary>The entry for a tool with no subcategory (No 0).</summary>
+        public static ToolSubcategory GetNone() => new ToolSubcategory();
     }
 }

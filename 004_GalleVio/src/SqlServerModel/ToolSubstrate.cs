@@ -1,15 +1,16 @@
-using System;
-using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class ToolSubstrate
+    public class ToolSubstrate : PropertiesConfigBase, IToolInfo
     {
-        [Column] public string Tag { get; set; }
-        [Column] public string JapaneseStr { get; set; }
-        [Column] public string EnglishStr { get; set; }
-        [Column] public string No { get; set; }
+        [Column] public int No { get; set; }
+        [Column] public string Tag { get; set; } = "";
+        [Column] public string JapaneseStr { get; set; } = "";
+        [Column] public string EnglishStr { get; set; } = "";
+
+        /// <summary>The entry for a tool with no substrate (No 0).</summary>
+        public static ToolSubstrate GetNone() => new ToolSubstrate();
     }
 }
