@@ -164,9 +164,12 @@ namespace Ralvero.Valvario.KMC
         protected static T Make<T>(object values) => FromJson<T>(ToJson(values));
         #endregion
 
-        /// <summary> Lets the serializer fill properties with a private setter. </summary>
+        /// <summary> Lets the serializer fill properties with a private setter, and take every public member of a [DataContract] type (ConfigBase's) too. </summary>
         private class SetterResolver : DefaultContractResolver
         {
+            protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization) =>
+                base.CreateProperties(type, memberSerialization == MemberSerialization.OptIn ? MemberSerialization.OptOut : memberSerialization);
+
             protected override JsonProperty CreateProperty(MemberInfo member, MemberSerialization memberSerialization)
             {
                 var p = base.CreateProperty(member, memberSerialization);

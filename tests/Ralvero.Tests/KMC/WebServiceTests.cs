@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalleVio;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -12,27 +15,27 @@ namespace Ralvero.Tests.KMC
     public class WebServiceTests : IDisposable
     {
         private readonly Server _server;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "gv" + Guid.NewGuid().ToString("N"));
         private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
 
         public WebServiceTests()
         {
             var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
             var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-            _server = new Server(Path.Combine(Path.GetTempPath(), "gv" + Guid.NewGuid().ToString("N")), port);
+            _server = new Server(_dir, port);
             _server.Store.Put("Account", "user", new JObject { ["Id"] = "user", ["Password"] = "pw" });
             _server.Start();
             _service.InitIgnoreException("user", "pw", _server.Url);
         }
 
-        public void Dispose() { _service.Dispose(); _server.Dispose(); }
+        public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
 
         [Fact]
-        public void LockWrittenIsReadBack()
+        public void MachineWrittenIsReadBack()
         {
-            Assert.True(_service.IsConnected);
-            _service.StartToolManageLock("mc1");
-            Assert.True(_service.ToolManageLocked("mc1"));
-            Assert.False(_service.ToolManageLocked("mc2"));
+            _service.SetEditMcList(new List<MachineInfoKey> { new MachineInfoKey { McId = "mc1", Name = "Lathe 1", Company = "A" } });
+            Assert.Equal("Lathe 1", _service.GetMcInfo("mc1").Name);
+            Assert.Equal(new[] { "mc1" }, _service.GetMcList(false).Select(x => x.McId));
         }
 
         [Fact]
