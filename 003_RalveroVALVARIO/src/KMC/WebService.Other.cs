@@ -5,40 +5,16 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using GalleVio;
-using GalleVio.Callbacks;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 
 namespace Ralvero.Valvario.KMC
 {
-    // Notifications (CallbackNotification), remote camera configs (RemoteConfig, id = machine id),
-    // server files (File, id = path: Path, LastWriteDate, Data), documents (McDocumentInfo and
+    // Server files (File, id = path: Path, LastWriteDate, Data), documents (McDocumentInfo and
     // McDocument, id = document id), update infos (UpdateInfo, id = program/version), master tables
     // and the other records read and written as they are (a kind per type).
     public partial class WebService
     {
-        private WebServiceCallback _callback;
-
-        /// <summary> Events of the server's notifications to this program's machine; polled once a second from the first use. </summary>
-        public WebServiceCallback Callback => _callback ?? (_callback = new WebServiceCallback(this));
-
-        public GetRemoteConfigResult GetRemoteConfig(string mcId) =>
-            Get<GetRemoteConfigResult>("RemoteConfig", mcId) ?? new GetRemoteConfigResult();
-
-        /// <summary> A notification for its machine, kept until fetched or its life time ends. </summary>
-        private void Notify(CallbackNotifyInfo info) =>
-            Put("CallbackNotification", null, new { info.McId, Expire = DateTime.Now + info.LifeTime, Info = info });
-
-        public void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args) => Notify(new RemoteCameraCaptureCallbackNotifyInfo(args));
-        public void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args) => Notify(new RemoteCameraCompleteCallbackNotifyInfo(args));
-
-        public List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args)
-        {
-            var found = FindWithIds<Newtonsoft.Json.Linq.JObject>("CallbackNotification", new { args.McId });
-            if (remove) found.ForEach(x => Delete("CallbackNotification", x.id));
-            return found.Where(x => (DateTime)x.item["Expire"] > DateTime.Now).Select(x => FromJson<CallbackNotifyInfo>(x.item["Info"])).ToList();
-        }
-
         #region files
         private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<Newtonsoft.Json.Linq.JObject>("File", Norm(path)) is { } f
             ? new { Info = new { Path = (string)f["Path"], Exists = true, LastWriteDate = f["LastWriteDate"], Length = ((string)f["Data"] ?? "").Length * 3 / 4 }, Data = f["Data"] }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using GalleVio;
-using GalleVio.Callbacks;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 
@@ -10,11 +9,6 @@ namespace Ralvero.Valvario.KMC.Plugin
 {
     public partial interface IWebService
     {
-        WebServiceCallback Callback { get; }
-        GetRemoteConfigResult GetRemoteConfig(string mcId);
-        void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args);
-        void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args);
-        List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args);
         List<ServerFileReadData2> CompareAndReadFiles(IList<ClientFileInfo> fileInfos, string rootDir, bool writeFiles, bool forRefresh);
         List<ServerFileReadData2> ReadDriverFolder(string folder);
         List<ServerFileInfo> SearchFileInfos(string dir, bool allLevels, bool withData);

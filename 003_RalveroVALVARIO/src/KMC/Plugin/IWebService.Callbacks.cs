@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+using GalleVio.Callbacks;
+using GalleVio.Remotes;
+using GalleVio.ServiceArgses;
+
+namespace Ralvero.Valvario.KMC.Plugin
+{
+    public partial interface IWebService
+    {
+        WebServiceCallback Callback { get; }
+        RemoteConfig GetRemoteConfig(string mcId);
+        void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args);
+        void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args);
+        List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args);
+    }
+}
