@@ -34,7 +34,13 @@ namespace Ralvero.Valvario.KMC
             Put("PcAuthentication", CreatePcKey(), info);
         }
 
-        public void SetAccessLevel(AccessLevelSetInfo info) => Put("AccessLevel", OperationUserName, info);
+        /// <summary> Raises the session's access level; level 2 only on a PC authenticated before. </summary>
+        public void SetAccessLevel(AccessLevelSetInfo info)
+        {
+            if (info.Level >= 2 && Get<object>("PcAuthentication", CreatePcKey()) == null)
+                throw new WebServiceException("NotAuthenticated", "This PC is not authenticated.");
+            Put("AccessLevel", OperationUserName, info);
+        }
 
         /// <summary> Files the request; the server gives it a token, which an admin reads from the request list and hands to the user. </summary>
         public void RequestPcToken(PcAuthenticationRequestInfo info)
@@ -43,13 +49,17 @@ namespace Ralvero.Valvario.KMC
             NewToken("PcAuthenticationRequest", info.PcKey, "Token");
         }
 
-        /// <summary> Checks the token of the PC's request and returns the PC's new authentication key. </summary>
+        /// <summary>
+        /// Checks the token of the PC's request (a master account on an internal connection needs
+        /// none) and returns the PC's new authentication key.
+        /// </summary>
         public string AuthenticatePc(string pcToken, string pcKey)
         {
-            if (!Check("PcAuthenticationRequest", pcKey, "Token", pcToken)) throw new WebServiceException("InvalidToken", "The PC token is wrong.");
-            var request = Get<PcAuthenticationRequestInfo>("PcAuthenticationRequest", pcKey);
+            var self = GetLoginInfo() is { IsMaster: true, IsInternalConnection: true };
+            if (!self && !Check("PcAuthenticationRequest", pcKey, "Token", pcToken)) throw new WebServiceException("InvalidToken", "The PC token is wrong.");
             var info = new PcAuthenticationInfo();
-            info.CopyPersonalInfoFrom(request);
+            var request = Get<PcAuthenticationRequestInfo>("PcAuthenticationRequest", pcKey);
+            if (request != null) info.CopyPersonalInfoFrom(request);
             Put("PcAuthentication", pcKey, info);
             NewToken("PcAuthentication", pcKey, "Key");
             Delete("PcAuthenticationRequest", pcKey);
