@@ -164,7 +164,7 @@ namespace Ralvero.Valvario.KMC
         protected static T Make<T>(object values) => FromJson<T>(ToJson(values));
         #endregion
 
-        /// <summary> Lets the serializer fill properties with a private setter, and take every public member of a [DataContract] type (ConfigBase's) too. </summary>
+        /// <summary> Lets the serializer fill properties with a private setter and get-only objects, and take every public member of a [DataContract] type (ConfigBase's) too. </summary>
         private class SetterResolver : DefaultContractResolver
         {
             protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization) =>
@@ -174,6 +174,7 @@ namespace Ralvero.Valvario.KMC
             {
                 var p = base.CreateProperty(member, memberSerialization);
                 if (!p.Writable && member is PropertyInfo pi && pi.GetSetMethod(true) != null) p.Writable = true;
+                if (!p.Writable && p.PropertyType != typeof(string) && !p.PropertyType.IsValueType) p.ObjectCreationHandling = ObjectCreationHandling.Reuse; // a get-only object is filled in
                 return p;
             }
         }
