@@ -20,8 +20,6 @@ namespace Ralvero.Valvario.KMC
 
         public LoginInfo GetLoginInfo() => Account.ToObject<LoginInfo>();
 
-        public UserLocation GetUserLocation() => Get<UserLocation>(nameof(UserLocation), OperationUserName) ?? new UserLocation();
-
         public List<PersonalInfo> GetPersonalInfos() => Find<PersonalInfo>(nameof(PersonalInfo));
 
         public PcAuthenticationInfo GetPcAuthentication() =>

@@ -108,6 +108,7 @@ namespace Ralvero.Valvario.KMC
             return j;
         }
 
+        public UserLocation GetUserLocation() => Get<UserLocation>(nameof(UserLocation), OperationUserName) ?? new UserLocation();
         public List<WorkMaterial> GetDbWorkMaterials() => Find<WorkMaterial>(nameof(WorkMaterial));
         public List<UserUsageMaterial> GetMaterialUsageList() => Find<UserUsageMaterial>(nameof(UserUsageMaterial), new { User = OperationUserName });
         public List<WorkMaterialCategory> GetAllWorkCategory() => Find<WorkMaterialCategory>(nameof(WorkMaterialCategory));

@@ -11,7 +11,6 @@ namespace Ralvero.Valvario.KMC.Plugin
         ServerInfo ServerInfo { get; }
         LengthUnitType AccountLengthUnit { get; }
         LoginInfo GetLoginInfo();
-        UserLocation GetUserLocation();
         List<PersonalInfo> GetPersonalInfos();
         PcAuthenticationInfo GetPcAuthentication();
         void ResetPcAuthenticationEditFlag();

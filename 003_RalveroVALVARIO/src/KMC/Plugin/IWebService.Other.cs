@@ -25,6 +25,7 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<UpdateInfo> ReadUpdateInfo(string program);
         void WriteUpdateInfo(string program, UpdateInfo info);
         void RemoveUpdateInfo(string program, UpdateInfo info);
+        UserLocation GetUserLocation();
         List<WorkMaterial> GetDbWorkMaterials();
         List<UserUsageMaterial> GetMaterialUsageList();
         List<WorkMaterialCategory> GetAllWorkCategory();
