@@ -55,10 +55,8 @@ namespace Ralvero.Valvario.KMC
         {
             var self = GetLoginInfo() is { IsMaster: true, IsInternalConnection: true };
             if (!self && !Check("PcAuthenticationRequest", pcKey, "Token", pcToken)) throw new WebServiceException("InvalidToken", "The PC token is wrong.");
-            var info = new PcAuthenticationInfo();
             var request = Get<PcAuthenticationRequestInfo>("PcAuthenticationRequest", pcKey);
-            if (request != null) info.CopyPersonalInfoFrom(request);
-            Put("PcAuthentication", pcKey, info);
+            Put("PcAuthentication", pcKey, request == null ? new PcAuthenticationInfo() : Make<PcAuthenticationInfo>(request)); // the requester's personal info
             NewToken("PcAuthentication", pcKey, "Key");
             Delete("PcAuthenticationRequest", pcKey);
             return Get<Newtonsoft.Json.Linq.JObject>("PcAuthentication", pcKey).Value<string>("Key");

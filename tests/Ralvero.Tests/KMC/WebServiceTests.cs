@@ -39,6 +39,18 @@ namespace Ralvero.Tests.KMC
         }
 
         [Fact]
+        public void PcIsAuthenticatedOnlyWithItsToken()
+        {
+            var pcKey = WebService.CreatePcKey();
+            _service.RequestPcToken(new PcAuthenticationRequestInfo { PcKey = pcKey, UserMailAdress = "a@b.example" });
+            Assert.Equal("InvalidToken", Assert.Throws<WebServiceException>(() => _service.AuthenticatePc("WRONG", pcKey)).Code);
+            Assert.Throws<WebServiceException>(() => _service.SetAccessLevel(new AccessLevelSetInfo { Level = 2 }));
+            var mailedToken = (string)_server.Store.Get("PcAuthenticationRequest", pcKey)["Token"];
+            Assert.NotEmpty(_service.AuthenticatePc(mailedToken, pcKey));
+            _service.SetAccessLevel(new AccessLevelSetInfo { Level = 2 });
+        }
+
+        [Fact]
         public void WrongPasswordDoesNotConnect()
         {
             var other = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
