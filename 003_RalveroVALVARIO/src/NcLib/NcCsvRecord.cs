@@ -19,7 +19,7 @@ using Ralvero.Common.Ref;
 using Ralvero.Common.App.Forms;
 
 using Ralvero.VALVARIO.KMLib;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.Enums;
 using System.Windows.Forms;
 using Ralvero.Common.Con;

@@ -19,7 +19,7 @@ using Ralvero.Common.App.Forms;
 using Ralvero.Common.String;
 
 using Ralvero.VALVARIO.KMLib.ToolRelated;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.Config.LifeAlarm;
 using Ralvero.VALVARIO.KMLib.OperationRecord;
 using Ralvero.VALVARIO.KM02;

@@ -1,6 +1,6 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.Data.EPPlus;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 using OfficeOpenXml;
 using System.Collections.Generic;
 using System.Linq;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Ralvero.Common.Data;
 using GalleVio;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 
 namespace Ralvero.VALVARIO.KMLib.ToolRelated
 {

@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KML.Enums;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.NcToolInfo;
 using Ralvero.VALVARIO.KMLib.ToolRelated.LifeManage;
 using GalleVio;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 
 namespace Ralvero.VALVARIO.KMLib.ToolRelated
 {

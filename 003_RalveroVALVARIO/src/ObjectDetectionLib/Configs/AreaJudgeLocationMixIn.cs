@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 
 namespace Ralvero.VALVARIO.ObjectDetectionLib.Configs
 {

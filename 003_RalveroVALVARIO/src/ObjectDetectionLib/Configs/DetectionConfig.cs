@@ -9,7 +9,7 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.Ref;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLib.App;
+using static Ralvero.VALVARIO.KMLib.App;
 
 namespace Ralvero.VALVARIO.ObjectDetectionLib.Configs
 {

@@ -1,0 +1,6 @@
+namespace Ralvero.VALVARIO.KMLib.CycleTimeAnalysis {
+  public enum HistoricalDataType {
+    ProcessTime,
+    CycleTime,
+  }
+}

@@ -1,0 +1,7 @@
+namespace Ralvero.VALVARIO.KMLib.Enums {
+  public enum TuneAxisType {
+    X,
+    Y,
+    Z,
+  }
+}

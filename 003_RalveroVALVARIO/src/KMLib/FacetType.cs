@@ -1,0 +1,7 @@
+namespace Ralvero.VALVARIO.KMLib {
+  /// <summary> 内径/外径 </summary>
+  public enum FacetType {
+    Internal,
+    External,
+  }
+}

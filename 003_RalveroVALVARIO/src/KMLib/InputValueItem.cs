@@ -1,0 +1,33 @@
+namespace Ralvero.VALVARIO.KMLib {
+  /// <summary> 入力値の項目 </summary>
+  public enum InputValueItem {
+    MainAxisLoad,
+    Torque,
+    CurrentPI1,
+    CurrentPI2,
+    CurrentPI3,
+    CurrentPI4,
+    Current1,
+    Current2,
+    Current3,
+    Current4,
+    AccPIX,
+    AccPIY,
+    AccPIZ,
+    AccX,
+    AccY,
+    AccZ,
+    CutTorque,
+    CutForce,
+    SetFeedOv,
+    SetMainAxisOv,
+    Ae,
+    TorqueByFunc,
+    RawData,
+    WelderCurrent,
+    LaserOutput,
+    Data001,
+    TotalPower,
+    LaserPower,
+  }
+}
