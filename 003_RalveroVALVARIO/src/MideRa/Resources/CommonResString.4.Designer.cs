@@ -1,4 +1,4 @@
-namespace Ralvero.VALVARIO.MideRa.Resources {
+namespace Ralvero.VALVARIO.KMLib.Resources {
     internal partial class CommonResString {
         
         internal static string ProcessSheetData_16_JP {

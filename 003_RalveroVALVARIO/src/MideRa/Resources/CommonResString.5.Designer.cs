@@ -1,4 +1,4 @@
-namespace Ralvero.VALVARIO.MideRa.Resources {
+namespace Ralvero.VALVARIO.KMLib.Resources {
     using System;
     
     

@@ -1,4 +1,4 @@
-namespace Ralvero.VALVARIO.MideRa.Resources {
+namespace Ralvero.VALVARIO.KMLib.Resources {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
