@@ -7,7 +7,7 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 
-namespace Ralvero.VALVARIO.MideRa.Configs {
+namespace Ralvero.VALVARIO.KMLib.Configs {
 	/// <summary>
 	/// WEBAPI通信クラスのための設定値を提供します
 	/// </summary>

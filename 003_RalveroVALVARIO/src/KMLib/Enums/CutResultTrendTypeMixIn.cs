@@ -4,7 +4,7 @@ using Ralvero.Common.Data;
 using GalleVio;
 using GalleVio.Enums;
 
-namespace Ralvero.VALVARIO.MideRa.Enums
+namespace Ralvero.VALVARIO.KMLib.Enums
 {
     /// <summary>
     /// モデルトレンドタイプ
@@ -196,6 +196,80 @@ namespace Ralvero.VALVARIO.MideRa.Enums
         private static System.Collections.Generic.HashSet<CutResultTrendType> OtherMinusSupportsHashSet { get; }
         #endregion
 
+        #endregion
+
+        #region Constructor
+        static CutResultTrendTypeMixIn()
+        {
+            Info = new EnumInfo<CutResultTrendType>();
+            System.Collections.ObjectModel.ReadOnlyCollection<CutResultTrendType> Group(string prefix, int from, int to, string suffix = "", string format = "")
+                => Enumerable.Range(from, to - from + 1).Select(n => (CutResultTrendType)System.Enum.Parse(typeof(CutResultTrendType), prefix + (n == 1 && format == "-" ? "" : n.ToString(format == "-" ? "" : format)) + suffix)).ToList().AsReadOnly();
+            System.Collections.ObjectModel.ReadOnlyCollection<CutResultTrendType> Join(params System.Collections.Generic.IEnumerable<CutResultTrendType>[] lists)
+                => lists.SelectMany(x => x).ToList().AsReadOnly();
+            CutTorques = Group("CutTorque", 1, 8, "", "-");
+            CutForceRaws = Group("CutForceRawData", 1, 8, "", "-");
+            MainAxisRevs = Group("MainAxisRev", 1, 8, "", "-");
+            SpmeterValues = Group("SpmeterValue", 1, 8);
+            CutForces = Group("CutForce", 1, 8, "", "-");
+            DataNs = Group("Data", 1, 100, "", "000");
+            HighPriorityDataNs = DataNs.Take(10).ToList().AsReadOnly();
+            PowerNs = Group("Power", 1, 10);
+            TemperatureNs = Group("Temperature", 1, 10);
+            HumidityNs = Group("Humidity", 1, 10);
+            ResistanceNs = Group("Resistance", 1, 10);
+            Pm1Ns = Group("Pm1N", 1, 10);
+            Pm2point5Ns = Group("Pm2point5N", 1, 10);
+            Pm4Ns = Group("Pm4N", 1, 10);
+            Pm10Ns = Group("Pm10N", 1, 10);
+            PmNs = Join(Pm1Ns, Pm2point5Ns, Pm4Ns, Pm10Ns);
+            AccMps2XNs = Group("AccMps2X", 1, 10);
+            AccMps2YNs = Group("AccMps2Y", 1, 10);
+            AccMps2ZNs = Group("AccMps2Z", 1, 10);
+            AccMps2XyzNs = (AccMps2XNs, AccMps2YNs, AccMps2ZNs);
+            AccMps2Ns = Join(AccMps2XNs, AccMps2YNs, AccMps2ZNs);
+            SensorCurrentNs = Group("SensorCurrent", 1, 10);
+            SensorCurrentConversionNs = Group("SensorCurrentConversion", 1, 10, "", "-");
+            SensorVoltNs = Group("SensorVolt", 1, 10);
+            SensorVoltConversionNs = Group("SensorVoltConversion", 1, 10, "", "-");
+            FftAggregateNs = Group("FftAggregate", 1, 10);
+            AxisNAngles = Group("Axis", 1, 8, "Angle");
+            AxisNTorques = Group("Axis", 1, 8, "Torque");
+            SensorDatas = Join(PowerNs, TemperatureNs, HumidityNs, ResistanceNs, PmNs, AccMps2Ns, SensorCurrentConversionNs, SensorVoltConversionNs, DataNs);
+            HandlingRobots = Info.GetAll().Where(x => x.ToString().StartsWith("Xyz")).ToList().AsReadOnly();
+            OtherMinusSupports = List.New(CutResultTrendType.X, CutResultTrendType.Y, CutResultTrendType.Z, CutResultTrendType.A, CutResultTrendType.B, CutResultTrendType.C,
+                CutResultTrendType.WorkX, CutResultTrendType.WorkY, CutResultTrendType.WorkZ, CutResultTrendType.WorkA, CutResultTrendType.WorkB, CutResultTrendType.WorkC,
+                CutResultTrendType.TOffsetMachineX, CutResultTrendType.TOffsetMachineY, CutResultTrendType.TOffsetMachineZ, CutResultTrendType.TOffsetMachineA, CutResultTrendType.TOffsetMachineB, CutResultTrendType.TOffsetMachineC,
+                CutResultTrendType.RobotX, CutResultTrendType.RobotY, CutResultTrendType.RobotZ, CutResultTrendType.EulerA, CutResultTrendType.EulerB, CutResultTrendType.EulerC).AsReadOnly();
+            CutTorquesHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(CutTorques);
+            CutForceRawsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(CutForceRaws);
+            MainAxisRevsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(MainAxisRevs);
+            SpmeterValuesHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(SpmeterValues);
+            CutForcesHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(CutForces);
+            DataNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(DataNs);
+            PowerNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(PowerNs);
+            TemperatureNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(TemperatureNs);
+            HumidityNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(HumidityNs);
+            ResistanceNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(ResistanceNs);
+            Pm1NsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(Pm1Ns);
+            Pm2point5NsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(Pm2point5Ns);
+            Pm4NsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(Pm4Ns);
+            Pm10NsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(Pm10Ns);
+            PmNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(PmNs);
+            AccMps2XNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AccMps2XNs);
+            AccMps2YNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AccMps2YNs);
+            AccMps2ZNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AccMps2ZNs);
+            AccMps2NsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AccMps2Ns);
+            SensorCurrentNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(SensorCurrentNs);
+            SensorCurrentConversionNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(SensorCurrentConversionNs);
+            SensorVoltNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(SensorVoltNs);
+            SensorVoltConversionNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(SensorVoltConversionNs);
+            FftAggregateNsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(FftAggregateNs);
+            AxisNAnglesHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AxisNAngles);
+            AxisNTorquesHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(AxisNTorques);
+            HandlingRobotsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(HandlingRobots);
+            OtherMinusSupportsHashSet = new System.Collections.Generic.HashSet<CutResultTrendType>(OtherMinusSupports);
+            NoDic = Info.GetAll().ToDictionary(x => x, x => x.GetNo());
+        }
         #endregion
 
         #region Methods

@@ -1,0 +1,9 @@
+namespace Ralvero.VALVARIO.KMLib.Configs {
+	/// <summary>
+	/// 対象サーバ
+	/// </summary>
+	public enum ServerTarget {
+		In,
+		Out,
+	}
+}
