@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 using Ralvero.Common.Data;
 
-namespace Ralvero.VALVARIO.MideRa {
+namespace Ralvero.VALVARIO.KMLib {
 	public static class McRunStateMixin {
         /// <summary>
         /// 15시리즈 인터페이스와 EZSocket에서 사용하는 SVR 매핑 로직이 다르다
