@@ -1,0 +1,52 @@
+namespace Ralvero.VALVARIO.KMLib
+{
+    /// <summary>
+    /// 稼働種別 (machine tool, welder, worker and transfer-robot states as the callers name them)
+    /// </summary>
+    public enum OperationType
+    {
+        Invalid = -1,
+        Unknown = 0,
+        None,
+        Cutting,
+        Cut,
+        Operationing,
+        Runing,
+        Macro,
+        Idling,
+        PosAdjN,
+        RouterAreaLoop,
+        RouterContour,
+        Pause,
+        Stop,
+        Nodata,
+        PowerOff,
+        PowerOn,
+        RemoteStart,
+        McOrPcOff,
+        NoWorkType,
+        NonOperationMonitoring,
+        MainteEnd,
+        WELD,
+        TIG,
+        ETC,
+        STOP,
+        PREPARATION,
+        PRE_TREATMENT,
+        POST_TREATMENT,
+        DELIVERY_PREPARATION,
+        MOVE_AND_WAIT,
+        ANCILLARY_WORK,
+        MachineTool,
+        Robot,
+        ArmRobot,
+        Sensor,
+        AutoStop,
+        InStop,
+        _1_Process = Cutting,
+        _4_Pause = Pause,
+        _5_Stop = Stop,
+        _6_NoData = Nodata,
+        _7_PowerOff = PowerOff,
+    }
+}
