@@ -1,7 +1,6 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Columns;
-using Ralvero.VALVARIO.KMLib.CycleTimeAnalysis.CycleTimeDisplayDatas;
 using Ralvero.VALVARIO.KMLib.Forms;
 using System;
 using System.Collections.Generic;
