@@ -5,7 +5,7 @@ using GalleVio.LoadViews;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel.Configuration;
+using System.Collections.ObjectModel;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -2,27 +2,17 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.CsvHelper;
-using Ralvero.VALVARIO.KMLib.Cnc;
-using Ralvero.VALVARIO.KMLib.Data;
 using Ralvero.VALVARIO.KMLib.Enums;
 using Ralvero.VALVARIO.KMLib.Work;
-using Ralvero.VALVARIO.KMLib.Shared;
 using Ralvero.VALVARIO.KMLib.Welders;
-using KomMicsClient.Robots;
 using GalleVio.Robot;
-using Ralvero.Common.Net;
 using Ralvero.Common.UI;
-using Common = Ralvero.Shared.UI.Common;
 using Microsoft.VisualBasic.FileIO;
 using GalleVio;
 using Ralvero.Common;
-using static Ralvero.VALVARIO.KMLib.UI.IfCommon;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static Ralvero.Common.Data.LogLevel;
-  using static Common;
 
   /// <summary>
   /// Holds DataNCount values, all 0.0 at start and indexed from 1 as the summary says, so index 0

@@ -1,5 +1,8 @@
 namespace Ralvero.VALVARIO.KMLib.DataAttributes;
 
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Ralvero.Common.Data;
 using GalleVio;
 using GalleVio.SqlServerModel;
