@@ -9,6 +9,7 @@ using System.Text;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
+using GalleVio;
 using Ralvero.Valvario.KMC.Plugin;
 
 namespace Ralvero.Valvario.KMC
@@ -47,16 +48,37 @@ namespace Ralvero.Valvario.KMC
         /// <summary> The error of the last Init that failed. </summary>
         public Exception LastError { get; private set; }
 
+        /// <param name="isViewer"> true for the viewer, false for a logger </param>
+        /// <param name="useCallback"> whether Callback is polled for the server's notifications </param>
+        /// <param name="processName"> name of the program (a folder name of the server logs) </param>
+        /// <param name="mcId"> the machine a logger serves, to which its notifications are addressed </param>
+        public WebService(bool isViewer, bool useCallback, string processName, string mcId, MachineMajorType mcType, bool isFallback)
+        {
+            IsViewer = isViewer; UseCallback = useCallback; ProcessName = processName; McId = mcId; McType = mcType; IsFallback = isFallback;
+        }
+
+        public bool IsViewer { get; }
+        public bool UseCallback { get; }
+        public string McId { get; private set; }
+        public MachineMajorType McType { get; }
+        public bool IsFallback { get; private set; }
+
         /// <summary> Connects to the server and logs in. </summary>
         public void Init(string loginId, string passwd, string url)
         {
-            _url = Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Scheme == Uri.UriSchemeHttp ? url : ServerUrlSetting;
+            SetUrl(url);
             _loginId = loginId; _password = passwd;
             var res = Send(new JObject { ["op"] = "login", ["user"] = loginId, ["password"] = passwd });
             _session = (string)res["session"];
             OperationUserName = (string)res["user"];
             Account = (JObject)res["account"];
         }
+
+        protected void SetUrl(string url) =>
+            _url = Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Scheme == Uri.UriSchemeHttp ? url : ServerUrlSetting;
+
+        /// <summary> A record of a Public* kind, which the server gives without a login. </summary>
+        protected T GetPublic<T>(string kind, string id) => FromJson<T>(Send(new JObject { ["op"] = "get", ["kind"] = kind, ["id"] = id }));
 
         /// <summary> Init that keeps the failure in LastError instead of throwing; IsConnected tells the outcome. </summary>
         public void InitIgnoreException(string loginId, string passwd, string url, string pcName = "", bool isFallback = false)
@@ -90,7 +112,16 @@ namespace Ralvero.Valvario.KMC
         #region transport
         private JToken Send(JObject req)
         {
-            var request = (HttpWebRequest)WebRequest.Create(_url ?? ServerUrlSetting);
+            try { return Send(req, _url ?? ServerUrlSetting); }
+            catch (WebException) when (FallbackUrl != null) { return Send(req, FallbackUrl); }
+        }
+
+        /// <summary> The server tried when the main one cannot be reached (InitFallbackService). </summary>
+        protected string FallbackUrl { get; set; }
+
+        private static JToken Send(JObject req, string url)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/json";
             var body = Encoding.UTF8.GetBytes(req.ToString(Formatting.None));
@@ -129,6 +160,8 @@ namespace Ralvero.Valvario.KMC
         protected List<(string id, T item)> FindWithIds<T>(string kind, object filter = null) =>
             Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
         protected List<T> Find<T>(string kind, object filter = null) => FindWithIds<T>(kind, filter).Select(x => x.item).ToList();
+        /// <summary> An object of type T with the values given (by property name), so the callers need not name the types of its members. </summary>
+        protected static T Make<T>(object values) => FromJson<T>(ToJson(values));
         #endregion
 
         /// <summary> Lets the serializer fill properties with a private setter. </summary>
