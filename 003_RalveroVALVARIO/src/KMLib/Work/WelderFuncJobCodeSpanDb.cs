@@ -10,7 +10,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 	/// Maps the WelderFuncJobCodeSpan table. Spans are stored as millisecond offsets, not absolute
 	/// times.
 	/// </summary>
-	[Table(Name = nameof(WelderFuncJobCodeSpan))]
+	[Table(Name = "WelderFuncJobCodeSpan")]
 	internal class WelderFuncJobCodeSpanDb
 	{
 		[Column(IsPrimaryKey = true)]
@@ -34,7 +34,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		/// <summary>
 		/// The column defaults to an empty string, and so does the property.
 		/// </summary>
-		[Column(Name = nameof(WelderFuncJobCodeSpan.WelderFuncJobCode), DbType = "TEXT DEFAULT ''")]
+		[Column(Name = nameof(WelderFuncJobCode), DbType = "TEXT DEFAULT ''")]
 		public string WelderFuncJobCode
 		{
 			get;
