@@ -1506,39 +1506,39 @@ namespace Ralvero.VALVARIO.KMLib.Enums
                 case CutResultTrendType.AccXFft:
                 case CutResultTrendType.WorkX:
                 case CutResultTrendType.TOffsetMachineX:
-                    return MideRa.McAxisType.X;
+                    return KMLib.McAxisType.X;
                 case CutResultTrendType.Y:
                 case CutResultTrendType.AccY:
                 case CutResultTrendType.AccYFft:
                 case CutResultTrendType.WorkY:
                 case CutResultTrendType.TOffsetMachineY:
-                    return MideRa.McAxisType.Y;
+                    return KMLib.McAxisType.Y;
                 case CutResultTrendType.Z:
                 case CutResultTrendType.AccZ:
                 case CutResultTrendType.AccZFft:
                 case CutResultTrendType.WorkZ:
                 case CutResultTrendType.TOffsetMachineZ:
-                    return MideRa.McAxisType.Z;
+                    return KMLib.McAxisType.Z;
                 case CutResultTrendType.B:
                 case CutResultTrendType.LoadMeterB:
                 case CutResultTrendType.WorkB:
                 case CutResultTrendType.TOffsetMachineB:
-                    return MideRa.McAxisType.B;
+                    return KMLib.McAxisType.B;
                 case CutResultTrendType.A:
                 case CutResultTrendType.WorkA:
                 case CutResultTrendType.TOffsetMachineA:
                 case CutResultTrendType.LoadMeterA:
-                    return MideRa.McAxisType.A;
+                    return KMLib.McAxisType.A;
                 case CutResultTrendType.C:
                 case CutResultTrendType.WorkC:
                 case CutResultTrendType.TOffsetMachineC:
                 case CutResultTrendType.LoadMeterC:
-                    return MideRa.McAxisType.C;
+                    return KMLib.McAxisType.C;
                 default:
                     // Unlisted kinds, including ones with no axis at all such as CutForce, fall
                     // back to X. An X result therefore does not prove that a kind belongs to the X
                     // axis.
-                    return MideRa.McAxisType.X;
+                    return KMLib.McAxisType.X;
             }
         }
         #endregion
