@@ -2,11 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using CyUtil;
-using CyUtil.Static;
-using CyUtil.Forms;
-using CyUtil.XMLSerialization;
-using CyUtil.File;
 
 using Ralvero.Common;
 using Ralvero.Common.Lib;
@@ -20,8 +15,6 @@ using Ralvero.Common.App.Forms;
 using Ralvero.Common.String;
 
 using Ralvero.VALVARIO.KMLib;
-using Ralvero.VALVARIO.KMLib.Config;
-using Ralvero.VALVARIO.KMLib.Job;
 using GalleVio.Enums;
 
 /// <summary>

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralvero.Common.Data;
 using GalleVio;
-using Units;
 using Encoding = System.Text.Encoding;
 
 namespace Ralvero.VALVARIO.KMLib

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Ralvero.VALVARIO.Devices;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.Common;
 using Ralvero.Common.ComponentModelMixIn;
@@ -12,8 +11,6 @@ using Ralvero.Common.Devices.Prob;
 using Ralvero.Common.Threading;
 using Ralvero.VALVARIO.KMLib.Data;
 using Ralvero.VALVARIO.KMLib.Mc;
-using Ralvero.VALVARIO.KMLib.Trace;
-using Ralvero.VALVARIO.KMLib.Ui;
 using Ralvero.VALVARIO.KMLib.Work;
 
 using KMI = Ralvero.VALVARIO.KMLib.Instrument;

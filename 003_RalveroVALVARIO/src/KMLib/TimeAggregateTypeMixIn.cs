@@ -3,7 +3,6 @@ using System.Drawing;
 
 using Ralvero.Common.Data;
 
-using KomtraxaLib;
 
 
 

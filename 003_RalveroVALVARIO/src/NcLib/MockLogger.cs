@@ -13,7 +13,6 @@ using GalleVio.Enums;
 using System.Linq;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using GalleVio.AzureDb;
-using Ralvero.VALVARIO.KMLib.WorkContents;
 using Ralvero.Valvario.KMC.Plugin;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 using System.Drawing;

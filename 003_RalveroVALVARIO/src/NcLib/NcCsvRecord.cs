@@ -4,11 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using CyUtil;
-using CyUtil.Static;
-using CyUtil.Forms;
-using CyUtil.XMLSerialization;
-using CyUtil.File;
 using Ralvero.Common;
 using Ralvero.Common.Lib;
 using Ralvero.Common.Lib.Static;
@@ -23,7 +18,6 @@ using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.Enums;
 using System.Windows.Forms;
 using Ralvero.Common.Con;
-using Ralvero.VALVARIO.DbUserLib.MeasTake;
 
 namespace Ralvero.VALVARIO.NcLib
 {

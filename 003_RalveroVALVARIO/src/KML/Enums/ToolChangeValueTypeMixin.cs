@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using CyUtil;
-using CyUtil.Static;
-using CyUtil.Forms;
-using CyUtil.XMLSerialization;
-using CyUtil.File;
 
 using Ralvero.Common;
 using Ralvero.Common.Lib;
@@ -22,7 +17,6 @@ using Ralvero.VALVARIO.KMLib.ToolRelated;
 using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.Config.LifeAlarm;
 using Ralvero.VALVARIO.KMLib.OperationRecord;
-using Ralvero.VALVARIO.KM02;
 
 namespace Ralvero.VALVARIO.KML.Enums
 {

@@ -7,8 +7,6 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.TransferRobots;
-using Ralvero.VALVARIO.KMLib.WaferLotGroup;
-using KomMicsCommon;
 using GalleVio;
 using GalleVio.Mobile;
 using GalleVio.SqlServerModel;

@@ -1,6 +1,5 @@
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using GalleVio;
-using GalleVioDir.ServiceHandles;
 using Newtonsoft.Json;
 
 namespace Ralvero.VALVARIO.KMLib.Plugin

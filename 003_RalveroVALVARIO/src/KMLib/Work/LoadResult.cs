@@ -1,4 +1,3 @@
-using Ralvero.Log.Files;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Operation;
