@@ -7,8 +7,6 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KML.Enums;
 using static Ralvero.VALVARIO.KMLib.App;
-using Ralvero.VALVARIO.KMLib.NcToolInfo;
-using Ralvero.VALVARIO.KMLib.ToolRelated.LifeManage;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.Enums;
