@@ -4,10 +4,8 @@ using System.Linq;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Configs;
 using GalleVio;
-using Ralvero.VALVARIO.KMLib.PathRelated;
 using GalleVio.AzureDb;
 using System;
-using Ralvero.VALVARIO.KMLib.LogRelated;
 using GalleVio.Enums;
 
 namespace Ralvero.VALVARIO.KMLib.ToolRelated
