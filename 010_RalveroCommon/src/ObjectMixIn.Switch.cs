@@ -17,6 +17,12 @@ namespace Ralvero.Common {
         /// <summary>value, or an exception with message when it is null.</summary>
         public static T IfNullThenException<T>(this T value, string message) where T : class => value ?? throw new ApplicationException(message);
 
+        /// <summary>Runs act on obj and gives obj back, for chained calls.</summary>
+        public static T Doing<T>(this T obj, Action<T> act) {
+            act(obj);
+            return obj;
+        }
+
         /// <summary>Runs action on value when condition holds; gives value back.</summary>
         public static T VIf<T>(this T value, bool condition, Action<T> action) {
             if (condition) action(value);

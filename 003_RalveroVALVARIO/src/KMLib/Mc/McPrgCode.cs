@@ -377,7 +377,7 @@ public class McPrgCode : ReadOnlyCollection<string>
 
         var preserve = new List<double>();
         searchCount++;
-        if (MachineMajorTypeMixIn.IsMc(majorType).Not())
+        if (GalleVio.MachineMajorTypeMixIn.IsMc(majorType).Not())
         {
             return preserve;
         }

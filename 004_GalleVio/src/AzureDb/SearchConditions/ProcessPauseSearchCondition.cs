@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.AzureDb.SearchConditions
+{
+    public class ProcessPauseSearchCondition : SearchConditionBase
+    {
+
+    }
+}

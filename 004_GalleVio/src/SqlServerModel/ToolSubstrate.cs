@@ -1,0 +1,16 @@
+using System.Data.Linq.Mapping;
+
+namespace GalleVio.SqlServerModel
+{
+    [Table]
+    public class ToolSubstrate : PropertiesConfigBase, IToolInfo
+    {
+        [Column] public int No { get; set; }
+        [Column] public string Tag { get; set; } = "";
+        [Column] public string JapaneseStr { get; set; } = "";
+        [Column] public string EnglishStr { get; set; } = "";
+
+        /// <summary>The entry for a tool with no substrate (No 0).</summary>
+        public static ToolSubstrate GetNone() => new ToolSubstrate();
+    }
+}
