@@ -14,11 +14,6 @@ namespace Ralvero.Common
 
         public static string Language { get; set; } = "JP";
 
-        /// <summary>
-        /// Name of the fixed-pitch font the texts are drawn with.
-        /// </summary>
-        public static string FixFontName { get; set; } = "MS Gothic";
-
         private ResourceManager ResourceManager { get; }
 
         public string Get(string category, int no, string language = null)

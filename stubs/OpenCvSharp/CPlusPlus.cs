@@ -7,6 +7,7 @@ namespace OpenCvSharp.CPlusPlus
     public class Mat : IDisposable
     {
         internal readonly global::OpenCvSharp.Mat M;
+        static Mat() { Native.Prepare(); }
         public Mat() { M = new global::OpenCvSharp.Mat(); }
         public bool Empty() => M.Empty();
         public IplImage ToIplImage(bool adjustAlignment = true) => new IplImage(M.Clone());
@@ -16,6 +17,7 @@ namespace OpenCvSharp.CPlusPlus
     public class VideoCapture : IDisposable
     {
         readonly global::OpenCvSharp.VideoCapture C;
+        static VideoCapture() { Native.Prepare(); }
         public VideoCapture(string fileName) { C = new global::OpenCvSharp.VideoCapture(fileName); }
         public bool IsOpened() => C.IsOpened();
         public bool Read(Mat image) => C.Read(image.M);

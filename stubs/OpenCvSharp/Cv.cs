@@ -9,6 +9,7 @@ namespace OpenCvSharp
 {
     public static class Cv
     {
+        static Cv() { Native.Prepare(); }
         internal static Scalar S(CvScalar s) => new Scalar(s.Val0, s.Val1, s.Val2, s.Val3);
         internal static Point P(CvPoint p) => new Point(p.X, p.Y);
         internal static Rect R(CvRect r) => new Rect(r.X, r.Y, r.Width, r.Height);

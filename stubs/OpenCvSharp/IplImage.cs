@@ -11,6 +11,7 @@ namespace OpenCvSharp
     public abstract class CvArr : IDisposable
     {
         internal M4 M;
+        static CvArr() { Native.Prepare(); }
         protected CvArr(M4 m) { M = m; }
 
         public bool IsDisposed => M == null || M.IsDisposed;

@@ -24,17 +24,6 @@ namespace Ralvero.Common.Data
             act(obj);
             return obj;
         }
-
-        public static bool EqualsAny<T>(this T value, params T[] values) where T : struct, Enum => Array.IndexOf(values, value) >= 0;
-
-        /// <summary>
-        /// True when every bit of bits is set in value.
-        /// </summary>
-        public static bool AllBitOn<T>(this T value, T bits) where T : struct, Enum
-        {
-            var b = Convert.ToUInt64(bits);
-            return (Convert.ToUInt64(value) & b) == b;
-        }
     }
 
     public static partial class ListMixIn
@@ -50,7 +39,7 @@ namespace Ralvero.Common.Data
         }
     }
 
-    public static class PointMixIn
+    public static partial class PointMixIn
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
         public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
@@ -84,27 +73,6 @@ namespace Ralvero.Common.Data
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
     }
 
-    public static partial class ObjectMixIn
-    {
-        /// <summary>
-        /// Runs act on obj only when condition holds; gives obj back.
-        /// </summary>
-        public static T VIf<T>(this T obj, bool condition, Action<T> act)
-        {
-            if (condition)
-                act(obj);
-            return obj;
-        }
-    }
-
-    public static class ColorMixIn
-    {
-        /// <summary>
-        /// Black or white, whichever reads better on the colour as a background.
-        /// </summary>
-        public static Color BackToFore(this Color color) => color.R * 0.299 + color.G * 0.587 + color.B * 0.114 >= 128 ? Color.Black : Color.White;
-    }
-
     public static class GraphicsMixIn
     {
         /// <summary>
@@ -118,15 +86,6 @@ namespace Ralvero.Common.Data
             graphics.FillRectangle(backBrush, x, y, size.Width, size.Height);
             graphics.DrawString(text, font, brush, point, format);
         }
-    }
-
-    public static partial class IEnumerableZipMixIn
-    {
-        public static IEnumerable<(T1, T2, T3)> Zip<T1, T2, T3>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3) =>
-            items1.Zip(items2, (a, b) => (a, b)).Zip(items3, (ab, c) => (ab.a, ab.b, c));
-
-        public static IEnumerable<(T1, T2, T3, T4)> Zip<T1, T2, T3, T4>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3, IEnumerable<T4> items4) =>
-            items1.Zip(items2, items3).Zip(items4, (abc, d) => (abc.Item1, abc.Item2, abc.Item3, d));
     }
 
     public static partial class RangeMixIn
