@@ -9,11 +9,6 @@ namespace Ralvero.Common.Data
 {
     // Mixins 015 (Ralvero.Common.IA) calls that were not written yet.
 
-    public static partial class DirectoryInfoMixIn
-    {
-        public static DirectoryInfo GetDirectory(this DirectoryInfo dir, string name) => new DirectoryInfo(Path.Combine(dir.FullName, name));
-    }
-
     public static partial class ObjectMixIn
     {
         /// <summary>
@@ -42,7 +37,6 @@ namespace Ralvero.Common.Data
     public static partial class PointMixIn
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
-        public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
         public static Point GetOffset(this Point pt, int x, int y) => new Point(pt.X + x, pt.Y + y);
         public static Point GetDif(this Point pt, Point pt2) => new Point(pt.X - pt2.X, pt.Y - pt2.Y);
         public static Point Multiply(this Point pt, float value) => new Point((int)(pt.X * value), (int)(pt.Y * value));
@@ -54,38 +48,9 @@ namespace Ralvero.Common.Data
         public static double GetAngle(this Point pt, Point pt2) => Math.Atan2(pt2.Y - pt.Y, pt2.X - pt.X) * 180 / Math.PI;
     }
 
-    public static partial class ExceptionMixIn
-    {
-        /// <summary>
-        /// The messages of the exception and its inner ones, one a line.
-        /// </summary>
-        public static string FormattedMessage(this Exception ex)
-        {
-            var lines = new List<string>();
-            for (var e = ex; e != null; e = e.InnerException)
-                lines.Add(e.Message);
-            return string.Join(Environment.NewLine, lines);
-        }
-    }
-
     public static class AsyncWorkMixIn
     {
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
-    }
-
-    public static class GraphicsMixIn
-    {
-        /// <summary>
-        /// Draws the text over a box of its own size filled with backBrush.
-        /// </summary>
-        public static void FillString(this Graphics graphics, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format)
-        {
-            var size = graphics.MeasureString(text, font, PointF.Empty, format);
-            float x = point.X - (format.Alignment == StringAlignment.Center ? size.Width / 2 : format.Alignment == StringAlignment.Far ? size.Width : 0);
-            float y = point.Y - (format.LineAlignment == StringAlignment.Center ? size.Height / 2 : format.LineAlignment == StringAlignment.Far ? size.Height : 0);
-            graphics.FillRectangle(backBrush, x, y, size.Width, size.Height);
-            graphics.DrawString(text, font, brush, point, format);
-        }
     }
 
     public static partial class RangeMixIn
