@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 
 namespace Ralvero.Common.Data
@@ -38,14 +37,6 @@ namespace Ralvero.Common.Data
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
         public static Point GetOffset(this Point pt, int x, int y) => new Point(pt.X + x, pt.Y + y);
-        public static Point GetDif(this Point pt, Point pt2) => new Point(pt.X - pt2.X, pt.Y - pt2.Y);
-        public static Point Multiply(this Point pt, float value) => new Point((int)(pt.X * value), (int)(pt.Y * value));
-        public static Point Divide(this Point pt, float value) => new Point((int)(pt.X / value), (int)(pt.Y / value));
-
-        /// <summary>
-        /// Direction from pt to pt2 in degrees (0 along +X, 90 along +Y).
-        /// </summary>
-        public static double GetAngle(this Point pt, Point pt2) => Math.Atan2(pt2.Y - pt.Y, pt2.X - pt.X) * 180 / Math.PI;
     }
 
     public static class AsyncWorkMixIn
