@@ -19,9 +19,9 @@ namespace Ralvero.Common.Data {
 
         public static IEnumerable<T> OrderBy<T>(this IEnumerable<T> items) => items.OrderBy(x => x);
 
-        /// <summary>Ascending when ascending is true, else descending.</summary>
-        public static IOrderedEnumerable<T> OrderBy<T, TKey>(this IEnumerable<T> items, bool ascending, Func<T, TKey> keySelector) =>
-            ascending ? items.OrderBy(keySelector) : items.OrderByDescending(keySelector);
+        /// <summary>Descending when descending is true (callers take the newest / best first), else ascending.</summary>
+        public static IOrderedEnumerable<T> OrderBy<T, TKey>(this IEnumerable<T> items, bool descending, Func<T, TKey> keySelector) =>
+            descending ? items.OrderByDescending(keySelector) : items.OrderBy(keySelector);
 
         /// <summary>The first item of each key.</summary>
         public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector) => items.GroupBy(keySelector).Select(x => x.First());
