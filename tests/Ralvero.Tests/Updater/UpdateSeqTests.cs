@@ -1,9 +1,10 @@
+extern alias updater;
 using System;
 using System.IO;
 using System.Reflection;
-using McaoUpdate;
-using Ralvero.Ixberia_0040822.McaoUpdate;
-using Ralvero.VALVARIO.KMLib.AutoVersionUp;
+using updater::McaoUpdate;
+using updater::Ralvero.Ixberia_0040822.McaoUpdate;
+using updater::Ralvero.VALVARIO.KMLib.AutoVersionUp;
 using Xunit;
 
 namespace Ralvero.Tests.Updater

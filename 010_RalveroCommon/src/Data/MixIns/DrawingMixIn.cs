@@ -114,24 +114,7 @@ namespace Ralvero.Common.Data {
         public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
     }
 
-    public static partial class GraphicsMixIn {
-        /// <summary>Draws text over a rectangle filled with backBrush.</summary>
-        public static void FillString(this Graphics g, string text, Font font, Brush brush, Brush backBrush, PointF point, StringFormat format) {
-            var size = g.MeasureString(text, font, point, format);
-            var x = point.X;
-            if (format.Alignment == StringAlignment.Center) x -= size.Width / 2;
-            else if (format.Alignment == StringAlignment.Far) x -= size.Width;
-            var y = point.Y;
-            if (format.LineAlignment == StringAlignment.Center) y -= size.Height / 2;
-            else if (format.LineAlignment == StringAlignment.Far) y -= size.Height;
-            g.FillRectangle(backBrush, x, y, size.Width, size.Height);
-            g.DrawString(text, font, brush, point, format);
-        }
-    }
-
     public static partial class PointMixIn {
-        /// <summary>pt + other, as a Size.</summary>
-        public static Size GetOffset(this Point pt, Point other) => new Size(pt.X + other.X, pt.Y + other.Y);
         public static Point GetOffset(this Point pt, Size size) => pt + size;
     }
 

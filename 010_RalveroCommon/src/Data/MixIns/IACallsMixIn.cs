@@ -9,11 +9,6 @@ namespace Ralvero.Common.Data
 {
     // Mixins 015 (Ralvero.Common.IA) calls that were not written yet.
 
-    public static partial class DirectoryInfoMixIn
-    {
-        public static DirectoryInfo GetDirectory(this DirectoryInfo dir, string name) => new DirectoryInfo(Path.Combine(dir.FullName, name));
-    }
-
     public static partial class ObjectMixIn
     {
         /// <summary>
@@ -25,16 +20,7 @@ namespace Ralvero.Common.Data
             return obj;
         }
 
-        public static bool EqualsAny<T>(this T value, params T[] values) where T : struct, Enum => Array.IndexOf(values, value) >= 0;
 
-        /// <summary>
-        /// True when every bit of bits is set in value.
-        /// </summary>
-        public static bool AllBitOn<T>(this T value, T bits) where T : struct, Enum
-        {
-            var b = Convert.ToUInt64(bits);
-            return (Convert.ToUInt64(value) & b) == b;
-        }
     }
 
     public static partial class ListMixIn
@@ -50,7 +36,7 @@ namespace Ralvero.Common.Data
         }
     }
 
-    public static class PointMixIn
+    public static partial class PointMixIn
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
         public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
@@ -63,20 +49,6 @@ namespace Ralvero.Common.Data
         /// Direction from pt to pt2 in degrees (0 along +X, 90 along +Y).
         /// </summary>
         public static double GetAngle(this Point pt, Point pt2) => Math.Atan2(pt2.Y - pt.Y, pt2.X - pt.X) * 180 / Math.PI;
-    }
-
-    public static partial class ExceptionMixIn
-    {
-        /// <summary>
-        /// The messages of the exception and its inner ones, one a line.
-        /// </summary>
-        public static string FormattedMessage(this Exception ex)
-        {
-            var lines = new List<string>();
-            for (var e = ex; e != null; e = e.InnerException)
-                lines.Add(e.Message);
-            return string.Join(Environment.NewLine, lines);
-        }
     }
 
     public static class AsyncWorkMixIn
@@ -97,15 +69,7 @@ namespace Ralvero.Common.Data
         }
     }
 
-    public static class ColorMixIn
-    {
-        /// <summary>
-        /// Black or white, whichever reads better on the colour as a background.
-        /// </summary>
-        public static Color BackToFore(this Color color) => color.R * 0.299 + color.G * 0.587 + color.B * 0.114 >= 128 ? Color.Black : Color.White;
-    }
-
-    public static class GraphicsMixIn
+    public static partial class GraphicsMixIn
     {
         /// <summary>
         /// Draws the text over a box of its own size filled with backBrush.
@@ -120,14 +84,6 @@ namespace Ralvero.Common.Data
         }
     }
 
-    public static partial class IEnumerableZipMixIn
-    {
-        public static IEnumerable<(T1, T2, T3)> Zip<T1, T2, T3>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3) =>
-            items1.Zip(items2, (a, b) => (a, b)).Zip(items3, (ab, c) => (ab.a, ab.b, c));
-
-        public static IEnumerable<(T1, T2, T3, T4)> Zip<T1, T2, T3, T4>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3, IEnumerable<T4> items4) =>
-            items1.Zip(items2, items3).Zip(items4, (abc, d) => (abc.Item1, abc.Item2, abc.Item3, d));
-    }
 
     public static partial class RangeMixIn
     {
