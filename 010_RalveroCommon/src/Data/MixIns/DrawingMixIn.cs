@@ -114,20 +114,6 @@ namespace Ralvero.Common.Data {
         public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
     }
 
-    public static partial class PointMixIn {
-        public static Point GetOffset(this Point pt, Size size) => pt + size;
-    }
-
-    public static partial class SizeDrawingMixIn {
-        /// <summary>size - pt</summary>
-        public static Size GetDif(this Size size, Point pt) => new Size(size.Width - pt.X, size.Height - pt.Y);
-
-        /// <summary>Angle (degrees, counter-clockwise from +X) of the line from size to other.</summary>
-        public static double GetAngle(this Size size, Size other) => Math.Atan2(other.Height - size.Height, other.Width - size.Width) * 180 / Math.PI;
-
-        public static PointF ToPointF(this Size size) => new PointF(size.Width, size.Height);
-    }
-
     public static partial class RectangleFMixIn {
         public static double Area(this RectangleF rect) => rect.Width * rect.Height;
         public static Rectangle ToRect(this RectangleF rect) => Rectangle.Round(rect);
