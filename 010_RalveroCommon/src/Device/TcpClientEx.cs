@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
@@ -34,7 +35,7 @@ namespace Ralvero.Common.Device {
         }
 
         /// <summary>Sends bytes and then <see cref="NewLine"/>; logged when writeLog or <see cref="IsDebug"/>.</summary>
-        public void Send(byte[] bytes, bool writeLog) {
+        public void Send(IEnumerable<byte> bytes, bool writeLog) {
             var frame = bytes.Concat(Encoding.ASCII.GetBytes(NewLine ?? "")).ToArray();
             _Client.GetStream().Write(frame, 0, frame.Length);
             if (writeLog || IsDebug) Log.Add(nameof(TcpClientEx), "Send " + frame.Length + " bytes" + (IsDebug ? ": " + BitConverter.ToString(frame) : ""));

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -62,6 +64,27 @@ namespace Ralvero.Common.Data {
 
         public static Bitmap ToGrayscale(this Image image) => image.ToDisabledLike(1f, 1f, 0f);
 
+        /// <summary>The image as PNG bytes.</summary>
+        public static List<byte> ToByteList(this Image image) => image.ToByteArray(ImageFormat.Png).ToList();
+
+        /// <summary>Each colour channel multiplied by its rate (clipped at 255); alpha kept.</summary>
+        public static Bitmap Mul(this Image image, float r, float g, float b) {
+            var matrix = new ColorMatrix(new[] {
+                new[] { r, 0, 0, 0, 0 },
+                new[] { 0, g, 0, 0, 0 },
+                new[] { 0, 0, b, 0, 0f },
+                new[] { 0f, 0, 0, 1, 0 },
+                new[] { 0f, 0, 0, 0, 1 },
+            });
+            var ret = new Bitmap(image.Width, image.Height);
+            using (var gfx = Graphics.FromImage(ret))
+            using (var attr = new ImageAttributes()) {
+                attr.SetColorMatrix(matrix);
+                gfx.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attr);
+            }
+            return ret;
+        }
+
         public static byte[] ToByteArray(this Image image, ImageFormat format) {
             using (var ms = new System.IO.MemoryStream()) {
                 image.Save(ms, format);
@@ -112,6 +135,9 @@ namespace Ralvero.Common.Data {
     public static partial class FontMixIn {
         /// <summary>Size text takes when drawn with font.</summary>
         public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
+
+        /// <summary>The same font under another family name.</summary>
+        public static Font CreateNameChangedFont(this Font font, string name) => new Font(name, font.Size, font.Style, font.Unit);
     }
 
     public static partial class RectangleFMixIn {

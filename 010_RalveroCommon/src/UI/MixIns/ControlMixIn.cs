@@ -148,6 +148,12 @@ namespace Ralvero.Common.UI {
             return ret;
         }
 
+        /// <summary>backColor (normal and selected) with a readable text colour on it.</summary>
+        public static void SetColors(this DataGridViewCellStyle style, Color backColor) {
+            style.SetBackColors(backColor);
+            style.SetForeColors(backColor.BackToFore());
+        }
+
         /// <summary>Back color for normal and selected state.</summary>
         public static void SetBackColors(this DataGridViewCellStyle style, Color color) {
             style.BackColor = color;

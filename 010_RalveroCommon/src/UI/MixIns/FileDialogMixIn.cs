@@ -63,6 +63,14 @@ namespace Ralvero.Common {
 
         public static FileInfo SelectReadFile(this FileInfo file, IWin32Window owner, string ext, bool checkFileExists) => file.SelectReadFile(owner, new[] { ext }, checkFileExists);
 
+        /// <summary>The file chosen in a save-file dialog proposing file; null when cancelled.</summary>
+        public static FileInfo SelectWriteFile(this FileInfo file, IWin32Window owner, IList<string> exts) {
+            var path = Utils.SelectWriteFile(owner, exts, file?.FullName ?? "");
+            return path == null ? null : new FileInfo(path);
+        }
+
+        public static FileInfo SelectWriteFile(this FileInfo file, IWin32Window owner, string ext) => file.SelectWriteFile(owner, new[] { ext });
+
         /// <summary>Path chosen in a save-file dialog proposing defaultPath; null when cancelled.</summary>
         public static string SelectWriteFile(this IWin32Window owner, string ext, string defaultPath) => Utils.SelectWriteFile(owner, ext, defaultPath);
 
