@@ -33,6 +33,22 @@ namespace Ralvero.Tests.IA
         }
 
         [Fact]
+        public void Seq_FreesPrivateImagesNoWaitingTaskUses()
+        {
+            var input = new IATaskResult();
+            input.Images.Add("", IACreateTask.Action(new Size(4, 4), BitDepth.U8, 1, Color.Black));
+            var config = new IAConfig();
+            config.Tasks.Add(new IANotTaskConfig { Key = "A", SrcImgKey = "Input", IsPrivate = true });
+            config.Tasks.Add(new IANotTaskConfig { Key = "B", SrcImgKey = "A" });
+            using var seq = new IASeq(config, input);
+            seq.Action();
+
+            Assert.True(seq.Result["A"].Disposed);
+            Assert.False(seq.Result["B"].Disposed);
+            Assert.Equal(0, seq.Result.GetImage("B").Get2D(0, 0).Val0);
+        }
+
+        [Fact]
         public void Check_RefusesKeyNoTaskGives()
         {
             var config = new IAConfig();
