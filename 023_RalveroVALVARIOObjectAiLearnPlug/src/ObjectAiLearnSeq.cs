@@ -1,6 +1,5 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.Common.UI.Win8;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.Environment;
 using Ralvero.VALVARIO.KMLib.Environment.Forms;

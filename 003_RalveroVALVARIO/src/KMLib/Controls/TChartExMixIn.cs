@@ -343,7 +343,7 @@ namespace Ralvero.VALVARIO.KMLib.Controls
             zoom.MouseButton = MouseButtons.Left;
 
             zoom.Pen.Visible = true;
-            zoom.Pen.Color = Ralvero.Common.UI.Gui.BackColor.Invert();
+            zoom.Pen.Color = Gui.BackColor.Invert();
             zoom.Pen.Style = System.Drawing.Drawing2D.DashStyle.Solid;
         }
     }
