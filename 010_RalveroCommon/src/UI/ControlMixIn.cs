@@ -86,3 +86,21 @@ namespace Ralvero.Common.UI
         }
     }
 }
+
+namespace Ralvero.Common.UI
+{
+    public static partial class ControlMixIn
+    {
+        public static bool MouseIsOver(this Control control) => control.ClientRectangle.Contains(control.PointToClient(Control.MousePosition));
+
+        public static bool MouseIsDown(this Control control) => Control.MouseButtons != MouseButtons.None && control.MouseIsOver();
+
+        /// <summary>The client area less the padding.</summary>
+        public static Rectangle PaddedClientRectangle(this Control control)
+        {
+            var rc = control.ClientRectangle;
+            var p = control.Padding;
+            return new Rectangle(rc.Left + p.Left, rc.Top + p.Top, rc.Width - p.Horizontal, rc.Height - p.Vertical);
+        }
+    }
+}

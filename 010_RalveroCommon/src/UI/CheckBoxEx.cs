@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+
+namespace Ralvero.Common.UI
+{
+    /// <summary>
+    /// Check box whose whole painting can be replaced by an action.
+    /// </summary>
+    public class CheckBoxEx : CheckBox
+    {
+        private Action<PaintEventArgs> PaintAction { get; set; }
+
+        /// <summary>Paints the box with the action over the parent's background; null gives the standard look back.</summary>
+        public void SetPaintAction(Action<PaintEventArgs> paintAction)
+        {
+            this.PaintAction = paintAction;
+            this.Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs pevent)
+        {
+            if (this.PaintAction == null) { base.OnPaint(pevent); return; }
+            this.OnPaintBackground(pevent);
+            this.PaintAction(pevent);
+        }
+
+        protected override void OnMouseEnter(EventArgs eventargs) { base.OnMouseEnter(eventargs); this.Invalidate(); }
+
+        protected override void OnMouseLeave(EventArgs eventargs) { base.OnMouseLeave(eventargs); this.Invalidate(); }
+    }
+
+    /// <summary>
+    /// Base of the controls that edit a settings object: ConfigToCtl, CtlToConfig and
+    /// ValidateConfig are the steps, and a change in a control is reported by CtlChange.
+    /// </summary>
+    public class ConfigCtlBase : UserControl
+    {
+        public event EventHandler<ConfigCtlChangeEventArgs> CtlChange = (s, e) => { };
+
+        public virtual void Init() { }
+
+        public virtual void ConfigToCtl() { }
+
+        public virtual void CtlToConfig() { }
+
+        public virtual void ValidateConfig() { }
+
+        protected void OnCtlChange(bool doCtlToConfig) => this.CtlChange(this, new ConfigCtlChangeEventArgs(doCtlToConfig));
+
+        /// <summary>Handler for the value-changed events of the controls.</summary>
+        protected void ctl_Change(object sender, EventArgs e) => this.OnCtlChange(true);
+    }
+}
