@@ -38,6 +38,18 @@ namespace Ralvero.Common.UI
     }
 
     /// <summary>
+    /// Text column for numbers: values are doubles, shown right-aligned and sorted by value.
+    /// </summary>
+    public class DataGridViewNumericColumn : DataGridViewTextBoxColumn
+    {
+        public DataGridViewNumericColumn()
+        {
+            this.ValueType = typeof(double);
+            this.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
+        }
+    }
+
+    /// <summary>
     /// Column whose cells draw ChartValue as a horizontal bar against 0..XAxisMax.
     /// </summary>
     public class DataGridViewHBarChartColumn : DataGridViewColumn
