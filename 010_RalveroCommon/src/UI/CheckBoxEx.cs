@@ -1,14 +1,35 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace Ralvero.Common.UI
 {
     /// <summary>
-    /// Check box whose whole painting can be replaced by an action.
+    /// Check box whose whole painting can be replaced by an action. Its background may be a
+    /// gradient from FillColor to FillColor2, drawn at PressColorRate percent brightness while
+    /// pressed or checked as a button.
     /// </summary>
     public class CheckBoxEx : CheckBox
     {
         private Action<PaintEventArgs> PaintAction { get; set; }
+
+        public ButtonStyle Style { get; set; }
+        public Color FillColor { get; set; } = Color.Transparent;
+        public Color FillColor2 { get; set; } = Color.Transparent;
+        public int PressColorRate { get; set; } = 80;
+
+        protected override void OnPaintBackground(PaintEventArgs pevent)
+        {
+            base.OnPaintBackground(pevent);
+            if (this.FillColor.A == 0 && this.FillColor2.A == 0 || this.Width <= 0 || this.Height <= 0) { return; }
+            var pressed = this.Appearance == Appearance.Button && this.Checked || this.MouseIsDown();
+            Color rate(Color c) => pressed ? Color.FromArgb(c.A, c.R * this.PressColorRate / 100, c.G * this.PressColorRate / 100, c.B * this.PressColorRate / 100) : c;
+            using (var brush = new LinearGradientBrush(this.ClientRectangle, rate(this.FillColor), rate(this.FillColor2), LinearGradientMode.Vertical))
+            {
+                pevent.Graphics.FillRectangle(brush, this.ClientRectangle);
+            }
+        }
 
         /// <summary>Paints the box with the action over the parent's background; null gives the standard look back.</summary>
         public void SetPaintAction(Action<PaintEventArgs> paintAction)

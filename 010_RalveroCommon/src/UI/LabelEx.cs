@@ -15,6 +15,8 @@ namespace Ralvero.Common.UI
         public LinearGradientMode GradientMode { get; set; } = LinearGradientMode.ForwardDiagonal;
         public Color ShadowColor { get; set; } = Color.Empty;
         public Point ShadowOffset { get; set; } = new Point(4, 4);
+        /// <summary>Long lines wrap at the edge; otherwise they are cut.</summary>
+        public bool WordWrap { get; set; } = true;
 
         /// <summary>Shows the texts one per line.</summary>
         public void SetMultiStrs(IEnumerable<string> strs)
@@ -24,10 +26,10 @@ namespace Ralvero.Common.UI
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            if (this.ForeColor2 == Color.Empty && this.ShadowColor == Color.Empty) { base.OnPaint(e); return; }
+            if (this.ForeColor2 == Color.Empty && this.ShadowColor == Color.Empty && this.WordWrap) { base.OnPaint(e); return; }
             var rect = new Rectangle(this.Padding.Left, this.Padding.Top, this.ClientSize.Width - this.Padding.Horizontal, this.ClientSize.Height - this.Padding.Vertical);
             if (rect.Width <= 0 || rect.Height <= 0) { return; }
-            var format = new StringFormat
+            var format = new StringFormat(this.WordWrap ? 0 : StringFormatFlags.NoWrap)
             {
                 Alignment = (int)this.TextAlign % 0x0F == 1 ? StringAlignment.Near : (int)this.TextAlign % 0x0F == 2 ? StringAlignment.Center : StringAlignment.Far,
                 LineAlignment = (int)this.TextAlign < 0x10 ? StringAlignment.Near : (int)this.TextAlign < 0x100 ? StringAlignment.Center : StringAlignment.Far,
