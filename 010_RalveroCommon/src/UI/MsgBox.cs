@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -71,6 +72,8 @@ namespace Ralvero.Common.UI
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.KeyPreview = true;
+            this.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) { this.Close(); } };
             this.AutoSize = true;
             this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.MinimumSize = new Size(240, 0);
@@ -120,10 +123,18 @@ namespace Ralvero.Common.UI
             }
         }
 
+        /// <summary>
+        /// Shows the box modally. Closing it without a button (Esc or the close box) counts as
+        /// Cancel, or No, or OK, the first of them that the box has.
+        /// </summary>
         public MsgBoxButtons Show(bool topMost)
         {
             this.TopMost = topMost;
             this.ShowDialog();
+            if (this.Result == MsgBoxButtons.None)
+            {
+                this.Result = new[] { MsgBoxButtons.Cancel, MsgBoxButtons.No, MsgBoxButtons.OK }.FirstOrDefault(x => (this.Buttons & x) != 0);
+            }
             return this.Result;
         }
 
