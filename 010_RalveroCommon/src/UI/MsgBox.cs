@@ -43,9 +43,10 @@ namespace Ralvero.Common.UI
             return result == MsgBoxButtons.Cancel;
         }
 
+        /// <summary>Anything but OK cancels the operation, as Err.Common.ThrowCancel does.</summary>
         public static void IfNotOkThenCancel(this MsgBoxButtons result)
         {
-            if (result.IsNotOk()) { throw new OperationCanceledException(); }
+            if (result.IsNotOk()) { Ralvero.Common.Data.Err.Common.ThrowCancel(); }
         }
     }
 
