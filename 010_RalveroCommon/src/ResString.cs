@@ -14,6 +14,11 @@ namespace Ralvero.Common
 
         public static string Language { get; set; } = "JP";
 
+        /// <summary>
+        /// A fixed-pitch font for aligned text.
+        /// </summary>
+        public static string FixFontName { get; set; } = "MS Gothic";
+
         private ResourceManager ResourceManager { get; }
 
         public string Get(string category, int no, string language = null)

@@ -129,7 +129,7 @@ namespace Ralvero.Common.Data
         /// A value with isSave false is not written to files (all false) and is read only where
         /// the ini has it, so the value set elsewhere stays.
         /// </summary>
-        private void Add<TProp>(Expression<Func<T, TProp>> expr, string key, TProp defaultValue, bool isSave)
+        public void Add<TProp>(Expression<Func<T, TProp>> expr, string key, TProp defaultValue, bool isSave)
         {
             var get = expr.Compile();
             var set = CreateSetter(expr);
