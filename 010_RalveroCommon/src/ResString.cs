@@ -5,7 +5,7 @@ namespace Ralvero.Common
     /// <summary>
     /// Numbered resource strings named "{category}_{no}_{language}", for example "App_4_JP".
     /// </summary>
-    public class ResString
+    public partial class ResString
     {
         public ResString(ResourceManager resourceManager)
         {
@@ -15,7 +15,7 @@ namespace Ralvero.Common
         public static string Language { get; set; } = "JP";
 
         /// <summary>
-        /// A fixed-pitch font for aligned text.
+        /// Name of the fixed-pitch font the texts are drawn with.
         /// </summary>
         public static string FixFontName { get; set; } = "MS Gothic";
 
