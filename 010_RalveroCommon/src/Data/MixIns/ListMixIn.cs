@@ -9,13 +9,12 @@ namespace Ralvero.Common.Data {
         public static List<T> New<T>(params T[] items) => new List<T>(items);
 
         /// <summary>start, start+1, ... while not past end.</summary>
-        public static List<double> FromRange(double start, double end) {
-            var ret = new List<double>();
-            for (int i = 0; start + i <= end; i++) ret.Add(start + i);
+        public static List<T> FromRange<T>(T start, T end) where T : struct, IComparable<T> {
+            var ret = new List<T>();
+            double s = Convert.ToDouble(start), e = Convert.ToDouble(end);
+            for (int i = 0; s + i <= e; i++) ret.Add((T)Convert.ChangeType(s + i, typeof(T)));
             return ret;
         }
-
-        public static List<int> FromRange(int start, int end) => start > end ? new List<int>() : Enumerable.Range(start, end - start + 1).ToList();
     }
 
     public static partial class IListMixIn {

@@ -33,6 +33,7 @@ namespace Ralvero.Tests.Common.MixIns {
             Assert.Equal(1, range.ValidateValue(-3));
             Assert.False(range.Contains(21));
             Assert.Equal(new List<int> { 5, 10, 15 }, Range.New(5, 15, 5).GetValues());
+            Assert.Equal(new List<double> { -0.5, 0.5, 1.5 }, List.FromRange(-0.5, 2 - 0.5));
             Assert.Equal(new[] { 1.0, 10.0, 100.0 }, Range.New(1.0, 100.0).GetLogValues(3).Select(x => Math.Round(x, 6)));
             Assert.Equal(1.5f, new Range<float>(1, 2).Center);
 
