@@ -9,6 +9,9 @@ namespace Ralvero.Common {
         /// <summary>value.Switch().Case(a, ...).Case(b, ...).Default(...): the first matching case wins.</summary>
         public static Switch<T> Switch<T>(this T value) => new Switch<T>(value);
 
+        /// <summary>A switch on an enum value whose cases give a TResult: value.Switch&lt;TResult&gt;().Case(a, ..).</summary>
+        public static Switch<Enum, TResult> Switch<TResult>(this Enum value) => new Switch<Enum, TResult>(new Switch<Enum>(value));
+
         public static bool EqualsAny<T>(this T value, params T[] values) => values.Contains(value);
 
         /// <summary>value, or <see cref="CanceledException"/> when it is null.</summary>

@@ -69,6 +69,7 @@ namespace Ralvero.Tests.Common.MixIns {
             Assert.Equal("big", Name(20));
             Assert.Equal("other", Name(5));
             Assert.Throws<ArgumentOutOfRangeException>(() => 3.Switch().Case(1, () => { }).Exception());
+            Assert.Equal("idle", Kind.Idle.Switch<string>().Case(Kind.Work, () => "work").Case(Kind.Idle, () => "idle").Exception());
         }
 
         private enum Kind {
