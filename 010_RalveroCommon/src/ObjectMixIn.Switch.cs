@@ -93,6 +93,7 @@ namespace Ralvero.Common {
 
         public Switch<T, TResult> Case<TResult>(T caseValue, TResult result) => new Switch<T, TResult>(this).Case(caseValue, result);
         public Switch<T, TResult> Case<TResult>(T caseValue, Func<TResult> func) => new Switch<T, TResult>(this).Case(caseValue, func);
+        public Switch<T, TResult> Case<TResult>(T caseValue, Func<T, TResult> func) => new Switch<T, TResult>(this).Case(caseValue, func);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, TResult result) => new Switch<T, TResult>(this).Case(predicate, result);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, Func<TResult> func) => new Switch<T, TResult>(this).Case(predicate, func);
 
@@ -130,6 +131,11 @@ namespace Ralvero.Common {
 
         public Switch<T, TResult> Case(T caseValue, Func<TResult> func) {
             if (_Switch.Match(caseValue)) _Result = func();
+            return this;
+        }
+
+        public Switch<T, TResult> Case(T caseValue, Func<T, TResult> func) {
+            if (_Switch.Match(caseValue)) _Result = func(Value);
             return this;
         }
 
