@@ -96,6 +96,7 @@ namespace Ralvero.Common {
         public Switch<T, TResult> Case<TResult>(T caseValue, Func<T, TResult> func) => new Switch<T, TResult>(this).Case(caseValue, func);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, TResult result) => new Switch<T, TResult>(this).Case(predicate, result);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, Func<TResult> func) => new Switch<T, TResult>(this).Case(predicate, func);
+        public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, Func<T, TResult> func) => new Switch<T, TResult>(this).Case(predicate, func);
 
         /// <summary>Runs action when no case matched.</summary>
         public void Default(Action action) {
@@ -146,6 +147,11 @@ namespace Ralvero.Common {
 
         public Switch<T, TResult> Case(Func<T, bool> predicate, Func<TResult> func) {
             if (_Switch.Match(predicate)) _Result = func();
+            return this;
+        }
+
+        public Switch<T, TResult> Case(Func<T, bool> predicate, Func<T, TResult> func) {
+            if (_Switch.Match(predicate)) _Result = func(Value);
             return this;
         }
 

@@ -61,12 +61,14 @@ namespace Ralvero.Tests.Common.MixIns {
             string Name(int v) => v.Switch()
                 .Case(1)
                 .Case<string>(2, "one or two")
+                .Case(x => x > 100, x => "huge " + x)
                 .Case(x => x > 10, "big")
                 .Case(20, "never")
                 .Default("other");
             Assert.Equal("one or two", Name(1));
             Assert.Equal("one or two", Name(2));
             Assert.Equal("big", Name(20));
+            Assert.Equal("huge 200", Name(200));
             Assert.Equal("other", Name(5));
             Assert.Throws<ArgumentOutOfRangeException>(() => 3.Switch().Case(1, () => { }).Exception());
             Assert.Equal("idle", Kind.Idle.Switch<string>().Case(Kind.Work, () => "work").Case(Kind.Idle, () => "idle").Exception());
