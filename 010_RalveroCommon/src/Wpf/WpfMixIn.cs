@@ -25,6 +25,16 @@ namespace Ralvero.Common.Wpf {
         public static TValue TagOrDefault<TValue>(this FrameworkElement element, TValue defaultValue = default(TValue)) => element.Tag is TValue v ? v : defaultValue;
     }
 
+    public static partial class WindowMixIn {
+        /// <summary>Centres the window in the working area of screen.</summary>
+        public static void MoveCenterToScreen(this Window window, System.Windows.Forms.Screen screen) {
+            var area = screen.WorkingArea;
+            window.WindowStartupLocation = WindowStartupLocation.Manual;
+            window.Left = area.Left + (area.Width - window.Width) / 2;
+            window.Top = area.Top + (area.Height - window.Height) / 2;
+        }
+    }
+
     public static partial class MediaColorMixIn {
         public static SolidColorBrush ToBrush(this Color color) => new SolidColorBrush(color);
 

@@ -26,6 +26,7 @@ namespace Ralvero.Common.Data {
         public static string ToYYMMDD_HHMMSS(this DateTime date) => date.ToYYMMDD_HHMMSS(false);
         public static string ToYYMMDD_HHMMSSFFF(this DateTime date) => date.ToYYMMDD_HHMMSSFFF(false);
         public static string ToYYMMDD_HHMMSSFFF(this DateTime date, bool noSeparator) => Fmt(date, "yy/MM/dd HH:mm:ss.fff", "yyMMdd_HHmmssfff", noSeparator);
+        public static string ToYYMMDD_HHMM(this DateTime date) => date.ToString("yy/MM/dd HH:mm");
         public static string ToYYYYMMDD_HHMM(this DateTime date) => date.ToYYYYMMDD_HHMM(false);
         public static string ToYYYYMMDD_HHMM(this DateTime date, bool noSeparator) => Fmt(date, "yyyy/MM/dd HH:mm", "yyyyMMdd_HHmm", noSeparator);
         public static string ToYYYYMMDD_HHMM(this DateTimeOffset date, bool noSeparator) => date.LocalDateTime.ToYYYYMMDD_HHMM(noSeparator);

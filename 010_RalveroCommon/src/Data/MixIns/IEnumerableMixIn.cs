@@ -12,7 +12,6 @@ namespace Ralvero.Common.Data {
 
         public static IEnumerable<T> Flat<T>(this IEnumerable<IEnumerable<T>> items) => items.SelectMany(x => x);
         public static IEnumerable<T> RemoveNull<T>(this IEnumerable<T> items) where T : class => items.Where(x => x != null);
-        public static IEnumerable<string> RemoveNullOrWhiteSpace(this IEnumerable<string> items) => items.Where(x => !string.IsNullOrWhiteSpace(x));
         public static IList<T> CastOrToIList<T>(this IEnumerable<T> items) => items as IList<T> ?? items.ToList();
         public static IEnumerable<float> ToFloats(this IEnumerable<double> items) => items.Select(x => (float)x);
         public static TResult[] ToArray<T, TResult>(this IEnumerable<T> items, Func<T, TResult> selector) => items.Select(selector).ToArray();

@@ -14,6 +14,16 @@ namespace Ralvero.Common {
 
         public static short GetRandom(short min, short max) => (short)GetRandom((int)min, (int)max);
 
+        /// <summary>count values spread at random over range (Min to Max).</summary>
+        public static T[] GetRandoms<T>(int count, Data.Range<T> range) where T : struct, IComparable<T> {
+            double min = Convert.ToDouble(range.Min), max = Convert.ToDouble(range.Max);
+            var ret = new T[count];
+            lock (_Random) {
+                for (int i = 0; i < count; i++) ret[i] = (T)Convert.ChangeType(min + (max - min) * _Random.NextDouble(), typeof(T));
+            }
+            return ret;
+        }
+
         /// <summary>"xlsx" -> "xlsx files|*.xlsx"; "*" or "" -> every file.</summary>
         private static string ToFilter(IEnumerable<string> exts) {
             var list = exts.Select(x => (x ?? "").TrimStart('*', '.')).ToList();
