@@ -99,6 +99,10 @@ namespace Ralvero.Tests.Common.MixIns {
                     sheet.SetName("a:b");
                     sheet.WriteCell(1, 1, "head", true);
                     sheet.Cells[1, 1].WriteCell(1, 1, 42.5);
+                    var pie = (OfficeOpenXml.Drawing.Chart.ExcelPieChart)sheet.Drawings.AddChart("Pie", OfficeOpenXml.Drawing.Chart.eChartType.Pie);
+                    pie.Series.Add(sheet.Cells[1, 1].GetRange(1, 1, 1, 2), sheet.Cells[1, 1].GetRange(0, 1, 0, 2));
+                    pie.SetPointFillColor(1, System.Drawing.Color.Red);
+                    pie.SetPointLineColor(1, System.Drawing.Color.Black);
                     EPPlusMixIn.Add(wb.Worksheets, "").Activate();
                 }));
                 ExcelEPPlus.Read(path, wb => {
@@ -106,6 +110,8 @@ namespace Ralvero.Tests.Common.MixIns {
                     Assert.Equal("head", wb.Worksheets[1].Cells[1, 1].GetValue());
                     Assert.Equal(42.5, wb.Worksheets[1].Cells[2, 2].GetValue<double>());
                     Assert.Null(wb.Worksheets[1].Next().Next());
+                    var xml = ((OfficeOpenXml.Drawing.Chart.ExcelChart)wb.Worksheets[1].Drawings[0]).ChartXml.OuterXml;
+                    Assert.Contains("<c:dPt><c:idx val=\"1\" /><c:spPr><a:solidFill><a:srgbClr val=\"FF0000\" /></a:solidFill><a:ln><a:solidFill><a:srgbClr val=\"000000\" />", xml);
                 });
                 Assert.False(ExcelEPPlus.Write(path, wb => throw new InvalidOperationException()));
             } finally {
