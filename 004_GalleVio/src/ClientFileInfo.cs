@@ -1,8 +1,8 @@
 using System;
-using System.Collections.Generic;
 
 namespace GalleVio
 {
+    /// <summary>A file as the client holds it, sent to the server to compare with the server's copy.</summary>
     public class ClientFileInfo
     {
         public string Path { get; set; }

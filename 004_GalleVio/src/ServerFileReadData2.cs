@@ -1,13 +1,11 @@
-using System;
-using System.Collections.Generic;
+using System.IO;
 
 namespace GalleVio
 {
+    /// <summary>A file read from the server: its info and its bytes.</summary>
     public class ServerFileReadData2
     {
-        public string Info { get; set; }
-        public string Data { get; set; }
-        public string File { get; set; }
-        public string Values { get; set; }
+        public ServerFileInfo Info { get; set; }
+        public byte[] Data { get; set; }
     }
 }

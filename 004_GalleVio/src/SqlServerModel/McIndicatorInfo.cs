@@ -7,9 +7,8 @@ namespace GalleVio.SqlServerModel
     [Table]
     public class McIndicatorInfo
     {
-        [Column] public string ConfigBinary { get; set; }
+        [Column] public byte[] ConfigBinary { get; set; }
         [Column] public string IndicatorName { get; set; }
-        [Column] public string NewId { get; set; }
         [Column] public string Id { get; set; }
         [Column] public string McId { get; set; }
         [Column] public string Country { get; set; }
@@ -19,12 +18,17 @@ namespace GalleVio.SqlServerModel
         [Column] public string LineName { get; set; }
         [Column] public string MachineryName { get; set; }
         [Column] public DateTime UpdateDate { get; set; }
-        [Column] public string TargetType { get; set; }
-        [Column] public double TargetValue { get; set; }
-        [Column] public string AggregateType { get; set; }
-        [Column] public int PartsNum { get; set; }
+        [Column] public McIndicators.IndicatorTargetType TargetType { get; set; }
+        [Column] public string TargetValue { get; set; }
+        [Column] public McIndicators.IndicatorAggregateType AggregateType { get; set; }
+        [Column] public string PartsNum { get; set; }
         [Column] public string PartsName { get; set; }
         [Column] public string ProcessName { get; set; }
         [Column] public string MainPrgName { get; set; }
+
+        /// <summary>A fresh id for a new indicator.</summary>
+        public static string NewId => Guid.NewGuid().ToString();
+
+        public McIndicatorInfo Clone() => (McIndicatorInfo)MemberwiseClone();
     }
 }

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class McProcessModelInfo
+    public class McProcessModelInfo : AutomaticProductionLoads.IProcessInfo
     {
         [Column] public string ToolNo { get; set; }
         [Column] public bool IsPauseData { get; set; }
@@ -22,5 +22,14 @@ namespace GalleVio.SqlServerModel
         [Column] public int BlockNo { get; set; }
         [Column] public string PrgNo { get; set; }
         [Column] public string Id { get; set; }
+        public List<string> GCodeList { get; set; } = new List<string>();
+        /// <summary>Minutes the step (a machining span or a pause) is expected to take.</summary>
+        [Column] public double TargetTime { get; set; }
+
+        public string MainProgramName => MainPrgNo;
+
+        public double GetTargetTime() => TargetTime;
+
+        public McProcessModelInfo Clone() => (McProcessModelInfo)MemberwiseClone();
     }
 }

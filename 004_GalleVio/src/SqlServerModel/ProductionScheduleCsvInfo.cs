@@ -12,6 +12,10 @@ namespace GalleVio.SqlServerModel
         [Column] public string ScheduleName { get; set; }
         [Column] public string CsvName { get; set; }
         [Column] public bool IsAutoUploadData { get; set; }
-        [Column] public string AutoScheduleDisplayName { get; set; }
+
+        /// <summary>The name shown for the schedule the server makes by itself.</summary>
+        public static string AutoScheduleDisplayName => PipeApp.ResStr.Get(nameof(ProductionScheduleCsvInfo), 1);
+
+        public ProductionScheduleCsvInfo Clone() => (ProductionScheduleCsvInfo)MemberwiseClone();
     }
 }

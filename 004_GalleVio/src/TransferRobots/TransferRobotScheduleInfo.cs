@@ -1,30 +1,45 @@
 using System;
-using System.Collections.Generic;
 
 namespace GalleVio.TransferRobots
 {
-    public class TransferRobotScheduleInfo
+    /// <summary>What the transfer robot is to do at one machine: where to go (station), what to run (style or task) and why (the stop).</summary>
+    public class TransferRobotScheduleInfo : PropertiesConfigBase
     {
-        public static string InvalidNo { get; set; }
-        public string TargetMcId { get; set; }
-        public string OperationType { get; set; }
-        public string StyleNo { get; set; }
-        public string StationNo { get; set; }
-        public string TaskNo { get; set; }
+        /// <summary>A station, style or task number that is not set.</summary>
+        public const int InvalidNo = -1;
+
+        public string TargetMcId { get; set; } = "";
+        public int StyleNo { get; set; } = InvalidNo;
+        public int StationNo { get; set; } = InvalidNo;
+        public int TaskNo { get; set; } = InvalidNo;
         public bool IsTypeProcessEnd { get; set; }
-        public string BlockNo { get; set; }
-        public string StopPrgNo { get; set; }
-        public string PauseComment { get; set; }
+        public int BlockNo { get; set; }
+        public string StopPrgNo { get; set; } = "";
+        public string PauseComment { get; set; } = "";
         public DateTime CutBeginDate { get; set; }
-        public string MainProgramName { get; set; }
-        public int PartsNum { get; set; }
-        public string ProcessName { get; set; }
-        public string TimeToAction { get; set; }
-        public DateTime NextStopIsEnd { get; set; }
+        public DateTime PauseDate { get; set; }
+        public string MainProgramName { get; set; } = "";
+        public string PartsNum { get; set; } = "";
+        public string ProcessName { get; set; } = "";
+        /// <summary>Minutes until the robot has to act.</summary>
+        public double TimeToAction { get; set; }
+        public bool NextStopIsEnd { get; set; }
         public bool IsScheduleStop { get; set; }
-        public string PauseModelInfo { get; set; }
         public bool IsPauseOrStop { get; set; }
         public bool HasOperationTypeOnly { get; set; }
+        /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
+
+        public bool IsValidStyle() => StyleNo != InvalidNo;
+        public bool IsValidStationAndStyle() => StationNo != InvalidNo && IsValidStyle();
+        public bool IsValidStationAndTaskNo() => StationNo != InvalidNo && TaskNo != InvalidNo;
+
+        /// <summary>Same machine, same stop and the same station, style and task.</summary>
+        public bool EqualsScheduleInfo(TransferRobotScheduleInfo other) =>
+            other != null && TargetMcId == other.TargetMcId && CutBeginDate == other.CutBeginDate
+            && StationNo == other.StationNo && StyleNo == other.StyleNo && TaskNo == other.TaskNo;
+
+        public string GetStopLog() =>
+            $"Station={StationNo} Style={StyleNo} Task={TaskNo} Prg={StopPrgNo} Block={BlockNo} Pause={PauseDate:yyyy/MM/dd HH:mm:ss} ProcessEnd={IsTypeProcessEnd}";
     }
 }
