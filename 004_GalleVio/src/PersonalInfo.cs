@@ -1,10 +1,21 @@
-using System;
-using System.Collections.Generic;
-
 namespace GalleVio
 {
-    public class PersonalInfo
+    public class PersonalInfo : IPersonalInfo
     {
-        public string UserMailAddress { get; set; }
+        public string Place { get; set; } = "";
+        public string Department { get; set; } = "";
+        public string Group { get; set; } = "";
+        public string PersonalName { get; set; } = "";
+        public string UserMailAddress { get; set; } = "";
+
+        /// <summary>Unset fields become empty strings.</summary>
+        public void ValidateAll()
+        {
+            Place ??= "";
+            Department ??= "";
+            Group ??= "";
+            PersonalName ??= "";
+            UserMailAddress ??= "";
+        }
     }
 }
