@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio
+{
+    public class PinState
+    {
+        public string McId { get; set; }
+        public double Longitude { get; set; }
+        public double Latitude { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class DeleteImageAiAlarmConfigArgs
+    {
+        public List<string> Ids { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class EdgeDeviceMngBeginEditArgs
+    {
+        public List<string> TargetIds { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class EdgeDeviceMngBeginEditResult
+    {
+        public List<string> TargetIds { get; set; }
+        public SqlServerModel.RemoteSessionId SessionId { get; set; }
+        public Dictionary<string, bool> IdAndIsErrorByLocked { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class GetMcAccidentDocumentArgs
+    {
+        public string DocumentId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.ServiceArgses
+{
+    public class GetWorkIdScheduleResult
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class SearchMcAccident2InfoArgs
+    {
+        public List<string> McIds { get; set; }
+        public DateTimeOffset EndDate { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class SetEdgeDeviceLocationArgs
+    {
+        public string EdgeDeviceId { get; set; }
+        public string PcName { get; set; }
+    }
+}

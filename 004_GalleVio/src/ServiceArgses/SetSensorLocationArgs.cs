@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class SetSensorLocationArgs
+    {
+        public string SensorId { get; set; }
+        public string McId { get; set; }
+    }
+}

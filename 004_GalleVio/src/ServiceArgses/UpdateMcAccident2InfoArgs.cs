@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class UpdateMcAccident2InfoArgs
+    {
+        public McAccidentStatus2.McAccident2Info Accident { get; set; }
+        public bool ForceOverwrite { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class UpdateMcAccidentResult
+    {
+        public List<AzureDb.McAccidentDocumentInfo> Documents { get; set; }
+        public AzureDb.McAccident Accident { get; set; }
+    }
+}

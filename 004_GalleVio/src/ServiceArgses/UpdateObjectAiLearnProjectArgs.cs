@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class UpdateObjectAiLearnProjectArgs
+    {
+        public SqlServerModel.ObjectAiLearnProjectConfig Config { get; set; }
+        public string OnlyLastAnnotatedImageId { get; set; }
+    }
+}

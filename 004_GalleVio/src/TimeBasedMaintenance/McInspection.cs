@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.TimeBasedMaintenance
+{
+    public class McInspection
+    {
+        public string McId { get; set; }
+        public string MaintenanceId { get; set; }
+        public DateTime ScheduledDate { get; set; }
+    }
+}
