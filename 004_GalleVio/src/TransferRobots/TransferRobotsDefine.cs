@@ -5,7 +5,6 @@ using System.Linq;
 
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using K_Mes_ProductionLib.Device;
 using GalleVio;
 using ShareLib;
 
@@ -64,11 +63,12 @@ namespace GalleVio.TransferRobots
 		public String ErrorMsg { get; set; } = "";
 		public TransferRobotMcIoTestResultState State { get; set; }
 
-		IniFlow<TransferRobotMcIoTestResultInfo> Flow => new IniFlow<TransferRobotMcIoTestResultInfo>(this)
-			.Add(x => x.State, defaultVal: TransferRobotMcIoTestResultState.None)
-			.Add(x => x.ReadVal, defaultVal: "")
-			.Add(x => x.ErrorMsg, defaultVal: "")
-			;
+		IniFlow<TransferRobotMcIoTestResultInfo> Flow { get {
+			var flow = new IniFlow<TransferRobotMcIoTestResultInfo>(this);
+			flow.Add(x => x.State, TransferRobotMcIoTestResultState.None);
+			flow.Add(x => x.ReadVal, "");
+			flow.Add(x => x.ErrorMsg, "");
+			return flow; } }
 		protected override bool ReadInner(IniBase ini) { return Flow.Read(ini); }
 		protected override bool WriteInner(IniBase ini, bool all) { return Flow.Write(ini, all); }
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using ShareLib;
-using static Ralvero.Common.TypeLibMixIn;
 
 namespace GalleVio.VolumeWarnings
 {
@@ -33,7 +32,7 @@ namespace GalleVio.VolumeWarnings
 			var items = new List<String>(){
 				this.GetIProcessComparisonStr(),
 				McId,
-				CutBeginDate.ToYYYYMMDD_HHMMSS(noMsec:true)
+				CutBeginDate.ToYYYYMMDD_HHMMSS()
 			};
 			return items.JoinStr(",");
 		}

@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using static Ralvero.Common.TypeLibMixIn;
 
 namespace GalleVio.WcfClass
 {
