@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.CheckItems;
 
 namespace GalleVio.Remotes
 {
