@@ -5,8 +5,8 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class AdminInfo
+    public class UserLocation
     {
-        [Column] public string OperationUser { get; set; }
+
     }
 }

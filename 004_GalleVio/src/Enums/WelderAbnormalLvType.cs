@@ -1,0 +1,7 @@
+namespace GalleVio.Enums
+{
+    public enum WelderAbnormalLvType
+    {
+        Caution,
+    }
+}

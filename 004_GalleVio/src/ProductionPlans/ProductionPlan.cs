@@ -1,0 +1,28 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ProductionPlans
+{
+    public class ProductionPlan
+    {
+        public string Id { get; set; }
+        public string OrderNo { get; set; }
+        public string Client { get; set; }
+        public string PartsName { get; set; }
+        public string PartsNo { get; set; }
+        public string ProcessName { get; set; }
+        public string IntensityMode { get; set; }
+        public DateTime DeliveryDate { get; set; }
+        public DateTime FinishDate { get; set; }
+        public DateTime ArrivalDate { get; set; }
+        public DateTime StartDate { get; set; }
+        public bool AutoExpirationDate { get; set; }
+        public DateTime ExpirationDate { get; set; }
+        public string AutoProcessMinuteStr { get; set; }
+        public string StopInPrgMinuteStr { get; set; }
+        public double FirstSetupMinute { get; set; }
+        public double LastSetupMinute { get; set; }
+        public double SpareRate { get; set; }
+        public string Comment { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace GalleVio.ProductionPlans
+{
+    public class ProductionPlanSearchConfig
+    {
+    }
+}

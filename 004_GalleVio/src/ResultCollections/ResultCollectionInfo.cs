@@ -1,0 +1,6 @@
+namespace GalleVio.ResultCollections
+{
+    public class ResultCollectionInfo
+    {
+    }
+}

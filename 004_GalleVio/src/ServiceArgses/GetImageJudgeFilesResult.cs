@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class GetImageJudgeFilesResult
+    {
+
+    }
+}

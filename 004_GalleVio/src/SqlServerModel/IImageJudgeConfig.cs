@@ -1,0 +1,11 @@
+namespace GalleVio.SqlServerModel
+{
+    /// <summary>A picture-judging setting of a camera (AI alarm, chip detection ...), stored per machine.</summary>
+    public interface IImageJudgeConfig
+    {
+        string Id { get; set; }
+        string McId { get; set; }
+        string RemoteMcId { get; set; }
+        int CameraIndex { get; set; }
+    }
+}
