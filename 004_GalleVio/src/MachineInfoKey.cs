@@ -31,6 +31,18 @@ namespace GalleVio
         public bool NcIsOsp { get; set; }
         public bool MachineMakerIsOM { get; set; }
         public bool ToolLifeMacroLinkEnable { get; set; }
+        /// <summary>Axis added to the cut path graph, and whether its values count upward.</summary>
+        public string CutPathAddAxisName { get; set; } = "";
+        public bool CutPathAddAxisIsPlus { get; set; } = true;
+
+        /// <summary>Wire diameters [mm] a welder can be set to.</summary>
+        public static List<double> AllWireDiameters { get; } = new List<double> { 0.8, 0.9, 1.0, 1.2, 1.4, 1.6 };
+        /// <summary>Wire protruding lengths [mm] a welder can be set to.</summary>
+        public static List<double> AllProtrudingLengths { get; } = new List<double> { 10, 15, 20, 25 };
+
+        /// <summary>The UWF (write filter) state of an edge device: 1 on, 0 off, anything else unknown ("-").</summary>
+        public static string ToUwf_String(int uwfEnabled) =>
+            uwfEnabled == 1 ? PipeApp.ResStr.Get(nameof(MachineInfoKey), 1) : uwfEnabled == 0 ? PipeApp.ResStr.Get(nameof(MachineInfoKey), 2) : "-";
 
         /// <summary>所属と名前を sep で繋ぐ (空の項目は飛ばす)。</summary>
         public string McStr(string sep) => string.Join(sep, new[] { Company, Factory, Building, LineName, Name }.Where(x => !string.IsNullOrEmpty(x)));
@@ -61,6 +73,8 @@ namespace GalleVio
                 ret.Add(x => x.NcIsOsp, false);
                 ret.Add(x => x.MachineMakerIsOM, false);
                 ret.Add(x => x.ToolLifeMacroLinkEnable, false);
+                ret.Add(x => x.CutPathAddAxisName, "");
+                ret.Add(x => x.CutPathAddAxisIsPlus, true);
                 return ret;
             }
         }
