@@ -6,7 +6,9 @@ namespace GalleVio.AzureDb
     /// <summary>カメラ画像1枚の記録。</summary>
     public class Photo : IGeneralData
     {
+        public string Id { get; set; } = "";
         public string McId { get; set; } = "";
+        public string RemoteMcId { get; set; } = "";
         public string Country { get; set; } = "";
         public string Company { get; set; } = "";
         public string Factory { get; set; } = "";

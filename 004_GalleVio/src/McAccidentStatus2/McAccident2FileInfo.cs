@@ -8,5 +8,6 @@ namespace GalleVio.McAccidentStatus2
         public string Title { get; set; }
         public string Type { get; set; }
         public byte[] DataBytes { get; set; }
+        public string Id { get; set; }
     }
 }

@@ -9,5 +9,6 @@ namespace GalleVio.McAccidentStatus2
         public string McId { get; set; }
         public DateTimeOffset OccuredDate { get; set; }
         public string Id { get; set; }
+        public DateTimeOffset RequestedDate { get; set; }
     }
 }

@@ -6,5 +6,6 @@ namespace GalleVio.McAccidentStatus2
     public class McAccident2StaffList
     {
         public string Name { get; set; }
+        public string Id { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class HighSpeedSamplingSetting
+    public class HighSpeedSamplingSetting : PropertiesConfigBase
     {
         [Column] public string Id { get; set; }
         [Column] public string SettingName { get; set; }

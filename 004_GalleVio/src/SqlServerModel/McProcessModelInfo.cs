@@ -22,6 +22,7 @@ namespace GalleVio.SqlServerModel
         [Column] public int BlockNo { get; set; }
         [Column] public string PrgNo { get; set; }
         [Column] public string Id { get; set; }
+        [Column] public bool Edited { get; set; }
         public List<string> GCodeList { get; set; } = new List<string>();
         /// <summary>Minutes the step (a machining span or a pause) is expected to take.</summary>
         [Column] public double TargetTime { get; set; }

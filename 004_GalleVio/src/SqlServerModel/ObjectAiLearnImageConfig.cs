@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class ObjectAiLearnImageConfig
+    public class ObjectAiLearnImageConfig : PropertiesConfigBase
     {
         [Column] public string ImageId { get; set; }
         [Column] public string AnnotInfo { get; set; }

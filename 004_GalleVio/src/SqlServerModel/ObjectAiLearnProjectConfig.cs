@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class ObjectAiLearnProjectConfig
+    public class ObjectAiLearnProjectConfig : PropertiesConfigBase
     {
         [Column] public string ProjectId { get; set; }
         [Column] public string LearnCond { get; set; }

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class WelderAbnormalPreDetConfig
+    public class WelderAbnormalPreDetConfig : PropertiesConfigBase
     {
         [Column] public bool AbnormalDetEnabled { get; set; }
         [Column] public string McId { get; set; }
