@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using GalleVio;
+using GalleVio.AzureDb.SearchConditions;
+using GalleVio.SqlServerModel;
+using GalleVio.TransferRobots;
+using Ralvero.Common;
+using Ralvero.Common.Data;
+using Xunit;
+
+namespace Ralvero.Tests.GalleVioModel
+{
+    public class GalleVioModelTests
+    {
+        // The history search hands a saved condition to a fresh one (CopyFrom) and resets it (Clear).
+        [Fact]
+        public void SearchConditionCopyAndClear()
+        {
+            var src = new LatestCuttingConditionSearchCondition { FromDate = new DateTime(2024, 1, 2), McIdFilterEnabled = true, SelectedMcIdList = new List<string> { "M1", "M2" }, SelectedToolNoList = new List<int> { 3 } };
+            var dst = new CuttingConditionSearchCondition();
+            dst.CopyFrom(src);
+            Assert.Equal(new DateTime(2024, 1, 2), dst.FromDate);
+            Assert.Equal(new[] { "M1", "M2" }, dst.SelectedMcIdList);
+            Assert.Equal(new[] { 3 }, dst.SelectedToolNoList);
+            dst.Clear();
+            Assert.False(dst.McIdFilterEnabled);
+            Assert.Null(dst.SelectedMcIdList);
+        }
+
+        // The robot only serves a stop whose station and style (arm) or task (no arm) are set.
+        [Fact]
+        public void ScheduleValidity()
+        {
+            var info = new TransferRobotScheduleInfo { StationNo = 2, StyleNo = 5 };
+            Assert.True(info.IsValidStationAndStyle());
+            Assert.False(info.IsValidStationAndTaskNo());
+            Assert.False(new TransferRobotScheduleInfo { StyleNo = 5 }.IsValidStationAndStyle());
+            var ini = new IniOnMemory();
+            info.Write(ini, true);
+            var read = new TransferRobotScheduleInfo();
+            read.Read(ini);
+            Assert.True(read.EqualsScheduleInfo(info));
+            Assert.False(read.EqualsScheduleInfo(new TransferRobotScheduleInfo { StationNo = 2, StyleNo = 6 }));
+        }
+
+        // Texts given in both languages show in the display language; one text serves both.
+        [Fact]
+        public void LanguageSetCurrent()
+        {
+            var lang = ResString.Language;
+            try
+            {
+                ResString.Language = "EN";
+                Assert.Equal("b", new LanguageSet<string>("a", "b").Current);
+                Assert.Equal("a", new LanguageSet<string>("a").Current);
+                ResString.Language = "JP";
+                Assert.Equal("a", new LanguageSet<string>("a", "b").Current);
+            }
+            finally { ResString.Language = lang; }
+        }
+
+        // A tool sheet names its maker by tag or by name; an unknown one takes the default id.
+        [Fact]
+        public void ToolManufactureLookup()
+        {
+            var list = new List<ToolManufacture> { new ToolManufacture { Id = 7, TagStr = "OSG", JapaneseStr = "J", EnglishStr = "E" } };
+            Assert.Equal(7, ToolManufacture.GetIdFromList(list, "OSG", -1));
+            Assert.Equal(7, ToolManufacture.GetIdFromList(list, "E", -1));
+            Assert.Equal(-1, ToolManufacture.GetIdFromList(list, "X", -1));
+        }
+
+        // The PC request carries the user's data under its own mail field name.
+        [Fact]
+        public void PersonalInfoCopy()
+        {
+            var req = new PcAuthenticationRequestInfo();
+            req.CopyPersonalInfoFrom(new PersonalInfo { PersonalName = "N", UserMailAddress = "a@b.c" });
+            Assert.Equal("a@b.c", req.UserMailAdress);
+            Assert.Equal("N", req.PersonalName);
+        }
+    }
+}
