@@ -8,6 +8,6 @@ namespace GalleVio
         public DateTime StartDate { get; set; }
         public DateTime EndDate { get; set; }
         public double WorkerLinkWorkingTime { get; set; }
-        public string WorkerLinkOperationalLoss { get; set; }
+        public double WorkerLinkOperationalLoss { get; set; }
     }
 }

@@ -5,7 +5,7 @@ namespace GalleVio.McAccidentStatus2
 {
     public class McAccident2Info
     {
-        public DateTime UpdatedDate { get; set; }
+        public DateTimeOffset UpdatedDate { get; set; }
         public string McId { get; set; }
         public DateTimeOffset OccuredDate { get; set; }
         public string Id { get; set; }

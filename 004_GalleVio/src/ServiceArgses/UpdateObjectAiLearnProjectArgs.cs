@@ -6,6 +6,6 @@ namespace GalleVio.ServiceArgses
     public class UpdateObjectAiLearnProjectArgs
     {
         public SqlServerModel.ObjectAiLearnProjectConfig Config { get; set; }
-        public string OnlyLastAnnotatedImageId { get; set; }
+        public bool OnlyLastAnnotatedImageId { get; set; }
     }
 }

@@ -7,6 +7,6 @@ namespace GalleVio.SqlServerModel
     [Table]
     public class DataAttributeInfo
     {
-        [Column] public string ID { get; set; }
+        [Column] public int ID { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace GalleVio.SqlServerModel
     public class McIdInfo
     {
         [Column] public string McId { get; set; }
-        [Column] public string SystemNo { get; set; }
+        [Column] public int SystemNo { get; set; }
         [Column] public string Name { get; set; }
     }
 }

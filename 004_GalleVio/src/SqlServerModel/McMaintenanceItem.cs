@@ -9,7 +9,7 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public DateTime EndDate { get; set; }
         [Column] public DateTime StartDate { get; set; }
-        [Column] public string MaintenanceCycle { get; set; }
+        [Column] public int MaintenanceCycle { get; set; }
         [Column] public string CycleUnit { get; set; }
         [Column] public string McId { get; set; }
         [Column] public string Id { get; set; }

@@ -7,15 +7,15 @@ namespace GalleVio.SqlServerModel
     [Table]
     public class ToolLife
     {
-        [Column] public string LifePercent { get; set; }
+        [Column] public double LifePercent { get; set; }
         [Column] public string McId { get; set; }
         [Column] public string PathNo { get; set; }
         [Column] public string ToolDia { get; set; }
         [Column] public string ToolName { get; set; }
         [Column] public string ToolNo { get; set; }
-        [Column] public string ToolLifeNotSet { get; set; }
+        [Column] public bool ToolLifeNotSet { get; set; }
         [Column] public bool ToolAutoManageEnabled { get; set; }
-        [Column] public string ToolLifeType { get; set; }
+        [Column] public Enums.ToolChangeValueType ToolLifeType { get; set; }
         [Column] public double ToolLifeValue { get; set; }
         [Column] public double ToolLifeConfigValue { get; set; }
         [Column] public double CutForceLifeValue { get; set; }

@@ -78,5 +78,18 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.Equal("a@b.c", req.UserMailAdress);
             Assert.Equal("N", req.PersonalName);
         }
+
+        // The robot reads a link's settings from the bytes the server keeps; disabled machines drop out of the order.
+        [Fact]
+        public void LinkConfigFromServerBytes()
+        {
+            var config = new TransferLinkInfoConfig { TargetMcIds = new List<string> { "B", "A" }, RunOrderType = TransferRoboRunOrderType.SpecifiedOrder };
+            config.McConfigs["B"] = new TransferLinkMcConfig { StandbyStationNo = 4 };
+            config.McConfigs["A"] = new TransferLinkMcConfig { IsEnable = false };
+            var read = new TransferLinkInfo { ConfigBinary = config.ToConfigBytes() }.GetConfig();
+            Assert.True(read.RunOrderType.IsSpecifiedOrder());
+            Assert.Equal(4, read.McConfigs["B"].StandbyStationNo);
+            Assert.Equal(new[] { "B" }, read.GetValidOrderMcIds());
+        }
     }
 }
