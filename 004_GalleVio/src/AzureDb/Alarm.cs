@@ -1,0 +1,6 @@
+namespace GalleVio.AzureDb
+{
+    public class Alarm
+    {
+    }
+}
