@@ -5,9 +5,9 @@ namespace GalleVio.McAccidentStatus2
 {
     public class McAccident2FileInfo
     {
-        public string Title { get; set; }
-        public string Type { get; set; }
         public byte[] DataBytes { get; set; }
         public string Id { get; set; }
+        public McAccident2DocumentType Type { get; set; }
+        public string Title { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public List<string> McIds { get; set; }
         public DateTimeOffset EndDate { get; set; }
+        public List<McAccidentStatus2.McAccident2StateType> States { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public string EdgeDeviceId { get; set; }
         public string PcName { get; set; }
+        public SqlServerModel.EdgeDeviceLocationType Type { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public string SensorId { get; set; }
         public string McId { get; set; }
+        public SqlServerModel.EnOceanSensorLocationType Type { get; set; }
     }
 }

@@ -7,5 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public List<AzureDb.McAccidentDocumentInfo> Documents { get; set; }
         public AzureDb.McAccident Accident { get; set; }
+        public UpdateMcAccidentErr Err { get; set; }
     }
 }

@@ -13,6 +13,7 @@ namespace GalleVio.SqlServerModel
         public RemoteCameraTiming Timing { get; set; }
         public PhotoFilter Filter { get; set; } = new PhotoFilter();
         public DateTimeOffset UpdateDate { get; set; }
+        public ImageAiAlarmLeanState State { get; set; }
 
         IniFlow<ImageAiAlarmConfig> Flow
         {
