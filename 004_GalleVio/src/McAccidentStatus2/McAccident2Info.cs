@@ -10,5 +10,6 @@ namespace GalleVio.McAccidentStatus2
         public DateTimeOffset OccuredDate { get; set; }
         public string Id { get; set; }
         public DateTimeOffset RequestedDate { get; set; }
+        public McAccident2Docs Docs { get; set; } = new McAccident2Docs();
     }
 }

@@ -6,5 +6,6 @@ namespace GalleVio.ServiceArgses
     public class SetSensorImageArgs
     {
         public string SensorId { get; set; }
+        public SqlServerModel.SensorImage Image { get; set; }
     }
 }

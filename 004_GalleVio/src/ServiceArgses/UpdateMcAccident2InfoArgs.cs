@@ -7,5 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public McAccidentStatus2.McAccident2Info Accident { get; set; }
         public bool ForceOverwrite { get; set; }
+        public McAccidentStatus2.McAccident2DocsEditInfo DocsEdit { get; set; }
     }
 }

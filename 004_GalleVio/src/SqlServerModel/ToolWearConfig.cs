@@ -4,8 +4,10 @@ using Ralvero.Common.Data;
 
 namespace GalleVio.SqlServerModel
 {
-    public class ToolWearConfig : ConfigBase
+    public class ToolWearConfig : ConfigBase, IImageJudgeConfig
     {
+        public string Id { get; set; } = "";
+        public string McId { get; set; } = "";
         public string RemoteMcId { get; set; } = "";
         public int CameraIndex { get; set; }
         public RemoteCameraTiming Timing { get; set; }
@@ -17,6 +19,8 @@ namespace GalleVio.SqlServerModel
             get
             {
                 var flow = new IniFlow<ToolWearConfig>(this);
+                flow.Add(x => x.Id, "");
+                flow.Add(x => x.McId, "");
                 flow.Add(x => x.RemoteMcId, "");
                 flow.Add(x => x.CameraIndex);
                 flow.Add(x => x.Timing);

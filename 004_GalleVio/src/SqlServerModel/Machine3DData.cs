@@ -1,0 +1,8 @@
+namespace GalleVio.SqlServerModel
+{
+    /// <summary>The 3D model of a machine.</summary>
+    public class Machine3DData
+    {
+        public string McId { get; set; }
+    }
+}

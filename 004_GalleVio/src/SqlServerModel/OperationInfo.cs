@@ -1,0 +1,6 @@
+namespace GalleVio.SqlServerModel
+{
+    public class OperationInfo
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace GalleVio.SqlServerModel
+{
+    /// <summary>A photo of a sensor's place, kept in one of the sensor's numbered slots.</summary>
+    public class SensorImage
+    {
+        public SensorImage() { }
+        public SensorImage(int index) { Index = index; }
+
+        public int Index { get; set; }
+        public byte[] Bytes { get; set; }
+    }
+}
