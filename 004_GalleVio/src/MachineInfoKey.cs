@@ -44,6 +44,8 @@ namespace GalleVio
         public static string ToUwf_String(int uwfEnabled) =>
             uwfEnabled == 1 ? PipeApp.ResStr.Get(nameof(MachineInfoKey), 1) : uwfEnabled == 0 ? PipeApp.ResStr.Get(nameof(MachineInfoKey), 2) : "-";
 
+        public MachineInfoKey ToMachineInfoKey() => new MachineInfoKey(this);
+
         /// <summary>所属と名前を sep で繋ぐ (空の項目は飛ばす)。</summary>
         public string McStr(string sep) => string.Join(sep, new[] { Company, Factory, Building, LineName, Name }.Where(x => !string.IsNullOrEmpty(x)));
 
