@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class AnonymousCuttingConditionSearchCondition
+    public class AnonymousCuttingConditionSearchCondition : SearchConditionBase
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ConsumableChangeSearchCondition
+    public class ConsumableChangeSearchCondition : SearchConditionBase
     {
     }
 }

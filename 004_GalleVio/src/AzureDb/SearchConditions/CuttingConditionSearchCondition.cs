@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class CuttingConditionSearchCondition : SearchConditionBase
+    public class CuttingConditionSearchCondition : SearchConditionBase, ICuttingConditionSearchCondition, IWorkPartsNoCondition
     {
         public bool ToolNameFilterEnabled { get; set; }
         public List<string> SelectedToolNameList { get; set; }
@@ -25,5 +25,13 @@ namespace GalleVio.AzureDb.SearchConditions
         public List<string> SelectedToolIdList { get; set; }
         public bool CuttingRoughnessFilterEnabled { get; set; }
         public List<string> SelectedCuttingRoughnessList { get; set; }
+        public bool WorkPartsNoFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; }
+        public bool WorkPartsNameFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; }
+        public List<int> SelectedMajorCategoryList { get; set; }
+        public List<int> SelectedMinorCategoryList { get; set; }
+        public List<int> ToolManufactures { get; set; }
+        public List<int> SelectedToolMaterialList { get; set; }
     }
 }

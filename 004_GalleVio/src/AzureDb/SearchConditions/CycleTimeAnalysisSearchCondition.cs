@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class CycleTimeAnalysisSearchCondition : SearchConditionBase
+    public class CycleTimeAnalysisSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
         public bool MainProgramFilterEnabled { get; set; }
         public List<string> SelectedMainProgramList { get; set; }

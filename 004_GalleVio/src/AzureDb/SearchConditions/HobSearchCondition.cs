@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class HobSearchCondition
+    public class HobSearchCondition : SearchConditionBase
     {
     }
 }

@@ -1,24 +1,13 @@
-using System;
 using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
+    /// <summary>A search condition that filters by the tool master entries (categories by No, makers by Id, materials by No).</summary>
     public interface ICuttingConditionSearchCondition
     {
-        string FMmRev { get; set; }
-        string MtType { get; set; }
-        string McType { get; set; }
-        string ModalG { get; set; }
-        List<string> SelectedMajorCategoryList { get; set; }
-        List<string> SelectedMinorCategoryList { get; set; }
-        string ToolManufactures { get; set; }
-        List<string> SelectedToolMaterialList { get; set; }
-        string ToolHeadType { get; set; }
-        string G9697 { get; set; }
-        string ModalS { get; set; }
-        string SRpm { get; set; }
-        double SMPerMin { get; set; }
-        string G9495 { get; set; }
-        string ModalF { get; set; }
+        List<int> SelectedMajorCategoryList { get; set; }
+        List<int> SelectedMinorCategoryList { get; set; }
+        List<int> ToolManufactures { get; set; }
+        List<int> SelectedToolMaterialList { get; set; }
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ImageJudgeSearchCondition : SearchConditionBase
+    public class ImageJudgeSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
         public List<string> SelectedMainProgramList { get; set; }
         public bool JudgeResultEnabled { get; set; }

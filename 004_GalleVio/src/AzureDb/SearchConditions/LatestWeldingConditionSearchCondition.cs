@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 namespace GalleVio.AzureDb.SearchConditions
 {
     public class LatestWeldingConditionSearchCondition : WeldingConditionSearchCondition

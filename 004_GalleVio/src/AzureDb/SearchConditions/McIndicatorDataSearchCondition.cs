@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class McIndicatorDataSearchCondition
+    public class McIndicatorDataSearchCondition : SearchConditionBase
     {
     }
 }

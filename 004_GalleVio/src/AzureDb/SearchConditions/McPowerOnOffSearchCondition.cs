@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class McPowerOnOffSearchCondition
+    public class McPowerOnOffSearchCondition : SearchConditionBase
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class PhotoSearchCondition
+    public class PhotoSearchCondition : SearchConditionBase
     {
     }
 }

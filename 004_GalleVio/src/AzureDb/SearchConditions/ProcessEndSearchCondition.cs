@@ -3,8 +3,21 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessEndSearchCondition : SearchConditionBase
+    public class ProcessEndSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
         public bool WorkPartsNoFilterEnabled { get; set; }
+        public bool ToolNoFilterEnabled { get; set; }
+        public List<int> SelectedToolNoList { get; set; }
+        public bool WorkIdFilterEnabled { get; set; }
+        public List<string> SelectedWorkIdList { get; set; }
+        public bool WorkPartsNameFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; }
+        public bool MainProgramFilterEnabled { get; set; }
+        public List<string> SelectedMainProgramList { get; set; }
+        public bool ToolIdFilterEnabled { get; set; }
+        public List<string> SelectedToolIdList { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; }
+        public bool ProcessNameFilterEnabled { get; set; }
+        public List<string> SelectedProcessNameList { get; set; }
     }
 }

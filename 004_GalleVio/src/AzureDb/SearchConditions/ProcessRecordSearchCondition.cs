@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessRecordSearchCondition
+    public class ProcessRecordSearchCondition : SearchConditionBase
     {
     }
 }

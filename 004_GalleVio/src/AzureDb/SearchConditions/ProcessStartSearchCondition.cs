@@ -3,8 +3,18 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ProcessStartSearchCondition : SearchConditionBase
+    public class ProcessStartSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
 
+        public bool WorkIdFilterEnabled { get; set; }
+        public List<string> SelectedWorkIdList { get; set; }
+        public bool WorkPartsNameFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; }
+        public bool MainProgramFilterEnabled { get; set; }
+        public List<string> SelectedMainProgramList { get; set; }
+        public bool WorkPartsNoFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; }
+        public bool ProcessNameFilterEnabled { get; set; }
+        public List<string> SelectedProcessNameList { get; set; }
     }
 }

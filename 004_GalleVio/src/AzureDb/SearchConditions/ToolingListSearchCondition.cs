@@ -1,6 +1,20 @@
+using System.Collections.Generic;
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class ToolingListSearchCondition
+    public class ToolingListSearchCondition : SearchConditionBase
     {
+        public bool ToolNameFilterEnabled { get; set; }
+        public List<string> SelectedToolNameList { get; set; }
+        public bool UsedToolFilterEnabled { get; set; }
+        public List<int> SelectedMajorCategoryList { get; set; }
+        public List<int> SelectedMinorCategoryList { get; set; }
+        public List<int> ToolManufactures { get; set; }
+        public List<int> SelectedToolMaterialList { get; set; }
+        public bool ModelNoFilterEnabled { get; set; }
+        public List<string> ModelNoFilterList { get; set; }
+        public bool ArborModelNoFilterEnabled { get; set; }
+        public List<string> ArborModelNoFilterList { get; set; }
+        public bool HolderModelNoFilterEnabled { get; set; }
+        public List<string> HolderModelNoFilterList { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class UnusualPcOffSearchCondition
+    public class UnusualPcOffSearchCondition : SearchConditionBase
     {
     }
 }

@@ -1,6 +1,42 @@
+using System.Collections.Generic;
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class WeldingConditionSearchCondition
+    public class WeldingConditionSearchCondition : SearchConditionBase
     {
+        public bool WeldingPowerSupplyEnabled { get; set; }
+        public List<string> WeldingPowerSupplys { get; set; }
+        public bool WireNameEnabled { get; set; }
+        public List<string> WireNames { get; set; }
+        public bool WireDiameterEnabled { get; set; }
+        public List<double> WireDiameteres { get; set; }
+        public bool WireTypeEnabled { get; set; }
+        public List<string> WireTypeNames { get; set; }
+        public bool GasEnabled { get; set; }
+        public List<string> GasNames { get; set; }
+        public bool ProtrudingLengthEnabled { get; set; }
+        public List<double> ProtrudingLengths { get; set; }
+        public bool TorchNameEnabled { get; set; }
+        public List<string> TorchNames { get; set; }
+        public bool LabelEnabled { get; set; }
+        public List<string> Labels { get; set; }
+        public bool JointLabelEnabled { get; set; }
+        public List<string> JointLabels { get; set; }
+        public bool WeldCurrentEnabled { get; set; }
+        public double WeldCurrentMin { get; set; }
+        public double WeldCurrentMax { get; set; }
+        public bool WireFeedRateEnabled { get; set; }
+        public double WireFeedRateMin { get; set; }
+        public double WireFeedRateMax { get; set; }
+        public bool RobotBaseBEnabled { get; set; }
+        public double InvertedRobotBaseBMin { get; set; }
+        public double InvertedRobotBaseBMax { get; set; }
+        public bool WeldingWeightEnabled { get; set; }
+        public double WeldingWeightMin { get; set; }
+        public double WeldingWeightMax { get; set; }
+        public bool LegLengthEnabled { get; set; }
+        public double LegLengthMin { get; set; }
+        public double LegLengthMax { get; set; }
+        public List<string> WireTypes { get; set; }
+        public List<string> Gases { get; set; }
     }
 }
