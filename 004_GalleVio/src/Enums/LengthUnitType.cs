@@ -4,5 +4,14 @@ namespace GalleVio.Enums
     {
         MM,
         Inch,
+
+        // Names other callers use for the same units.
+        Mm = MM,
+        inch = Inch,
+    }
+
+    public static class LengthUnitTypeMixIn
+    {
+        public static bool IsInch(this LengthUnitType type) => type == LengthUnitType.Inch;
     }
 }

@@ -4,5 +4,7 @@ namespace GalleVio.LoadViews
     {
         Horizontal,
         Vertical,
+
+        Horizon = Horizontal,
     }
 }

@@ -7,5 +7,7 @@ namespace GalleVio.McIndicators
         Max,
         Min,
         LastMax,
+
+        MIN = Min,
     }
 }
