@@ -7,5 +7,9 @@ namespace GalleVio.SqlServerModel
         string McId { get; set; }
         string RemoteMcId { get; set; }
         int CameraIndex { get; set; }
+        string Name { get; set; }
+        bool JudgeEnabled { get; set; }
+        System.DateTimeOffset UpdateDate { get; set; }
+        Ralvero.Common.Data.ConfigBase Clone();
     }
 }

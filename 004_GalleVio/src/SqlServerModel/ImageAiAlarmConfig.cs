@@ -8,6 +8,8 @@ namespace GalleVio.SqlServerModel
     {
         public string Id { get; set; } = "";
         public string McId { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool JudgeEnabled { get; set; }
         public string RemoteMcId { get; set; } = "";
         public int CameraIndex { get; set; }
         public RemoteCameraTiming Timing { get; set; }
@@ -22,6 +24,8 @@ namespace GalleVio.SqlServerModel
                 var flow = new IniFlow<ImageAiAlarmConfig>(this);
                 flow.Add(x => x.Id, "");
                 flow.Add(x => x.McId, "");
+                flow.Add(x => x.Name, "");
+                flow.Add(x => x.JudgeEnabled, false);
                 flow.Add(x => x.RemoteMcId, "");
                 flow.Add(x => x.CameraIndex);
                 flow.Add(x => x.Timing);
