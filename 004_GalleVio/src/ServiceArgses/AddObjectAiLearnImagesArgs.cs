@@ -5,7 +5,7 @@ namespace GalleVio.ServiceArgses
 {
     public class AddObjectAiLearnImagesArgs
     {
-        public List<AddObjectAiLearnImagesArgsItem> Images { get; set; }
+        public List<AddObjectAiLearnImagesArgsItem> Images { get; set; } = new List<AddObjectAiLearnImagesArgsItem>();
         public string ProjectId { get; set; }
     }
 }

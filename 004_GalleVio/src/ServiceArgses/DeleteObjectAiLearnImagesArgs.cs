@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class DeleteObjectAiLearnImagesArgs
     {
-        public List<string> ImageIds { get; set; }
+        public List<string> ImageIds { get; set; } = new List<string>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class DeleteToolWearConfigArgs
     {
-        public List<string> Ids { get; set; }
+        public List<string> Ids { get; set; } = new List<string>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class EdgeDeviceMngBeginEditArgs
     {
-        public List<string> TargetIds { get; set; }
+        public List<string> TargetIds { get; set; } = new List<string>();
     }
 }

@@ -9,6 +9,6 @@ namespace GalleVio.ServiceArgses
         public DateTime StartSpan { get; set; }
         public DateTime EndSpan { get; set; }
         public bool TargetIsNewest { get; set; }
-        public List<string> TargetMcId { get; set; }
+        public List<string> TargetMcId { get; set; } = new List<string>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetEdgeDeviceFirstImagesArgs
     {
-        public List<string> EdgeDeviceIds { get; set; }
+        public List<string> EdgeDeviceIds { get; set; } = new List<string>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetObjectAiLearnProjectsArgs
     {
-        public List<string> ProjectIds { get; set; }
+        public List<string> ProjectIds { get; set; } = new List<string>();
     }
 }

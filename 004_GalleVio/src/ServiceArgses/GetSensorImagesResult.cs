@@ -6,6 +6,6 @@ namespace GalleVio.ServiceArgses
     public class GetSensorImagesResult
     {
 
-        public List<SqlServerModel.SensorImage> Images { get; set; }
+        public List<SqlServerModel.SensorImage> Images { get; set; } = new List<SqlServerModel.SensorImage>();
     }
 }

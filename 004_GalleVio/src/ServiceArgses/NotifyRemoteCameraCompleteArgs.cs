@@ -10,8 +10,8 @@ namespace GalleVio.ServiceArgses
         public int CameraIndex { get; set; }
         public RemoteCameraTiming Timing { get; set; }
         public bool Success { get; set; }
-        public Dictionary<ImageJudgeType, int> JudgeNgMacroValues { get; set; }
-        public Dictionary<ImageJudgeType, int> OkCounts { get; set; }
-        public Dictionary<ImageJudgeType, int> NgCounts { get; set; }
+        public Dictionary<ImageJudgeType, int> JudgeNgMacroValues { get; set; } = new Dictionary<ImageJudgeType, int>();
+        public Dictionary<ImageJudgeType, int> OkCounts { get; set; } = new Dictionary<ImageJudgeType, int>();
+        public Dictionary<ImageJudgeType, int> NgCounts { get; set; } = new Dictionary<ImageJudgeType, int>();
     }
 }

@@ -5,7 +5,7 @@ namespace GalleVio.ServiceArgses
 {
     public class SearchCycleTimeHistoryArgs
     {
-        public List<string> TargetMcIdList { get; set; }
+        public List<string> TargetMcIdList { get; set; } = new List<string>();
         public DateTime SearchEnd { get; set; }
         public DateTime SearchStart { get; set; }
     }

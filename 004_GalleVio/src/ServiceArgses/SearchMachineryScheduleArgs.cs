@@ -7,6 +7,6 @@ namespace GalleVio.ServiceArgses
     {
         public DateTime SearchStart { get; set; }
         public DateTime SearchEnd { get; set; }
-        public List<string> McIds { get; set; }
+        public List<string> McIds { get; set; } = new List<string>();
     }
 }

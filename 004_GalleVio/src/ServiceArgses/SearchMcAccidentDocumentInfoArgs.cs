@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class SearchMcAccidentDocumentInfoArgs
     {
-        public List<string> MaintenanceIds { get; set; }
+        public List<string> MaintenanceIds { get; set; } = new List<string>();
     }
 }

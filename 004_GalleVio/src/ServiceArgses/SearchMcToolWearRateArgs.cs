@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class SearchMcToolWearRateArgs
     {
-        public List<string> McIds { get; set; }
+        public List<string> McIds { get; set; } = new List<string>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class UpdateChipDetectionConfigArgs
     {
-        public List<SqlServerModel.ChipDetectionConfig> Configs { get; set; }
+        public List<SqlServerModel.ChipDetectionConfig> Configs { get; set; } = new List<SqlServerModel.ChipDetectionConfig>();
     }
 }

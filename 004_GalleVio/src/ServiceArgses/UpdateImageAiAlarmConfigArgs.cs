@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class UpdateImageAiAlarmConfigArgs
     {
-        public List<SqlServerModel.ImageAiAlarmConfig> Configs { get; set; }
+        public List<SqlServerModel.ImageAiAlarmConfig> Configs { get; set; } = new List<SqlServerModel.ImageAiAlarmConfig>();
     }
 }

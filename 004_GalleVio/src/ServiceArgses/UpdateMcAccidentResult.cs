@@ -5,7 +5,7 @@ namespace GalleVio.ServiceArgses
 {
     public class UpdateMcAccidentResult
     {
-        public List<AzureDb.McAccidentDocumentInfo> Documents { get; set; }
+        public List<AzureDb.McAccidentDocumentInfo> Documents { get; set; } = new List<AzureDb.McAccidentDocumentInfo>();
         public AzureDb.McAccident Accident { get; set; }
         public UpdateMcAccidentErr Err { get; set; }
     }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class UpdateObjectAiLearnImageConfigsArgs
     {
-        public List<SqlServerModel.ObjectAiLearnImageConfig> Configs { get; set; }
+        public List<SqlServerModel.ObjectAiLearnImageConfig> Configs { get; set; } = new List<SqlServerModel.ObjectAiLearnImageConfig>();
     }
 }

@@ -5,6 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class UpdateToolWearConfigArgs
     {
-        public List<SqlServerModel.ToolWearConfig> Configs { get; set; }
+        public List<SqlServerModel.ToolWearConfig> Configs { get; set; } = new List<SqlServerModel.ToolWearConfig>();
     }
 }

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Linq.Mapping;
 
 namespace GalleVio.SqlServerModel
 {
-    [Table]
     public class DashboardGraphData
     {
-        public List<string> WarningList { get; set; }
-        public List<DateTime> DayList { get; set; }
-        [Column] public double AbnormalDifMin { get; set; }
-        [Column] public double AbnormalDifMax { get; set; }
+        public List<string> WarningList { get; set; } = new List<string>();
+        public List<DateTime> DayList { get; set; } = new List<DateTime>();
+        public double AbnormalDifMin { get; set; }
+        public double AbnormalDifMax { get; set; }
     }
 }

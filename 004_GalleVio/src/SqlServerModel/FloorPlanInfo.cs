@@ -7,7 +7,7 @@ namespace GalleVio.SqlServerModel
     [Table]
     public class FloorPlanInfo
     {
-        [Column] public System.Drawing.Image Image { get; set; }
+        public System.Drawing.Image Image { get; set; }
         [Column] public string Id { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace GalleVio.SqlServerModel
         [Column] public int ToolChangeCount { get; set; }
         [Column] public string ToolNo { get; set; }
         [Column] public int MainProgramBlockNo { get; set; }
-        public List<string> GCodeList { get; set; }
+        public List<string> GCodeList { get; set; } = new List<string>();
         [Column] public int ElapsedMinutesFromToolChange { get; set; }
         [Column] public string PartsNum { get; set; }
         [Column] public string ProcessName { get; set; }

@@ -8,6 +8,6 @@ namespace GalleVio.SqlServerModel
     public class ObjectAiLearnLabelInfo
     {
         [Column] public string TagId { get; set; }
-        [Column] public System.Drawing.Rectangle Rect { get; set; }
+        public System.Drawing.Rectangle Rect { get; set; }
     }
 }

@@ -9,6 +9,6 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public string CompValues { get; set; }
         [Column] public string Values { get; set; }
-        public Dictionary<string, string> PartsNumNameSet { get; set; }
+        public Dictionary<string, string> PartsNumNameSet { get; set; } = new Dictionary<string, string>();
     }
 }

@@ -62,7 +62,7 @@ namespace GalleVio.WebApps
 		/// Has no initializer, so it is null unless a caller sets it.
 		/// </summary>
 		[DataMember]
-		public List<MachineMajorType> ValidTypes { get; set; }
+		public List<MachineMajorType> ValidTypes { get; set; } = new List<MachineMajorType>();
 
 
 
