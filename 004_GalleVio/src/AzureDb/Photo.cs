@@ -16,6 +16,7 @@ namespace GalleVio.AzureDb
         public string LineName { get; set; } = "";
         public string EquipmentName { get; set; } = "";
         public int SystemNo { get; set; }
+        public Ralvero.VALVARIO.KMLib.OperationType OperationType { get; set; }
         public string WorkId { get; set; } = "";
         public string WorkPartsNo { get; set; } = "";
         public string WorkPartsName { get; set; } = "";

@@ -24,5 +24,13 @@ namespace GalleVio.SqlServerModel
         [Column] public int CurrentBlock { get; set; }
         [Column] public string ProgramNo { get; set; }
         [Column] public string PauseComment { get; set; }
+        /// <summary>What the machine reports it is doing, what its G codes show, and what the forecast expects next.</summary>
+        [Column] public Ralvero.VALVARIO.KMLib.OperationType CurrentOperation { get; set; }
+        [Column] public Ralvero.VALVARIO.KMLib.OperationType DetectedOperation { get; set; }
+        [Column] public Ralvero.VALVARIO.KMLib.OperationType ForecastOperation { get; set; }
+
+        public Ralvero.VALVARIO.KMLib.OperationType OperationType() => CurrentOperation;
+        public Ralvero.VALVARIO.KMLib.OperationType DetOperationType() => DetectedOperation;
+        public Ralvero.VALVARIO.KMLib.OperationType GetForecastOperationType() => ForecastOperation;
     }
 }

@@ -9,6 +9,8 @@ namespace GalleVio.TransferRobots
         public const int InvalidNo = -1;
 
         public string TargetMcId { get; set; } = "";
+        /// <summary>What the machine is expected to be doing when the robot acts.</summary>
+        public Ralvero.VALVARIO.KMLib.OperationType OperationType { get; set; }
         public int StyleNo { get; set; } = InvalidNo;
         public int StationNo { get; set; } = InvalidNo;
         public int TaskNo { get; set; } = InvalidNo;
