@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class GetSensorImagesResult
+    {
+
+        public List<SqlServerModel.SensorImage> Images { get; set; } = new List<SqlServerModel.SensorImage>();
+    }
+}

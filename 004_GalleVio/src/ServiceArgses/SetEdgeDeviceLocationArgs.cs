@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class SetEdgeDeviceLocationArgs
+    {
+        public string EdgeDeviceId { get; set; }
+        public string PcName { get; set; }
+        public SqlServerModel.EdgeDeviceLocationType Type { get; set; }
+    }
+}

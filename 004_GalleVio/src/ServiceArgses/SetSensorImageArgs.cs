@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class SetSensorImageArgs
+    {
+        public string SensorId { get; set; }
+        public SqlServerModel.SensorImage Image { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+namespace GalleVio.SqlServerModel
+{
+    /// <summary>A picture-judging setting of a camera (AI alarm, chip detection ...), stored per machine.</summary>
+    public interface IImageJudgeConfig
+    {
+        string Id { get; set; }
+        string McId { get; set; }
+        string RemoteMcId { get; set; }
+        int CameraIndex { get; set; }
+        string Name { get; set; }
+        bool JudgeEnabled { get; set; }
+        System.DateTimeOffset UpdateDate { get; set; }
+        Ralvero.Common.Data.ConfigBase Clone();
+    }
+}
