@@ -3,9 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using GalleVio.ResultCollections;
+using Newtonsoft.Json.Linq;
 using Ralvero.Valvario.KMC.Plugin;
 
 namespace Ralvero.Valvario.KMC
@@ -28,18 +30,19 @@ namespace Ralvero.Valvario.KMC
         public SearchResult<ToolingList> SearchDwhToolingList(ToolingListSearchCondition condition, int limit, int offset) => Search<ToolingList>(condition, limit, offset);
         public SearchResult<WeldingCondition> SearchDwhWeldingCondition(WeldingConditionSearchCondition condition, int limit, int offset) => Search<WeldingCondition>(condition, limit, offset);
 
-        /// <summary> The newest record of each machine. </summary>
         public SearchResult<WeldingCondition> SearchDwhLatestWeldingCondition(WeldingConditionSearchCondition condition, int limit, int offset) =>
-            Latest(SearchDwhWeldingCondition(condition, int.MaxValue, 0).ResultList, x => x.McId, x => x.Date, limit, offset);
+            Latest<WeldingCondition>(condition, limit, offset);
 
-        private static SearchResult<T> Latest<T>(List<T> all, Func<T, string> mcId, Func<T, DateTime> date, int limit, int offset)
+        /// <summary> The newest record (by its first time) of each machine. </summary>
+        private SearchResult<T> Latest<T>(object condition, int limit, int offset)
         {
-            var latest = all.GroupBy(mcId).Select(x => x.OrderByDescending(date).First()).ToList();
+            var latest = Find<JObject>(typeof(T).Name, condition).GroupBy(x => (string)x["McId"])
+                .Select(g => g.OrderByDescending(x => (DateTime?)x.Properties().FirstOrDefault(p => p.Value.Type == JTokenType.Date)?.Value ?? DateTime.MinValue).First())
+                .Select(x => FromJson<T>(x)).ToList();
             return new SearchResult<T> { ResultList = latest.Skip(offset).Take(limit).ToList(), Count = latest.Count, Message = "" };
         }
 
         public SearchResult<AiAlarm> SearchDwhAiAlarm(AiAlarmSearchCondition condition, int limit, int offset) => Search<AiAlarm>(condition, limit, offset);
-        public SearchResult<Alarm> SearchDwhAlarm(AlarmSearchCondition condition, int limit, int offset) => Search<Alarm>(condition, limit, offset);
         public SearchResult<Aggregate> SearchDwhAggregate(AggregateSearchCondition condition, int limit, int offset) => Search<Aggregate>(condition, limit, offset);
 
         SearchResult<IAggregate> IWebService.SearchDwhAggregate(AggregateSearchCondition condition, int limit, int offset)
@@ -55,7 +58,7 @@ namespace Ralvero.Valvario.KMC
         public SearchResult<CuttingCondition3> SearchDwhCuttingCondition3(CuttingConditionSearchCondition condition, int limit, int offset) => Search<CuttingCondition3>(condition, limit, offset);
 
         public SearchResult<CuttingCondition3> SearchDwhLatestCuttingCondition3(CuttingConditionSearchCondition condition, int limit, int offset) =>
-            Latest(SearchDwhCuttingCondition3(condition, int.MaxValue, 0).ResultList, x => x.McId, x => x.Date, limit, offset);
+            Latest<CuttingCondition3>(condition, limit, offset);
 
         public SearchResult<CuttingChipsChange> SearchDwhCuttingChipsChange(CuttingChipsChangeSearchCondition condition, int limit, int offset) => Search<CuttingChipsChange>(condition, limit, offset);
         public SearchResult<ImageJudge> SearchDwhImageJudge(ImageJudgeSearchCondition condition, int limit, int offset) => Search<ImageJudge>(condition, limit, offset);
@@ -63,11 +66,6 @@ namespace Ralvero.Valvario.KMC
 
         /// <summary> Part name, number, process and program of the process ends found. </summary>
         public List<PipeProcessInfo> SearchDwhProcessInfoList(ProcessEndSearchCondition condition) => Find<PipeProcessInfo>(nameof(ProcessEnd), condition);
-
-        /// <summary> An alarm as the logger's CSV row: machine id first, message and time (yyyyMMdd HHmmss) at 7 and 8. </summary>
-        public void AddAlarm(List<string> row) => Put(nameof(Alarm), null, Make<Alarm>(new {
-            McId = row[0], Message = row[7], Date = DateTime.ParseExact(row[8], "yyyyMMdd HHmmss", CultureInfo.InvariantCulture),
-        }));
 
         /// <summary> The photo file (kind PhotoFile: McId, PhotoId, IsDriveRecorder, FileName, Bytes); Exist false when there is none. </summary>
         public GetPhotoFileResult GetPhotoFile(GetPhotoFileArgs args) =>
@@ -84,8 +82,5 @@ namespace Ralvero.Valvario.KMC
             return keys.Distinct().ToDictionary(x => x, x => found.Any(f => f.McId == x.McId && f.StartDate == x.StartDate));
         }
 
-        public List<Parts3DData> Get3DPartsDataListByPartsNums(List<string> partsNums) => Find<Parts3DData>(nameof(Parts3DData), new { PartsNums = partsNums });
-        public List<Machine3DData> ReadMachine3DDatas(List<string> mcIds) => Find<Machine3DData>(nameof(Machine3DData), new { McIds = mcIds });
-        public WeldingCoefficient GetWeldingCoefficientByKey(WeldingCoefficientKey key) => Find<WeldingCoefficient>(nameof(WeldingCoefficient), key).FirstOrDefault();
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.KMLib;

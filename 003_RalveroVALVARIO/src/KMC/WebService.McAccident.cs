@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleVio;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.AzureDb;
 using GalleVio.McAccidentStatus;
 using GalleVio.McAccidentStatus2;

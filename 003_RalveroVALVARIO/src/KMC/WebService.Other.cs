@@ -5,6 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using GalleVio.ResultCollections;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
@@ -17,7 +18,6 @@ namespace Ralvero.Valvario.KMC.Plugin
         SearchResult<WeldingCondition> SearchDwhWeldingCondition(WeldingConditionSearchCondition condition, int limit, int offset);
         SearchResult<WeldingCondition> SearchDwhLatestWeldingCondition(WeldingConditionSearchCondition condition, int limit, int offset);
         SearchResult<AiAlarm> SearchDwhAiAlarm(AiAlarmSearchCondition condition, int limit, int offset);
-        SearchResult<Alarm> SearchDwhAlarm(AlarmSearchCondition condition, int limit, int offset);
         SearchResult<IAggregate> SearchDwhAggregate(AggregateSearchCondition condition, int limit, int offset);
         SearchResult<AnonymousCuttingCondition> SearchDwhAnonymousCuttingCondition(AnonymousCuttingConditionSearchCondition condition, int limit, int offset);
         SearchResult<McIndicatorData> SearchDwhMcIndicatorData(McIndicatorDataSearchCondition condition, int limit, int offset);
@@ -28,12 +28,8 @@ namespace Ralvero.Valvario.KMC.Plugin
         SearchResult<ImageJudge> SearchDwhImageJudge(ImageJudgeSearchCondition condition, int limit, int offset);
         SearchResult<MeasStartEnd> SearchDwhMeasStartEnd(MeasStartEndSearchCondition condition, int limit, int offset);
         List<PipeProcessInfo> SearchDwhProcessInfoList(ProcessEndSearchCondition condition);
-        void AddAlarm(List<string> row);
         GetPhotoFileResult GetPhotoFile(GetPhotoFileArgs args);
         GetImageJudgeFilesResult GetImageJudgeFiles(GetImageJudgeFilesArgs args);
         Dictionary<QualityDataKey, bool> SearchQualityDataExists(List<QualityDataKey> keys);
-        List<Parts3DData> Get3DPartsDataListByPartsNums(List<string> partsNums);
-        List<Machine3DData> ReadMachine3DDatas(List<string> mcIds);
-        WeldingCoefficient GetWeldingCoefficientByKey(WeldingCoefficientKey key);
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.KMLib;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.AzureDb;
 using GalleVio.McAccidentStatus;
 using GalleVio.McAccidentStatus2;

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace GalleVio.ServiceArgses
+{
+    public class GetImageJudgeFilesResult
+    {
+        public List<GetImageJudgeFilesResultItem> Items { get; set; } = new List<GetImageJudgeFilesResultItem>();
+    }
+}
