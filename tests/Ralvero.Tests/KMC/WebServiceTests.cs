@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
+using GalleVio.ServiceArgses;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -31,11 +34,19 @@ namespace Ralvero.Tests.KMC
         public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
 
         [Fact]
-        public void MachineWrittenIsReadBack()
+        public void AccidentAddedIsFoundBySearch()
         {
-            _service.SetEditMcList(new List<MachineInfoKey> { new MachineInfoKey { McId = "mc1", Name = "Lathe 1", Company = "A" } });
-            Assert.Equal("Lathe 1", _service.GetMcInfo("mc1").Name);
-            Assert.Equal(new[] { "mc1" }, _service.GetMcList(false).Select(x => x.McId));
+            _service.AddMcAccident(new McAccident { McId = "mc1", WorkClassification = "spindle", OccuredDate = new DateTime(2024, 5, 1) });
+            _service.AddMcAccident(new McAccident { McId = "mc2", WorkClassification = "coolant", OccuredDate = new DateTime(2024, 5, 2) });
+            var found = _service.SearchDwhMcAccidents(new McAccidentSearchCondition { McIdFilterEnabled = true, SelectedMcIdList = new List<string> { "mc1" } });
+            Assert.Equal("spindle", Assert.Single(Assert.Single(found).Value).WorkClassification);
+        }
+
+        [Fact]
+        public void UpdateOfAMissingAccidentAsksForReload()
+        {
+            var res = _service.UpdateMcAccident(UpdateMcAccidentArgs.ForStart(new McAccident { Id = "gone", McId = "mc1" }));
+            Assert.Equal(UpdateMcAccidentErr.NeedsReLoad, res.Err);
         }
 
         [Fact]

@@ -3,7 +3,6 @@ using GalleVio;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.AzureDb;
 using GalleVio.McAccidentStatus;
-using GalleVio.McAccidentStatus2;
 using GalleVio.ServiceArgses;
 
 namespace Ralvero.Valvario.KMC.Plugin
@@ -19,12 +18,5 @@ namespace Ralvero.Valvario.KMC.Plugin
         void AddMcAccidentDocument(AddMcAccidentDocumentArgs args);
         void DeleteMcAccidentDocument(DeleteMcAccidentDocumentArgs args);
         List<byte> GetMcAccidentDocument(GetMcAccidentDocumentArgs args);
-        List<McAccident2Info> SearchMcAccident2Infos(SearchMcAccident2InfoArgs args);
-        McAccident2Info GetMcAccident2Info(string id);
-        UpdateMcAccident2InfoResult UpdateMcAccident2Info(UpdateMcAccident2InfoArgs args);
-        McAccident2FileInfo GetMcAccident2Document(GetMcAccident2DocumentArgs args);
-        List<McAccident2StaffList> GetAllMcAccident2StaffList();
-        void UpdateMcAccident2StaffList(UpdateMcAccident2StaffListArgs args);
-        void DeleteMcAccident2StaffList(DeleteMcAccident2StaffListArgs args);
     }
 }

@@ -1,0 +1,7 @@
+namespace GalleVio.ServiceArgses
+{
+    public class DeleteMcAccidentDocumentArgs
+    {
+        public string DocumentId { get; set; } = "";
+    }
+}

@@ -1,0 +1,7 @@
+namespace GalleVio.ServiceArgses
+{
+    public class GetMcAccidentDocumentArgs
+    {
+        public string DocumentId { get; set; } = "";
+    }
+}
