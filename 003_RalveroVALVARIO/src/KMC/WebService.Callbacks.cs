@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleVio.Callbacks;
-using GalleVio.Remotes;
 using GalleVio.ServiceArgses;
 using Newtonsoft.Json.Linq;
 
 namespace Ralvero.Valvario.KMC
 {
-    // Notifications (kind CallbackNotification: McId, Expire, Info) and the remote camera configs of
-    // the loggers' machines (RemoteConfig, id = machine id).
+    // Notifications (kind CallbackNotification: McId, Expire, Info).
     public partial class WebService
     {
         private WebServiceCallback _callback;
@@ -17,8 +15,8 @@ namespace Ralvero.Valvario.KMC
         /// <summary> Events of the server's notifications to this program's machine; polled once a second from the first use. </summary>
         public WebServiceCallback Callback => _callback ?? (_callback = new WebServiceCallback(this));
 
-        public RemoteConfig GetRemoteConfig(string mcId) =>
-            Get<RemoteConfig>("RemoteConfig", mcId) ?? new RemoteConfig();
+        /// <summary> The record of the machine's remote camera config as it is on the server (for change checks). </summary>
+        internal JToken GetRemoteConfigRecord(string mcId) => Get<JToken>("RemoteConfig", mcId);
 
         /// <summary> A notification for its machine, kept until fetched or its life time ends. </summary>
         private void Notify(CallbackNotifyInfo info) =>

@@ -34,7 +34,7 @@ namespace Ralvero.Valvario.KMC
             {
                 foreach (var info in _service.GetCallbackNotifications(true, new GetCallbackNotificationsArgs { McId = _service.McId }))
                     if (info is RemoteCameraCompleteCallbackNotifyInfo complete) RemoteCameraComplete?.Invoke(this, complete);
-                var config = JToken.FromObject(_service.GetRemoteConfig(_service.McId)).ToString();
+                var config = _service.GetRemoteConfigRecord(_service.McId)?.ToString() ?? "";
                 if (_remoteConfig != null && config != _remoteConfig) RemoteConfigChanged?.Invoke(this, EventArgs.Empty);
                 _remoteConfig = config;
             }

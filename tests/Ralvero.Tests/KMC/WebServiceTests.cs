@@ -4,6 +4,7 @@ using System.Linq;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
+using GalleVio.Callbacks;
 using GalleVio.ServiceArgses;
 using System.IO;
 using System.Net;
@@ -47,6 +48,22 @@ namespace Ralvero.Tests.KMC
         {
             var res = _service.UpdateMcAccident(UpdateMcAccidentArgs.ForStart(new McAccident { Id = "gone", McId = "mc1" }));
             Assert.Equal(UpdateMcAccidentErr.NeedsReLoad, res.Err);
+        }
+
+        [Fact]
+        public void CameraCompletionReachesTheLoggerOfItsMachine()
+        {
+            var logger = new WebService(false, true, "Logger", "mc1", default(MachineMajorType), false);
+            logger.InitIgnoreException("user", "pw", _server.Url);
+            var got = new System.Threading.ManualResetEventSlim();
+            RemoteCameraCompleteCallbackNotifyInfo info = null;
+            logger.Callback.RemoteCameraComplete += (s, e) => { info = e; got.Set(); };
+            _service.NotifyRemoteCameraComplete(new NotifyRemoteCameraCompleteArgs { TargetMcId = "mc2", CameraIndex = 1 });
+            _service.NotifyRemoteCameraComplete(new NotifyRemoteCameraCompleteArgs { TargetMcId = "mc1", CameraIndex = 2, Success = true });
+            Assert.True(got.Wait(10000));
+            Assert.Equal(2, info.CameraIndex);
+            Assert.True(info.Success);
+            logger.Dispose();
         }
 
         [Fact]

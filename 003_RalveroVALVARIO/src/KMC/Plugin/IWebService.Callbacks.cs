@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GalleVio.Callbacks;
-using GalleVio.Remotes;
 using GalleVio.ServiceArgses;
 
 namespace Ralvero.Valvario.KMC.Plugin
@@ -8,7 +7,6 @@ namespace Ralvero.Valvario.KMC.Plugin
     public partial interface IWebService
     {
         WebServiceCallback Callback { get; }
-        RemoteConfig GetRemoteConfig(string mcId);
         void NotifyRemoteCameraCapture(NotifyRemoteCameraCaptureArgs args);
         void NotifyRemoteCameraComplete(NotifyRemoteCameraCompleteArgs args);
         List<CallbackNotifyInfo> GetCallbackNotifications(bool remove, GetCallbackNotificationsArgs args);

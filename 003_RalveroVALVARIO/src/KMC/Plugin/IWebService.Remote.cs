@@ -1,0 +1,9 @@
+using GalleVio.Remotes;
+
+namespace Ralvero.Valvario.KMC.Plugin
+{
+    public partial interface IWebService
+    {
+        RemoteConfig GetRemoteConfig(string mcId);
+    }
+}
