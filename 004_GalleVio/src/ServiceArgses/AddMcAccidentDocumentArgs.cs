@@ -1,10 +1,11 @@
-using GalleVio.AzureDb;
+using System;
+using System.Collections.Generic;
 
 namespace GalleVio.ServiceArgses
 {
     public class AddMcAccidentDocumentArgs
     {
-        public McAccidentDocumentInfo DocumentInfo { get; set; } = new McAccidentDocumentInfo();
-        public byte[] Bytes { get; set; } = new byte[0];
+        public AzureDb.McAccidentDocumentInfo DocumentInfo { get; set; }
+        public byte[] Bytes { get; set; }
     }
 }
