@@ -5,9 +5,6 @@ using System.Drawing.Imaging;
 
 namespace Ralvero.Common.Data {
     public static partial class ColorMixIn {
-        /// <summary>Text colour readable on color as background (black on light, white on dark).</summary>
-        public static Color BackToFore(this Color color) => color.IsLight() ? Color.Black : Color.White;
-
         public static Color Invert(this Color color) => Color.FromArgb(color.A, 255 - color.R, 255 - color.G, 255 - color.B);
 
         /// <summary>Same hue and saturation with the lightness turned over (dark red to light red).</summary>
@@ -48,6 +45,27 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
+        /// <summary>The centre part of the image with the aspect of size, drawn at size.</summary>
+        public static Bitmap ResizeByCenter(this Image image, Size size) {
+            double rate = Math.Min((double)image.Width / size.Width, (double)image.Height / size.Height);
+            var src = new RectangleF((float)((image.Width - size.Width * rate) / 2), (float)((image.Height - size.Height * rate) / 2), (float)(size.Width * rate), (float)(size.Height * rate));
+            var ret = new Bitmap(size.Width, size.Height);
+            using (var g = Graphics.FromImage(ret)) {
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.DrawImage(image, new RectangleF(0, 0, size.Width, size.Height), src, GraphicsUnit.Pixel);
+            }
+            return ret;
+        }
+
+        public static Bitmap ToGrayscale(this Image image) => image.ToDisabledLike(1f, 1f, 0f);
+
+        public static byte[] ToByteArray(this Image image, ImageFormat format) {
+            using (var ms = new System.IO.MemoryStream()) {
+                image.Save(ms, format);
+                return ms.ToArray();
+            }
+        }
+
         /// <summary>A copy drawn at size.</summary>
         public static Bitmap Zoom(this Image image, Size size) {
             var ret = new Bitmap(Math.Max(size.Width, 1), Math.Max(size.Height, 1));
@@ -65,15 +83,18 @@ namespace Ralvero.Common.Data {
         }
 
         /// <summary>A greyed copy for a disabled look: colours moved towards their grey by forceDisableStyle (0..1) and lightened.</summary>
-        public static Bitmap ToDisabled(this Image image, float forceDisableStyle) {
-            float k = forceDisableStyle, g = 1 - k;
+        public static Bitmap ToDisabled(this Image image, float forceDisableStyle) => image.ToDisabledLike(forceDisableStyle, 0.5f, 0.2f * forceDisableStyle);
+
+        // Colours moved towards their grey by k, alpha times alpha, lifted by lighten.
+        private static Bitmap ToDisabledLike(this Image image, float k, float alpha, float lighten) {
+            float g = 1 - k;
             const float r = 0.299f, gr = 0.587f, b = 0.114f;
             var matrix = new ColorMatrix(new[] {
                 new[] { g + k * r, k * r, k * r, 0, 0 },
                 new[] { k * gr, g + k * gr, k * gr, 0, 0 },
                 new[] { k * b, k * b, g + k * b, 0, 0 },
-                new[] { 0f, 0, 0, 0.5f, 0 },
-                new[] { 0.2f * k, 0.2f * k, 0.2f * k, 0, 1 },
+                new[] { 0f, 0, 0, alpha, 0 },
+                new[] { lighten, lighten, lighten, 0, 1 },
             });
             var ret = new Bitmap(image.Width, image.Height);
             using (var gfx = Graphics.FromImage(ret))
@@ -83,5 +104,15 @@ namespace Ralvero.Common.Data {
             }
             return ret;
         }
+    }
+
+    public static partial class FontMixIn {
+        /// <summary>Size text takes when drawn with font.</summary>
+        public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
+    }
+
+    public static partial class RectangleFMixIn {
+        public static double Area(this RectangleF rect) => rect.Width * rect.Height;
+        public static Rectangle ToRect(this RectangleF rect) => Rectangle.Round(rect);
     }
 }
