@@ -4,6 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Drawing.Imaging;
 using OpenCvSharp;
+using Interpolation = OpenCvSharp.Interpolation;
 using Ralvero.Common.Data;
 using System.Runtime.CompilerServices;
 using System.IO;

@@ -1,5 +1,6 @@
 using Ralvero.Common.Data;
 using OpenCvSharp;
+using Interpolation = OpenCvSharp.Interpolation;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -33,6 +33,10 @@ namespace Ralvero.Valvario.KMC
             ObjectCreationHandling = ObjectCreationHandling.Replace, ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
         };
 
+        /// <summary> Writes a search condition as its plain fields. </summary>
+        private static readonly JsonSerializer FilterSerializer = JsonSerializer.Create(new JsonSerializerSettings {
+            ContractResolver = new SetterResolver(), ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
+
         private string _url;
         private string _session;
         private string _loginId;
@@ -158,7 +162,7 @@ namespace Ralvero.Valvario.KMC
         protected static string NewId() => Guid.NewGuid().ToString("N");
         /// <summary> Records of the kind that match the filter's fields (see the server's Store.Matches), with their ids. </summary>
         protected List<(string id, T item)> FindWithIds<T>(string kind, object filter = null) =>
-            Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
+            Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter, FilterSerializer)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
         protected List<T> Find<T>(string kind, object filter = null) => FindWithIds<T>(kind, filter).Select(x => x.item).ToList();
         /// <summary> An object of type T with the values given (by property name), so the callers need not name the types of its members. </summary>
         protected static T Make<T>(object values) => FromJson<T>(ToJson(values));

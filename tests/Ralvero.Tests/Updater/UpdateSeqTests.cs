@@ -1,9 +1,10 @@
+extern alias McaoUpdateExe;
 using System;
 using System.IO;
 using System.Reflection;
-using McaoUpdate;
-using Ralvero.Ixberia_0040822.McaoUpdate;
-using Ralvero.VALVARIO.KMLib.AutoVersionUp;
+using McaoUpdateExe::McaoUpdate;
+using McaoUpdateExe::Ralvero.Ixberia_0040822.McaoUpdate;
+using McaoUpdateExe::Ralvero.VALVARIO.KMLib.AutoVersionUp;
 using Xunit;
 
 namespace Ralvero.Tests.Updater
