@@ -6,7 +6,6 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.MideRa.Ai;
 
 namespace Ralvero.Valvario.KMC
 {
@@ -67,7 +66,7 @@ namespace Ralvero.Valvario.KMC
             foreach (var item in args.Images)
             {
                 var id = NewId();
-                Put(nameof(ObjectAiLearnImageFile), id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
+                Put("ObjectAiLearnImageFile", id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
                 Put(nameof(ObjectAiLearnImageConfig), id, Make<ObjectAiLearnImageConfig>(new {
                     ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, RegistDate = DateTime.Now }));
             }
@@ -81,12 +80,12 @@ namespace Ralvero.Valvario.KMC
 
         public void DeleteObjectAiLearnImages(DeleteObjectAiLearnImagesArgs args) => args.ImageIds.ForEach(x => {
             Delete(nameof(ObjectAiLearnImageConfig), x);
-            Delete(nameof(ObjectAiLearnImageFile), x);
+            Delete("ObjectAiLearnImageFile", x);
         });
 
         /// <summary> The image files in the order of the ids asked for (missing ones left out). </summary>
-        public List<ObjectAiLearnImageFile> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args) =>
-            args.ImageIds.Select(x => Get<ObjectAiLearnImageFile>(nameof(ObjectAiLearnImageFile), x)).Where(x => x != null).ToList();
+        public List<ReadObjectAiLearnImageFileResult> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args) =>
+            args.ImageIds.Select(x => Get<ReadObjectAiLearnImageFileResult>("ObjectAiLearnImageFile", x)).Where(x => x != null).Select(x => { x.Exist = true; return x; }).ToList();
 
         /// <summary> Files a learning run of the project for the learning job, which updates the result as it goes. </summary>
         public void StartObjectAiLearning(string projectId) => Put(nameof(ObjectAiLearnResult), projectId, Make<ObjectAiLearnResult>(new {

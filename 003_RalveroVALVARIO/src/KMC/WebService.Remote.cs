@@ -1,10 +1,10 @@
-using GalleVio.Remotes;
+using GalleVio.ServiceArgses;
 
 namespace Ralvero.Valvario.KMC
 {
     // The remote camera configs of the loggers' machines (RemoteConfig, id = machine id).
     public partial class WebService
     {
-        public RemoteConfig GetRemoteConfig(string mcId) => Get<RemoteConfig>("RemoteConfig", mcId) ?? new RemoteConfig();
+        public GetRemoteConfigResult GetRemoteConfig(string mcId) => Get<GetRemoteConfigResult>("RemoteConfig", mcId) ?? new GetRemoteConfigResult();
     }
 }

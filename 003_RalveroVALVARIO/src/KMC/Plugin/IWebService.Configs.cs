@@ -4,7 +4,6 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.MideRa.Ai;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
@@ -30,7 +29,7 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<ObjectAiLearnImageConfig> GetObjectAiLearnImageConfigs(GetObjectAiLearnImageConfigsArgs args);
         void UpdateObjectAiLearnImageConfigs(UpdateObjectAiLearnImageConfigsArgs args);
         void DeleteObjectAiLearnImages(DeleteObjectAiLearnImagesArgs args);
-        List<ObjectAiLearnImageFile> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args);
+        List<ReadObjectAiLearnImageFileResult> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args);
         void StartObjectAiLearning(string projectId);
         void CancelObjectAiLearning(string projectId);
         List<ObjectAiLearnResult> GetObjectAiLearnResults(GetObjectAiLearnResultsArgs args);

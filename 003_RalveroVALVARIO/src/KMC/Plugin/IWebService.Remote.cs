@@ -1,9 +1,9 @@
-using GalleVio.Remotes;
+using GalleVio.ServiceArgses;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
     public partial interface IWebService
     {
-        RemoteConfig GetRemoteConfig(string mcId);
+        GetRemoteConfigResult GetRemoteConfig(string mcId);
     }
 }
