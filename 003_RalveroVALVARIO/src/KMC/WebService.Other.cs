@@ -9,6 +9,7 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
+using Newtonsoft.Json.Linq;
 
 namespace Ralvero.Valvario.KMC
 {
@@ -18,7 +19,7 @@ namespace Ralvero.Valvario.KMC
     public partial class WebService
     {
         #region files
-        private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<Newtonsoft.Json.Linq.JObject>("File", Norm(path)) is { } f
+        private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<JObject>("File", Norm(path)) is { } f
             ? new { Info = new { Path = (string)f["Path"], Exists = true, LastWriteDate = f["LastWriteDate"], Length = ((string)f["Data"] ?? "").Length * 3 / 4 }, Data = f["Data"] }
             : (object)new { Info = new { Path = path, Exists = false } });
 
@@ -70,22 +71,6 @@ namespace Ralvero.Valvario.KMC
         }
         #endregion
 
-        public List<McDocumentInfo> GetMcDocumentInfos(string mcId) => Find<McDocumentInfo>(nameof(McDocumentInfo), new { McId = mcId });
-        public List<byte> GetMcDocument(string docId) => Get<List<byte>>("McDocument", docId) ?? throw new WebServiceException("NotFound", docId);
-
-        public void AddMcDocument(string mcId, string path, McDocumentType type, string user)
-        {
-            var id = NewId();
-            Put("McDocument", id, File.ReadAllBytes(path).ToList());
-            Put(nameof(McDocumentInfo), id, Make<McDocumentInfo>(new { Id = id, McId = mcId, FileName = Path.GetFileName(path), Type = type, User = user, Date = DateTime.Now }));
-        }
-
-        public void RemoveMcDocument(string docId)
-        {
-            Delete(nameof(McDocumentInfo), docId);
-            Delete("McDocument", docId);
-        }
-
         public byte[] GetChatAttachment(GetChatAttachmentArgs args) =>
             Get<byte[]>("ChatAttachment", $"{args.ThreadId}/{args.MessageId}/{args.AttachmentId}") ?? throw new WebServiceException("NotFound", args.AttachmentId);
 
@@ -96,16 +81,13 @@ namespace Ralvero.Valvario.KMC
             return video ?? new GetHumanDetectVideoResult { Exist = false };
         }
 
-        /// <summary> The server's drives (kind DriveInfo, from its data). </summary>
-        public List<DriveInfoData> GetDriveInfo() => Find<DriveInfoData>("DriveInfo");
-
         public List<UpdateInfo> ReadUpdateInfo(string program) => Find<UpdateInfo>(nameof(UpdateInfo), new { Program = program });
         public void WriteUpdateInfo(string program, UpdateInfo info) => Put(nameof(UpdateInfo), $"{program}/{info.Version}", Make<UpdateInfo>(Merge(info, new { Program = program })));
         public void RemoveUpdateInfo(string program, UpdateInfo info) => Delete(nameof(UpdateInfo), $"{program}/{info.Version}");
 
-        private static Newtonsoft.Json.Linq.JObject Merge(object o, object more)
+        private static JObject Merge(object o, object more)
         {
-            var j = (Newtonsoft.Json.Linq.JObject)ToJson(o);
+            var j = (JObject)ToJson(o);
             j.Merge(ToJson(more));
             return j;
         }
@@ -122,7 +104,6 @@ namespace Ralvero.Valvario.KMC
         public List<PartsNoFormat> GetRelationPartsNoFormatList() => Find<PartsNoFormat>(nameof(PartsNoFormat));
         public List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos() => Find<SpecificCutForceKcInfo>(nameof(SpecificCutForceKcInfo));
         public List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos() => Find<ChipDischargeExpressionInfo>(nameof(ChipDischargeExpressionInfo));
-        public List<ToolBase> GetToolSpecList(GetToolSpecListArgs args) => Find<ToolBase>("ToolSpec", new { args.ArticleNumber });
         public void ToolLifeUpdate(string mcId, List<ToolLife> lifeList) => Put(nameof(ToolLife), mcId, lifeList);
         public void SetMcStateDetails(McStateDetail detail) => Put(nameof(McStateDetail), detail.McId, detail);
         public List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args) => Find<MachinerySchedule>(nameof(MachinerySchedule), args);
@@ -130,7 +111,7 @@ namespace Ralvero.Valvario.KMC
 
         /// <summary> The maintenance items by machine id. </summary>
         public McMaintenanceItemSearchResult SearchMcMaintenanceItem(McMaintenanceItemSearchCondition condition) => Make<McMaintenanceItemSearchResult>(new {
-            McMaintenanceItems = Find<Newtonsoft.Json.Linq.JObject>("McMaintenanceItem", condition).GroupBy(x => (string)x["McId"]).ToDictionary(x => x.Key, x => x.ToList()),
+            McMaintenanceItems = Find<JObject>("McMaintenanceItem", condition).GroupBy(x => (string)x["McId"]).ToDictionary(x => x.Key, x => x.ToList()),
         });
 
         public List<DataAttributeInfo> GetDataAttributeInfos() => Find<DataAttributeInfo>(nameof(DataAttributeInfo), new { User = OperationUserName });
@@ -142,12 +123,6 @@ namespace Ralvero.Valvario.KMC
         public void SetDataDisclosuresToToolMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToToolMaker", OperationUserName, list);
         public OperationRateThreshold GetOperationRateThresholds() => Get<OperationRateThreshold>(nameof(OperationRateThreshold), "") ?? new OperationRateThreshold();
         public void UpdateOperationRateThresholds(OperationRateThreshold threshold) => Put(nameof(OperationRateThreshold), "", threshold);
-
-        /// <summary> The operation states the loggers wrote (WriteOperation) of the machines. </summary>
-        public List<OperationInfo> GetOperations(List<string> mcIds, bool latestOnly) => Find<OperationInfo>("Operation", new { McIds = mcIds });
-
-        /// <summary> Aggregates of the machines compared (the data warehouse's Aggregate records). </summary>
-        public List<Aggregate> GetFactoryComparisonData(SearchCondition condition) => Find<Aggregate>(nameof(Aggregate), condition);
 
         public List<CycleTimeAnalysisInfo> SearchCycleTimeAnalysisInfos(CycleTimeAnalysisSearchCondition condition) => Find<CycleTimeAnalysisInfo>(nameof(CycleTimeAnalysisInfo), condition);
         public List<CycleTimeAnalysisHistoryData> SearchCycleTimeHistory(SearchCycleTimeHistoryArgs args) => Find<CycleTimeAnalysisHistoryData>(nameof(CycleTimeAnalysisHistoryData), args);
@@ -167,15 +142,16 @@ namespace Ralvero.Valvario.KMC
         }
 
         public GetWorkIdScheduleResult GetWorkIdSchedule(string mcId) =>
-            Make<GetWorkIdScheduleResult>(new { McId = mcId, Schedule = Get<Newtonsoft.Json.Linq.JToken>("WorkIdSchedule", mcId) });
+            Make<GetWorkIdScheduleResult>(new { McId = mcId, Schedule = Get<JToken>("WorkIdSchedule", mcId) });
 
         /// <summary> Replaces the machine's schedule; refused when it changed since PrevSchedule was read. </summary>
         public void SetWorkIdSchedule(SetWorkIdScheduleArgs args)
         {
-            var stored = Get<Newtonsoft.Json.Linq.JToken>("WorkIdSchedule", args.McId);
-            if (stored != null && !Newtonsoft.Json.Linq.JToken.DeepEquals(stored, ToJson(args.PrevSchedule)))
+            var a = (JObject)ToJson(args);
+            var stored = Get<JToken>("WorkIdSchedule", (string)a["McId"]);
+            if (stored != null && !JToken.DeepEquals(stored, a["PrevSchedule"]))
                 throw new WebServiceException("AlreadyEdited", "The schedule was changed by someone else.");
-            Put("WorkIdSchedule", args.McId, args.Schedule);
+            Put("WorkIdSchedule", (string)a["McId"], a["Schedule"]);
         }
 
         public LoadViewsResult GetLoadViewData(LoadViewsArgs args) => Find<LoadViewsResult>("LoadView", args).FirstOrDefault() ?? new LoadViewsResult();

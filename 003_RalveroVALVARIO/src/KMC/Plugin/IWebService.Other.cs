@@ -17,13 +17,8 @@ namespace Ralvero.Valvario.KMC.Plugin
         void ReadOpcServerInstaller(FileInfo file);
         bool ReadLatestToolFile(string mcId, string path);
         bool WriteToolManageFile(string mcId, string path);
-        List<McDocumentInfo> GetMcDocumentInfos(string mcId);
-        List<byte> GetMcDocument(string docId);
-        void AddMcDocument(string mcId, string path, McDocumentType type, string user);
-        void RemoveMcDocument(string docId);
         byte[] GetChatAttachment(GetChatAttachmentArgs args);
         GetHumanDetectVideoResult GetHumanDetectVideo(GetHumanDetectVideoArgs args);
-        List<DriveInfoData> GetDriveInfo();
         List<UpdateInfo> ReadUpdateInfo(string program);
         void WriteUpdateInfo(string program, UpdateInfo info);
         void RemoveUpdateInfo(string program, UpdateInfo info);
@@ -39,7 +34,6 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<PartsNoFormat> GetRelationPartsNoFormatList();
         List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos();
         List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos();
-        List<ToolBase> GetToolSpecList(GetToolSpecListArgs args);
         void ToolLifeUpdate(string mcId, List<ToolLife> lifeList);
         void SetMcStateDetails(McStateDetail detail);
         List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args);
@@ -54,8 +48,6 @@ namespace Ralvero.Valvario.KMC.Plugin
         void SetDataDisclosuresToToolMaker(List<DataDisclosureInfo> list);
         OperationRateThreshold GetOperationRateThresholds();
         void UpdateOperationRateThresholds(OperationRateThreshold threshold);
-        List<OperationInfo> GetOperations(List<string> mcIds, bool latestOnly);
-        List<Aggregate> GetFactoryComparisonData(SearchCondition condition);
         List<CycleTimeAnalysisInfo> SearchCycleTimeAnalysisInfos(CycleTimeAnalysisSearchCondition condition);
         List<CycleTimeAnalysisHistoryData> SearchCycleTimeHistory(SearchCycleTimeHistoryArgs args);
         void DeleteCycleTimeData(DeleteCycleTimeAnalysisDataArgs args);
