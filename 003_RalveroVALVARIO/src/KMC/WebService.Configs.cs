@@ -6,6 +6,7 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
+using Newtonsoft.Json.Linq;
 
 namespace Ralvero.Valvario.KMC
 {
@@ -15,20 +16,23 @@ namespace Ralvero.Valvario.KMC
     // and models (ObjectAiLearnModelFile, id = project id/file type), which the learning job puts there.
     public partial class WebService
     {
-        private void PutConfigs<T>(IEnumerable<T> configs, Func<T, string> id, Action<T, string> setId)
+        /// <summary> Stores each config under its Id (a new one when it has none). </summary>
+        private void PutConfigs<T>(IEnumerable<T> configs)
         {
             foreach (var c in configs)
             {
-                if (string.IsNullOrEmpty(id(c))) setId(c, NewId());
-                Put(typeof(T).Name, id(c), c);
+                var j = (JObject)ToJson(c);
+                var id = string.IsNullOrEmpty((string)j["Id"]) ? NewId() : (string)j["Id"];
+                j["Id"] = id;
+                Put(typeof(T).Name, id, j);
             }
         }
 
         public List<ChipDetectionConfig> GetChipDetectionConfigs(GetChipDetectionConfigArgs args) => Find<ChipDetectionConfig>(nameof(ChipDetectionConfig), new { args.McIds });
-        public void UpdateChipDetectionConfigs(UpdateChipDetectionConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void UpdateChipDetectionConfigs(UpdateChipDetectionConfigArgs args) => PutConfigs(args.Configs);
         public void DeleteChipDetectionConfigs(DeleteChipDetectionConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ChipDetectionConfig), x));
         public List<ImageAiAlarmConfig> GetImageAiAlarmConfigs(GetImageAiAlarmConfigArgs args) => Find<ImageAiAlarmConfig>(nameof(ImageAiAlarmConfig), new { args.McIds });
-        public void UpdateImageAiAlarmConfigs(UpdateImageAiAlarmConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void UpdateImageAiAlarmConfigs(UpdateImageAiAlarmConfigArgs args) => PutConfigs(args.Configs);
         public void DeleteImageAiAlarmConfigs(DeleteImageAiAlarmConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ImageAiAlarmConfig), x));
 
         /// <summary> The outcome of the config's last learning run (kind ImageAiAlarmResult, put there by the learning job). </summary>
@@ -38,7 +42,7 @@ namespace Ralvero.Valvario.KMC
         public void StartImageAiLearning(string configId) => Put("ImageAiLearning", configId, new { ConfigId = configId, State = "Requested", Date = Now, User = OperationUserName });
         public void CancelImageAiLearning(string configId) => Delete("ImageAiLearning", configId);
         public List<ToolWearConfig> GetToolWearConfigs(GetToolWearConfigArgs args) => Find<ToolWearConfig>(nameof(ToolWearConfig), new { args.McIds });
-        public void UpdateToolWearConfigs(UpdateToolWearConfigArgs args) => PutConfigs(args.Configs, x => x.Id, (x, v) => x.Id = v);
+        public void UpdateToolWearConfigs(UpdateToolWearConfigArgs args) => PutConfigs(args.Configs);
         public void DeleteToolWearConfigs(DeleteToolWearConfigArgs args) => args.Ids.ForEach(x => Delete(nameof(ToolWearConfig), x));
 
         public void AddObjectAiLearnProject(AddObjectAiLearnProjectArgs args)
@@ -105,7 +109,8 @@ namespace Ralvero.Valvario.KMC
 
         public ReadObjectAiLearnModelFileResult ReadObjectAiLearnModelFile(ReadObjectAiLearnModelFileArgs args)
         {
-            var file = Get<ReadObjectAiLearnModelFileResult>("ObjectAiLearnModelFile", $"{args.ProjectId}/{args.FileType}");
+            var a = (JObject)ToJson(args);
+            var file = Get<ReadObjectAiLearnModelFileResult>("ObjectAiLearnModelFile", $"{a["ProjectId"]}/{a["FileType"]}");
             if (file == null) return new ReadObjectAiLearnModelFileResult { Exist = false };
             file.Exist = true;
             return file;
