@@ -1,14 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text;
 using GalleVio;
+using GalleVio.FactoryComparison;
+using GalleVio.McDocuments;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
+using Ralvero.VALVARIO.KMLib.ToolRelated;
 
 namespace Ralvero.Valvario.KMC
 {

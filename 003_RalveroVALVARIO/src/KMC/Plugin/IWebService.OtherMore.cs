@@ -2,10 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using GalleVio;
+using GalleVio.FactoryComparison;
+using GalleVio.McDocuments;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
+using Ralvero.VALVARIO.KMLib.ToolRelated;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {

@@ -1,0 +1,8 @@
+namespace GalleVio.McDocuments
+{
+    /// <summary> What a document filed for a machine is. </summary>
+    public enum McDocumentType
+    {
+        Attachment,
+    }
+}
