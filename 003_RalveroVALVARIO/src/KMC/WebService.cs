@@ -84,11 +84,11 @@ namespace Ralvero.Valvario.KMC
         /// <summary> A record of a Public* kind, which the server gives without a login. </summary>
         protected T GetPublic<T>(string kind, string id) => FromJson<T>(Send(new JObject { ["op"] = "get", ["kind"] = kind, ["id"] = id }));
 
-        /// <summary> Init that keeps the failure in LastError instead of throwing; IsConnected tells the outcome. </summary>
+        /// <summary> Init that keeps the failure (in LastError and as the program's error message) instead of throwing; IsConnected tells the outcome. </summary>
         public void InitIgnoreException(string loginId, string passwd, string url, string pcName = "", bool isFallback = false)
         {
             try { Init(loginId, passwd, url); LastError = null; }
-            catch (Exception ex) { _session = null; LastError = ex; }
+            catch (Exception ex) { _session = null; LastError = ex; Ralvero.Common.Data.Err.Common.SetErr(ex); }
         }
 
         public void Relogin() => Init(_loginId, _password, _url);
@@ -106,7 +106,7 @@ namespace Ralvero.Valvario.KMC
             lock (FileAccessLock) action();
         }
 
-        /// <summary> The key of this PC: a hash of its machine name and the system drive's volume. </summary>
+        /// <summary> The key of this PC: a hash of its machine name, system folder and domain. </summary>
         public static string CreatePcKey()
         {
             using (var sha = System.Security.Cryptography.SHA256.Create())
