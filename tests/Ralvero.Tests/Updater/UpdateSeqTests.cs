@@ -1,10 +1,10 @@
-extern alias McaoUpdateExe;
+extern alias updater;
 using System;
 using System.IO;
 using System.Reflection;
-using McaoUpdateExe::McaoUpdate;
-using McaoUpdateExe::Ralvero.Ixberia_0040822.McaoUpdate;
-using McaoUpdateExe::Ralvero.VALVARIO.KMLib.AutoVersionUp;
+using updater::McaoUpdate;
+using updater::Ralvero.Ixberia_0040822.McaoUpdate;
+using updater::Ralvero.VALVARIO.KMLib.AutoVersionUp;
 using Xunit;
 
 namespace Ralvero.Tests.Updater
