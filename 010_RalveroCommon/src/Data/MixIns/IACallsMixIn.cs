@@ -2,17 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 
 namespace Ralvero.Common.Data
 {
     // Mixins 015 (Ralvero.Common.IA) calls that were not written yet.
-
-    public static partial class DirectoryInfoMixIn
-    {
-        public static DirectoryInfo GetDirectory(this DirectoryInfo dir, string name) => new DirectoryInfo(Path.Combine(dir.FullName, name));
-    }
 
     public static partial class ListMixIn
     {
@@ -30,67 +24,12 @@ namespace Ralvero.Common.Data
     public static partial class PointMixIn
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
-        public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
         public static Point GetOffset(this Point pt, int x, int y) => new Point(pt.X + x, pt.Y + y);
-        public static Point GetDif(this Point pt, Point pt2) => new Point(pt.X - pt2.X, pt.Y - pt2.Y);
-        public static Point Multiply(this Point pt, float value) => new Point((int)(pt.X * value), (int)(pt.Y * value));
-        public static Point Divide(this Point pt, float value) => new Point((int)(pt.X / value), (int)(pt.Y / value));
-
-        /// <summary>
-        /// Direction from pt to pt2 in degrees (0 along +X, 90 along +Y).
-        /// </summary>
-        public static double GetAngle(this Point pt, Point pt2) => Math.Atan2(pt2.Y - pt.Y, pt2.X - pt.X) * 180 / Math.PI;
-    }
-
-    public static partial class ExceptionMixIn
-    {
-        /// <summary>
-        /// The messages of the exception and its inner ones, one a line.
-        /// </summary>
-        public static string FormattedMessage(this Exception ex)
-        {
-            var lines = new List<string>();
-            for (var e = ex; e != null; e = e.InnerException)
-                lines.Add(e.Message);
-            return string.Join(Environment.NewLine, lines);
-        }
     }
 
     public static class AsyncWorkMixIn
     {
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
-    }
-
-    public static partial class ColorMixIn
-    {
-        /// <summary>
-        /// Black or white, whichever reads better on the colour as a background.
-        /// </summary>
-        public static Color BackToFore(this Color color) => color.R * 0.299 + color.G * 0.587 + color.B * 0.114 >= 128 ? Color.Black : Color.White;
-    }
-
-    public static partial class GraphicsMixIn
-    {
-        /// <summary>
-        /// Draws the text over a box of its own size filled with backBrush.
-        /// </summary>
-        public static void FillString(this Graphics graphics, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format)
-        {
-            var size = graphics.MeasureString(text, font, PointF.Empty, format);
-            float x = point.X - (format.Alignment == StringAlignment.Center ? size.Width / 2 : format.Alignment == StringAlignment.Far ? size.Width : 0);
-            float y = point.Y - (format.LineAlignment == StringAlignment.Center ? size.Height / 2 : format.LineAlignment == StringAlignment.Far ? size.Height : 0);
-            graphics.FillRectangle(backBrush, x, y, size.Width, size.Height);
-            graphics.DrawString(text, font, brush, point, format);
-        }
-    }
-
-    public static partial class IEnumerableZipMixIn
-    {
-        public static IEnumerable<(T1, T2, T3)> Zip<T1, T2, T3>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3) =>
-            items1.Zip(items2, (a, b) => (a, b)).Zip(items3, (ab, c) => (ab.a, ab.b, c));
-
-        public static IEnumerable<(T1, T2, T3, T4)> Zip<T1, T2, T3, T4>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3, IEnumerable<T4> items4) =>
-            items1.Zip(items2, items3).Zip(items4, (abc, d) => (abc.Item1, abc.Item2, abc.Item3, d));
     }
 
     public static partial class RangeMixIn

@@ -33,6 +33,7 @@ namespace Ralvero.Tests.Common.MixIns {
             Assert.Equal(1, range.ValidateValue(-3));
             Assert.False(range.Contains(21));
             Assert.Equal(new List<int> { 5, 10, 15 }, Range.New(5, 15, 5).GetValues());
+            Assert.Equal(new List<double> { -0.5, 0.5, 1.5 }, List.FromRange(-0.5, 2 - 0.5));
             Assert.Equal(new[] { 1.0, 10.0, 100.0 }, Range.New(1.0, 100.0).GetLogValues(3).Select(x => Math.Round(x, 6)));
             Assert.Equal(1.5f, new Range<float>(1, 2).Center);
 
@@ -60,14 +61,17 @@ namespace Ralvero.Tests.Common.MixIns {
             string Name(int v) => v.Switch()
                 .Case(1)
                 .Case<string>(2, "one or two")
+                .Case(x => x > 100, x => "huge " + x)
                 .Case(x => x > 10, "big")
                 .Case(20, "never")
                 .Default("other");
             Assert.Equal("one or two", Name(1));
             Assert.Equal("one or two", Name(2));
             Assert.Equal("big", Name(20));
+            Assert.Equal("huge 200", Name(200));
             Assert.Equal("other", Name(5));
             Assert.Throws<ArgumentOutOfRangeException>(() => 3.Switch().Case(1, () => { }).Exception());
+            Assert.Equal("idle", Kind.Idle.Switch<string>().Case(Kind.Work, () => "work").Case(Kind.Idle, () => "idle").Exception());
         }
 
         private enum Kind {
@@ -95,6 +99,10 @@ namespace Ralvero.Tests.Common.MixIns {
                     sheet.SetName("a:b");
                     sheet.WriteCell(1, 1, "head", true);
                     sheet.Cells[1, 1].WriteCell(1, 1, 42.5);
+                    var pie = (OfficeOpenXml.Drawing.Chart.ExcelPieChart)sheet.Drawings.AddChart("Pie", OfficeOpenXml.Drawing.Chart.eChartType.Pie);
+                    pie.Series.Add(sheet.Cells[1, 1].GetRange(1, 1, 1, 2), sheet.Cells[1, 1].GetRange(0, 1, 0, 2));
+                    pie.SetPointFillColor(1, System.Drawing.Color.Red);
+                    pie.SetPointLineColor(1, System.Drawing.Color.Black);
                     EPPlusMixIn.Add(wb.Worksheets, "").Activate();
                 }));
                 ExcelEPPlus.Read(path, wb => {
@@ -102,6 +110,8 @@ namespace Ralvero.Tests.Common.MixIns {
                     Assert.Equal("head", wb.Worksheets[1].Cells[1, 1].GetValue());
                     Assert.Equal(42.5, wb.Worksheets[1].Cells[2, 2].GetValue<double>());
                     Assert.Null(wb.Worksheets[1].Next().Next());
+                    var xml = ((OfficeOpenXml.Drawing.Chart.ExcelChart)wb.Worksheets[1].Drawings[0]).ChartXml.OuterXml;
+                    Assert.Contains("<c:dPt><c:idx val=\"1\" /><c:spPr><a:solidFill><a:srgbClr val=\"FF0000\" /></a:solidFill><a:ln><a:solidFill><a:srgbClr val=\"000000\" />", xml);
                 });
                 Assert.False(ExcelEPPlus.Write(path, wb => throw new InvalidOperationException()));
             } finally {
