@@ -32,7 +32,7 @@ namespace Ralvero.Valvario.KMC
                 accident.RequestedDate = DateTimeOffset.Now;
             }
             else accident.Docs.Files = stored.Docs.Files; // the files with their bytes as stored
-            foreach (var file in args.DocsEdit?.DelDocs ?? new List<McAccident2FileInfo>())
+            foreach (var file in FromJson<List<McAccident2FileInfo>>(ToJson(args.DocsEdit)?["DelDocs"]) ?? new List<McAccident2FileInfo>())
                 accident.Docs.Files.RemoveAll(x => SameFile(x, file));
             accident.Docs.Files.AddRange(args.DocsEdit?.AddDocs ?? new List<McAccident2FileInfo>());
             accident.UpdatedDate = DateTimeOffset.Now;
