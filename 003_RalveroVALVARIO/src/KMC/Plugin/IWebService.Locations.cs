@@ -4,7 +4,7 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.KMLib;
+using Ralvero.Common.UI;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
