@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.KMLib;
+using Ralvero.Common.UI;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
