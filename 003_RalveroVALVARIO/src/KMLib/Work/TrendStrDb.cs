@@ -8,7 +8,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 	/// <summary>
 	/// Id is the text primary key. Type is stored as the enum's integer value.
 	/// </summary>
-	[Table(Name = nameof(TrendStrs))]
+	[Table(Name = "TrendStrs")]
 	internal class TrendStrDb
 	{
 		[Column(DbType = "TEXT", IsPrimaryKey = true)]

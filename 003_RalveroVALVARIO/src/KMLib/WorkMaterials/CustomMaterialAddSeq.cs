@@ -1,4 +1,7 @@
 namespace Ralvero.VALVARIO.KMLib.WorkMaterials;
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using GalleVio.SqlServerModel;
