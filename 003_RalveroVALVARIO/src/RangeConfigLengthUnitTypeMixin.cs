@@ -79,9 +79,9 @@ public static class RangeConfigLengthUnitTypeMixin
             case RangeConfigLengthUnitType.Meter:
                 return v;
             case RangeConfigLengthUnitType.Inch:
-                return AnyClass.MmToInch(LengthUnitType.inch, v);
+                return AnyClass.MmToInch(LengthUnitType.Inch, v);
             case RangeConfigLengthUnitType.Yard:
-                return AnyClass.MeterToYard(LengthUnitType.inch, v);
+                return AnyClass.MeterToYard(LengthUnitType.Inch, v);
             default:
                 throw new ArgumentOutOfRangeException("type", type, null);
         }

@@ -44,6 +44,7 @@ namespace Ralvero.VALVARIO.KMLib
         public static bool IsPrgExec(this OperationType type, bool withPause = false) => PrgExecTypes.Contains(type) || (withPause && type.IsPause());
         public static bool IsPause(this OperationType type) => type == OperationType.Pause;
         public static bool IsStop(this OperationType type) => type == OperationType.Stop || type == OperationType.STOP || type == OperationType.AutoStop || type == OperationType.InStop;
+        public static bool IsWeld(this OperationType type) => type == OperationType.WELD;
         public static bool IsRealWork(this OperationType type) => type == OperationType.Cutting || type == OperationType.Cut || type == OperationType.WELD;
         public static bool IsTransferRobotType(this OperationType type) => TransferRobotTypes.Contains(type);
         public static bool IsMachinePowerOn(this OperationType type)
@@ -51,6 +52,19 @@ namespace Ralvero.VALVARIO.KMLib
 
         /// <summary>停止要因コメントに書かれる種別名</summary>
         public static string GetReasonComment(this OperationType type) => type.ToString();
+
+        /// <summary>コメントの無い停止の要因</summary>
+        public static GalleVio.KaizenApps.PauseReasons ToPauseReasons(this OperationType type) 
+        {
+            // The inverse of PauseReasonsMixin's comment table (PowerOff reasons carry PowerOn's comment and so on).
+            switch (type)
+            {
+                case OperationType.PowerOn: return GalleVio.KaizenApps.PauseReasons.PowerOff;
+                case OperationType.PowerOff: return GalleVio.KaizenApps.PauseReasons.PowerOn;
+                case OperationType.RemoteStart: return GalleVio.KaizenApps.PauseReasons.Read;
+                default: return GalleVio.KaizenApps.PauseReasons.Unknown;
+            }
+        }
 
         public static string Name(this OperationType type) => type.ToString();
 

@@ -1983,7 +1983,7 @@ namespace Ralvero.VALVARIO.KMLib.Enums
         }
         #endregion
 
-        public static string NameWithUnit(this CutResultTrendType item, CutTorqueSrc torqueSrc = CutTorqueSrc.Both, GalleVio.Enums.LengthUnitType unitType = GalleVio.Enums.LengthUnitType.Mm)
+        public static string NameWithUnit(this CutResultTrendType item, CutTorqueSrc torqueSrc = CutTorqueSrc.Both, GalleVio.Enums.LengthUnitType unitType = GalleVio.Enums.LengthUnitType.MM)
         {
             // The name and the bracketed unit are joined with no space in between, for example the
             // name followed directly by "[mm]". Inch units are used only when unitType.IsInch() is
