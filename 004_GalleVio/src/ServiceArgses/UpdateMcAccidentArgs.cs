@@ -1,11 +1,16 @@
-using System;
-using System.Collections.Generic;
+using GalleVio.AzureDb;
+using GalleVio.McAccidentStatus;
 
 namespace GalleVio.ServiceArgses
 {
     public class UpdateMcAccidentArgs
     {
-        public AzureDb.McAccident Accident { get; set; }
-        public McAccidentStatus.McAccidentState State { get; set; }
+        public McAccident Accident { get; set; }
+        /// <summary> The state the accident is to have after the update. </summary>
+        public McAccidentState State { get; set; }
+
+        public static UpdateMcAccidentArgs ForStart(McAccident accident) => new UpdateMcAccidentArgs { Accident = accident, State = McAccidentState.Started };
+        public static UpdateMcAccidentArgs ForUpdateState(McAccident accident) => new UpdateMcAccidentArgs { Accident = accident, State = accident.State };
+        public static UpdateMcAccidentArgs ForComplete(McAccident accident) => new UpdateMcAccidentArgs { Accident = accident, State = McAccidentState.Complete };
     }
 }

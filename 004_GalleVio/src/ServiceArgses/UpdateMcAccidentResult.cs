@@ -1,11 +1,12 @@
-using System;
 using System.Collections.Generic;
+using GalleVio.AzureDb;
 
 namespace GalleVio.ServiceArgses
 {
     public class UpdateMcAccidentResult
     {
-        public List<AzureDb.McAccidentDocumentInfo> Documents { get; set; }
-        public AzureDb.McAccident Accident { get; set; }
+        public UpdateMcAccidentErr Err { get; set; }
+        public McAccident Accident { get; set; }
+        public List<McAccidentDocumentInfo> Documents { get; set; } = new List<McAccidentDocumentInfo>();
     }
 }
