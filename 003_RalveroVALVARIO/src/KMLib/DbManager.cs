@@ -4,11 +4,7 @@ using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.Valvario.KMC;
 using GalleVio;
 using GalleVio.AzureDb.SearchConditions;
-using GalleVio.HubCommon;
 using GalleVio.Mobile;
-using GalleVio.PMInfo;
-using GalleVio.ProcessData;
-using GalleVio.ServiceModel;
 using GalleVio.SqlServerModel;
 using System;
 using System.Collections.Generic;
@@ -16,9 +12,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using Ralvero.VALVARIO.KMLib.Plugin;
-using GalleVio.SqlServerModel.KMQ;
 using System.Linq;
-using GalleVio.PMInfoSearchCondition;
 using System.Runtime.Serialization;
 
 namespace Ralvero.VALVARIO.KMLib {
