@@ -33,6 +33,10 @@ namespace Ralvero.Valvario.KMC
             ObjectCreationHandling = ObjectCreationHandling.Replace, ReferenceLoopHandling = ReferenceLoopHandling.Ignore,
         };
 
+        /// <summary> Writes a search condition as its plain fields. </summary>
+        private static readonly JsonSerializer FilterSerializer = JsonSerializer.Create(new JsonSerializerSettings {
+            ContractResolver = new SetterResolver(), ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
+
         private string _url;
         private string _session;
         private string _loginId;
@@ -80,11 +84,11 @@ namespace Ralvero.Valvario.KMC
         /// <summary> A record of a Public* kind, which the server gives without a login. </summary>
         protected T GetPublic<T>(string kind, string id) => FromJson<T>(Send(new JObject { ["op"] = "get", ["kind"] = kind, ["id"] = id }));
 
-        /// <summary> Init that keeps the failure in LastError instead of throwing; IsConnected tells the outcome. </summary>
+        /// <summary> Init that keeps the failure (in LastError and as the program's error message) instead of throwing; IsConnected tells the outcome. </summary>
         public void InitIgnoreException(string loginId, string passwd, string url, string pcName = "", bool isFallback = false)
         {
             try { Init(loginId, passwd, url); LastError = null; }
-            catch (Exception ex) { _session = null; LastError = ex; }
+            catch (Exception ex) { _session = null; LastError = ex; Ralvero.Common.Data.Err.Common.SetErr(ex); }
         }
 
         public void Relogin() => Init(_loginId, _password, _url);
@@ -102,7 +106,7 @@ namespace Ralvero.Valvario.KMC
             lock (FileAccessLock) action();
         }
 
-        /// <summary> The key of this PC: a hash of its machine name and the system drive's volume. </summary>
+        /// <summary> The key of this PC: a hash of its machine name, system folder and domain. </summary>
         public static string CreatePcKey()
         {
             using (var sha = System.Security.Cryptography.SHA256.Create())
@@ -158,7 +162,7 @@ namespace Ralvero.Valvario.KMC
         protected static string NewId() => Guid.NewGuid().ToString("N");
         /// <summary> Records of the kind that match the filter's fields (see the server's Store.Matches), with their ids. </summary>
         protected List<(string id, T item)> FindWithIds<T>(string kind, object filter = null) =>
-            Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
+            Call("find", kind, null, null, filter == null ? null : JToken.FromObject(filter, FilterSerializer)).Select(x => ((string)x["id"], FromJson<T>(x["item"]))).ToList();
         protected List<T> Find<T>(string kind, object filter = null) => FindWithIds<T>(kind, filter).Select(x => x.item).ToList();
         /// <summary> An object of type T with the values given (by property name), so the callers need not name the types of its members. </summary>
         protected static T Make<T>(object values) => FromJson<T>(ToJson(values));
