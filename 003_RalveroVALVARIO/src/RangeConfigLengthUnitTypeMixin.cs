@@ -4,15 +4,7 @@ using System.Security.Cryptography;
 
 
 using Ralvero.Common;
-using Ralvero.Common.Lib;
-using Ralvero.Common.Lib.Static;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.LinqEx;
-using Ralvero.Common.Data.SrcExtToDestExt;
-using Ralvero.Common.Data.MeterMarks;
-using Ralvero.Common.Ref;
-using Ralvero.Common.App.Forms;
-using Ralvero.Common.String;
 
 using Ralvero.VALVARIO.KMLib;
 using GalleVio.Enums;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Ralvero.Common.Data;
-using Ralvero.Common.Ref;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 
 namespace Ralvero.VALVARIO.FactoriesComparisonPlugin

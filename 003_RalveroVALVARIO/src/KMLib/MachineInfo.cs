@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Functions.String;
 using Microsoft.VisualBasic;
 using Ralvero.Common;
 using Ralvero.Common.Data;

@@ -4,12 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.Common;
-using Ralvero.Common.ComponentModelMixIn;
 using Ralvero.Common.Data;
-using Ralvero.Common.Devices.Call;
-using Ralvero.Common.Devices.Prob;
-using Ralvero.Common.Threading;
-using Ralvero.VALVARIO.KMLib.Data;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.Work;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Resource.Operation;
 using GalleVio;
 using GalleVio.KaizenApps;
 using GalleVio.AzureDb.Plugin;

@@ -5,7 +5,6 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Forms;
-using Ralvero.VALVARIO.KMLib.Resource.MachineConfig;
 using Ralvero.Valvario.KMC;
 using GalleVio;
 

@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Cnc;
 using Ralvero.VALVARIO.KMLib.Work;
 using GalleVio.Enums;
 using GalleVio.Robot;

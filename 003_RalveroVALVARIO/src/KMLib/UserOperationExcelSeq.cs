@@ -10,7 +10,6 @@ using OfficeOpenXml;
 using OfficeOpenXml.Drawing.Chart;
 using OfficeOpenXml.Style;
 using Ralvero.VALVARIO.KMLib.Work;
-using Ralvero.VALVARIO.KMLib.Shared;
 using Common = Ralvero.Shared.UI.Common;
 using Ralvero.Common;
 

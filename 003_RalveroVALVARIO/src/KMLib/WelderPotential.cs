@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Common = Ralvero.Shared.UI.Common;
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Cnc;
 using Ralvero.VALVARIO.KMLib.Welders;
 using GalleVio;
 using GalleVio.Robot;

@@ -16,7 +16,6 @@ using GalleVio.AzureDb;
 using Ralvero.Valvario.KMC.Plugin;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 using System.Drawing;
-using Ralvero.VALVARIO.KMLib.ConfigMixIn;
 
 namespace Ralvero.VALVARIO.NcLib
 {

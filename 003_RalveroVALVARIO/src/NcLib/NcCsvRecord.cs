@@ -5,19 +5,11 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Ralvero.Common;
-using Ralvero.Common.Lib;
-using Ralvero.Common.Lib.Static;
-using Ralvero.Common.Data.LinqEx;
-using Ralvero.Common.Data.SrcExtToDestExt;
-using Ralvero.Common.Data.MeterMarks;
-using Ralvero.Common.Ref;
-using Ralvero.Common.App.Forms;
 
 using Ralvero.VALVARIO.KMLib;
 using static Ralvero.VALVARIO.KMLib.App;
 using Ralvero.VALVARIO.KMLib.Enums;
 using System.Windows.Forms;
-using Ralvero.Common.Con;
 
 namespace Ralvero.VALVARIO.NcLib
 {

@@ -3,20 +3,10 @@ using System.Collections.Generic;
 
 
 using Ralvero.Common;
-using Ralvero.Common.Lib;
-using Ralvero.Common.Lib.Static;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.LinqEx;
-using Ralvero.Common.Data.SrcExtToDestExt;
-using Ralvero.Common.Data.MeterMarks;
-using Ralvero.Common.Ref;
-using Ralvero.Common.App.Forms;
-using Ralvero.Common.String;
 
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using static Ralvero.VALVARIO.KMLib.App;
-using Ralvero.VALVARIO.KMLib.Config.LifeAlarm;
-using Ralvero.VALVARIO.KMLib.OperationRecord;
 
 namespace Ralvero.VALVARIO.KML.Enums
 {

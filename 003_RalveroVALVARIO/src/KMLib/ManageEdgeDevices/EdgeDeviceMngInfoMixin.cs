@@ -1,20 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Ralvero.VALVARIO.KMLib.Form;
-using Ralvero.VALVARIO.KMLib.CommonObj;
-using Ralvero.VALVARIO.KMLib.MEDeviceDataExch;
-using SelsarenMicsClient.Wrapper;
-using KMLib.ToLog;
 using LogLibException = KMLib.ToLog.LogLibException;
 using GalleVio;
-using ExceptionExLib.Wrapper;
-using GalleVio.ServiceContract.Data;
 using GalleVio.SqlServerModel;
-using GalleVio.ServiceContract;
 using System.ServiceModel;
 using static KMLib.ToLog.LogLibConst;
-using GalleVio.Define.AccumulateFileIndentify;
-using InfLib;
 using static KMLib.ToLog.LogLibDefine;
 
 namespace Ralvero.VALVARIO.KMLib.ManageEdgeDevices

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Enums;
-using Ralvero.VALVARIO.KMLib.Maintenances.Process;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.Mc.MachineryDatas;
 using Ralvero.VALVARIO.KMLib.Work;

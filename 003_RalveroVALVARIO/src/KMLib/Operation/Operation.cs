@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Configures;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using GalleVio;

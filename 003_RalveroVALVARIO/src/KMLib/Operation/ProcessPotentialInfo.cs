@@ -4,13 +4,6 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 	using System.Data.Linq;
 	using System.Data.Linq.Mapping;
 	using Ralvero.Common;
-	using Ralvero.Common.Inventory;
-	using Ralvero.Common.FileAndFolder;
-	using Ralvero.Common.Windows.Controls;
-	using Ralvero.Common.Converters;
-	using Ralvero.Common.Log;
-	using Ralvero.Common.Language.TagEditor;
-	using Ralvero.Common.Windows.FileBrowser.DriveAccess;
 	using GalleVio;
 
 	/// <summary>

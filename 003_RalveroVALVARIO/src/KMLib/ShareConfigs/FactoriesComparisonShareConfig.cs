@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Settings;
 using GalleVio.AzureDb;
 using GalleVio.Enums;
 using GalleVio.FactoryComparison;

@@ -1,4 +1,3 @@
-using Ralvero.VALVARIO.KMLib.Helpers;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
     using Ralvero.Common.UI;
-    using Ralvero.Common.UI.Helpers;
     using Ralvero.VALVARIO.KMLib.Controls;
 
     partial class McMaintenanceItemCtrl {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Files;
 using GalleVio;
 
 namespace Ralvero.VALVARIO.KMLib.Viewers

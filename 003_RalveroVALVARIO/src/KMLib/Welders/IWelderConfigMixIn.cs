@@ -1,7 +1,6 @@
 using System;
 
 using Ralvero.Common;
-using Ralvero.VALVARIO.KMLib.Files;
 using GalleVio;
 using GalleVio.ProgramEvaluations;
 

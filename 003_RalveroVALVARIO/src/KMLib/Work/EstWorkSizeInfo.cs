@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Geometry;
 
 namespace Ralvero.VALVARIO.KMLib.Work
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Ref;
 using Ralvero.Common.UI;
 using static Ralvero.VALVARIO.KMLib.App;
 

@@ -1,4 +1,3 @@
-using Ralvero.VALVARIO.KMLib.Mc.Alarm;
 
 namespace Ralvero.VALVARIO.KMLib.Mc.Plugin
 {
