@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ralvero.Common;
-using static Ralvero.VALVARIO.KMLib.UI.IfCommon;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -9,11 +9,9 @@ using OfficeOpenXml.Style;
 using System.Drawing;
 using OfficeOpenXml.Drawing.Chart;
 using Ralvero.Common;
-using static Ralvero.VALVARIO.KMLib.UI.IfCommon;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static Ralvero.Common.Data.LogLevel;
 
   static class EpplusMixin
   {

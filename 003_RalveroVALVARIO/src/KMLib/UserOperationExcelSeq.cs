@@ -15,7 +15,6 @@ using Ralvero.Common;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static Ralvero.Common.Data.LogLevel;
   using static Common;
 
   public static class UserOperationExcelSeq

@@ -1,11 +1,9 @@
 using Ralvero.Common.Data;
 using GalleVio;
 using Ralvero.Common;
-using static Ralvero.VALVARIO.KMLib.UI.IfCommon;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static LogLevel;
 
   /// <summary> 溶接機稼働状態 </summary>
   public static class WelderOperatingStatusMixIn

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Common = Ralvero.Shared.UI.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Welders;
 using GalleVio;
