@@ -102,6 +102,12 @@ namespace Ralvero.Common.UI {
         public static bool IsCancel(this DialogResult result) => result == DialogResult.Cancel;
         public static bool IsYes(this DialogResult result) => result == DialogResult.Yes;
         public static bool IsNo(this DialogResult result) => result == DialogResult.No;
+        public static bool IsNotOk(this DialogResult result) => result != DialogResult.OK;
+
+        /// <summary>Throws <see cref="CanceledException"/> unless result is OK.</summary>
+        public static void IfNotOkThenCancel(this DialogResult result) {
+            if (result != DialogResult.OK) throw new CanceledException();
+        }
     }
 
     public static partial class ComboBoxMixIn {
@@ -109,6 +115,15 @@ namespace Ralvero.Common.UI {
         public static void Set<T>(this ComboBox.ObjectCollection list, IEnumerable<T> items, Func<T, string> toStr) {
             list.Clear();
             list.AddRange(items.Select(x => (object)new Nameable<T>(toStr(x), x)).ToArray());
+        }
+
+        /// <summary>The selected item (or the value of a selected <see cref="Nameable{T}"/>) as T; default when none.</summary>
+        public static T SelectedItem<T>(this ComboBox comboBox) {
+            switch (comboBox.SelectedItem) {
+                case T v: return v;
+                case Nameable<T> n: return n.Value;
+                default: return default(T);
+            }
         }
 
         /// <summary>Selects the item equal to value (or holding it as a Nameable value); no selection when none.</summary>
