@@ -9,20 +9,6 @@ namespace Ralvero.Common.Data
 {
     // Mixins 015 (Ralvero.Common.IA) calls that were not written yet.
 
-    public static partial class ObjectMixIn
-    {
-        /// <summary>
-        /// Runs act on obj and gives obj back, for chained calls.
-        /// </summary>
-        public static T Doing<T>(this T obj, Action<T> act)
-        {
-            act(obj);
-            return obj;
-        }
-
-
-    }
-
     public static partial class ListMixIn
     {
         /// <summary>
@@ -54,19 +40,6 @@ namespace Ralvero.Common.Data
     public static class AsyncWorkMixIn
     {
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
-    }
-
-    public static partial class ObjectMixIn
-    {
-        /// <summary>
-        /// Runs act on obj only when condition holds; gives obj back.
-        /// </summary>
-        public static T VIf<T>(this T obj, bool condition, Action<T> act)
-        {
-            if (condition)
-                act(obj);
-            return obj;
-        }
     }
 
     public static partial class GraphicsMixIn

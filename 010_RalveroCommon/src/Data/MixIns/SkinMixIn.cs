@@ -42,9 +42,4 @@ namespace Ralvero.Common.Data {
             return task.GetAwaiter().GetResult();
         }
     }
-
-    public partial class AsyncWork {
-        /// <summary>Waits up to timeout for the work to end; false on timeout.</summary>
-        public bool Wait(TimeSpan timeout) => Wait(false, timeout.TotalMilliseconds);
-    }
 }
