@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 
 namespace Ralvero.Common.Data
@@ -24,13 +25,38 @@ namespace Ralvero.Common.Data
     public static partial class PointMixIn
     {
         public static PointF ToPointF(this Point pt) => new PointF(pt.X, pt.Y);
+        public static Point GetOffset(this Point pt, Point offset) => new Point(pt.X + offset.X, pt.Y + offset.Y);
         public static Point GetOffset(this Point pt, int x, int y) => new Point(pt.X + x, pt.Y + y);
+        public static Point GetDif(this Point pt, Point pt2) => new Point(pt.X - pt2.X, pt.Y - pt2.Y);
+        public static Point Multiply(this Point pt, float value) => new Point((int)(pt.X * value), (int)(pt.Y * value));
+        public static Point Divide(this Point pt, float value) => new Point((int)(pt.X / value), (int)(pt.Y / value));
+
+        /// <summary>
+        /// Direction from pt to pt2 in degrees (0 along +X, 90 along +Y).
+        /// </summary>
+        public static double GetAngle(this Point pt, Point pt2) => Math.Atan2(pt2.Y - pt.Y, pt2.X - pt.X) * 180 / Math.PI;
     }
 
     public static class AsyncWorkMixIn
     {
         public static bool Wait(this AsyncWork work, TimeSpan timeout) => work.Wait(false, timeout.TotalMilliseconds);
     }
+
+    public static partial class GraphicsMixIn
+    {
+        /// <summary>
+        /// Draws the text over a box of its own size filled with backBrush.
+        /// </summary>
+        public static void FillString(this Graphics graphics, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format)
+        {
+            var size = graphics.MeasureString(text, font, PointF.Empty, format);
+            float x = point.X - (format.Alignment == StringAlignment.Center ? size.Width / 2 : format.Alignment == StringAlignment.Far ? size.Width : 0);
+            float y = point.Y - (format.LineAlignment == StringAlignment.Center ? size.Height / 2 : format.LineAlignment == StringAlignment.Far ? size.Height : 0);
+            graphics.FillRectangle(backBrush, x, y, size.Width, size.Height);
+            graphics.DrawString(text, font, brush, point, format);
+        }
+    }
+
 
     public static partial class RangeMixIn
     {
