@@ -81,7 +81,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
         /// Builds a new set of dictionaries and lists on every access, so callers that read it
         /// repeatedly should keep the result.
         /// </summary>
-        ReadOnlyDictionary<int, Dictionary<DateTime, List<IOperation>>> IOperations.PathItems =>
+        System.Collections.ObjectModel.ReadOnlyDictionary<int, Dictionary<DateTime, List<IOperation>>> IOperations.PathItems =>
             PathItems.ToDictionary(x => x.Key, y => y.Value.ToDictionary(x => x.Key, x => x.Value.Cast<IOperation>().ToList()))
                 .AsReadOnly();
 

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.Valvario.KMS.ToolUniteds;
 using Ralvero.VALVARIO.KMLib.Forms;
 using GalleVio;
 
@@ -257,7 +256,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated.ToolUnitedSearch
                 var tools = await Task.Run(() => App.Service.GetToolSpecList(args), cancelTkn);
 
                 // Zero hits is Unknown rather than Success.
-                return (tools.Count > 0 ? ToolsUnitedSearchResultType.Success : ToolsUnitedSearchResultType.Unknown, tools, "");
+                return (tools.Count > 0 ? ToolsUnitedSearchResultType.Success : ToolsUnitedSearchResultType.GetZero, tools, "");
             }
             catch (Exception e)
             {
@@ -269,7 +268,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated.ToolUnitedSearch
                 var isConnectErr = ex != null && ex.Detail.Type.Contains("WebException");
 
                 App.SetErr(e);
-                var errorType = isConnectErr ? ToolsUnitedSearchResultType.ConnectionFail : ToolsUnitedSearchResultType.Failure;
+                var errorType = isConnectErr ? ToolsUnitedSearchResultType.ToolsUnitedErr : ToolsUnitedSearchResultType.Failure;
                 // An empty list is returned so the caller's tools.Count shows 0 hits.
                 return (errorType, new List<ToolBase>(), e.Message);
             }
