@@ -4,6 +4,8 @@ using Ralvero.Common.UI;
 using Ralvero.Common.Data;
 using GalleVio.AzureDb;
 using GalleVio.ServiceArgses;
+using GalleVio.AzureDb.SearchConditions;
+using GalleVio.SqlServerModel;
 using System.Windows.Forms;
 using GalleVio;
 using System.Linq;
