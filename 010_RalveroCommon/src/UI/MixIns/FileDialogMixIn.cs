@@ -14,6 +14,16 @@ namespace Ralvero.Common {
 
         public static short GetRandom(short min, short max) => (short)GetRandom((int)min, (int)max);
 
+        /// <summary>count values spread at random over range (Min to Max).</summary>
+        public static T[] GetRandoms<T>(int count, Data.Range<T> range) where T : struct, IComparable<T> {
+            double min = Convert.ToDouble(range.Min), max = Convert.ToDouble(range.Max);
+            var ret = new T[count];
+            lock (_Random) {
+                for (int i = 0; i < count; i++) ret[i] = (T)Convert.ChangeType(min + (max - min) * _Random.NextDouble(), typeof(T));
+            }
+            return ret;
+        }
+
         /// <summary>"xlsx" -> "xlsx files|*.xlsx"; "*" or "" -> every file.</summary>
         private static string ToFilter(IEnumerable<string> exts) {
             var list = exts.Select(x => (x ?? "").TrimStart('*', '.')).ToList();
@@ -62,6 +72,14 @@ namespace Ralvero.Common {
         }
 
         public static FileInfo SelectReadFile(this FileInfo file, IWin32Window owner, string ext, bool checkFileExists) => file.SelectReadFile(owner, new[] { ext }, checkFileExists);
+
+        /// <summary>The file chosen in a save-file dialog proposing file; null when cancelled.</summary>
+        public static FileInfo SelectWriteFile(this FileInfo file, IWin32Window owner, IList<string> exts) {
+            var path = Utils.SelectWriteFile(owner, exts, file?.FullName ?? "");
+            return path == null ? null : new FileInfo(path);
+        }
+
+        public static FileInfo SelectWriteFile(this FileInfo file, IWin32Window owner, string ext) => file.SelectWriteFile(owner, new[] { ext });
 
         /// <summary>Path chosen in a save-file dialog proposing defaultPath; null when cancelled.</summary>
         public static string SelectWriteFile(this IWin32Window owner, string ext, string defaultPath) => Utils.SelectWriteFile(owner, ext, defaultPath);
