@@ -4,15 +4,7 @@ using System.Security.Cryptography;
 
 
 using Ralvero.Common;
-using Ralvero.Common.Lib;
-using Ralvero.Common.Lib.Static;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.LinqEx;
-using Ralvero.Common.Data.SrcExtToDestExt;
-using Ralvero.Common.Data.MeterMarks;
-using Ralvero.Common.Ref;
-using Ralvero.Common.App.Forms;
-using Ralvero.Common.String;
 
 using Ralvero.VALVARIO.KMLib;
 using GalleVio.Enums;
@@ -79,9 +71,9 @@ public static class RangeConfigLengthUnitTypeMixin
             case RangeConfigLengthUnitType.Meter:
                 return v;
             case RangeConfigLengthUnitType.Inch:
-                return AnyClass.MmToInch(LengthUnitType.inch, v);
+                return AnyClass.MmToInch(LengthUnitType.Inch, v);
             case RangeConfigLengthUnitType.Yard:
-                return AnyClass.MeterToYard(LengthUnitType.inch, v);
+                return AnyClass.MeterToYard(LengthUnitType.Inch, v);
             default:
                 throw new ArgumentOutOfRangeException("type", type, null);
         }

@@ -10,13 +10,11 @@ using OfficeOpenXml;
 using OfficeOpenXml.Drawing.Chart;
 using OfficeOpenXml.Style;
 using Ralvero.VALVARIO.KMLib.Work;
-using Ralvero.VALVARIO.KMLib.Shared;
 using Common = Ralvero.Shared.UI.Common;
 using Ralvero.Common;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static Ralvero.Common.Data.LogLevel;
   using static Common;
 
   public static class UserOperationExcelSeq
