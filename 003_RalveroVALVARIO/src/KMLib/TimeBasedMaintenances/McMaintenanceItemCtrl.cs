@@ -12,6 +12,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
     /// </summary>
     public partial class McMaintenanceItemCtrl : UserControl {
         private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Panel panel12;
         private Ralvero.Common.UI.PanelEx pnlConfirmItems;
         private Ralvero.Common.UI.LinerPanel linerPanel9;
         private KmDataGridView dgvConfirmItems;
