@@ -116,7 +116,7 @@ namespace Ralvero.Common.Data {
 
     public static partial class GraphicsMixIn {
         /// <summary>Draws text over a rectangle filled with backBrush.</summary>
-        public static void FillString(this Graphics g, string text, Font font, Brush brush, Brush backBrush, PointF point, StringFormat format) {
+        public static void FillString(this Graphics g, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format) {
             var size = g.MeasureString(text, font, point, format);
             var x = point.X;
             if (format.Alignment == StringAlignment.Center) x -= size.Width / 2;

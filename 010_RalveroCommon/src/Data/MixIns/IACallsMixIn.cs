@@ -8,18 +8,6 @@ namespace Ralvero.Common.Data
 {
     // Mixins 015 (Ralvero.Common.IA) calls that were not written yet.
 
-    public static partial class ObjectMixIn
-    {
-        /// <summary>
-        /// Runs act on obj and gives obj back, for chained calls.
-        /// </summary>
-        public static T Doing<T>(this T obj, Action<T> act)
-        {
-            act(obj);
-            return obj;
-        }
-    }
-
     public static partial class ListMixIn
     {
         /// <summary>
