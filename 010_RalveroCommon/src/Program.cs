@@ -3,7 +3,7 @@ namespace Ralvero.Common
     /// <summary>
     /// Start-up of the library: every entry class calls Init, which runs its set-up once.
     /// </summary>
-    public static class Program
+    internal static class Program
     {
         public static ResString ResStr { get; } = new ResString(Resources.CommonResString.ResourceManager);
 
