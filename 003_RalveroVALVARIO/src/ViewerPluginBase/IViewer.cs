@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using GalleVio;
 using GalleVio.SqlServerModel;
 using Ralvero.Valvario.KMC.Plugin;
+using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.Plugin;
 
@@ -25,8 +27,8 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
         IMachineInfos GetMachineInfos(bool myCompanyOnly);
         IMachineInfos GetMachineInfos(bool myCompanyOnly, bool forToolMaker, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker);
 
-        /// <summary>Reloads the viewer's own machine list.</summary>
-        void GetMachineInfosAndRefresh();
+        /// <summary>The machine list read anew from the server.</summary>
+        List<MachineInfo> GetMachineInfosAndRefresh();
 
         void EditEdgeDevicePosition(IWin32Window owner, EdgeDeviceMngInfo info, double zoom, MapType mapType);
         void EditEnOceanSensorPosition(IWin32Window owner, EnOceanSensorInfo info, double zoom, MapType mapType);

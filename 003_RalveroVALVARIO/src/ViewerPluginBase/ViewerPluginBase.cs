@@ -30,5 +30,20 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
 
         /// <summary>作業者連携データ表示</summary>
         public virtual void ShowWorkerLinkData(ShowWorkerLinkDataCondition condition) { }
+
+        /// <summary>Menu items a new user gets as favourites (null: none).</summary>
+        public virtual IList<MenuItem> GetDefaultFavoriteMenuItems() => null;
+
+        /// <summary>Experimental menu items, offered to the master id or in developer debug (null: none).</summary>
+        public virtual IList<MenuItem> GetExperimentalMenuItems() => null;
+
+        /// <summary>Shows the bulletin board at the url ("" for its top); false when the plug-in has none.</summary>
+        public virtual bool ShowBbs(string url) => false;
+
+        /// <summary>Shows the terms of use to a user who has not accepted them; false when the plug-in has none.</summary>
+        public virtual bool ShowNonAcceptTerms() => false;
+
+        /// <summary>Shows the update information with its terms; false when the plug-in has none.</summary>
+        public virtual bool ShowUpdateInfoTerms(bool forceShow) => false;
     }
 }
