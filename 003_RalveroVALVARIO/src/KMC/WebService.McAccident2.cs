@@ -6,8 +6,8 @@ using GalleVio.ServiceArgses;
 
 namespace Ralvero.Valvario.KMC
 {
-    // The newer accident form (McAccident2Info, id = accident id) with its files (McAccident2File,
-    // id = file id) and the staff lists (McAccident2StaffList).
+    // The newer accident form (McAccident2Info, id = accident id, its files within) and the staff
+    // lists (McAccident2StaffList).
     public partial class WebService
     {
         public List<McAccident2Info> SearchMcAccident2Infos(SearchMcAccident2InfoArgs args) =>
@@ -18,7 +18,7 @@ namespace Ralvero.Valvario.KMC
         /// <summary>
         /// Adds (no Id) or overwrites the accident. One stored with another UpdatedDate than the one
         /// sent was edited meanwhile: refused unless ForceOverwrite. The files of DocsEdit are added
-        /// and removed; their bytes are kept apart from the accident.
+        /// and deleted (a file is known by its title and type).
         /// </summary>
         public UpdateMcAccident2InfoResult UpdateMcAccident2Info(UpdateMcAccident2InfoArgs args)
         {
@@ -28,33 +28,23 @@ namespace Ralvero.Valvario.KMC
                 return new UpdateMcAccident2InfoResult { Success = false, IsAlreadyEdited = true, Accident = stored };
             if (stored == null)
             {
-                accident.Id = accident.Id ?? NewId();
+                accident.Id = string.IsNullOrEmpty(accident.Id) ? NewId() : accident.Id;
                 accident.RequestedDate = DateTimeOffset.Now;
             }
-            foreach (var file in args.DocsEdit?.RemoveDocs ?? new List<McAccident2FileInfo>())
-            {
-                Delete("McAccident2File", file.Id);
-                accident.Docs.Files.RemoveAll(x => x.Id == file.Id);
-            }
-            foreach (var file in args.DocsEdit?.AddDocs ?? new List<McAccident2FileInfo>())
-            {
-                file.Id = NewId();
-                Put("McAccident2File", file.Id, file.DataBytes);
-                file.DataBytes = null;
-                accident.Docs.Files.Add(file);
-            }
+            else accident.Docs.Files = stored.Docs.Files; // the files with their bytes as stored
+            foreach (var file in args.DocsEdit?.DelDocs ?? new List<McAccident2FileInfo>())
+                accident.Docs.Files.RemoveAll(x => SameFile(x, file));
+            accident.Docs.Files.AddRange(args.DocsEdit?.AddDocs ?? new List<McAccident2FileInfo>());
             accident.UpdatedDate = DateTimeOffset.Now;
             Put(nameof(McAccident2Info), accident.Id, accident);
             return new UpdateMcAccident2InfoResult { Success = true, IsAlreadyEdited = false, Accident = accident };
         }
 
-        public McAccident2FileInfo GetMcAccident2Document(GetMcAccident2DocumentArgs args)
-        {
-            var file = GetMcAccident2Info(args.AccidentId)?.Docs.Files.FirstOrDefault(x => x.Id == args.File?.Id)
-                ?? throw new WebServiceException("NotFound", args.File?.Id);
-            file.DataBytes = Get<byte[]>("McAccident2File", file.Id);
-            return file;
-        }
+        private static bool SameFile(McAccident2FileInfo a, McAccident2FileInfo b) => a.Title == b?.Title && a.Type == b?.Type;
+
+        public McAccident2FileInfo GetMcAccident2Document(GetMcAccident2DocumentArgs args) =>
+            GetMcAccident2Info(args.AccidentId)?.Docs.Files.FirstOrDefault(x => SameFile(x, args.File))
+                ?? throw new WebServiceException("NotFound", args.File?.Title);
 
         public List<McAccident2StaffList> GetAllMcAccident2StaffList() => Find<McAccident2StaffList>(nameof(McAccident2StaffList));
 

@@ -1,9 +1,9 @@
 namespace GalleVio.ServiceArgses
 {
+    /// <summary>How an accident update ended.</summary>
     public enum UpdateMcAccidentErr
     {
         OK,
-        /// <summary> The accident changed or went away on the server: read it again. </summary>
         NeedsReLoad,
         DocumentStorageUpdateException,
         ServerException,
