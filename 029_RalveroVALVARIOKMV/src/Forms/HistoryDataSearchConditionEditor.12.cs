@@ -46,7 +46,7 @@ namespace Ralvero.VALVARIO.KMV.Forms {
         private IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition> McIndicatorData => this;
         // This is a get-only auto-property with no initializer shown, so it can only be set in a
         // constructor of this class.
-        GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>.Config { get; }
+        GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>.Config { get; } = new GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition();
         GalleVio.AzureDb.MessageType IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>.Type => GalleVio.AzureDb.MessageType.McIndicatorData;
 
         // This copies the saved condition into the shared controls. The date range and sort column
@@ -106,7 +106,7 @@ namespace Ralvero.VALVARIO.KMV.Forms {
         }
 
         private IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition> Photo => this;
-        GalleVio.AzureDb.SearchConditions.PhotoSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.Config { get; }
+        GalleVio.AzureDb.SearchConditions.PhotoSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.Config { get; } = new GalleVio.AzureDb.SearchConditions.PhotoSearchCondition();
         GalleVio.AzureDb.MessageType IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.Type => GalleVio.AzureDb.MessageType.Photo;
 
         void IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.ConfigToCtl() {
@@ -234,7 +234,7 @@ namespace Ralvero.VALVARIO.KMV.Forms {
         }
 
         private IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition> AiAlarm => this;
-        GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition>.Config { get; }
+        GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition>.Config { get; } = new GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition();
         GalleVio.AzureDb.MessageType IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition>.Type => GalleVio.AzureDb.MessageType.AiAlarm;
 
         void IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AiAlarmSearchCondition>.ConfigToCtl() {

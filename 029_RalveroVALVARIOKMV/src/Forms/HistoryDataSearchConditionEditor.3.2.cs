@@ -55,7 +55,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         // reached.
         private IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition> CuttingChipsChange => this;
 
-        CuttingChipsChangeSearchCondition IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition>.Config { get; }
+        CuttingChipsChangeSearchCondition IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition>.Config { get; } = new CuttingChipsChangeSearchCondition();
         
         MessageType IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition>.Type => MessageType.CuttingChipsChange;
 
@@ -221,7 +221,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         private IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition> LatestCuttingCondition => this;
 
-        LatestCuttingConditionSearchCondition IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.Config { get; }
+        LatestCuttingConditionSearchCondition IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.Config { get; } = new LatestCuttingConditionSearchCondition();
         
         // This is a different message type from the plain cutting-condition editor, even though
         // both use the same config.

@@ -191,7 +191,7 @@ public partial class HistoryDataSearchConditionEditor : IHistoryDataSearchCondit
     /// interface view of the form.
     /// </summary>
     private IHistoryDataSearchConditionEditor<LatestWeldingConditionSearchCondition> LatestWelding => this;
-    LatestWeldingConditionSearchCondition IHistoryDataSearchConditionEditor<LatestWeldingConditionSearchCondition>.Config { get; }
+    LatestWeldingConditionSearchCondition IHistoryDataSearchConditionEditor<LatestWeldingConditionSearchCondition>.Config { get; } = new LatestWeldingConditionSearchCondition();
     /// <summary>
     /// This editor answers to MessageType.LatestWeldingCondition.
     /// </summary>

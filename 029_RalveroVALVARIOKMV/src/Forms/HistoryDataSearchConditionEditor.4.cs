@@ -400,5 +400,70 @@ namespace Ralvero.VALVARIO.KMV.Forms
             this.chkCuttingRoughness.Checked = cond.CuttingRoughnessFilterEnabled;
             this.cuttingRoughnessChecks.SelectItems(cond.SelectedCuttingRoughnessList);
         }
+
+        void IHistoryDataSearchConditionEditor<AnonymousCuttingConditionSearchCondition>.CtlToConfig()
+        {
+            // The anonymous condition is written through its CuttingConditionSearchCondition type.
+            // The machine filter is not written here because this mode hides its panel.
+            var config = (CuttingConditionSearchCondition)this.AnonymousCuttingCondition.Config;
+
+            config.SortColumn = sortColumnCtrl.PropertyName;
+            config.Acending = sortColumnCtrl.Ascending;
+            config.ToolNameFilterEnabled = this.toolSelectCtrl.TitleChecked;
+            config.SelectedToolNameList = config.ToolNameFilterEnabled ? this.toolSelectCtrl.GetItems() : null;
+
+            config.ToolNoFilterEnabled = this.toolNoSelectCtrl.TitleChecked;
+            // Unlike the other lists, the tool numbers are stored even when their filter is off.
+            // Each text item is converted with ToInt.
+            config.SelectedToolNoList = this.toolNoSelectCtrl.GetItems().Select(x => x.ToInt()).ToList();
+
+            config.ToolTypeFileterEnabled = this.toolTypeSelectCtrl.TitleChecked;
+            // Drops everything from the first "(" onward, so "ABC(xyz)" becomes "ABC".
+            config.SelectedToolTypeList = config.ToolTypeFileterEnabled ? this.toolTypeSelectCtrl.GetItems().Select(x => x.ReplaceByRegex("\\(.*", "")).ToList() : null;
+
+            config.LubricationPresenceFilterEnabled = this.checkLubricationSelect.Checked;
+            config.SelectedLubricationPresenceList = config.LubricationPresenceFilterEnabled ? this.lubricationChecks.SelectedItems<bool>() : null;
+            config.MaterialFilterEnabled = this.checkMaterialSelect.Checked;
+            config.SelectedMaterialList = config.MaterialFilterEnabled ? this.SelectedMaterials.Select(x => x.MaterialCode).ToList() : null;
+            // The raw codes are stored whether or not the material filter is on, so ConfigToCtl
+            // can restore the selection later.
+            config.SelectedMaterialRawList = this.SelectedMaterials.Select(x => x.MaterialCode.ToString()).ToList();
+            config.HeatTreatmentSymbolFilterEnabled = this.checkHeatTreatmentSelect.Checked;
+            config.SelectedHeatTreatmentSymbolList = config.HeatTreatmentSymbolFilterEnabled ? this.heatTreatmentChecks.SelectedItems<string>() : null;
+            config.ToolDiameterFilterEnabled = this.DiaRangeCtrl.TitleChecked;
+            // The diameter bounds are stored even when the diameter filter is off.
+            config.ToolDiameterFrom = this.DiaRangeCtrl.Min.ToDbl();
+            config.ToolDiameterTo = this.DiaRangeCtrl.Max.ToDbl();
+            config.ToolIdFilterEnabled = chkToolId.Checked;
+            config.SelectedToolIdList = config.ToolIdFilterEnabled ? SelectedToolIds.ToList() : null;
+            config.CuttingRoughnessFilterEnabled = chkCuttingRoughness.Checked;
+            config.SelectedCuttingRoughnessList = config.CuttingRoughnessFilterEnabled ? this.cuttingRoughnessChecks.SelectedItems<int>() : null;
+        }
+
+        (IList, int, string) IHistoryDataSearchConditionEditor<AnonymousCuttingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        {
+            // The search runs on a separate condition object filled by CopyFrom, not on the
+            // editor's own Config instance.
+            AnonymousCuttingConditionSearchCondition con = new AnonymousCuttingConditionSearchCondition();
+            con.CopyFrom(this.AnonymousCuttingCondition.Config);
+
+            var data = Program.Service.SearchDwhAnonymousCuttingCondition(con, limit, offset);
+            // Rows use ToAnonymousCol, not the ToColumns mapping used by the other history types.
+            return (data.ResultList.Select(s => s.ToAnonymousCol()).ToList(), data.Count, data.Message);
+        }
+
+        void IHistoryDataSearchConditionEditor<AnonymousCuttingConditionSearchCondition>.SetConditionVisibility()
+        {
+            // The two panels are hidden after the shared visibility call, so they stay off
+            // whatever that call set.
+            this.LatestCuttingCondition.SetConditionVisibility();
+            this.pnlMcSearch.Visible = false;
+            this.pnlWorkPartsName.Visible = false;
+        }
+
+        void IHistoryDataSearchConditionEditor<AnonymousCuttingConditionSearchCondition>.Reset()
+        {
+            this.LatestCuttingCondition.Reset();
+        }
     }
 }

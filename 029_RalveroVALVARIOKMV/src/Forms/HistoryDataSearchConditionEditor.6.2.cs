@@ -143,7 +143,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         IHistoryDataSearchConditionEditor<ProcessPauseSearchCondition> ProcessPause => this;
         // Getter-only, so the condition object is never replaced after construction. Every method
         // here edits it in place.
-        ProcessPauseSearchCondition IHistoryDataSearchConditionEditor<ProcessPauseSearchCondition>.Config { get; }
+        ProcessPauseSearchCondition IHistoryDataSearchConditionEditor<ProcessPauseSearchCondition>.Config { get; } = new ProcessPauseSearchCondition();
         MessageType IHistoryDataSearchConditionEditor<ProcessPauseSearchCondition>.Type => MessageType.ProcessPause;
 
         // Restores every control from the stored pause condition, treating null lists as empty.
@@ -279,7 +279,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         }
 
         IHistoryDataSearchConditionEditor<ProcessStartSearchCondition> ProcessStart => this;
-        ProcessStartSearchCondition IHistoryDataSearchConditionEditor<ProcessStartSearchCondition>.Config { get; }
+        ProcessStartSearchCondition IHistoryDataSearchConditionEditor<ProcessStartSearchCondition>.Config { get; } = new ProcessStartSearchCondition();
         // Public rather than explicit, so this one property also answers Type for every listed
         // interface that does not implement it explicitly.
         public MessageType Type => MessageType.ProcessStart;
@@ -395,7 +395,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         }
 
         IHistoryDataSearchConditionEditor<ProcessStopSearchCondition> ProcessStop => this;
-        ProcessStopSearchCondition IHistoryDataSearchConditionEditor<ProcessStopSearchCondition>.Config { get; }
+        ProcessStopSearchCondition IHistoryDataSearchConditionEditor<ProcessStopSearchCondition>.Config { get; } = new ProcessStopSearchCondition();
         MessageType IHistoryDataSearchConditionEditor<ProcessStopSearchCondition>.Type => MessageType.ProcessStop;
     }
 }

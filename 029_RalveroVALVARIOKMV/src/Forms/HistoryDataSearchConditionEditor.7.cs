@@ -137,7 +137,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         // This is get-only, so only a constructor can assign it. If nothing does, it stays null
         // and every member using it fails.
-        ProductionVolumeSearchCondition IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Config { get; }
+        ProductionVolumeSearchCondition IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Config { get; } = new ProductionVolumeSearchCondition();
 
         MessageType IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Type =>
             MessageType.ProductionVolume;
@@ -227,7 +227,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         private IHistoryDataSearchConditionEditor<ToolingListSearchCondition>
             ToolingList { get => this; }
 
-        ToolingListSearchCondition IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Config { get; }
+        ToolingListSearchCondition IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Config { get; } = new ToolingListSearchCondition();
 
         MessageType IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Type =>
             MessageType.ToolingList;

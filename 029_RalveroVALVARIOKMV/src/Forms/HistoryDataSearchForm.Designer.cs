@@ -69,9 +69,9 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			this.ProcessSupplementFileExportMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.PhotoExportMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.graph = new Ralvero.VALVARIO.KMV.Controls.HistoryDataSearchGraph();
-			this.imageView = new Ralvero.VALVARIO.KMV.HistoryDataSearches.HistoryDataSearchImageView();
+			this.imageView = new Ralvero.VALVARIO.KMV.Forms.HistoryDataSearchImageView();
 			this.pageSelector = new Ralvero.VALVARIO.KMV.Controls.PageSelector();
-			this.configEditor = new Ralvero.VALVARIO.KMV.HistoryDataSearches.HistoryDataSearchConditionEditor();
+			this.configEditor = new Ralvero.VALVARIO.KMV.Forms.HistoryDataSearchConditionEditor();
 			this.mcIndicatorGraph = new Ralvero.VALVARIO.KMV.HistoryDataSearches.McIndicatorGraphCtrl();
 			this.pnlConfig.SuspendLayout();
 			this.pnlTool.SuspendLayout();
