@@ -80,7 +80,7 @@ namespace Ralvero.VALVARIO.KMV.Forms {
             config.IndicatorNameList = config.IndicatorNameFilterEnabled ? this.mcIndicatorNameSelectCtrl.GetItems() : null;
         }
 
-        (IList? Data, int TotalCount, string Message) IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The service takes limit before offset, which is the reverse of this method's
             // parameter order. The forGrid argument is not used.
@@ -206,7 +206,7 @@ namespace Ralvero.VALVARIO.KMV.Forms {
             config.SelectedMainProgramList = config.MainProgramFilterEnabled ? this.SelectedMainPrograms.ToList() : null;
         }
 
-        (IList? Data, int TotalCount, string Message) IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The arguments are passed in limit, offset order here too.
             var ret = Program.Service.SearchDwhPhoto(Photo.Config, limit, offset);

@@ -52,7 +52,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         IHistoryDataSearchConditionEditor<ToolingListSearchCondition>,
         IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>
     {
-        (IList data, int count, string message) IHistoryDataSearchConditionEditor<AiAlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<AiAlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The service takes limit before offset, the reverse of this method's parameters.
             var data = Program.Service.SearchDwhAiAlarm(AiAlarm.Config, limit, offset);
@@ -160,7 +160,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             config.SelectedAbnormalityList = config.AbnormalityFilterEnabled ? chkAlmAbnormality.GetSelectedItems<bool>() : new List<bool>();
         }
 
-        (IList data, int count, string message) IHistoryDataSearchConditionEditor<AlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<AlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             var data = Program.Service.SearchDwhAlarm(Alarm.Config, limit, offset);
 

@@ -172,7 +172,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             photoCfg.SelectedJudgeResultList = judgeBool.Value ? new List<bool>(2) { true, false } : new List<bool>(1) { false };
         }
 
-        (System.Collections.IList ResultList, int Count, string Message) IHistoryDataSearchConditionEditor<ImageJudgeSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (System.Collections.IList, int, string) IHistoryDataSearchConditionEditor<ImageJudgeSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The service takes limit before offset, the reverse of this method's parameters. Keep
             // the argument order as it is or pages will be fetched with swapped values.
@@ -277,7 +277,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         MessageType IHistoryDataSearchConditionEditor<AggregateSearchCondition>.Type => MessageType.Aggregate;
 
-        (System.Collections.IList ResultList, int Count, string Message) IHistoryDataSearchConditionEditor<AggregateSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (System.Collections.IList, int, string) IHistoryDataSearchConditionEditor<AggregateSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             SearchResult<Aggregate> result = Service.SearchDwhAggregate(Aggregate.Config, limit, offset);
             return (result.ResultList.Select(s => CommonColumns.ToColumns(s)).ToList(), result.Count, result.Message);

@@ -132,7 +132,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             SetSearchConditionInfo(search.SelectedMinorCategoryList, this.selectToolMinorTypeCtrl);
         }
         
-        (IList DataList, int Count, string Message) IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<CuttingChipsChangeSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The service takes the limit before the offset, the reverse of this method's
             // parameters.
@@ -202,7 +202,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         void IHistoryDataSearchConditionEditor<CuttingConditionSearchCondition>.CtlToConfig() => this.LatestCuttingCondition.CtlToConfig();
 
-        (IList DataList, int Count, string Message) IHistoryDataSearchConditionEditor<CuttingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<CuttingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The search is run on a fresh object of exactly this type, filled by CopyFrom, rather
             // than on the shared config.

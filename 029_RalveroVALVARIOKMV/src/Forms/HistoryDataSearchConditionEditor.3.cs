@@ -89,7 +89,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             cond.IndicatorNameList = cond.IndicatorNameFilterEnabled ? this.mcIndicatorNameSelectCtrl.GetItems() : null;
         }
 
-        (IList list, int total, string message) IHistoryDataSearchConditionEditor<McIndicatorDataSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<McIndicatorDataSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The service takes limit before offset, the reverse of this method's parameter order.
             var result = Program.Service.SearchDwhMcIndicatorData(McIndicatorData.Config, limit, offset);
@@ -238,7 +238,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             cond.SelectedMainProgramList = cond.MainProgramFilterEnabled ? SelectedMainPrograms.ToList() : null;
         }
 
-        (IList list, int total, string message) IHistoryDataSearchConditionEditor<PhotoSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<PhotoSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // Same paging contract as the indicator search: limit comes before offset.
             var result = Program.Service.SearchDwhPhoto(Photo.Config, limit, offset);

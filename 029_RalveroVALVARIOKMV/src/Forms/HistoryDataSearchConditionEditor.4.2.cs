@@ -87,7 +87,7 @@ public partial class HistoryDataSearchConditionEditor : IHistoryDataSearchCondit
         condition.SelectedWorkPartsNoList = condition.WorkPartsNoFilterEnabled ? workPartsNoSelectCtrl.GetItems() : null;
     }
 
-    (System.Collections.IList items, int count, string? message) IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
+    (System.Collections.IList, int, string) IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
     {
         var condition = new CuttingConditionSearchCondition();
         // The search is run on a new CuttingConditionSearchCondition filled by CopyFrom, so the

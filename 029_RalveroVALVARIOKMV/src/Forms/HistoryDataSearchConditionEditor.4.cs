@@ -48,6 +48,8 @@ namespace Ralvero.VALVARIO.KMV.Forms
         IHistoryDataSearchConditionEditor<ToolingListSearchCondition>,
         IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>
     {
+        // A repeat of .12's, which writes the AI alarm result controls its ConfigToCtl reads: left out.
+#if false
         void IHistoryDataSearchConditionEditor<AiAlarmSearchCondition>.CtlToConfig()
         {
             var cond = AiAlarm.Config;
@@ -102,6 +104,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 ? AiAlarmResultTypeMixIn.GetAll()
                 : List.New(default(AiAlarmResultType));
         }
+#endif
 
         (IList, int, string) IHistoryDataSearchConditionEditor<AiAlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
@@ -262,7 +265,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 : new List<bool>();
         }
 
-        (IList gridDataSource, int count, string message) IHistoryDataSearchConditionEditor<AlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<AlarmSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             SearchResult<Alarm> res = Program.Service.SearchDwhAlarm(Alarm.Config, limit, offset);
             // This is recomputed on every page request so the totals follow the condition used for

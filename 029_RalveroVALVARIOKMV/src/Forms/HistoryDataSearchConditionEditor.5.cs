@@ -375,7 +375,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             LatestWelding.CtlToConfig();
         }
 
-        (IList Hits, int Count, string Message) IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
+        (IList, int, string) IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>.GetData(int offset, int limit, bool forGrid)
         {
             // The request is built on a separate condition object filled from Welding.Config.
             var dwhSc = new WeldingConditionSearchCondition();

@@ -96,7 +96,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.TwoPrevProcess = twoPrevProcessCtrl.GetConfig();
         }
 
-        (IList data, int allCount, string message)
+        (IList, int, string)
             IHistoryDataSearchConditionEditor<ProcessStopSearchCondition>.GetData(int offset,
                                                                                   int limit,
                                                                                   bool forGrid)
@@ -194,7 +194,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.SelectedProductionPlanIdList = c.ProductionPlanIdFilterEnabled ? productionPlanIdSelectCtrl.GetItems() : null;
         }
 
-        (IList data, int allCount, string message) 
+        (IList, int, string) 
             IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.GetData(int offset,
                                                                                        int limit,
                                                                                        bool forGrid)
@@ -299,7 +299,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.HolderModelNoFilterList = c.HolderModelNoFilterEnabled ? ctrlToolHolderNoSelect.GetItems() : null;
         }
 
-        (IList data, int allCount, string message)
+        (IList, int, string)
             IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.GetData(int offset,
                                                                                     int limit,
                                                                                     bool forGrid)
@@ -374,7 +374,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             LatestWelding.CtlToConfig();
         }
 
-        (IList data, int allCount, string message) 
+        (IList, int, string) 
             IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>.GetData(int offset,
                                                                                        int limit,
                                                                                        bool forGrid)
