@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -62,6 +64,27 @@ namespace Ralvero.Common.Data {
 
         public static Bitmap ToGrayscale(this Image image) => image.ToDisabledLike(1f, 1f, 0f);
 
+        /// <summary>The image as PNG bytes.</summary>
+        public static List<byte> ToByteList(this Image image) => image.ToByteArray(ImageFormat.Png).ToList();
+
+        /// <summary>Each colour channel multiplied by its rate (clipped at 255); alpha kept.</summary>
+        public static Bitmap Mul(this Image image, float r, float g, float b) {
+            var matrix = new ColorMatrix(new[] {
+                new[] { r, 0, 0, 0, 0 },
+                new[] { 0, g, 0, 0, 0 },
+                new[] { 0, 0, b, 0, 0f },
+                new[] { 0f, 0, 0, 1, 0 },
+                new[] { 0f, 0, 0, 0, 1 },
+            });
+            var ret = new Bitmap(image.Width, image.Height);
+            using (var gfx = Graphics.FromImage(ret))
+            using (var attr = new ImageAttributes()) {
+                attr.SetColorMatrix(matrix);
+                gfx.DrawImage(image, new Rectangle(0, 0, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attr);
+            }
+            return ret;
+        }
+
         public static byte[] ToByteArray(this Image image, ImageFormat format) {
             using (var ms = new System.IO.MemoryStream()) {
                 image.Save(ms, format);
@@ -112,6 +135,43 @@ namespace Ralvero.Common.Data {
     public static partial class FontMixIn {
         /// <summary>Size text takes when drawn with font.</summary>
         public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
+
+        /// <summary>Width of the widest of texts drawn with font (0 when none).</summary>
+        public static int MaxPreferredWidth(this Font font, IEnumerable<string> texts) => texts.Select(x => font.PreferredSize(x).Width).DefaultIfEmpty(0).Max();
+
+        /// <summary>The same font under another family name.</summary>
+        public static Font CreateNameChangedFont(this Font font, string name) => new Font(name, font.Size, font.Style, font.Unit);
+    }
+
+    public static partial class GraphicsMixIn {
+        /// <summary>Draws text over a rectangle filled with backBrush.</summary>
+        public static void FillString(this Graphics g, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format) {
+            var size = g.MeasureString(text, font, point, format);
+            var x = point.X;
+            if (format.Alignment == StringAlignment.Center) x -= size.Width / 2;
+            else if (format.Alignment == StringAlignment.Far) x -= size.Width;
+            var y = point.Y;
+            if (format.LineAlignment == StringAlignment.Center) y -= size.Height / 2;
+            else if (format.LineAlignment == StringAlignment.Far) y -= size.Height;
+            g.FillRectangle(backBrush, x, y, size.Width, size.Height);
+            g.DrawString(text, font, brush, point, format);
+        }
+    }
+
+    public static partial class PointMixIn {
+        /// <summary>pt + other, as a Size.</summary>
+        public static Size GetOffset(this Point pt, Point other) => new Size(pt.X + other.X, pt.Y + other.Y);
+        public static Point GetOffset(this Point pt, Size size) => pt + size;
+    }
+
+    public static partial class SizeDrawingMixIn {
+        /// <summary>size - pt</summary>
+        public static Size GetDif(this Size size, Point pt) => new Size(size.Width - pt.X, size.Height - pt.Y);
+
+        /// <summary>Angle (degrees, counter-clockwise from +X) of the line from size to other.</summary>
+        public static double GetAngle(this Size size, Size other) => Math.Atan2(other.Height - size.Height, other.Width - size.Width) * 180 / Math.PI;
+
+        public static PointF ToPointF(this Size size) => new PointF(size.Width, size.Height);
     }
 
     public static partial class RectangleFMixIn {
