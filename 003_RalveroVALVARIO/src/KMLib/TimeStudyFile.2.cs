@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib.Cnc;
 using Ralvero.VALVARIO.KMLib.Work;
 using GalleVio.Enums;
 using GalleVio.Robot;
@@ -7,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ralvero.Common;
-using static Ralvero.VALVARIO.KMLib.UI.IfCommon;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -1,12 +1,9 @@
-using System;
-using System.Collections.Generic;
-
 namespace GalleVio.ServiceArgses
 {
     public class GetPhotoFileArgs
     {
-        public string McId { get; set; }
-        public string PhotoId { get; set; }
+        public string McId { get; set; } = "";
+        public string PhotoId { get; set; } = "";
         public bool IsDriveRecorder { get; set; }
         public bool IsPreview { get; set; }
     }
