@@ -19,14 +19,14 @@ namespace Ralvero.VALVARIO.NcLib {
         {
             // Empty programs get no sheet.
             if (texts.Length == 0) continue;
-            ExcelWorksheet ws = wb.Sheets.Add (fn);
+            ExcelWorksheet ws = wb.Sheets().Add (fn);
             for (int i = 0; i < texts.Length; i ++) {
                 // Cells are 1-based, so line i goes to row i+1.
                 ws.Cells [i + 1, 1].Value = texts [i];
             }
         }
         // Requiring two sheets keeps the deletion from leaving the workbook empty.
-        if (wb.Sheets.Count >= 2) wb.Sheets.Delete (1);
+        if (wb.Sheets().Count >= 2) wb.Sheets().Delete (1);
     }
   }
 }

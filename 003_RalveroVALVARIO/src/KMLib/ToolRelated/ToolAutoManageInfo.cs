@@ -12,6 +12,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
         public ToolChangeValueType LifeValueType { get; set; } = ToolChangeValueType.WorkNumber;
         public double ConfigLifeValue { get; set; }
         public double LifeMeasValue { get; set; }
+        public double RemainingLifeValue { get; set; }
 
         protected override bool ReadInner(IniBase ini)
         {
