@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using FRRJIf;
 using Ralvero.Common.Data;
-using Ralvero.NcLib;
-using Ralvero.NcLib.RobotDeviceCommon;
 
 namespace Ralvero.VALVARIO.KMLL.FanucRobot;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using Ralvero.Common;
-using Ralvero.VALVARIO.KMLL.Program;
+using static Ralvero.VALVARIO.KMLL.Program;
 
 namespace Ralvero.VALVARIO.KMLL.FanucRobot
 {

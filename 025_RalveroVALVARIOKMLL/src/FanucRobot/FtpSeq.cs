@@ -9,7 +9,7 @@ using System.Threading;
 
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLL.Program;
+using static Ralvero.VALVARIO.KMLL.Program;
 using Ralvero.VALVARIO.KMLL.Properties;
 
 namespace Ralvero.VALVARIO.KMLL.FanucRobot

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Ralvero.VALVARIO.NcLib;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.Diagnostics;
 using FRRJIf;
 using Ralvero.Common;
 using Ralvero.VALVARIO.KMLL;
@@ -115,7 +114,7 @@ namespace Ralvero.VALVARIO.KMLL.FanucRobot
                 // GetUFNo).
                 CurPosU1 = CurPosValue.Init( this, "CurPosU1", FRIF_DATA_TYPE.CURPOS, 1, this.Config.RobotVersion.GetUFNo() );
 
-                if(this.Config.ProcessEndType == ProcessEndType.TypeCharacterStream)
+                if(this.Config.ProcessEndType == FanucRobotProcessEndType.Comment)
                 {
                     if(this.Config.RobotPartsNoConfig.ReadEnabled)
                     {
