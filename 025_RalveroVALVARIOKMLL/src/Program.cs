@@ -12,6 +12,11 @@ namespace Ralvero.VALVARIO.KMLL
     /// </summary>
     public static partial class Program
     {
+        /// <summary>
+        /// ロガー
+        /// </summary>
+        public static ILogger Logger { get; set; }
+
         public static ResString ResStr { get; } = new ResString(Properties.Resources.ResourceManager);
 
         public static void AddLog(string msg, bool err = false)

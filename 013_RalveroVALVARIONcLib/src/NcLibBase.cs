@@ -1,0 +1,11 @@
+using Ralvero.Common.Data;
+
+namespace Ralvero.VALVARIO.NcLib
+{
+    /// <summary>
+    /// NCライブラリプラグインのベース
+    /// </summary>
+    public abstract class NcLibBase : PluginBase
+    {
+    }
+}
