@@ -22,6 +22,12 @@ namespace Ralvero.VALVARIO.KMLL
         public static void AddLog(string msg, bool err = false)
             => Log.Add(msg, err);
 
+        public static void AddLog(string category, string msg, bool err = false)
+            => Log.Add(category, msg, err);
+
+        public static void AddLog(MethodInfoLite method, string msg, bool err = false)
+            => Log.Add(method, msg, err);
+
         public static void SetErr(Exception ex)
             => Common.SetErr(ex);
 

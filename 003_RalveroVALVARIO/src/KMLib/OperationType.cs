@@ -47,6 +47,8 @@ namespace Ralvero.VALVARIO.KMLib
         ｼﾞｸ位置合_Roll,
         ｼﾞｸ位置合_無,
         SCSｸﾞﾙｰﾌﾟ移動,
+        DownTimeSet,
+        ExceptionalSet,
         _1_Process = Cutting,
         _4_Pause = Pause,
         _5_Stop = Stop,

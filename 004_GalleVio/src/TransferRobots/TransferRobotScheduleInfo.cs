@@ -1,4 +1,5 @@
 using System;
+using Ralvero.VALVARIO.KMLib;
 
 namespace GalleVio.TransferRobots
 {
@@ -29,6 +30,12 @@ namespace GalleVio.TransferRobots
         public bool HasOperationTypeOnly { get; set; }
         /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
+        public OperationType OperationType { get; set; }
+
+        /// <summary>Served at the machine's process end, so the robot passes on to the next machine.</summary>
+        public bool IsNextMcState() => IsTypeProcessEnd || NextStopIsEnd;
+
+        public bool EqualsStopPrg(TransferRobotScheduleInfo other) => other != null && StopPrgNo == other.StopPrgNo && BlockNo == other.BlockNo;
 
         public bool IsValidStyle() => StyleNo != InvalidNo;
         public bool IsValidStationAndStyle() => StationNo != InvalidNo && IsValidStyle();

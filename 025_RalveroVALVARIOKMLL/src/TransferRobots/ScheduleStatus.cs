@@ -1,8 +1,7 @@
+using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Logging;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.NcLib;
-using GalleVio.KmlMicsLib;
 using GalleVio.SqlServerModel;
 using GalleVio.TransferRobots;
 using Microsoft.VisualBasic.CompilerServices;
@@ -17,7 +16,6 @@ using static Ralvero.Common.Data.StringMixIn;
 using static Ralvero.Common.Data.BoolMixIn;
 using static Ralvero.Common.Data.IDictionaryMixIn;
 using static Ralvero.Common.Data.IListMixIn;
-using static Ralvero.Common.Data.Xml.XmlProperyLiteMixIn;
 
 namespace Ralvero.VALVARIO.KMLL.TransferRobots
 {
@@ -1026,7 +1024,7 @@ namespace Ralvero.VALVARIO.KMLL.TransferRobots
                     if (removeMcList.Count > 0)
                     {
                         // Ids are cut to 10 characters and logged once each.
-                        AddLog($"Remove StyleNoExecScheduleList Ids={removeMcList.Distinct().Select(x => Left(x, 10)).JoinStr(",")}");
+                        AddLog($"Remove StyleNoExecScheduleList Ids={removeMcList.Distinct().Select(x => x.Left(10)).JoinStr(",")}");
                     }
                 }
                 else
