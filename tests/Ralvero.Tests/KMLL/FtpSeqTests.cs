@@ -1,0 +1,29 @@
+using System;
+using System.IO;
+using System.Text;
+using Ralvero.VALVARIO.KMLL.FanucRobot;
+using RobotFtpServer;
+using Xunit;
+
+namespace Ralvero.Tests.KMLL
+{
+    public class FtpSeqTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ftp" + Guid.NewGuid().ToString("N"));
+
+        public void Dispose() => Directory.Delete(_dir, true);
+
+        [Fact]
+        public void GetPrgFetchesTheProgramAndKeepsItsBody()
+        {
+            var robotDir = Directory.CreateDirectory(Path.Combine(_dir, "robot")).FullName;
+            File.WriteAllText(Path.Combine(robotDir, "MAIN.ls"), "/PROG MAIN\r\n/MN\r\n   1:  J P[1] 100% FINE ;\r\n   2:  CALL SUB ;\r\n/POS\r\n/END\r\n");
+            using var server = new FtpServer(robotDir);
+            var seq = new FtpSeq(new RobotDeviceTests.RobotConfig { IpAddress = $"127.0.0.1:{server.Port}", FtpTempDir = Path.Combine(_dir, "tmp") });
+
+            Assert.Equal(new[] { "", "  J P[1] 100% FINE ;", "  CALL SUB ;" }, seq.GetPrg("MAIN"));
+            Assert.True(File.Exists(Path.Combine(_dir, "tmp", "MAIN.ls")));
+            Assert.Empty(seq.GetPrg("NONE"));
+        }
+    }
+}
