@@ -9,6 +9,9 @@ namespace Ralvero.Common {
         /// <summary>value.Switch().Case(a, ...).Case(b, ...).Default(...): the first matching case wins.</summary>
         public static Switch<T> Switch<T>(this T value) => new Switch<T>(value);
 
+        /// <summary>A switch on an enum value whose cases give a TResult: value.Switch&lt;TResult&gt;().Case(a, ..).</summary>
+        public static Switch<Enum, TResult> Switch<TResult>(this Enum value) => new Switch<Enum, TResult>(new Switch<Enum>(value));
+
         public static bool EqualsAny<T>(this T value, params T[] values) => values.Contains(value);
 
         /// <summary>value, or <see cref="CanceledException"/> when it is null.</summary>
@@ -90,8 +93,10 @@ namespace Ralvero.Common {
 
         public Switch<T, TResult> Case<TResult>(T caseValue, TResult result) => new Switch<T, TResult>(this).Case(caseValue, result);
         public Switch<T, TResult> Case<TResult>(T caseValue, Func<TResult> func) => new Switch<T, TResult>(this).Case(caseValue, func);
+        public Switch<T, TResult> Case<TResult>(T caseValue, Func<T, TResult> func) => new Switch<T, TResult>(this).Case(caseValue, func);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, TResult result) => new Switch<T, TResult>(this).Case(predicate, result);
         public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, Func<TResult> func) => new Switch<T, TResult>(this).Case(predicate, func);
+        public Switch<T, TResult> Case<TResult>(Func<T, bool> predicate, Func<T, TResult> func) => new Switch<T, TResult>(this).Case(predicate, func);
 
         /// <summary>Runs action when no case matched.</summary>
         public void Default(Action action) {
@@ -130,6 +135,11 @@ namespace Ralvero.Common {
             return this;
         }
 
+        public Switch<T, TResult> Case(T caseValue, Func<T, TResult> func) {
+            if (_Switch.Match(caseValue)) _Result = func(Value);
+            return this;
+        }
+
         public Switch<T, TResult> Case(Func<T, bool> predicate, TResult result) {
             if (_Switch.Match(predicate)) _Result = result;
             return this;
@@ -137,6 +147,11 @@ namespace Ralvero.Common {
 
         public Switch<T, TResult> Case(Func<T, bool> predicate, Func<TResult> func) {
             if (_Switch.Match(predicate)) _Result = func();
+            return this;
+        }
+
+        public Switch<T, TResult> Case(Func<T, bool> predicate, Func<T, TResult> func) {
+            if (_Switch.Match(predicate)) _Result = func(Value);
             return this;
         }
 
