@@ -1,8 +1,8 @@
 namespace GalleVio.ServiceArgses
 {
+    /// <summary>Asks for the notifications waiting for one machine.</summary>
     public class GetCallbackNotificationsArgs
     {
-        /// <summary> The machine whose notifications are asked for. </summary>
-        public string McId { get; set; } = "";
+        public string McId { get; set; }
     }
 }
