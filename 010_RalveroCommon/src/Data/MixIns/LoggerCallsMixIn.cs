@@ -16,10 +16,6 @@ namespace Ralvero.Common
             var v = lo + r * (hi - lo);
             return (T)Convert.ChangeType(typeof(T) == typeof(float) || typeof(T) == typeof(double) ? v : Math.Floor(v), typeof(T));
         }
-
-        /// <summary>count random values in range.</summary>
-        public static T[] GetRandoms<T>(int count, Range<T> range) where T : struct, IComparable<T>
-            => Enumerable.Range(0, count).Select(_ => GetRandom(range.Min, range.Max)).ToArray();
     }
 }
 
