@@ -1,9 +1,9 @@
-using Ralvero.Common.Utilities;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Logger;
 using Ralvero.VALVARIO.KMLL;
 using GalleVio.AzureDb;
 using GalleVio.Loggers;
+using GalleVio.ServiceArgses;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

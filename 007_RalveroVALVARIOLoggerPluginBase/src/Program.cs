@@ -1,5 +1,4 @@
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.NcLib;
 using System;
