@@ -1,10 +1,7 @@
 using System.Windows.Forms;
-using Ralvero.Common.Common;
-using Ralvero.Common.Common.Logging;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMVL.ChipFragmentationPrgs;
 using Ralvero.VALVARIO.KMVL.FileConfig;
-using Ralvero.VALVARIO.KMVL.TestPrg;
 
 namespace Ralvero.VALVARIO.ChipFragmentationPrgPlugin
 {
