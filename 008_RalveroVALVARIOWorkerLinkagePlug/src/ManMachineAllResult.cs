@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Ralvero.Common.Factory;
 using GalleVio.Repository;
 using Ralvero.VALVARIO.KMLib.Operation;
 using Ralvero.Common.Data;
 using GalleVio;
 using Ralvero.Common;
 using System.Windows.Forms;
-using Ralvero.Common.Data.ClosedInterval;
-using Ralvero.Common.Forms;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.WorkerDataLinkages;
 

@@ -2,7 +2,7 @@ using System;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Operation;
 using Ralvero.VALVARIO.KMLib.WorkerDataLinkages;
-using ViewerPlugin;
+using GalleVio.Repository;
 
 namespace Ralvero.VALVARIO.WorkerLinkagePlugin
 {
@@ -13,6 +13,16 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
 		public string AreaMcName { get; }
 		public LinkAreaInfo AreaInfo { get; }
 		public bool? McIsProcessing { get; }
+
+		/// <summary>McIsProcessing: whether the area's machine was processing (null: no operation there).</summary>
+		public ManMachineElementKey(ManMachineType type, string areaMcId, string areaMcName, LinkAreaInfo areaInfo, KMLib.OperationType? areaOpe)
+		{
+			ManMachineType = type;
+			AreaMcId = areaMcId;
+			AreaMcName = areaMcName;
+			AreaInfo = areaInfo;
+			McIsProcessing = areaOpe == null ? null : areaOpe == ManMachineOperationType.Process;
+		}
 
 		/// <summary>
 		/// Only Stop_MultiWork slices are split by machine, area work type and processing state.

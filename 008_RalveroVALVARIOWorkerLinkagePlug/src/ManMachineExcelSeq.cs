@@ -6,7 +6,7 @@ using Ralvero.Common.Data.EPPlus;
 using Ralvero.Common;
 using OfficeOpenXml;
 using OfficeOpenXml.Drawing;
-using Ralvero.VALVARIO.KMLib.Factory.MachineLocations;
+using GalleVio.Repository;
 using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.WorkerLinkagePlugin

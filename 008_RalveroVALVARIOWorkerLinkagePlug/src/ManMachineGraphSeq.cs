@@ -5,6 +5,7 @@ using System.Linq;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.WorkerDataLinkages;
+using GalleVio.Repository;
 
 namespace Ralvero.VALVARIO.WorkerLinkagePlugin
 {
@@ -43,19 +44,19 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
                 // follows its position in this list. Elements without AreaInfo are left out here.
                 var insideWorks = resultDic[mcid]
                     .Select(x => x.Key.AreaInfo)
-                    .Where(x => x?.WorkType == AreaWorkType.Inside)
+                    .Where(x => x?.WorkType == AreaWorkType.InsideWork)
                     .Select(x => x.AreaId)
                     .OrderBy()
                     .ToList();
                 var outsideWorks = resultDic[mcid]
                     .Select(x => x.Key.AreaInfo)
-                    .Where(x => x?.WorkType == AreaWorkType.Outside)
+                    .Where(x => x?.WorkType == AreaWorkType.OutsideWork)
                     .Select(x => x.AreaId)
                     .OrderBy()
                     .ToList();
                 var otherWorks = resultDic[mcid]
                     .Select(x => x.Key.AreaInfo)
-                    .Where(x => x?.WorkType == AreaWorkType.Unknown)
+                    .Where(x => x?.WorkType == AreaWorkType.None)
                     .Select(x => x.AreaId)
                     .OrderBy()
                     .ToList();

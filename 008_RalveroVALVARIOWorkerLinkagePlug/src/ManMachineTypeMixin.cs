@@ -30,9 +30,9 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
             if (operation.Type == ManMachineOperationType.Process)
             {
                 if (areaInfo == null) { return ManMachineType.Process_Unknown; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._1_Inside) { return ManMachineType.Process_InsideWork; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._2_Outside) { return ManMachineType.Process_OutsideWork; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._0_Other) { return ManMachineType.Process_Other; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.InsideWork) { return ManMachineType.Process_InsideWork; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.OutsideWork) { return ManMachineType.Process_OutsideWork; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.None) { return ManMachineType.Process_Other; }
                 if (isMyWork.Not()) { return ManMachineType.Process_Unknown; };     // areaInfoのworkTypeの値に参照順が依存するので、けっこう危ないコードかも。
                 // Also reached when the worker is at this machine but WorkType is none of the
                 // three above.
@@ -41,9 +41,9 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
             else if (operation.Type == ManMachineOperationType.Stop || operation.Type == ManMachineOperationType.Pause)
             {
                 if (areaInfo == null) { return ManMachineType.Stop_Unknown; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._1_Inside) { return ManMachineType.Stop_InsideWork; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._2_Outside) { return ManMachineType.Stop_OutsideWork; }
-                if (isMyWork && areaInfo.WorkType == AreaWorkType._0_Other) { return ManMachineType.Stop_Other; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.InsideWork) { return ManMachineType.Stop_InsideWork; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.OutsideWork) { return ManMachineType.Stop_OutsideWork; }
+                if (isMyWork && areaInfo.WorkType == AreaWorkType.None) { return ManMachineType.Stop_Other; }
                 // isMultiState only matters when the worker belongs to another machine.
                 if (isMyWork.Not() && isMultiState) { return ManMachineType.Stop_MultiWork; }    // isMyWorkの値やとりえる値に参照順序が依存するのでけっこうあぶないコードかも
                 if (isMyWork.Not() && isMultiState.Not()) { return ManMachineType.Stop_Unknown; }
@@ -115,14 +115,14 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
             switch (type)
             {
                 case ManMachineType.Process_Unknown: { return OperationType._1_Process.GraphColor(); }
-                case ManMachineType.Process_InsideWork: { return WorkerStateType.Work.GraphColor(AreaWorkType._1_Inside); }
-                case ManMachineType.Process_OutsideWork: { return WorkerStateType.Work.GraphColor(AreaWorkType._2_Outside); }
-                case ManMachineType.Stop_InsideWork: { return WorkerStateType.Work.GraphColor(AreaWorkType._1_Inside); }
-                case ManMachineType.Stop_OutsideWork: { return WorkerStateType.Work.GraphColor(AreaWorkType._2_Outside); }
+                case ManMachineType.Process_InsideWork: { return WorkerStateType.Exists.GraphColor(AreaWorkType.InsideWork); }
+                case ManMachineType.Process_OutsideWork: { return WorkerStateType.Exists.GraphColor(AreaWorkType.OutsideWork); }
+                case ManMachineType.Stop_InsideWork: { return WorkerStateType.Exists.GraphColor(AreaWorkType.InsideWork); }
+                case ManMachineType.Stop_OutsideWork: { return WorkerStateType.Exists.GraphColor(AreaWorkType.OutsideWork); }
                 case ManMachineType.Stop_MultiWork: { return System.Drawing.Color.LightGray; }
                 case ManMachineType.Stop_Unknown: { return System.Drawing.Color.DimGray; }
-                case ManMachineType.Process_Other: { return WorkerStateType.Work.GraphColor(AreaWorkType._0_Other); }
-                case ManMachineType.Stop_Other: { return WorkerStateType.Work.GraphColor(AreaWorkType._0_Other); }
+                case ManMachineType.Process_Other: { return WorkerStateType.Exists.GraphColor(AreaWorkType.None); }
+                case ManMachineType.Stop_Other: { return WorkerStateType.Exists.GraphColor(AreaWorkType.None); }
                 // Takes the _7_PowerOff colour although McOrPcOff maps to _6_NoData.
                 case ManMachineType.McOrPcOff: { return OperationType._7_PowerOff.GraphColor(); }
                 default:
@@ -137,6 +137,18 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
         public static bool IsProcess(this ManMachineType type)
         {
             return type.EqualsAny(ManMachineType.Process_Unknown, ManMachineType.Process_InsideWork, ManMachineType.Process_OutsideWork, ManMachineType.Process_Other);
+        }
+
+        /// <summary>Chart colour of a worker state in an area: inside green, outside orange, other khaki.</summary>
+        public static System.Drawing.Color GraphColor(this WorkerStateType state, AreaWorkType area)
+        {
+            if (state != WorkerStateType.Exists) { return System.Drawing.Color.DimGray; }
+            return area switch
+            {
+                AreaWorkType.InsideWork => System.Drawing.Color.MediumSeaGreen,
+                AreaWorkType.OutsideWork => System.Drawing.Color.Orange,
+                _ => System.Drawing.Color.Khaki,
+            };
         }
 
         /// <summary>

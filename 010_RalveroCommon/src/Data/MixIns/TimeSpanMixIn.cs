@@ -12,6 +12,12 @@ namespace Ralvero.Common.Data {
 
         public static bool IsDefault(this TimeSpan span) => span == default(TimeSpan);
 
+        public static TimeSpan Sum<T>(this System.Collections.Generic.IEnumerable<T> items, Func<T, TimeSpan> selector) {
+            var sum = TimeSpan.Zero;
+            foreach (var item in items) sum += selector(item);
+            return sum;
+        }
+
         public static TimeSpan Multiply(this TimeSpan span, double rate) => TimeSpan.FromTicks((long)(span.Ticks * rate));
         public static TimeSpan Divide(this TimeSpan span, double divisor) => TimeSpan.FromTicks((long)(span.Ticks / divisor));
         public static TimeSpan Divide(this TimeSpan span, long divisor) => TimeSpan.FromTicks(span.Ticks / divisor);
