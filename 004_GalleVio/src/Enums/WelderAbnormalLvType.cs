@@ -2,6 +2,7 @@ namespace GalleVio.Enums
 {
     public enum WelderAbnormalLvType
     {
+        Normal,
         Caution,
     }
 }
