@@ -13,7 +13,13 @@ namespace Ralvero.VALVARIO.KMVL.ChipFragmentationPrgs
         public List<PrgSpan> ValidSpans { get; set; } = new List<PrgSpan>();
         public MtType MtType { get; set; }
         public bool OmRpmIs10 { get; set; }
+        public RotationType RotationType { get; set; }
+        /// <summary>Vibrations per spindle revolution (the K word).</summary>
         public double FreqRate { get; set; }
+        /// <summary>Vibration amplitude in mm (the I word).</summary>
+        public double Amplitude { get; set; }
+        /// <summary>Moves per vibration (the Q word).</summary>
+        public int DivisionCount { get; set; }
         public FeedUnitType FeedUnit { get; set; }
         public string SubCallFormat { get; set; } = "";
         public string SubProgramNo { get; set; } = "";
@@ -35,7 +41,10 @@ namespace Ralvero.VALVARIO.KMVL.ChipFragmentationPrgs
                 flow.AddSection(nameof(PrgCondition));
                 flow.Add(x => x.MtType);
                 flow.Add(x => x.OmRpmIs10);
+                flow.Add(x => x.RotationType);
                 flow.Add(x => x.FreqRate);
+                flow.Add(x => x.Amplitude);
+                flow.Add(x => x.DivisionCount);
                 flow.Add(x => x.FeedUnit);
                 flow.Add(x => x.SubCallFormat, "");
                 flow.Add(x => x.SubProgramNo, "");
@@ -55,10 +64,10 @@ namespace Ralvero.VALVARIO.KMVL.ChipFragmentationPrgs
             SubProgramNo ??= "";
         }
 
-        /// <summary>Before a result is made: the vibration needs a positive frequency rate.</summary>
+        /// <summary>Before a result is made: a vibration needs a frequency and at least two moves.</summary>
         public void ResultValidate()
         {
-            (FreqRate > 0).IfFalseThenException();
+            (FreqRate > 0 && DivisionCount >= 2).IfFalseThenException();
         }
     }
 }
