@@ -7,7 +7,7 @@ namespace Ralvero.VALVARIO.KMVL
     using Common = Ralvero.Common.Data.Err.Common;
 
     /// <summary>The chip-fragmentation library's resource strings and errors.</summary>
-    public static class Program
+    internal static class Program
     {
         public static ResString ResStr { get; } =
             new ResString(new ResourceManager("Ralvero.VALVARIO.KMVL.Resources.ResStr", typeof(Program).Assembly));
