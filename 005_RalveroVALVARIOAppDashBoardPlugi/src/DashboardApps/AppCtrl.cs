@@ -1,5 +1,4 @@
 using Ralvero.Common;
-using Ralvero.Common.EventArgs;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.AppDashBoardPlugin.Properties;
 using Ralvero.VALVARIO.KMLib.Controls;
