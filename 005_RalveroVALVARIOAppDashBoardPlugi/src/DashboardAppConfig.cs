@@ -8,7 +8,7 @@ namespace Ralvero.VALVARIO.AppDashBoardPlugin
     public class DashboardAppConfig
     {
         public static int GridColumnCount => 12;
-        public static int GridRowCount => 12;
+        public static int GridRowCount => 8;
 
         public List<DashboardTabPageConfig> TabPages { get; set; } = new List<DashboardTabPageConfig>();
 
