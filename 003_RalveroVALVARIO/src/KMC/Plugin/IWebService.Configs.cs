@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
-using Ralvero.VALVARIO.MideRa.Ai;
 
 namespace Ralvero.Valvario.KMC.Plugin
 {
@@ -28,7 +29,7 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<ObjectAiLearnImageConfig> GetObjectAiLearnImageConfigs(GetObjectAiLearnImageConfigsArgs args);
         void UpdateObjectAiLearnImageConfigs(UpdateObjectAiLearnImageConfigsArgs args);
         void DeleteObjectAiLearnImages(DeleteObjectAiLearnImagesArgs args);
-        List<ObjectAiLearnImageFile> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args);
+        List<ReadObjectAiLearnImageFileResult> ReadObjectAiLearnImageFiles(ReadObjectAiLearnImageFilesArgs args);
         void StartObjectAiLearning(string projectId);
         void CancelObjectAiLearning(string projectId);
         List<ObjectAiLearnResult> GetObjectAiLearnResults(GetObjectAiLearnResultsArgs args);
