@@ -143,7 +143,6 @@ namespace Ralvero.Common.Data {
         public static Font CreateNameChangedFont(this Font font, string name) => new Font(name, font.Size, font.Style, font.Unit);
     }
 
-<<<<<<< HEAD
     public static partial class GraphicsMixIn {
         /// <summary>Draws text over a rectangle filled with backBrush.</summary>
         public static void FillString(this Graphics g, string text, Font font, Brush backBrush, Brush brush, PointF point, StringFormat format) {
@@ -175,8 +174,6 @@ namespace Ralvero.Common.Data {
         public static PointF ToPointF(this Size size) => new PointF(size.Width, size.Height);
     }
 
-=======
->>>>>>> viewer
     public static partial class RectangleFMixIn {
         public static double Area(this RectangleF rect) => rect.Width * rect.Height;
         public static Rectangle ToRect(this RectangleF rect) => Rectangle.Round(rect);
