@@ -5,7 +5,6 @@ using GalleVio.LoadViews;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Collections.ObjectModel;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -32,7 +32,6 @@ namespace GalleVio.TransferRobots
         public bool HasOperationTypeOnly { get; set; }
         /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
-        public OperationType OperationType { get; set; }
 
         /// <summary>Served at the machine's process end, so the robot passes on to the next machine.</summary>
         public bool IsNextMcState() => IsTypeProcessEnd || NextStopIsEnd;

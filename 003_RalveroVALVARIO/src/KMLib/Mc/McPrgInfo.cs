@@ -16,7 +16,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
 	/// このソフトから見えているMCに入っている加工プログラムの情報です
 	/// </summary>
 	[TypeConverter( typeof( CommentPropertyConverter ) )]
-	public class McPrgInfo : ConfigBase, IProcessInfo
+	public class McPrgInfo : ConfigBase, GalleVio.AutomaticProductionLoads.IProcessInfo
 	{
 		public const int InvalidNo = -1;
 		public const string InvalidName = "-";
