@@ -5,7 +5,6 @@ using GalleVio.Ai;
 using System;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using ViewerPlugin;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.Enums;
 
