@@ -1,7 +1,5 @@
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.EventArgs;
-using Ralvero.Common.Func;
 using Ralvero.Common.Wpf;
 using Ralvero.VALVARIO.AppDashBoardPlugin.Properties;
 using Ralvero.VALVARIO.KMLib;
