@@ -7,8 +7,9 @@ namespace GalleVio.SqlServerModel
     [Table]
     public class ScheduleDataList
     {
-        [Column] public string CompValues { get; set; }
-        [Column] public string Values { get; set; }
+        /// <summary>Planned loads by machine id, work and day; CompValues holds the same entries for the comparison.</summary>
+        public Dictionary<string, Dictionary<AutomaticProductionLoads.ScheduleDataKey, Dictionary<DateTime, double>>> Values { get; set; } = new Dictionary<string, Dictionary<AutomaticProductionLoads.ScheduleDataKey, Dictionary<DateTime, double>>>();
+        public Dictionary<string, Dictionary<AutomaticProductionLoads.ScheduleDataKey, Dictionary<DateTime, double>>> CompValues { get; set; } = new Dictionary<string, Dictionary<AutomaticProductionLoads.ScheduleDataKey, Dictionary<DateTime, double>>>();
         public Dictionary<string, string> PartsNumNameSet { get; set; } = new Dictionary<string, string>();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AutomaticProductionLoads;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.SqlServerModel;
 using GalleVio.TransferRobots;
@@ -90,6 +91,16 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.True(read.RunOrderType.IsSpecifiedOrder());
             Assert.Equal(4, read.McConfigs["B"].StandbyStationNo);
             Assert.Equal(new[] { "B" }, read.GetValidOrderMcIds());
+        }
+
+        // Planned loads are looked up by work key, so two keys for the same work must find the same entry.
+        [Fact]
+        public void ScheduleKeyAsDictionaryKey()
+        {
+            var loads = new Dictionary<ScheduleDataKey, double> { [new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }] = 2 };
+            Assert.Equal(2, loads[new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }]);
+            Assert.False(new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }.UseMainProgram());
+            Assert.True(new ScheduleDataKey { MainProgramName = "O100" }.UseMainProgram());
         }
     }
 }

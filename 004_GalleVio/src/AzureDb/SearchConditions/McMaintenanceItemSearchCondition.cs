@@ -5,7 +5,7 @@ namespace GalleVio.AzureDb.SearchConditions
 {
     public class McMaintenanceItemSearchCondition : SearchConditionBase
     {
-        public string InspectionScheguledFromToDateRange { get; set; }
+        public Ralvero.Common.Data.Range<DateTime> InspectionScheguledFromToDateRange { get; set; }
         public DateTime InspectionScheguledToDate { get; set; }
         public DateTime InspectionScheguledFromDate { get; set; }
     }
