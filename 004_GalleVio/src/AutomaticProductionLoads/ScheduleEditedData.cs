@@ -12,5 +12,11 @@ namespace GalleVio.AutomaticProductionLoads
         public string MainProgramName { get; set; }
         public string ProcessName { get; set; }
         public string PartsNum { get; set; }
+
+        public ScheduleDataKey ToScheduleKey() => new ScheduleDataKey { PartsNum = PartsNum, ProcessName = ProcessName, MainProgramName = MainProgramName };
+
+        /// <summary>An edit of the same cell: same machine, same day, same work.</summary>
+        public bool EqualsEditedInfo(ScheduleEditedData other) =>
+            other != null && McId == other.McId && Date == other.Date && ToScheduleKey().Equals(other.ToScheduleKey());
     }
 }
