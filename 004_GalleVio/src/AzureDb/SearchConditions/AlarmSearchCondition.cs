@@ -11,6 +11,7 @@ namespace GalleVio.AzureDb.SearchConditions
         public List<string> SelectedAlarmContentList { get; set; }
         public bool AbnormalityFilterEnabled { get; set; }
         public List<string> SelectedAbnormalityList { get; set; }
-        public bool Valid { get; set; }
+        /// <summary>The date range runs forward.</summary>
+        public bool Valid => FromDate <= ToDate;
     }
 }

@@ -5,6 +5,7 @@ namespace GalleVio.AzureDb.SearchConditions
 {
     public class ProcessStopSearchCondition : SearchConditionBase
     {
-        public string Valid { get; set; }
+        /// <summary>The date range runs forward.</summary>
+        public bool Valid => FromDate <= ToDate;
     }
 }
