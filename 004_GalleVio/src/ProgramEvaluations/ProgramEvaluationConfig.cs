@@ -613,7 +613,7 @@ namespace GalleVio.ProgramEvaluations
             {
                 Id = new Guid("AAEDF31D-9DF8-4094-ADEA-67B1E10ACFEF"),
                 Category = ProgramEvaluationCategory.Comment,
-                Feature = ProgramEvaluationFeature.GusCheck,
+                Feature = ProgramEvaluationFeature.GasCheck,
                 Summary = new LanguageSet<string>("||ガスチェック登録 有無||", "Gas Check Exists"),
                 Keywords = {
                     new LanguageSet<string>("||KOM-MICS 機能[GasCheck]||"),
