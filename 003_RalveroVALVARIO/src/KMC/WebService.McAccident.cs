@@ -35,8 +35,12 @@ namespace Ralvero.Valvario.KMC
             };
         }
 
+        /// <summary> The accidents of the machines selected that occurred in the period, less those completed before CompletedMinEndDate. </summary>
         public Dictionary<string, List<McAccident>> SearchDwhMcAccidents(McAccidentSearchCondition condition) =>
-            Find<McAccident>(nameof(McAccident), condition).GroupBy(x => x.McId).ToDictionary(x => x.Key, x => x.ToList());
+            Find<McAccident>(nameof(McAccident), new {
+                condition.McIdFilterEnabled, condition.SelectedMcIdList, MinOccuredDate = condition.FromDate, MaxOccuredDate = condition.ToDate })
+                .Where(x => x.State != McAccidentState.Complete || x.EndDate >= condition.CompletedMinEndDate)
+                .GroupBy(x => x.McId).ToDictionary(x => x.Key, x => x.ToList());
 
         public Dictionary<string, List<McAccidentDocumentInfo>> SearchDwhMcAccidentDocumentInfos(SearchMcAccidentDocumentInfoArgs args) =>
             Find<McAccidentDocumentInfo>(nameof(McAccidentDocumentInfo), args).GroupBy(x => x.MaintenanceId).ToDictionary(x => x.Key, x => x.ToList());
