@@ -11,15 +11,15 @@ namespace GalleVio.ProgramEvaluations
             // Each mode needs its own case. A mode with no case ends at Exception(), so adding a
             // mode without adding a case here stops config creation for that mode.
             return mode.Switch()
-                .Case<ProgramEvaluationConfigItem>(ProgramEvaluationMode.Info, __ =>
+                .Case<ProgramEvaluationConfigItem>(ProgramEvaluationMode.Info, () =>
                       {
                           return new ProgramEvaluationConfigItemOfInfo();
                       })
-                .Case(ProgramEvaluationMode.WeldingConditionCount, __ =>
+                .Case(ProgramEvaluationMode.WeldingConditionCount, () =>
                       {
                           return new ProgramEvaluationConfigItemOfWeldingConditionCount();
                       })
-                .Case(ProgramEvaluationMode.JobCount, __ =>
+                .Case(ProgramEvaluationMode.JobCount, () =>
                       {
                           return new ProgramEvaluationConfigItemOfJobCount();
                       })

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using GalleVio;
 using GalleVio.AutomaticProductionLoads;
 using GalleVio.AzureDb.SearchConditions;
+using GalleVio.ProgramEvaluations;
 using GalleVio.SqlServerModel;
 using GalleVio.TransferRobots;
 using Ralvero.Common;
@@ -101,6 +102,23 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.Equal(2, loads[new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }]);
             Assert.False(new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }.UseMainProgram());
             Assert.True(new ScheduleDataKey { MainProgramName = "O100" }.UseMainProgram());
+        }
+
+        // A saved evaluation item is rebuilt from its mode and then reads its texts (both languages) and patterns back.
+        [Fact]
+        public void EvaluationItemRoundTrip()
+        {
+            var src = new ProgramEvaluationConfigItemOfJobCount { Summary = new LanguageSet<string>("j", "e"), Weight = 0.2, Items = { new ProgramEvaluationJobCountConfig("^A") { Value1Max = 39.99 } } };
+            src.Keywords.Add(new LanguageSet<string>("k"));
+            var ini = new IniOnMemory();
+            src.Write(ini, true);
+            var dst = src.Mode.CreateConfig();
+            dst.Read(ini);
+            var job = Assert.IsType<ProgramEvaluationConfigItemOfJobCount>(dst);
+            Assert.Equal("e", job.Summary.En);
+            Assert.Equal("k", Assert.Single(job.Keywords).Jp);
+            Assert.Equal(39.99, Assert.Single(job.Items).Value1Max);
+            Assert.Equal(0.2, job.Weight);
         }
     }
 }
