@@ -27,11 +27,12 @@ namespace GalleVio.WebApps
 		/// Rebuilt on every access, so a missing Date key reads as today's date at the time of the
 		/// read.
 		/// </summary>
-		private IniFlow<CraneInspectionConfig> Flow => new IniFlow<CraneInspectionConfig>(this)
-			.Add(x => x.Date, DateTime.Now.Date, false)
-			.Add(x => x.Inspector, defaultVal: "")
-			.Add(x => x.Mail, defaultVal: "")
-			;
+		private IniFlow<CraneInspectionConfig> Flow { get {
+			var flow = new IniFlow<CraneInspectionConfig>(this);
+			flow.Add(x => x.Date, DateTime.Now.Date, false);
+			flow.Add(x => x.Inspector, "");
+			flow.Add(x => x.Mail, "");
+			return flow; } }
 		protected override bool ReadInner(IniBase ini) { return Flow.Read(ini); }
 		protected override bool WriteInner(IniBase ini, bool all) { return Flow.Write(ini, all); }
 
@@ -96,11 +97,12 @@ namespace GalleVio.WebApps
 		/// <summary>
 		/// A fresh flow is built for each Read and Write.
 		/// </summary>
-		private IniFlow<McSelectFilter> Flow => new IniFlow<McSelectFilter>(this)
-			.Add(x => x.Text, defaultVal: "")
-			.Add(x => x.Pin, defaultVal: false)
-			.Add(x => x.History, defaultVal: new List<String>())
-			;
+		private IniFlow<McSelectFilter> Flow { get {
+			var flow = new IniFlow<McSelectFilter>(this);
+			flow.Add(x => x.Text, "");
+			flow.Add(x => x.Pin, false);
+			flow.Add(x => x.History, new List<String>());
+			return flow; } }
 
 	}
 
