@@ -1,7 +1,9 @@
+using Ralvero.Common.Data;
+
 namespace GalleVio
 {
     /// <summary>The process a machine runs: program, process name, parts and material.</summary>
-    public class PipeProcessInfo
+    public class PipeProcessInfo : ConfigBase
     {
         public PipeProcessInfo() { }
 
@@ -21,6 +23,24 @@ namespace GalleVio
         public string PrgName { get; set; }
         public string Material { get; set; }
         public double ImpPotential { get; set; }
+
+        IniFlow<PipeProcessInfo> Flow
+        {
+            get
+            {
+                var flow = new IniFlow<PipeProcessInfo>(this);
+                flow.Add(x => x.PartsName, "");
+                flow.Add(x => x.PartsNum, "");
+                flow.Add(x => x.ProcessName, "");
+                flow.Add(x => x.PrgName, "");
+                flow.Add(x => x.Material, "");
+                flow.Add(x => x.ImpPotential, 0.0);
+                return flow;
+            }
+        }
+
+        protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+        protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
 
         /// <summary>No process: every text empty.</summary>
         public static PipeProcessInfo CreateDefault() =>

@@ -1,6 +1,6 @@
 namespace GalleVio.ProductionPlans
 {
-    public class ProductionPlanSearchConfig
+    public class ProductionPlanSearchConfig : PropertiesConfigBase
     {
     }
 }

@@ -10,6 +10,6 @@ namespace GalleVio.SqlServerModel
         string Name { get; set; }
         bool JudgeEnabled { get; set; }
         System.DateTimeOffset UpdateDate { get; set; }
-        Ralvero.Common.Data.ConfigBase Clone();
+        IImageJudgeConfig Clone();
     }
 }

@@ -33,6 +33,7 @@ namespace GalleVio.SqlServerModel
                 return flow;
             }
         }
+        IImageJudgeConfig IImageJudgeConfig.Clone() => (IImageJudgeConfig)Clone();
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
     }

@@ -1,4 +1,4 @@
-namespace GalleVio.SqlServerModel
+namespace GalleVio
 {
     public class BbsPost
     {
