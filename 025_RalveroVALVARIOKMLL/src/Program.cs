@@ -1,7 +1,12 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
+using Ralvero.Valvario.KMC;
+using Ralvero.VALVARIO.KML;
 
 namespace Ralvero.VALVARIO.KMLL
 {
@@ -12,10 +17,72 @@ namespace Ralvero.VALVARIO.KMLL
     /// </summary>
     public static partial class Program
     {
+        public const string SoftName = "Logger";
+
         /// <summary>
         /// ロガー
         /// </summary>
         public static ILogger Logger { get; set; }
+
+        public static Config Config { get; } = new Config();
+        public static WebService Service { get; private set; }
+        public static PluginMng PluginMng { get; } = new PluginMng();
+        public static string PluginPath => Path.Combine(Config.ExeDir, "Plugins");
+
+        /// <summary>
+        /// Ralvero.VALVARIO.KMLL.exe loginId password [mcId]; the server is the one the WebService setting names.
+        /// </summary>
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            try
+            {
+                Start(args.ElementAtOrDefault(0) ?? "", args.ElementAtOrDefault(1) ?? "", args.ElementAtOrDefault(2) ?? "");
+                Application.Run();
+            }
+            catch (Exception ex)
+            {
+                Log.Add(ex);
+                Console.Error.WriteLine(ex.Message);
+            }
+            finally
+            {
+                End();
+            }
+        }
+
+        /// <summary>
+        /// Logs in, then loads the logger plug-ins of the plug-in folder.
+        /// </summary>
+        public static void Start(string loginId, string password, string mcId)
+        {
+            var host = new LoggerHost();
+            Logger = host;
+            Service = new WebService(false, true, SoftName, mcId, host.LoggerMajorType, false);
+            Service.Init(loginId, password, "");
+            BeforePluginInit(host);
+            PluginMng.Init(PluginPath, SoftName);
+            host.NcPluginInitialized = true;
+            AfterPluginInit();
+        }
+
+        /// <summary>
+        /// Makes the logger known to the plug-ins (Program.Plugins.cs).
+        /// </summary>
+        static partial void BeforePluginInit(LoggerHost host);
+
+        /// <summary>
+        /// Runs the plug-ins' start hooks (Program.Plugins.cs).
+        /// </summary>
+        static partial void AfterPluginInit();
+
+        public static void End()
+        {
+            PluginMng.Term();
+            (Logger as LoggerHost)?.Term();
+            Service?.Dispose();
+            Service = null;
+        }
 
         public static ResString ResStr { get; } = new ResString(Properties.Resources.ResourceManager);
 
