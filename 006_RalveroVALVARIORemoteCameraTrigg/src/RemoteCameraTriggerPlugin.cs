@@ -1,3 +1,4 @@
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KML.BigData;
 using Ralvero.VALVARIO.KMLib;
@@ -24,6 +25,8 @@ using JetBrains.Annotations;
 
 namespace Ralvero.VALVARIO.RemoteCameraTriggerPlugin
 {
+    using Program = Ralvero.VALVARIO.LoggerPluginBase.Program;
+
     class Config : ConfigBase
     {
         public string RemoteMcId { get; set; } = "";

@@ -1,6 +1,7 @@
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Logger;
 using Ralvero.VALVARIO.KMLL;
+using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.Loggers;
 using GalleVio.ServiceArgses;
@@ -185,7 +186,7 @@ namespace Ralvero.VALVARIO.LoggerPluginBase
         /// </summary>
         /// <param name="ncPath">ロガーのパスクラス</param>
         /// <param name="cutResult">CNCログ</param>
-        public virtual void OnProcessEnd(INcPath ncPath, Work.CutResult cutResult) { }
+        public virtual void OnProcessEnd(INcPath ncPath, KMLib.Work.CutResult cutResult) { }
 
         /// <summary>
         /// 取得が必要なマクロ番号を返す

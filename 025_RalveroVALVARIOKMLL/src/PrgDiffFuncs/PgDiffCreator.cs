@@ -4,7 +4,6 @@ using System.Linq;
 using Ralvero.COMPONENTSLib.DiffFuncs;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.McPrgChangeFuncs;
-using Ralvero.VALVARIO.KMSL;
 using GalleVio;
 
 namespace Ralvero.VALVARIO.KMLL.PrgDiffFuncs;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Ralvero.VALVARIO.KMLib.McPrgChangeFuncs;
 using Ralvero.VALVARIO.KMLL.PrgDiffFuncs;
-using Ralvero.VALVARIO.KMSL;
 using Xunit;
 
 namespace Ralvero.Tests.KMLL

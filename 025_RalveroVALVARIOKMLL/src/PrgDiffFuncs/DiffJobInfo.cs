@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using GalleVio.AzureDb;
 
-namespace Ralvero.VALVARIO.KMSL
+namespace Ralvero.VALVARIO.KMLL.PrgDiffFuncs
 {
     /// <summary>
     /// 工程のプログラム差分作成情報
