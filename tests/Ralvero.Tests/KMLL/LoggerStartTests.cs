@@ -1,0 +1,40 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Server = GalleVioServer.Server;
+using Newtonsoft.Json.Linq;
+using Ralvero.VALVARIO.KMLL;
+using Xunit;
+
+namespace Ralvero.Tests.KMLL
+{
+    public class LoggerStartTests
+    {
+        [Fact]
+        public void StartLogsInAsTheMachinesLoggerAndEndLogsOut()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "gv" + Guid.NewGuid().ToString("N"));
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            using var server = new Server(dir, port);
+            server.Store.Put("Account", "mcuser", new JObject { ["Id"] = "mcuser", ["Password"] = "pw" });
+            server.Start();
+            var before = Environment.GetEnvironmentVariable("GALLEVIO_SERVER_URL");
+            Environment.SetEnvironmentVariable("GALLEVIO_SERVER_URL", server.Url);
+            try
+            {
+                Program.Start("mcuser", "pw", "mc1");
+                Assert.True(Program.Service.IsConnected);
+                Assert.Equal(("mc1", false), (Program.Service.McId, Program.Service.IsViewer));
+                Assert.Same(Program.Service, Program.Logger.Service);
+            }
+            finally
+            {
+                Program.End();
+                Environment.SetEnvironmentVariable("GALLEVIO_SERVER_URL", before);
+            }
+            Assert.Null(Program.Service);
+        }
+    }
+}
