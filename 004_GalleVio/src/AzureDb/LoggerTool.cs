@@ -6,20 +6,23 @@ namespace GalleVio.AzureDb
     public class LoggerTool
     {
         public string ToolNo { get; set; }
-        public string ToolSubCategory { get; set; }
+        public int ToolSubCategory { get; set; }
+        public int ToolCategory { get; set; }
+        public Ralvero.VALVARIO.KMLib.ToolRelated.ProcessType ProcessType { get; set; }
+        public Ralvero.VALVARIO.KMLib.ToolRelated.ToolHeadType HeadType { get; set; }
         public int CutterCount { get; set; }
         public double Dia { get; set; }
-        public string Maker { get; set; }
+        public int Maker { get; set; }
         public string ModelNo { get; set; }
-        public string Substrate { get; set; }
+        public int Substrate { get; set; }
         public double NoseR { get; set; }
         public bool AngleHeadEnabled { get; set; }
         public double LifeTime { get; set; }
         public int LifeCount { get; set; }
-        public string CutterHeadMaker { get; set; }
-        public int CutterHeadNum { get; set; }
-        public int HolderNum { get; set; }
-        public int ArborNum { get; set; }
+        public int CutterHeadMaker { get; set; }
+        public string CutterHeadNum { get; set; }
+        public string HolderNum { get; set; }
+        public string ArborNum { get; set; }
         public double ConnectionArborDia { get; set; }
         public string ToolName { get; set; }
         public double ToolLength { get; set; }

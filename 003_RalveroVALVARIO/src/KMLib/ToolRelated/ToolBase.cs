@@ -15,6 +15,9 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
         /// <summary>直径の未設定値</summary>
         public const double DiaDefault = 0;
 
+        /// <summary>型番に使えない文字 (StrToMcValidStr が置き換える文字)</summary>
+        public const string NotValidStrRegexPattern = "[^a-zA-Z0-9.-/]";
+
         public static Range<int> NoRange => new Range<int>(0, 9999);
         public static Range<double> DiaRange => new Range<double>(0, 10000);
         public static Range<double> LengthRange => new Range<double>(0, 10000);

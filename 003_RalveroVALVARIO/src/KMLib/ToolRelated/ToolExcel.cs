@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.Data.EPPlus;
-using Ralvero.Common.IO;
 using Ralvero.Common.UI;
 using GalleVio.AzureDb;
 using Microsoft.VisualBasic;
