@@ -9,8 +9,8 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public double LifePercent { get; set; }
         [Column] public string McId { get; set; }
-        [Column] public string PathNo { get; set; }
-        [Column] public string ToolDia { get; set; }
+        [Column] public int PathNo { get; set; }
+        [Column] public double ToolDia { get; set; }
         [Column] public string ToolName { get; set; }
         [Column] public string ToolNo { get; set; }
         [Column] public bool ToolLifeNotSet { get; set; }
@@ -20,6 +20,6 @@ namespace GalleVio.SqlServerModel
         [Column] public double ToolLifeConfigValue { get; set; }
         [Column] public double CutForceLifeValue { get; set; }
         [Column] public double CutForceLifeConfigValue { get; set; }
-        [Column] public string ToolIsH { get; set; }
+        [Column] public bool ToolIsH { get; set; }
     }
 }
