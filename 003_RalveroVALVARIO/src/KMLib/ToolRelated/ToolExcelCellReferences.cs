@@ -4,76 +4,74 @@ using OfficeOpenXml;
 namespace Ralvero.VALVARIO.KMLib.ToolRelated
 {
     /// <summary>
-    /// 工具Excelテンプレートの名前付きセル: each KM_ property is the cell the template names the
-    /// same (workbook or sheet scope); a name the template lacks leaves Cell null.
+    /// 工具Excelのテンプレートで名前を付けたセル。各プロパティは同名の名前(例: "KM_TNo")のセルを指す。
+    /// ブックにその名前がなければ Cell は null。
     /// </summary>
-    public class ToolExcelCellReferences
+    internal class ToolExcelCellReferences
     {
-        /// <summary>大分類コードの範囲に付ける名前</summary>
+        /// <summary> 大分類の一覧の範囲に付ける名前 </summary>
         public const string MajorCategoryRangeStr = "KM_MajorCategoryRange";
+
+        internal class CellReference
+        {
+            public CellReference(ExcelRangeBase cell) { Cell = cell; }
+            public ExcelRangeBase Cell { get; private set; }
+            public ExcelRangeBase Offset(int rowOffset, int columnOffset) => Cell.Offset(rowOffset, columnOffset);
+            /// <summary> 同じ番地の、別シートのセルを指すようにする </summary>
+            internal void MoveTo(ExcelWorksheet sheet) { if (Cell != null) { Cell = sheet.Cells[Cell.Address]; } }
+        }
 
         public ToolExcelCellReferences(ExcelWorkbook wb)
         {
-            foreach (var p in GetType().GetProperties().Where(x => x.PropertyType == typeof(ToolExcelCellReference)))
+            foreach (var prop in typeof(ToolExcelCellReferences).GetProperties().Where(x => x.PropertyType == typeof(CellReference)))
             {
-                ExcelRangeBase cell = wb.Names.ContainsKey(p.Name) ? wb.Names[p.Name] : null;
-                cell = cell ?? wb.Worksheets.Where(ws => ws.Names.ContainsKey(p.Name)).Select(ws => (ExcelRangeBase)ws.Names[p.Name]).FirstOrDefault();
-                p.SetValue(this, new ToolExcelCellReference(cell));
+                var name = wb.Names.FirstOrDefault(x => x.Name == prop.Name)
+                    ?? wb.Worksheets.SelectMany(x => x.Names).FirstOrDefault(x => x.Name == prop.Name);
+                prop.SetValue(this, new CellReference(name == null ? null : name.Worksheet.Cells[name.Address]));
             }
         }
 
-        /// <summary>src シート上の参照を dest シートの同じ番地に付け替える</summary>
-        public void ReplaceSheet(ExcelWorksheet src, ExcelWorksheet dest)
+        /// <summary> from シート上のセルを、同じ配置の to シートの同じ番地へ移す </summary>
+        public void ReplaceSheet(ExcelWorksheet from, ExcelWorksheet to)
         {
-            foreach (var p in GetType().GetProperties().Where(x => x.PropertyType == typeof(ToolExcelCellReference)))
+            foreach (var prop in typeof(ToolExcelCellReferences).GetProperties().Where(x => x.PropertyType == typeof(CellReference)))
             {
-                var r = (ToolExcelCellReference)p.GetValue(this);
-                if (r.Cell != null && r.Cell.Worksheet.Name == src.Name)
-                    p.SetValue(this, new ToolExcelCellReference(dest.Cells[r.Cell.Start.Row, r.Cell.Start.Column]));
+                var reference = (CellReference)prop.GetValue(this);
+                if (reference.Cell != null && reference.Cell.Worksheet == from) { reference.MoveTo(to); }
             }
         }
 
-        public ToolExcelCellReference KM_McName { get; private set; }
-        public ToolExcelCellReference KM_Partn { get; private set; }
-        public ToolExcelCellReference KM_Processn { get; private set; }
-        public ToolExcelCellReference KM_TNo { get; private set; }
-        public ToolExcelCellReference KM_TName { get; private set; }
-        public ToolExcelCellReference KM_TCate { get; private set; }
-        public ToolExcelCellReference KM_TSubC { get; private set; }
-        public ToolExcelCellReference KM_CutterNum { get; private set; }
-        public ToolExcelCellReference KM_ToolDia { get; private set; }
-        public ToolExcelCellReference KM_ToolLength { get; private set; }
-        public ToolExcelCellReference KM_Maker { get; private set; }
-        public ToolExcelCellReference KM_ToolModelNo { get; private set; }
-        public ToolExcelCellReference KM_Substrate { get; private set; }
-        public ToolExcelCellReference KM_Processt { get; private set; }
-        public ToolExcelCellReference KM_EdgeR { get; private set; }
-        public ToolExcelCellReference KM_HeadType { get; private set; }
-        public ToolExcelCellReference KM_AngleHeadEnabled { get; private set; }
-        public ToolExcelCellReference KM_LifeTime { get; private set; }
-        public ToolExcelCellReference KM_LifeCount { get; private set; }
-        public ToolExcelCellReference KM_LifeCutForce { get; private set; }
-        public ToolExcelCellReference KM_LifeCutForceDist { get; private set; }
-        public ToolExcelCellReference KM_CutterHeadMaker { get; private set; }
-        public ToolExcelCellReference KM_CutterHeadNum { get; private set; }
-        public ToolExcelCellReference KM_HolderNum { get; private set; }
-        public ToolExcelCellReference KM_ArborNum { get; private set; }
-        public ToolExcelCellReference KM_ConnectionArborDia { get; private set; }
-        public ToolExcelCellReference KM_LifeMacroNo { get; private set; }
-        public ToolExcelCellReference KM_ResetMacroNo { get; private set; }
-        public ToolExcelCellReference KM_MajorCategoryStart { get; private set; }
-        public ToolExcelCellReference KM_SubcategoryStart { get; private set; }
-        public ToolExcelCellReference KM_SubstrateStart { get; private set; }
-        public ToolExcelCellReference KM_ManufacturerStart { get; private set; }
-    }
-
-    /// <summary>名前付きセル1つ</summary>
-    public class ToolExcelCellReference
-    {
-        public ToolExcelCellReference(ExcelRangeBase cell) { Cell = cell; }
-
-        public ExcelRangeBase Cell { get; }
-
-        public ExcelRangeBase Offset(int rowOffset, int columnOffset) => Cell.Offset(rowOffset, columnOffset);
+        public CellReference KM_McName { get; private set; }
+        public CellReference KM_Partn { get; private set; }
+        public CellReference KM_Processn { get; private set; }
+        public CellReference KM_Processt { get; private set; }
+        public CellReference KM_TNo { get; private set; }
+        public CellReference KM_TName { get; private set; }
+        public CellReference KM_TCate { get; private set; }
+        public CellReference KM_TSubC { get; private set; }
+        public CellReference KM_ToolModelNo { get; private set; }
+        public CellReference KM_Maker { get; private set; }
+        public CellReference KM_Substrate { get; private set; }
+        public CellReference KM_ToolDia { get; private set; }
+        public CellReference KM_ToolLength { get; private set; }
+        public CellReference KM_EdgeR { get; private set; }
+        public CellReference KM_CutterNum { get; private set; }
+        public CellReference KM_CutterHeadNum { get; private set; }
+        public CellReference KM_CutterHeadMaker { get; private set; }
+        public CellReference KM_HeadType { get; private set; }
+        public CellReference KM_AngleHeadEnabled { get; private set; }
+        public CellReference KM_HolderNum { get; private set; }
+        public CellReference KM_ArborNum { get; private set; }
+        public CellReference KM_ConnectionArborDia { get; private set; }
+        public CellReference KM_LifeTime { get; private set; }
+        public CellReference KM_LifeCount { get; private set; }
+        public CellReference KM_LifeCutForce { get; private set; }
+        public CellReference KM_LifeCutForceDist { get; private set; }
+        public CellReference KM_LifeMacroNo { get; private set; }
+        public CellReference KM_ResetMacroNo { get; private set; }
+        public CellReference KM_MajorCategoryStart { get; private set; }
+        public CellReference KM_SubcategoryStart { get; private set; }
+        public CellReference KM_ManufacturerStart { get; private set; }
+        public CellReference KM_SubstrateStart { get; private set; }
     }
 }
