@@ -12,33 +12,13 @@ using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.Data.EPPlus;
-using Ralvero.Common.Data.LOGIS;
-using Ralvero.Common.Data.RobotModelPos;
-using Ralvero.Common.Work;
 using Ralvero.VALVARIO.KMLib.Forms;
-using Ralvero.VALVARIO.KMLib.MachiningPath.TriplusToShape;
 using Ralvero.VALVARIO.KMLib.Work;
-using Ralvero.VALVARIO.KMLib.Work.Save;
-using Ralvero.VALVARIO.KMLib.Work.VSim;
-using Ralvero.VALVARIO.KMLib.Work.VSim.Body;
 using GalleVio;
 using GalleVio.Enums;
-using GalleVio.Work;
-using GalleVio.Work.TriplusCsvResult;
-using GalleVio.Work.TriplusCsvResult.Costs;
-using GalleVio.Work.TriplusCsvResult.Kinematic.Nodes;
-using GalleVio.Work.TriplusCsvResult.Kinematic.Nodes.Axes;
-using GalleVio.Work.TriplusCsvResult.Kinematic.Nodes.AxisRotations;
-using GalleVio.Work.TriplusCsvResult.Kinematic.Nodes.Joints;
-using GalleVio.Work.TriplusCsvResult.Kinematic.PostProcess;
-using GalleVio.Work.TriplusCsvResult.Kinematic.PostProcess.JointQueues;
-using GalleVio.Work.TriplusCsvResult.Kinematic.Static;
-using GalleVio.Work.TriplusCsvResult.Kinematic.TCPs;
-using GalleVio.Work.TriplusCsvResult.Workpieces;
 using Microsoft.CSharp.RuntimeBinder;
 using Newtonsoft.Json;
 using OfficeOpenXml;
-using RobotModelConv.Common;
 using Steema.TeeChart;
 namespace Ralvero.VALVARIO.KMLib
 {
@@ -149,7 +129,7 @@ namespace Ralvero.VALVARIO.KMLib
 
 		public static void JoinIni(Ralvero.Common.Data.IniBase ini, string appDataPath, string exePath)
 		{
-			Ralvero.Common.Data.Skin.ExceptionResult((Ralvero.Common.Action)delegate
+			Ralvero.Common.Data.Skin.ExceptionResult((System.Action)delegate
 			{
 				Ralvero.Common.Data.Skin.Dispose((Ralvero.Common.Data.SkinDisposeAction)delegate(Ralvero.Common.Data.DisposableManager dis)
 				{
@@ -159,7 +139,7 @@ namespace Ralvero.VALVARIO.KMLib
 						Ralvero.Common.Data.IniBase exeAddIni = dis.Add<Ralvero.Common.Data.IniBase>(Ralvero.Common.Data.AdditionIni.GetAdditionIni(ini, exePath));
 						if (exeAddIni.ExistsFile)
 						{
-							Ralvero.VALVARIO.KMLib.AnyClass.WriteFileUpdateLog(Ralvero.Common.Data.StringMixIn.ToFile(appDataAddIni.FilePath), (Ralvero.Common.Action)delegate
+							Ralvero.VALVARIO.KMLib.AnyClass.WriteFileUpdateLog(Ralvero.Common.Data.StringMixIn.ToFile(appDataAddIni.FilePath), (System.Action)delegate
 							{
 								Ralvero.Common.Data.IniBase.Join(appDataAddIni, exeAddIni, false);
 								// This is disposed inside the logged action, so whatever disposing
@@ -182,7 +162,7 @@ namespace Ralvero.VALVARIO.KMLib
 			Ralvero.Common.Data.AdditionIni.Join(ini, exePath);
 		}
 
-		private static void WriteFileUpdateLog(System.IO.FileInfo targetFile, Ralvero.Common.Action action)
+		private static void WriteFileUpdateLog(System.IO.FileInfo targetFile, System.Action action)
 		{
 			// The state is taken before the action runs. Each line holds a timestamp, then exists,
 			// length, creation time and last write time, once before and once after; for a missing
@@ -334,11 +314,11 @@ namespace Ralvero.VALVARIO.KMLib
 			try
 			{
 				System.IO.FileInfo mp4File = Ralvero.Common.Data.DirectoryInfoMixIn.GetFile(dir, mp4FileName);
-				Ralvero.Common.Data.Skin.ExceptionResult((Ralvero.Common.Action)delegate
+				Ralvero.Common.Data.Skin.ExceptionResult((System.Action)delegate
 				{
 					// Up to 10 attempts, each waiting 1 s first, to get past a file that another
 					// process still holds.
-					Ralvero.Common.Data.Skin.Retry(10, (Ralvero.Common.Action)delegate
+					Ralvero.Common.Data.Skin.Retry(10, (System.Action)delegate
 					{
 						Ralvero.Common.Data.TimeSpanMixIn.Sleep(Ralvero.Common.Data.IntMixIn.Sec(1));
 						mp4File.Delete();
@@ -363,13 +343,13 @@ namespace Ralvero.VALVARIO.KMLib
 				// gives "2000k". yuv420p keeps the output playable in common players. File names
 				// are relative to WorkingDirectory.
 				psInfo.Arguments = $"-r {fps} -i \"{imageFileName}\" -vcodec libopenh264 -pix_fmt yuv420p -b {frameRateK}k \"{mp4FileName}\"";
-				Ralvero.Common.Data.Skin.Log(Ralvero.Common.Data.Current.Method, "Process.Start", (Ralvero.Common.Action)delegate
+				Ralvero.Common.Data.Skin.Log(Ralvero.Common.Data.Current.Method, "Process.Start", (System.Action)delegate
 				{
 					process = System.Diagnostics.Process.Start(psInfo);
 				});
 				// The encoder gets the same priority class as this process.
 				process.PriorityClass = Ralvero.Common.Data.Current.Process.PriorityClass;
-				Ralvero.Common.Data.Skin.Log(Ralvero.Common.Data.Current.Method, "Process.Wait", (Ralvero.Common.Action)delegate
+				Ralvero.Common.Data.Skin.Log(Ralvero.Common.Data.Current.Method, "Process.Wait", (System.Action)delegate
 				{
 					// The timeout is 300000 ms. A process still running after that counts as a
 					// failure and is killed in finally.
@@ -387,7 +367,7 @@ namespace Ralvero.VALVARIO.KMLib
 				// This kill also covers the case where an exception was thrown after the start.
 				if (process != null && Ralvero.Common.Data.BoolMixIn.Not(process.HasExited))
 				{
-					Ralvero.Common.Data.Skin.ExceptionResult((Ralvero.Common.Action)process.Kill);
+					Ralvero.Common.Data.Skin.ExceptionResult((System.Action)process.Kill);
 					App.AddLog(Ralvero.Common.Data.Current.Method, "Process.Kill", false);
 				}
 			}
