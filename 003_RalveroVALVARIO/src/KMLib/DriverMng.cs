@@ -1,12 +1,9 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLib.Io;
-using Ralvero.VALVARIO.KMLib.SelsarenErr;
 using Ralvero.Valvario.KMC;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.Mobile;
-using GalleVio.ServiceModel;
 using System;
 using System.Collections.Generic;
 using System.IO;

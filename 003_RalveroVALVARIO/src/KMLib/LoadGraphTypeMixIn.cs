@@ -6,12 +6,6 @@ using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Properties;
 using GalleVio.LoadViews;
-using GalleVio.LoadViews.FileIo;
-using GalleVio.WorkViews.Aggregation;
-using GalleVio.WorkViews.WorkDetail;
-using GalleVio.WorkViews.WorkPartsDetail;
-using GalleVio.WorkViews.WorkVerticalBar;
-using GalleVio.WorkViews;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.Common.Windows;
 using System.Collections.Generic;
 using System.Linq;
 using Ralvero.VALVARIO.KMLib.ChipDischargeExpressions;

@@ -15,7 +15,6 @@ using Ralvero.VALVARIO.KMLib.Operation;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.KMLib.Work;
-using GalleVio.C30View;
 
 namespace Ralvero.VALVARIO.KMLib.CutResults
 {

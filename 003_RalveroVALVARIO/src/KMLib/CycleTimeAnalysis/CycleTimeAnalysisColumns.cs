@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Ralvero.Common.Data;
-using GalleVio.AzureDb.KaisekiTblClms;
 
 using Ralvero.VALVARIO.KMV.DataSources;
 

@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using GalleVio.PublicModels;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 using Ralvero.Common.UI;
@@ -14,7 +13,6 @@ using System.Drawing;
 using GalleVio.AzureDb;
 using Ralvero.VALVARIO.KMV.DataSources;
 using GalleVio.AzureDb.SearchConditions;
-using GalleVio.ProcessProperties;
 
 namespace Ralvero.VALVARIO.KMLib.CycleTimeAnalysis
 {

@@ -1,7 +1,6 @@
 using devDept.Eyeshot.Entities;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Forms;
 using Ralvero.VALVARIO.KMLib.Work;
 using GalleVio;
 using GalleVio.LoadViews;
