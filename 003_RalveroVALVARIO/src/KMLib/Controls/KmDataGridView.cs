@@ -18,7 +18,7 @@ namespace Ralvero.VALVARIO.KMLib.Controls
                 AlternatingRowsDefaultCellStyle.BackColor = value == DataGridViewVisualStyle.Alternateness
                     ? ControlPaint.Dark(DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : DefaultCellStyle.BackColor, 0.02f)
                     : Color.Empty;
-                CellBorderStyle = value == DataGridViewVisualStyle.Flat ? DataGridViewCellBorderStyle.None : DataGridViewCellBorderStyle.Single;
+                if (value == DataGridViewVisualStyle.Flat) { CellBorderStyle = DataGridViewCellBorderStyle.None; }
             }
         }
     }
