@@ -10,6 +10,8 @@ namespace GalleVio.TransferRobots
         public const int InvalidNo = -1;
 
         public string TargetMcId { get; set; } = "";
+        /// <summary>What the machine is expected to be doing when the robot acts.</summary>
+        public Ralvero.VALVARIO.KMLib.OperationType OperationType { get; set; }
         public int StyleNo { get; set; } = InvalidNo;
         public int StationNo { get; set; } = InvalidNo;
         public int TaskNo { get; set; } = InvalidNo;
@@ -30,7 +32,6 @@ namespace GalleVio.TransferRobots
         public bool HasOperationTypeOnly { get; set; }
         /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
-        public OperationType OperationType { get; set; }
 
         /// <summary>Served at the machine's process end, so the robot passes on to the next machine.</summary>
         public bool IsNextMcState() => IsTypeProcessEnd || NextStopIsEnd;

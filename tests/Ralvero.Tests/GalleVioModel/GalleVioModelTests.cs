@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.AutomaticProductionLoads;
 using GalleVio.AzureDb.SearchConditions;
+using GalleVio.ProgramEvaluations;
 using GalleVio.SqlServerModel;
 using GalleVio.TransferRobots;
 using Ralvero.Common;
@@ -90,6 +92,33 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.True(read.RunOrderType.IsSpecifiedOrder());
             Assert.Equal(4, read.McConfigs["B"].StandbyStationNo);
             Assert.Equal(new[] { "B" }, read.GetValidOrderMcIds());
+        }
+
+        // Planned loads are looked up by work key, so two keys for the same work must find the same entry.
+        [Fact]
+        public void ScheduleKeyAsDictionaryKey()
+        {
+            var loads = new Dictionary<ScheduleDataKey, double> { [new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }] = 2 };
+            Assert.Equal(2, loads[new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }]);
+            Assert.False(new ScheduleDataKey { PartsNum = "P", ProcessName = "OP10" }.UseMainProgram());
+            Assert.True(new ScheduleDataKey { MainProgramName = "O100" }.UseMainProgram());
+        }
+
+        // A saved evaluation item is rebuilt from its mode and then reads its texts (both languages) and patterns back.
+        [Fact]
+        public void EvaluationItemRoundTrip()
+        {
+            var src = new ProgramEvaluationConfigItemOfJobCount { Summary = new LanguageSet<string>("j", "e"), Weight = 0.2, Items = { new ProgramEvaluationJobCountConfig("^A") { Value1Max = 39.99 } } };
+            src.Keywords.Add(new LanguageSet<string>("k"));
+            var ini = new IniOnMemory();
+            src.Write(ini, true);
+            var dst = src.Mode.CreateConfig();
+            dst.Read(ini);
+            var job = Assert.IsType<ProgramEvaluationConfigItemOfJobCount>(dst);
+            Assert.Equal("e", job.Summary.En);
+            Assert.Equal("k", Assert.Single(job.Keywords).Jp);
+            Assert.Equal(39.99, Assert.Single(job.Items).Value1Max);
+            Assert.Equal(0.2, job.Weight);
         }
     }
 }
