@@ -24,6 +24,13 @@ namespace Ralvero.Tests.KMLL
             Assert.Equal(new[] { "", "  J P[1] 100% FINE ;", "  CALL SUB ;" }, seq.GetPrg("MAIN"));
             Assert.True(File.Exists(Path.Combine(_dir, "tmp", "MAIN.ls")));
             Assert.Empty(seq.GetPrg("NONE"));
+
+            // The file list (NLST) lets a cut-off program name be completed.
+            File.WriteAllText(Path.Combine(robotDir, "PALLET_UNLOAD_STEP2.ls"), "");
+            seq.UpdateFtpFileList(true);
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (seq.FixPrgName("PALLET_UNLOAD_ST") == "PALLET_UNLOAD_ST" && sw.ElapsedMilliseconds < 5000) System.Threading.Thread.Sleep(50);
+            Assert.Equal("PALLET_UNLOAD_STEP2", seq.FixPrgName("PALLET_UNLOAD_ST"));
         }
     }
 }
