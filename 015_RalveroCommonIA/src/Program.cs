@@ -8,7 +8,7 @@ namespace Ralvero.Common.IA
     /// <summary>
     /// The library's string table and the parallel loop the sequences run their tasks with.
     /// </summary>
-    public static class Program
+    internal static class Program
     {
         public static ResString ResStr { get; } = new ResString(new ResourceManager("Ralvero.Common.IA.Resources.IAResString", typeof(Program).Assembly));
 
