@@ -8,6 +8,7 @@ using System.Resources;
 using System.Windows.Forms;
 using GalleVio;
 using Ralvero.Common;
+using Ralvero.Common.CommandLine;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.Valvario.KMC;
@@ -49,7 +50,7 @@ namespace Ralvero.VALVARIO.KMV
         public static MainForm MainForm { get; private set; }
         /// <summary>Menu ids the server disables for this user (read when the menu is built).</summary>
         public static ReadOnlyCollection<string> DisableAppMenuIds { get; set; } = new List<string>().AsReadOnly();
-        /// <summary>Started with /MenuInfo: only the menu information file is written.</summary>
+        /// <summary>Started with /IsMenuInfoFileCreateOnly: only the menu information file is written.</summary>
         public static bool IsMenuInfoFileCreateOnly { get; private set; }
         public static bool IsDesignMode => App.IsDesignMode;
 
@@ -58,7 +59,7 @@ namespace Ralvero.VALVARIO.KMV
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            IsMenuInfoFileCreateOnly = Array.Exists(args, x => x.EqualsIgnoreCase("/MenuInfo"));
+            IsMenuInfoFileCreateOnly = new CommandLineArgs(args).ContainsKey(nameof(IsMenuInfoFileCreateOnly));
             try
             {
                 if (Start() == false) return;
