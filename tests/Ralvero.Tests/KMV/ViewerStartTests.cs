@@ -26,9 +26,10 @@ namespace Ralvero.Tests.KMV
             Program.InitPlugins();
 
             Assert.IsType<ViewerHost>(Ralvero.VALVARIO.ViewerPluginBase.Program.Viewer);
-            Assert.IsType<TestViewerPlugin>(Assert.Single(Program.PluginMng.ViewerPlugins));
+            Assert.Equal(typeof(TestViewerPlugin).FullName, Assert.Single(Program.PluginMng.ViewerPlugins).GetType().FullName);
             Assert.Equal("test menu", Assert.Single(Program.PluginMng.GetMenuItems()).Text);
             Program.PluginMng.Term();
+            dir.Delete(true);
         }
     }
 }
