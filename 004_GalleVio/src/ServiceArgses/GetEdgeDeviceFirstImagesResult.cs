@@ -5,7 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetEdgeDeviceFirstImagesResult
     {
-
         public Dictionary<string, SqlServerModel.EdgeDeviceImage> Images { get; set; } = new Dictionary<string, SqlServerModel.EdgeDeviceImage>();
     }
 }

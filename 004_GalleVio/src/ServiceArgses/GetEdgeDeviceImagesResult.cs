@@ -5,7 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetEdgeDeviceImagesResult
     {
-
         public List<SqlServerModel.EdgeDeviceImage> Images { get; set; } = new List<SqlServerModel.EdgeDeviceImage>();
     }
 }

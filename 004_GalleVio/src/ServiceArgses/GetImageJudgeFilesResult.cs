@@ -5,7 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetImageJudgeFilesResult
     {
-
         public List<ImageJudgeFile> Items { get; set; } = new List<ImageJudgeFile>();
     }
 }

@@ -5,7 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class GetSensorImagesResult
     {
-
         public List<SqlServerModel.SensorImage> Images { get; set; } = new List<SqlServerModel.SensorImage>();
     }
 }

@@ -5,7 +5,6 @@ namespace GalleVio.ServiceArgses
 {
     public class ObjectAiLearnResult
     {
-
         public SqlServerModel.ObjectAiLearnState State { get; set; }
         public string ProjectId { get; set; }
     }

@@ -5,7 +5,6 @@ namespace GalleVio.AzureDb.SearchConditions
 {
     public class ProcessStartSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
-
         public bool WorkIdFilterEnabled { get; set; }
         public List<string> SelectedWorkIdList { get; set; }
         public bool WorkPartsNameFilterEnabled { get; set; }
