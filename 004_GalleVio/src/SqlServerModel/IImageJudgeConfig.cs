@@ -11,5 +11,8 @@ namespace GalleVio.SqlServerModel
         bool JudgeEnabled { get; set; }
         System.DateTimeOffset UpdateDate { get; set; }
         IImageJudgeConfig Clone();
+        ImageJudgeAreaShape AreaShape { get; set; }
+        System.Drawing.Rectangle AreaRect { get; set; }
+        System.Collections.Generic.List<System.Drawing.Point> AreaPts { get; set; }
     }
 }

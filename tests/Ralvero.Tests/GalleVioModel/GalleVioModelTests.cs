@@ -120,5 +120,21 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.Equal(39.99, Assert.Single(job.Items).Value1Max);
             Assert.Equal(0.2, job.Weight);
         }
+
+        // The judged area set on the picture is kept in the config and cut out again relative to its box.
+        [Fact]
+        public void ImageJudgeAreaRoundTrip()
+        {
+            var src = new ChipDetectionConfig { AreaShape = ImageJudgeAreaShape.Polygon };
+            src.SetPolygon(new[] { new System.Drawing.Point(10, 20), new System.Drawing.Point(50, 20), new System.Drawing.Point(30, 90) }, new System.Drawing.Size(40, 80));
+            var ini = new IniOnMemory();
+            src.Write(ini, true);
+            var dst = new ChipDetectionConfig();
+            dst.Read(ini);
+            Assert.True(dst.IsPolygon());
+            Assert.Equal(new System.Drawing.Rectangle(10, 20, 30, 60), dst.AreaRect);
+            Assert.Equal(new System.Drawing.Point(20, 60), dst.GetCroppedPolygonPts()[2]);
+            Assert.Equal(src.GetAreaKey(), dst.GetAreaKey());
+        }
     }
 }
