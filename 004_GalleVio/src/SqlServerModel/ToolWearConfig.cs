@@ -10,6 +10,7 @@ namespace GalleVio.SqlServerModel
         public string McId { get; set; } = "";
         public string Name { get; set; } = "";
         public bool JudgeEnabled { get; set; }
+        public string PhotoId { get; set; } = "";
         public ImageJudgeAreaShape AreaShape { get; set; }
         public System.Drawing.Rectangle AreaRect { get; set; }
         public System.Collections.Generic.List<System.Drawing.Point> AreaPts { get; set; } = new System.Collections.Generic.List<System.Drawing.Point>();
@@ -29,6 +30,7 @@ namespace GalleVio.SqlServerModel
                 flow.Add(x => x.Name, "");
                 flow.Add(x => x.JudgeEnabled, false);
                 flow.AddArea(this);
+                flow.Add(x => x.PhotoId, "");
                 flow.Add(x => x.RemoteMcId, "");
                 flow.Add(x => x.CameraIndex);
                 flow.Add(x => x.Timing);
