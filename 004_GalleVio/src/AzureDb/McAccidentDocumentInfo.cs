@@ -8,5 +8,7 @@ namespace GalleVio.AzureDb
         public string MaintenanceId { get; set; }
         public string Id { get; set; }
         public string McId { get; set; }
+        public TimeBasedMaintenance.McMaintenanceDocumentType Type { get; set; }
+        public string Title { get; set; }
     }
 }
