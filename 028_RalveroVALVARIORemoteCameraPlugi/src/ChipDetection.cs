@@ -13,7 +13,7 @@ using Ralvero.VALVARIO.RemoteCameraPlugin.ChipDetections;
 using GalleVio.SqlServerModel;
 using GalleVio.NtcDispatcherPipes.AppDefaultPipe;
 using GalleVio.ServiceArgses;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.RemoteCameraPlugin.ViewerPlugin;
 
 namespace Ralvero.VALVARIO.RemoteCameraPlugin
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.McAccidentStatusPlugin.ViewerPlugin;
 using Ralvero.VALVARIO.McAccidentStatusPlugin.Documents;
 using GalleVio;
 using GalleVio.AzureDb;

@@ -299,7 +299,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin {
             bool updated = false;
             // Completed accidents open read-only. All other states open the editor. In both cases
             // the table is refreshed only when the dialog returns OK.
-            if ( accident.State == McAccidentStatus.McAccidentState.Completed) {
+            if ( accident.State == GalleVio.McAccidentStatus.McAccidentState.Complete) {
                 var form = new McAccidentViewForm();
                 form.Init( mcItem, clonedImg, accident, AccidentDocumentInfos.ValueOrDefault( accident.Id, new List<McAccidentDocumentInfo>()));
                 updated = form.ShowDialogAndDispose( Form).IsOk();
@@ -322,7 +322,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin {
             var condition = new McAccidentDocumentCondition();
             // The document list is always opened in the mode that allows creating documents.
             var formMode = McMaintenanceDocumentFormMode.CanCreate;
-            condition.Init( accident, AccidentDocumentInfos.ValueOrDefault( accident.Id, new List<McAccidentDocumentInfo>()), formMode, dontUpdateSelectedItemIndex:false);
+            condition.Init( accident, AccidentDocumentInfos.ValueOrDefault( accident.Id, new List<McAccidentDocumentInfo>()), formMode, exceptreport:false);
             if ( condition.ShowForm( Form, mcItem, clonedImg, accident)) {
                 UpdateForm();
             }

@@ -9,7 +9,7 @@ using Ralvero.VALVARIO.ViewerPluginBase;
 using Ralvero.Common.UI;
 using GalleVio;
 using GalleVio.McIndicators;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.McIndicatorMakePlugin.ViewerPlugin;
 
 
 namespace Ralvero.VALVARIO.McIndicatorMakePlugin.Ctrls

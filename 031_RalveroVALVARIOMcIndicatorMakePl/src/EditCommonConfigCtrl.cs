@@ -3,7 +3,6 @@ using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.McIndicators;
-using Ralvero.VALVARIO.ViewerPlugin;
 using GalleVio.McIndicators;
 using System;
 using System.Linq;

@@ -55,7 +55,7 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin.AiAlarms
         {
             get
             {
-                return ImageJudgeType.画像AI;
+                return ImageJudgeType.AiAlarm;
             }
         }
 

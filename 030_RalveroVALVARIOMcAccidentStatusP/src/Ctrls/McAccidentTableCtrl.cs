@@ -2,7 +2,6 @@ using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;
-using Ralvero.VALVARIO.ViewerPlugin;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using GalleVio.AzureDb;
 using GalleVio.ServiceArgses;
 using GalleVio.TimeBasedMaintenance;
 using System.Collections.Generic;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.McAccidentStatusPlugin.ViewerPlugin;
 
 namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Documents
 {

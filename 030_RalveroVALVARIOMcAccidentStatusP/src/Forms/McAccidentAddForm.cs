@@ -10,7 +10,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.McAccidentStatusPlugin.ViewerPlugin;
 
 namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Forms
 {
