@@ -55,8 +55,8 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin {
             Config.CopyFrom( ViewerPlugin.Config);
             SearchCondition.CopyFrom( Config.SearchCondition);
             (Mcs, FullAccessMcIds) = Program.Viewer.DbManager.GetAllMcInfosAndFullAccessMcIds(
-                useCache: true,
-                withDummyMcInfos: false);
+                enableOnly: true,
+                strokesRefresh: false);
             // With no saved selection, the default is every own-company machine the user has full
             // access to. SearchCondition is copied again so that it matches this default.
             if ( Config.SearchCondition.SelectedMcIdList.IsNullOrEmpty()) {

@@ -82,8 +82,8 @@ namespace Ralvero.VALVARIO.McIndicatorMakePlugin.Ctrls
             pnlSensors.Visible = config.TargetType == IndicatorTargetType.Sensors;
             lblSensorAggregateTarget.Text = config.WillAggregateOnlyOperatingSensorData ? ResStr(1) : ResStr(2);
             lblAggregateType.Text = config.AggregateTypes.Select(x => x.Name()).JoinStr(",");
-            // The cutoff row appears only when MIN is among the aggregation types.
-            lpMinCutoffValue.Visible = config.AggregateTypes.Contains(IndicatorAggregateType.MIN);
+            // The cutoff row appears only when Min is among the aggregation types.
+            lpMinCutoffValue.Visible = config.AggregateTypes.Contains(IndicatorAggregateType.Min);
             lblCutOffValue.Text = config.MinCutoffEnabled ? ResStr(13).FormatStr(config.MinCutoffValue.ToString()) : ResStr(14);
             lblNotifyEabled.Text = config.NotifyEnabled.ToOnOff();
             // Notify texts are still filled when hidden.

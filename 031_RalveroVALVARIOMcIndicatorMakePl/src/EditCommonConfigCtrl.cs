@@ -66,7 +66,7 @@ namespace Ralvero.VALVARIO.McIndicatorMakePlugin.Ctrls
                 f.Add(tbxIndicatorName, x => x.IndicatorName);
                 f.Add(bbxNotifyEnabled, x => x.NotifyEnabled);
                 f.Add(bolMinCutOffEnable, x => x.MinCutoffEnabled);
-                f.Add(numMinCutOffValue, x => x.MinCutoffValue, x => x.MinCutoffValueRange);
+                f.Add(numMinCutOffValue, x => x.MinCutoffValue, x => x.ExcludeConfig.ValueRange);
 
                 f.AddConfigToCtl(() =>
                 {
@@ -132,7 +132,7 @@ namespace Ralvero.VALVARIO.McIndicatorMakePlugin.Ctrls
                     Config.NotifyCondType = cbxNotifyCondType.SelectedItem(Config.NotifyCondType);
                 });
 
-                f.Add(nbxNotifyCondValue, x => x.NotifyCondValue, x => x.SettableNotifyCondRange);
+                f.Add(nbxNotifyCondValue, x => x.NotifyCondValue, x => x.ExcludeConfig.ValueRange);
 
                 return f;
             }

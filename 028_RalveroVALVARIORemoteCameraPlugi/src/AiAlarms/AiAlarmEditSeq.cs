@@ -1,11 +1,7 @@
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Diagnostics;
-using Ralvero.Common.Drawing;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLib.DataExchange;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
-using Ralvero.VALVARIO.KMLL.Extensions;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;

@@ -1,8 +1,5 @@
-using Ralvero.Common.Diagnostics;
-using Ralvero.Common.Drawing;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLL.Configs;
-using Ralvero.VALVARIO.KMLL.Extensions;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;

@@ -1,6 +1,3 @@
-using Ralvero.Common.Diagnostics;
-using Ralvero.Common.Drawing;
-using Ralvero.Common.Media;
 using Ralvero.Common.UI;
 using OpenCvSharp;
 using System.Drawing;

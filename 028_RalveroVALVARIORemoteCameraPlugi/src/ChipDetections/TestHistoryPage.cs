@@ -1,5 +1,4 @@
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLL.Extensions;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -8,7 +8,6 @@ using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.TimeBasedMaintenances;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.McAccidentStatusPlugin.Documents;
-using Ralvero.VALVARIO.McAccidentStatusPlugin.Res;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio.AzureDb;
 using GalleVio.McAccidentStatus;

@@ -10,9 +10,6 @@ using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Forms;
-using Ralvero.VALVARIO.KMLib.Plugin.Common;
-using Ralvero.VALVARIO.KMLib.Plugin.Forms;
-using Ralvero.VALVARIO.KMLib.Plugin.ServiceArgses;
 using Ralvero.VALVARIO.ViewerPluginBase;
 
 using GalleVio.ServiceArgses;

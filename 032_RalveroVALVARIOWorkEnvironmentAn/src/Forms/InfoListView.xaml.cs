@@ -4,21 +4,11 @@ using System.Windows;
 using System.Windows.Controls;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Diagnostics;
 using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.ViewerPluginBase.Controls;
-using Ralvero.VALVARIO.Wbgt4.Common.SalesforceModel;
-using Mycom.Target.Mt910.MpvClient.EventKeys;
-using Mycom.Target.Mt910.MpvClient.MachineInfoKeys;
-using Ralvero.Common.Windows;
 using Ralvero.Common.Wpf;
 using Microsoft.Win32;
-using Ralvero.VALVARIO.KMLib.SalesforceModel;
-using Ralvero.VALVARIO.KMLib.SqlServerModel;
 using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.ViewerPluginBase;
-using Machine2SalesforceConnector.Core.CoreModel;
-using CA_21_Common;
 using GalleVio;
 
 namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin.Forms

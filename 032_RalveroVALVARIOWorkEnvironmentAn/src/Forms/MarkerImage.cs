@@ -1,8 +1,6 @@
 using Ralvero.Common.Data;
-using Ralvero.Common.Drawing;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.ViewerPluginBase;
-using Mycom.Target.Mt910.MpvClient.EventKeys;
 using System.Drawing;
 
 namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin.Forms
