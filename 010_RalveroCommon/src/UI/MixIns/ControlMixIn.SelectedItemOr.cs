@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Ralvero.Common.Data;
 
 namespace Ralvero.Common.UI {
     public static partial class ControlMixIn {
