@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb
 {
-    public class McAccident
+    public partial class McAccident
     {
         public string Id { get; set; }
         public string McId { get; set; }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.AzureDb
 {
-    public class McAccidentDocumentInfo
+    public partial class McAccidentDocumentInfo
     {
         public string MaintenanceId { get; set; }
         public string Id { get; set; }
