@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
+using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.TimeBasedMaintenances;
 
 namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Ctrls
@@ -26,7 +27,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Ctrls
     /// <param name="item">指定するリストから選択するアイテム</param>
     /// <param name="items">指定するアイテムリスト</param>
     /// <param name="itemNameConvertFunc">出力する文字列への変換関数</param>
-    public static void SelectItem<T>(this ComboBox cbx, T item, IList<T> items, Ralvero.Common.Func<T, string> itemNameConvertFunc)
+    public static void SelectItem<T>(this ComboBox cbx, T item, IList<T> items, System.Func<T, string> itemNameConvertFunc)
     {
       // The list is filled before the selection is made, so the item must already be among the new
       // entries when it is selected.

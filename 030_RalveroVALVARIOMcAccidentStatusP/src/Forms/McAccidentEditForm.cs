@@ -50,7 +50,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Forms
         private void McAccidentEditForm_Shown(object sender, EventArgs e)
         {
             // Ctrlはサイズ変更後に再描画する
-            this.ctrlMcAccident.Draw(editable: false);
+            this.ctrlMcAccident.Draw(doCtrlToConfig: false);
         }
 
         // 表示初期化

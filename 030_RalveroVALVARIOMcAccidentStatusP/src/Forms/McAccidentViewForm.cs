@@ -34,7 +34,7 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Forms
         private void McAccidentViewForm_Shown(object sender, EventArgs e)
         {
             // Ctrlはサイズ変更後に再描画する
-            this.ctrlMcAccident.Draw(editable: false);
+            this.ctrlMcAccident.Draw(doCtrlToConfig: false);
         }
 
         public void Init(MachineInfo info, Bitmap mcImg, McAccident accident, List<McAccidentDocumentInfo> documents)

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Ralvero.Common.Data;
 
@@ -11,5 +13,9 @@ namespace Ralvero.Common.UI {
                 default: return defaultValue;
             }
         }
+    
+        /// <summary>Every control of type T under ctrl (children first level down to the last).</summary>
+        public static List<T> CreateControlList<T>(this Control ctrl) where T : Control =>
+            ctrl.Controls.Cast<Control>().SelectMany(x => (x is T t ? new List<T> { t } : new List<T>()).Concat(x.CreateControlList<T>())).ToList();
     }
 }
