@@ -51,10 +51,4 @@ namespace GalleVio.AzureDb
 
         public McAccident Copy() => (McAccident)MemberwiseClone();
     }
-
-    public partial class McAccidentDocumentInfo
-    {
-        public McMaintenanceDocumentType Type { get; set; }
-        public string Title { get; set; } = "";
-    }
 }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
+using GalleVio.TimeBasedMaintenance;
 
 namespace GalleVio.AzureDb
 {
-    public partial class McAccidentDocumentInfo
+    public partial class McAccidentDocumentInfo : McMaintenanceDocumentInfoBase
     {
-        public string MaintenanceId { get; set; }
-        public string Id { get; set; }
-        public string McId { get; set; }
     }
 }

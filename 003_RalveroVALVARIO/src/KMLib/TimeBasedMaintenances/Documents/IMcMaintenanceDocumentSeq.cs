@@ -1,7 +1,6 @@
 using GalleVio.TimeBasedMaintenance;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static Ralvero.VALVARIO.KMLib.Common.ResFormHandle;
 
 namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances.Documents
 {
@@ -28,14 +27,14 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances.Documents
     }
 
     /// <summary>
-    /// FullEditableImmediate is 0, so an unset form mode reads as the most editable one.
+    /// CanCreate is 0, so an unset form mode reads as the most editable one.
     /// </summary>
     public enum McMaintenanceDocumentFormMode
     {
-        FullEditableImmediate,
-        EditableImmediate,
-        EditableKeep,
-        MainReadonly,
-        Readonly
+        CanCreate,  // full editable, sent at once
+        Edit,       // editable, sent at once
+        Entry,      // editable, kept until the record is registered
+        ViewDetail, // main info read-only
+        View        // read-only
     }
 }
