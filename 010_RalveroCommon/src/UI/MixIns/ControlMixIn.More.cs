@@ -14,6 +14,12 @@ namespace Ralvero.Common.UI {
             }
         }
     
+        /// <summary>As SetEditable of a text box, for an up-down box (NumericBox).</summary>
+        public static void SetEditable(this UpDownBase box, bool editable, System.Drawing.Color backColor) {
+            box.ReadOnly = !editable;
+            box.BackColor = editable ? backColor : box.Parent?.BackColor ?? System.Drawing.SystemColors.Control;
+        }
+
         /// <summary>Every control of type T under ctrl (children first level down to the last).</summary>
         public static List<T> CreateControlList<T>(this Control ctrl) where T : Control =>
             ctrl.Controls.Cast<Control>().SelectMany(x => (x is T t ? new List<T> { t } : new List<T>()).Concat(x.CreateControlList<T>())).ToList();
