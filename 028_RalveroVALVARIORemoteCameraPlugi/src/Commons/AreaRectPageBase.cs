@@ -7,6 +7,7 @@ using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio;
 using GalleVio.SqlServerModel;
+using SqlServerModel = GalleVio.SqlServerModel;
 
 namespace Ralvero.VALVARIO.RemoteCameraPlugin.Commons
 {
