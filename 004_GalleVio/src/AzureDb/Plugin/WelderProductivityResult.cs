@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ralvero.VALVARIO.KMLib;
 
 namespace GalleVio.AzureDb.Plugin
 {
@@ -14,5 +15,8 @@ namespace GalleVio.AzureDb.Plugin
         public string PartsNo { get; set; }
         public string ProcessName { get; set; }
         public double CycleTimeAvg { get; set; }
+        /// <summary>Minutes spent in each operation, summed over the items.</summary>
+        public Dictionary<OperationType, double> OperationTimes { get; set; } = new Dictionary<OperationType, double>();
+        public List<WelderProductivityItem> Items { get; set; } = new List<WelderProductivityItem>();
     }
 }
