@@ -27,6 +27,9 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
         public static void AddLog(MethodBase method, string msg, bool err = false)
             => Log.Add(method, msg, err);
 
+        public static void AddLog(MethodInfoLite method, string msg, bool err = false)
+            => Log.Add(method, msg, err);
+
         /// <summary>エラーメッセージを設定します(エラー扱い)</summary>
         public static void SetErr(string msg)
             => Common.SetErr(msg);

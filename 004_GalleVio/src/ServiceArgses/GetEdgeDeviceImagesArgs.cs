@@ -5,6 +5,9 @@ namespace GalleVio.ServiceArgses
 {
     public class GetEdgeDeviceImagesArgs
     {
+        public GetEdgeDeviceImagesArgs() { }
+        public GetEdgeDeviceImagesArgs(string edgeDeviceId) => EdgeDeviceId = edgeDeviceId;
+
         public string EdgeDeviceId { get; set; }
     }
 }

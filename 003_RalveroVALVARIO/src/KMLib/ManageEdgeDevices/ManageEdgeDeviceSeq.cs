@@ -2,6 +2,7 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Columns;
+using Ralvero.VALVARIO.KMLib.EdgeDevices;
 using Ralvero.VALVARIO.KMLib.Forms;
 using Ralvero.VALVARIO.KMLib.Maps;
 using Ralvero.VALVARIO.KMLib.Properties;
