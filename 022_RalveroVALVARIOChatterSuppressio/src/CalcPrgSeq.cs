@@ -8,6 +8,9 @@ using Ralvero.VALVARIO;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using Ralvero.VALVARIO.KMVL;
 using System.Linq;
+using GalleVio.ChipFragmentationPrgs;
+using Ralvero.VALVARIO.KMVL.ChipFragmentationPrgs;
+using Program = Ralvero.VALVARIO.ViewerPluginBase.Program;
 
 using System;
 using System.Collections.Generic;
