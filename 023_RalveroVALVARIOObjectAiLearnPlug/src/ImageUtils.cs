@@ -4,9 +4,12 @@ using System.IO;
 using OpenCvSharp;
 using OpenCvSharp.CPlusPlus;
 using Ralvero.Common.Data;
+using Ralvero.Common.IA;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using Size = System.Drawing.Size;
+using Mat = OpenCvSharp.CPlusPlus.Mat;
+using VideoCapture = OpenCvSharp.CPlusPlus.VideoCapture;
 
 namespace Ralvero.VALVARIO.ObjectAiLearnPlugin {
     /// <summary>

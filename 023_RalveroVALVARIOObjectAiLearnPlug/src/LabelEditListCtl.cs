@@ -8,7 +8,6 @@ using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio.SqlServerModel;
 using DateTime = System.DateTime;
 using _Gui = Ralvero.VALVARIO.KMLib.Controls.Gui;
-using _Str = ViewerPlugin.ResStr;
 
 namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
 {
@@ -195,6 +194,6 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
         /// もとの.resx内で使っていたリソース
         /// このコード内に持たせることで,今後.resx に依存しない
         /// </summary>
-        static string ResStr(int no) => _Str.Get(nameof(LabelEditListCtl), no);
+        static string ResStr(int no) => ViewerPlugin.ResStr.Get(nameof(LabelEditListCtl), no);
     }
 }

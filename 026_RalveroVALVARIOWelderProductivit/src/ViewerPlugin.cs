@@ -8,10 +8,8 @@ using ViBa = Ralvero.VALVARIO.ViewerPluginBase;
 namespace Ralvero.VALVARIO.WelderProductivityPlugin
 {
     /// <summary>ViewerPluginメインクラス</summary>
-    public class ViewerPlugin : ViBa.ViewerPluginBase
+    public partial class ViewerPlugin : ViBa.ViewerPluginBase
     {
-        public static ResString ResStr { get; } = new ResString(CommonResString.ResourceManager);
-
         public override IList<MenuItem> GetMenuItems() => new List<MenuItem>
         {
         };

@@ -120,6 +120,7 @@ namespace OpenCvSharp
         public static IplImage FromImageData(byte[] bytes, LoadMode mode) => new IplImage(Cv2.ImDecode(bytes, (ImreadModes)(int)mode));
         /// <summary>Encodes as e.g. ".png" or ".bmp".</summary>
         public byte[] ToBytes(string ext) => M.ToBytes(ext);
+        public void ToStream(System.IO.Stream stream, string ext) { var b = ToBytes(ext); stream.Write(b, 0, b.Length); }
         public void SaveImage(string fileName) { Cv2.ImWrite(fileName, M); }
         public static IplImage FromFile(string fileName, LoadMode mode = LoadMode.Color) => new IplImage(Cv2.ImRead(fileName, (ImreadModes)(int)mode));
     }
