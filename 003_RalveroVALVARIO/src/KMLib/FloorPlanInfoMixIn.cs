@@ -53,6 +53,12 @@ namespace Ralvero.VALVARIO.KMLib
             return fileInfo.FullName;
         }
 
+        public static void ClearTempFiles()
+        {
+            if (!TempDir.Exists) return;
+            foreach (var file in TempDir.GetFiles()) file.Delete();
+        }
+
         private static DirectoryInfo TempDir =>
             App.TempDir.ToDir().GetDirectory("FloorPlanInfo");
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Forms;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using GalleVio;
 using Encoding = System.Text.Encoding;

@@ -10,7 +10,7 @@ namespace Ralvero.Common.Data
 			=> Encrypto( str, "" );
 
 		[MethodImpl( MethodImplOptions.Synchronized )]
-		public static string Encrypto( string str, string key )
+		public static string Encrypto( this string str, string key )
 		{
 			key = key ?? "";
 
@@ -27,7 +27,7 @@ namespace Ralvero.Common.Data
 			=> Decrypto( str, "" );
 
 		[MethodImpl( MethodImplOptions.Synchronized )]
-		public static string Decrypto( string str, string key )
+		public static string Decrypto( this string str, string key )
 		{
 			key = key ?? "";
 

@@ -70,6 +70,10 @@ namespace Ralvero.Common.Data
 
         public void SetValue<T>(string key, T value) => SetValue(key, typeof(T), value);
 
+        /// <summary>A date with its fractions of a second (withFraction) or cut to whole seconds.</summary>
+        public void SetValue(string key, DateTime value, bool withFraction)
+            => SetValue(FullKey(key), value.ToString(withFraction ? DateFormat : "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture));
+
         private object GetValue(string key, Type type, object defaultValue)
         {
             if (TryGetComposite(key, type, out var composite))

@@ -663,6 +663,8 @@ namespace Ralvero.Common.Data
             return Log<TResult>(name, msg, func);
         }
 
+        public static void Log(MethodInfoLite method, Action act) => Log(method, "", act);
+
         public static void Log(MethodInfoLite method, string msg, Action act)
         {
             Log<int>(method, msg, _ => {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Ralvero.Common.Data;
-using Ralvero.Common.DB;
 using System.Linq;
 
 namespace Ralvero.VALVARIO.KMLib.SignalTowers
