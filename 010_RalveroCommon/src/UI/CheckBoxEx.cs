@@ -19,6 +19,21 @@ namespace Ralvero.Common.UI
         public Color FillColor2 { get; set; } = Color.Transparent;
         public int PressColorRate { get; set; } = 80;
 
+        /// <summary>The text drawing flags that match TextAlign, for painting the text itself.</summary>
+        public TextFormatFlags TextFormatFlags
+        {
+            get
+            {
+                var align = (int)TextAlign;
+                var f = TextFormatFlags.SingleLine;
+                if ((align & 0x444) != 0) f |= TextFormatFlags.Right;
+                else if ((align & 0x222) != 0) f |= TextFormatFlags.HorizontalCenter;
+                if ((align & 0x700) != 0) f |= TextFormatFlags.Bottom;
+                else if ((align & 0x070) != 0) f |= TextFormatFlags.VerticalCenter;
+                return f;
+            }
+        }
+
         protected override void OnPaintBackground(PaintEventArgs pevent)
         {
             base.OnPaintBackground(pevent);

@@ -71,6 +71,12 @@ namespace Ralvero.Common.Data.EPPlus {
         }
 
         public static object GetValue(this ExcelRangeBase range) => range.Value;
+        /// <summary>The cell's value as T; defaultValue when the cell is empty or does not convert.</summary>
+        public static T GetValueOrDefault<T>(this ExcelRangeBase range, T defaultValue) {
+            if (range.Value == null || range.Text == "") return defaultValue;
+            try { return range.GetValue<T>(); }
+            catch (Exception) { return defaultValue; }
+        }
         public static void SetValue(this ExcelRangeBase range, object value) => range.Value = value;
 
         /// <summary>Sets the sheet name, dropping the characters Excel forbids and cutting it to 31 characters.</summary>
