@@ -2,6 +2,8 @@ namespace GalleVio
 {
     public class PersonalInfo : IPersonalInfo
     {
+        public string Company { get; set; } = "";
+        public string Division { get; set; } = "";
         public string Place { get; set; } = "";
         public string Department { get; set; } = "";
         public string Group { get; set; } = "";

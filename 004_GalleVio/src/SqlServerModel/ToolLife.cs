@@ -21,5 +21,14 @@ namespace GalleVio.SqlServerModel
         [Column] public double CutForceLifeValue { get; set; }
         [Column] public double CutForceLifeConfigValue { get; set; }
         [Column] public bool ToolIsH { get; set; }
+
+        /// <summary>Same tool (machine, path, number) with the same name, settings and life values.</summary>
+        public bool EqualsToolInfo(ToolLife other) =>
+            McId == other.McId && PathNo == other.PathNo && ToolNo == other.ToolNo && ToolName == other.ToolName
+            && ToolDia == other.ToolDia && LifePercent == other.LifePercent && ToolLifeNotSet == other.ToolLifeNotSet
+            && ToolAutoManageEnabled == other.ToolAutoManageEnabled && ToolLifeType == other.ToolLifeType
+            && ToolLifeValue == other.ToolLifeValue && ToolLifeConfigValue == other.ToolLifeConfigValue
+            && CutForceLifeValue == other.CutForceLifeValue && CutForceLifeConfigValue == other.CutForceLifeConfigValue
+            && ToolIsH == other.ToolIsH;
     }
 }

@@ -13,6 +13,8 @@ namespace GalleVio.SqlServerModel
         [Column] public string EnglishStr { get; set; } = "";
 
         /// <summary>The entry for a tool with no manufacturer (Id 0).</summary>
+        public string GetNameWithTag() => this.NameWithTag(TagStr);
+
         public static ToolManufacture GetNone() => new ToolManufacture();
 
         /// <summary>Id of the manufacturer whose tag or name is <paramref name="value"/>; <paramref name="defaultId"/> when none is.</summary>

@@ -12,6 +12,8 @@ namespace GalleVio.SqlServerModel
         [Column] public string EnglishStr { get; set; } = "";
 
         /// <summary>The entry for a tool with no subcategory (No 0).</summary>
+        public string GetNameWithTag() => this.NameWithTag(Tag);
+
         public static ToolSubcategory GetNone() => new ToolSubcategory();
     }
 }

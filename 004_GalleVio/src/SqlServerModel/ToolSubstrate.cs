@@ -11,6 +11,8 @@ namespace GalleVio.SqlServerModel
         [Column] public string EnglishStr { get; set; } = "";
 
         /// <summary>The entry for a tool with no substrate (No 0).</summary>
+        public string GetNameWithTag() => this.NameWithTag(Tag);
+
         public static ToolSubstrate GetNone() => new ToolSubstrate();
     }
 }

@@ -10,5 +10,8 @@ namespace GalleVio.SqlServerModel
         [Column] public string Id { get; set; }
         [Column] public bool SetAutoMaterialCodeDisable { get; set; }
         [Column] public string Name { get; set; }
+
+        /// <summary>The none entry has no id.</summary>
+        public bool IsNone => string.IsNullOrEmpty(Id);
     }
 }

@@ -23,6 +23,13 @@ namespace Ralvero.Common.Data
 				CryptoBytes.Encrypto( Encoding.UTF8.GetBytes( str ), key ) );
 
 
+		/// <summary>True when str decrypts (without key), i.e. it looks like Encrypto's output.</summary>
+		public static bool StrCanCrypto( this string str )
+		{
+			try { Decrypto( str ); return true; }
+			catch ( Exception ) { return false; }
+		}
+
 		public static string Decrypto( string str )
 			=> Decrypto( str, "" );
 

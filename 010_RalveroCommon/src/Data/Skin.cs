@@ -543,6 +543,8 @@ namespace Ralvero.Common.Data
             return result;
         }
 
+        public static void Log(Action act) => Log("", act);
+
         public static void Log(string msg, Action act)
         {
             Log<int>(string.Empty, msg, _ => {
