@@ -543,6 +543,8 @@ namespace Ralvero.Common.Data
             return result;
         }
 
+        public static void Log(Action act) => Log("", act);
+
         public static void Log(string msg, Action act)
         {
             Log<int>(string.Empty, msg, _ => {
@@ -662,6 +664,8 @@ namespace Ralvero.Common.Data
             msg = MethodBaseMixIn.ImplementationName(method) + (StringMixIn.IsNullOrEmpty(msg) ? "" : " ") + msg;
             return Log<TResult>(name, msg, func);
         }
+
+        public static void Log(MethodInfoLite method, Action act) => Log(method, "", act);
 
         public static void Log(MethodInfoLite method, string msg, Action act)
         {
