@@ -8,5 +8,6 @@ namespace GalleVio.ServiceArgses
 
         public SqlServerModel.ObjectAiLearnState State { get; set; }
         public string ProjectId { get; set; }
+        public SqlServerModel.ObjectAiLearnCondition LearnCond { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace GalleVio.SqlServerModel
     public class ObjectAiLearnImageConfig : PropertiesConfigBase
     {
         [Column] public string ImageId { get; set; }
-        [Column] public string AnnotInfo { get; set; }
+        [Column] public ObjectAiLearnAnnotInfo AnnotInfo { get; set; } = new ObjectAiLearnAnnotInfo();
         [Column] public string ProjectId { get; set; }
     }
 }

@@ -8,7 +8,7 @@ namespace GalleVio.SqlServerModel
     public class ObjectAiLearnProjectConfig : PropertiesConfigBase
     {
         [Column] public string ProjectId { get; set; }
-        [Column] public string LearnCond { get; set; }
+        [Column] public ObjectAiLearnCondition LearnCond { get; set; } = new ObjectAiLearnCondition();
         [Column] public bool IsSaved { get; set; }
         [Column] public int ImageCount { get; set; }
         [Column] public int AnnotatedCount { get; set; }
