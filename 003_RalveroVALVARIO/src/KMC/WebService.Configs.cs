@@ -72,7 +72,7 @@ namespace Ralvero.Valvario.KMC
                 var id = NewId();
                 Put("ObjectAiLearnImageFile", id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
                 Put(nameof(ObjectAiLearnImageConfig), id, Make<ObjectAiLearnImageConfig>(new {
-                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, RegistDate = DateTime.Now }));
+                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, UploadDate = DateTime.Now }));
             }
         }
 

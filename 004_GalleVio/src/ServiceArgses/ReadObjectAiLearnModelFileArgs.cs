@@ -6,5 +6,6 @@ namespace GalleVio.ServiceArgses
     public class ReadObjectAiLearnModelFileArgs
     {
         public string ProjectId { get; set; }
+        public SqlServerModel.ObjectAiLearnModelFileType FileType { get; set; }
     }
 }

@@ -6,5 +6,7 @@ namespace GalleVio.ServiceArgses
     public class ReadObjectAiLearnModelFileResult
     {
         public bool Exist { get; set; }
+        public string FileName { get; set; }
+        public byte[] Bytes { get; set; }
     }
 }

@@ -8,6 +8,7 @@ namespace Ralvero.Common.Data {
         public static int To01(this bool value) => value ? 1 : 0;
         public static string To01Str(this bool value) => value ? "1" : "0";
         public static string ToOnOff(this bool value) => value ? "ON" : "OFF";
+        public static string ToCircleOrCross(this bool value) => value ? "○" : "×";
 
 
         public static void IfFalseThenException(this bool value, string message) {
