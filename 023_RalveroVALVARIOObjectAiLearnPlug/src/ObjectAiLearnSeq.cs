@@ -1,14 +1,11 @@
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.KMLib.Environment;
-using Ralvero.VALVARIO.KMLib.Environment.Forms;
-using Ralvero.VALVARIO.KMLib.Environment.Logging;
-using Ralvero.VALVARIO.KMLib.Images;
-using Ralvero.VALVARIO.KMLib.PipeCommon;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio.SqlServerModel;
 using OpenCvSharp;
+using Point = System.Drawing.Point;
+using Size = System.Drawing.Size;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

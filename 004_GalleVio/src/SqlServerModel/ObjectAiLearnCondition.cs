@@ -28,6 +28,18 @@ namespace GalleVio.SqlServerModel
         public bool UseBrightness { get; set; }
         public bool IsLearnStarted { get; set; }
 
+        public void CopyFrom(ObjectAiLearnCondition src)
+        {
+            Tags = src.Tags.Select(x => new ObjectAiLearnTagInfo { TagId = x.TagId, Name = x.Name }).ToList();
+            Model = src.Model;
+            EpochNum = src.EpochNum;
+            BatchSize = src.BatchSize;
+            TrainDataRatio = src.TrainDataRatio;
+            UseShuffle = src.UseShuffle;
+            UseBrightness = src.UseBrightness;
+            IsLearnStarted = src.IsLearnStarted;
+        }
+
         public ObjectAiLearnTagInfo AddTag(string name)
         {
             var tag = new ObjectAiLearnTagInfo { TagId = Guid.NewGuid().ToString(), Name = name };
