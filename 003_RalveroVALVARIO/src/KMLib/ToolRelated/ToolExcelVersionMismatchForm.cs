@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using Ralvero.VALVARIO.KMLib.Forms;
+using GalleVio.SqlServerModel;
 
 namespace Ralvero.VALVARIO.KMLib.ToolRelated
 {

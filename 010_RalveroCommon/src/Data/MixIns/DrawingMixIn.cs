@@ -68,6 +68,8 @@ namespace Ralvero.Common.Data {
         public static List<byte> ToByteList(this Image image) => image.ToByteArray(ImageFormat.Png).ToList();
 
         /// <summary>Each colour channel multiplied by its rate (clipped at 255); alpha kept.</summary>
+        public static Bitmap Mul(this Image image, float rate) => image.Mul(rate, rate, rate);
+
         public static Bitmap Mul(this Image image, float r, float g, float b) {
             var matrix = new ColorMatrix(new[] {
                 new[] { r, 0, 0, 0, 0 },
