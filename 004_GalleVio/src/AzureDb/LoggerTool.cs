@@ -39,6 +39,7 @@ namespace GalleVio.AzureDb
         public string PartsNo { get; set; }
         public string McId { get; set; }
         public bool IsUsedTool { get; set; }
+        public bool ProcessInfoDeleted { get; set; }
         public int PathNo { get; set; }
     }
 }

@@ -5,7 +5,7 @@ using System.Data.Linq.Mapping;
 namespace GalleVio.SqlServerModel
 {
     [Table]
-    public class ToolingList
+    public class ToolingList : GalleVio.AzureDb.LoggerTool
     {
         [Column] public string Country { get; set; }
         [Column] public string Company { get; set; }
@@ -14,6 +14,5 @@ namespace GalleVio.SqlServerModel
         [Column] public string LineName { get; set; }
         [Column] public string EquipmentName { get; set; }
         [Column] public string Remarks { get; set; }
-        [Column] public bool IsUsedTool { get; set; }
     }
 }

@@ -10,6 +10,9 @@ namespace Ralvero.Common.Data
 
         public static string JoinStr<T>(this IEnumerable<T> items, string separator) => string.Join(separator, items);
 
+        /// <summary>The items' texts joined by ", ".</summary>
+        public static string JoinStr<T>(this IEnumerable<T> items, Func<T, string> toStr) => items.JoinStr(", ", toStr);
+
         public static string JoinStr<T>(this IEnumerable<T> items, string separator, Func<T, string> toStr) =>
             string.Join(separator, items.Select(toStr));
 

@@ -1,6 +1,7 @@
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
+using Ralvero.Common.CommandLine;
 using Ralvero.VALVARIO.KMLib.Forms;
 using System;
 using System.Collections.Generic;
