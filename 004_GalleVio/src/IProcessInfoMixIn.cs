@@ -11,6 +11,10 @@ namespace GalleVio
             dst.Material = src.Material;
         }
 
+        /// <summary>No process name, parts code or parts name (the main program is not looked at).</summary>
+        public static bool ProcessAndPartsIsEmpty(this IProcessInfo info)
+            => string.IsNullOrEmpty(info.ProcessName) && string.IsNullOrEmpty(info.PartsCode) && string.IsNullOrEmpty(info.PartsName);
+
         public static string GetIProcessComparisonStrIgnoreMainPrg(this IProcessInfo info) => string.Join(",", info.PartsCode, info.PartsName, info.ProcessName, info.Material);
         public static string GetIProcessComparisonStr(this IProcessInfo info) => info.GetIProcessComparisonStrIgnoreMainPrg() + "," + info.MainPrgName;
 

@@ -34,6 +34,11 @@ namespace Ralvero.Common.Data {
     public static partial class IDateTimeRangeMixIn {
         public static bool ContainsDate(this IDateTimeRange range, DateTime date) => range.BeginDate <= date && date <= range.EndDate;
 
+        public static TimeSpan Span(this IDateTimeRange range) => range.EndDate - range.BeginDate;
+
+        /// <summary>The middle of the range.</summary>
+        public static DateTime CenterDate(this IDateTimeRange range) => range.BeginDate + TimeSpan.FromTicks(range.Span().Ticks / 2);
+
         /// <summary>
         /// The item whose span holds date, found by binary search over items sorted by BeginDate;
         /// null (default) when none holds it.

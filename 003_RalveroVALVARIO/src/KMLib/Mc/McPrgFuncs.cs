@@ -16,7 +16,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
         /// pieces are discarded, and quotes, "--", ";" and "*" are stripped from each piece. For
         /// example, "(A+B;)" gives ["A", "B"]. Null or empty input gives an empty list.
         /// </summary>
-        public static List<string> CommentToPauseComment(string comment)
+        public static List<string> CommentToPauseComment(this string comment)
         {
             if (comment.IsNullOrEmpty())
             {

@@ -386,7 +386,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
         }
 
 
-        public string ToolNoStr => ToolNo.NoToStr(ToolIsH);
+        public string ToolNoStr => ToolBase.NoToStr(ToolNo, ToolIsH);
 
         /// <summary>
         /// A new operation is a cutting interval with no pause details, so DetailsEnabled is false.
