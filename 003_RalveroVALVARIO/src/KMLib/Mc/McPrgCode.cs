@@ -1357,7 +1357,7 @@ public class McPrgCode : ReadOnlyCollection<string>
             return 0;
         }
 
-        var bytes = Ralvero.Common.Data.StringMixIn.EncodeToBytes(this.JoinStr("\r\n"), Ralvero.Common.SJis.Encoding);
+        var bytes = Ralvero.Common.Data.StringMixIn.EncodeToBytes(this.JoinStr("\r\n"), Ralvero.Common.Data.SJis.Encoding);
 
         return bytes.Length / 1000.0;
     }
