@@ -1,22 +1,11 @@
 using System.Collections.Generic;
+using Ralvero.Common.Data;
 
 namespace GalleVio.Enums
 {
+    /// <summary>The tool change value types shared by the logger and the viewer.</summary>
     public static class ToolChangeValueTypeMixinPipe
     {
-        /// <summary>
-        /// The kinds of value a tool change is judged by without tool management, in enum order:
-        /// the named kinds except ToolMng (the kinds past Electricity_CO2 are the logger's
-        /// measured values, not settings).
-        /// </summary>
-        public static List<ToolChangeValueType> GetAll() => new List<ToolChangeValueType>
-        {
-            ToolChangeValueType.Count,
-            ToolChangeValueType.Time,
-            ToolChangeValueType.Distance,
-            ToolChangeValueType.Power,
-            ToolChangeValueType.Electricity,
-            ToolChangeValueType.Electricity_CO2,
-        };
+        public static List<ToolChangeValueType> GetAll() => new EnumInfo<ToolChangeValueType>().GetAll();
     }
 }

@@ -1,50 +1,44 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Ralvero.Common.UI;
+using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.KMLib.Controls
 {
-    /// <summary> The screens' colours (light or dark mode) and their setup before display. </summary>
+    /// <summary>The screen colours (light or dark mode) and their setting onto a control tree.</summary>
     public static class Gui
     {
         public static bool DarkMode { get; set; }
 
-        public static Color DarkBackColor => Color.FromArgb(40, 44, 52);
-        public static Color BackColor => DarkMode ? DarkBackColor : SystemColors.Control;
-        public static Color LittleLightBackColor => DarkMode ? Color.FromArgb(64, 70, 80) : SystemColors.ControlLightLight;
-        public static Color VeryLightBackColor => DarkMode ? Color.FromArgb(110, 118, 130) : SystemColors.ControlDark;
-        public static Color TextColor => DarkMode ? Color.Gainsboro : SystemColors.ControlText;
+        /// <summary>The logo the menu shows; set by the program.</summary>
+        public static Bitmap LogoImage { get; set; }
+
+        public static Color BackColor => DarkMode ? Color.FromArgb(37, 41, 46) : SystemColors.Control;
+        public static Color DarkBackColor => DarkMode ? Color.FromArgb(28, 31, 35) : SystemColors.ControlDark;
+        public static Color LittleLightBackColor => DarkMode ? Color.FromArgb(48, 53, 59) : SystemColors.ControlLight;
+        public static Color VeryLightBackColor => DarkMode ? Color.FromArgb(80, 88, 97) : SystemColors.ControlLightLight;
+        public static Color TextColor => DarkMode ? Color.WhiteSmoke : SystemColors.ControlText;
         public static Color AccentColor => Color.FromArgb(0, 122, 204);
         public static Color DarkAccentColor => Color.FromArgb(0, 84, 140);
-        public static Color ButtonTopColor => Color.FromArgb(78, 86, 96);
-        public static Color ButtonBottomColor => Color.FromArgb(52, 58, 66);
+        public static Color ButtonTopColor => Color.FromArgb(72, 80, 89);
+        public static Color ButtonBottomColor => Color.FromArgb(52, 58, 65);
         public static Color GraphTextColor => TextColor;
         public static Color GraphLineColor => DarkMode ? Color.Gray : Color.Black;
-        public static Color GraphGridColor => DarkMode ? Color.DimGray : Color.Silver;
-        public static Color GraphLegendColor => DarkMode ? LittleLightBackColor : Color.White;
+        public static Color GraphGridColor => DarkMode ? Color.DimGray : Color.LightGray;
+        public static Color GraphLegendColor => BackColor;
 
-        private static readonly Color[] GraphColors =
-        {
-            Color.RoyalBlue, Color.OrangeRed, Color.ForestGreen, Color.Goldenrod, Color.MediumOrchid,
-            Color.DeepSkyBlue, Color.Crimson, Color.YellowGreen, Color.SaddleBrown, Color.HotPink,
-        };
+        static readonly Color[] GraphColors = { Color.RoyalBlue, Color.OrangeRed, Color.ForestGreen, Color.Goldenrod, Color.MediumPurple, Color.Teal, Color.DeepPink, Color.SaddleBrown };
 
-        /// <summary> The index-th series colour; the palette repeats. </summary>
         public static Color GetGraphColor(int index) => GraphColors[((index % GraphColors.Length) + GraphColors.Length) % GraphColors.Length];
 
-        public static Color GetJudgeColor(bool isOk) => isOk ? Color.PaleGreen : Color.LightPink;
+        public static Color GetJudgeColor(bool isOk) => isOk ? Color.LightGreen : Color.LightPink;
 
-        /// <summary>
-        /// Gives ctl and every child the mode's colours where they still have the system defaults,
-        /// then lets IGuiInitializable controls and other ButtonEx buttons style themselves.
-        /// </summary>
-        public static void Init(Control ctl)
+        /// <summary>In dark mode gives the control and its children the dark colours; light mode keeps the designer's.</summary>
+        public static void Init(Control ctrl)
         {
-            if (ctl.BackColor == SystemColors.Control) ctl.BackColor = BackColor;
-            if (ctl.ForeColor == SystemColors.ControlText) ctl.ForeColor = TextColor;
-            if (ctl is IGuiInitializable gi) gi.Init();
-            else if (ctl is ButtonEx btn) btn.Init();
-            foreach (Control child in ctl.Controls) Init(child);
+            if (DarkMode.Not()) return;
+            ctrl.BackColor = BackColor;
+            ctrl.ForeColor = TextColor;
+            foreach (Control child in ctrl.Controls) Init(child);
         }
     }
 }
