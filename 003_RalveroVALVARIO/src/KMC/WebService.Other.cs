@@ -20,7 +20,7 @@ namespace Ralvero.Valvario.KMC
     {
         #region files
         private ServerFileReadData2 ReadFile(string path) => Make<ServerFileReadData2>(Get<JObject>("File", Norm(path)) is { } f
-            ? new { Info = new { Path = (string)f["Path"], Exists = true, LastWriteDate = f["LastWriteDate"], Length = ((string)f["Data"] ?? "").Length * 3 / 4 }, Data = f["Data"] }
+            ? new { Info = new { Path = (string)f["Path"], Exists = true, LastWriteDate = f["LastWriteDate"], Length = ((string)f["Data"] ?? "").Length * 3 / 4 }, Values = f["Data"] }
             : (object)new { Info = new { Path = path, Exists = false } });
 
         /// <summary> The server files newer than the client's copies (or that the client lacks), written under rootDir when writeFiles. </summary>
@@ -32,14 +32,15 @@ namespace Ralvero.Valvario.KMC
             return ret;
         }
 
-        /// <summary> Writes the file's data to its path under dir (keeping an existing file unless overwrite). </summary>
+        /// <summary> Writes the file's bytes to its path under dir (an existing file is kept when keepExisting) and sets its File. </summary>
         public static void CreateFileFromFileData(string dir, ServerFileReadData2 data, bool keepExisting)
         {
             var path = Path.Combine(dir, data.Info.Path.Replace('\\', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar));
             if (keepExisting && File.Exists(path)) return;
             LockForFileAccess(() => {
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
-                File.WriteAllBytes(path, data.Data);
+                File.WriteAllBytes(path, data.Values);
+                data.File = new FileInfo(path);
             });
         }
 
@@ -51,7 +52,7 @@ namespace Ralvero.Valvario.KMC
                 && (allLevels || !Norm(x).Substring(Norm(dir).Length + 1).Contains("\\"))).Select(x => ReadFile(x).Info).ToList();
 
         public void ReadOpcServerInstaller(FileInfo file) => File.WriteAllBytes(file.FullName,
-            (ReadDriverFolder("OpcServer").FirstOrDefault() ?? throw new WebServiceException("NotFound", "OpcServer")).Data);
+            (ReadDriverFolder("OpcServer").FirstOrDefault() ?? throw new WebServiceException("NotFound", "OpcServer")).Values);
 
         /// <summary> Downloads the newest tool file of the machine (files under Tools\&lt;mcId&gt;) to path. </summary>
         public bool ReadLatestToolFile(string mcId, string path)
@@ -59,7 +60,7 @@ namespace Ralvero.Valvario.KMC
             var latest = ReadDriverFolder("Tools\\" + mcId).OrderByDescending(x => x.Info.LastWriteDate).FirstOrDefault();
             if (latest == null) return false;
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(path)));
-            File.WriteAllBytes(path, latest.Data);
+            File.WriteAllBytes(path, latest.Values);
             return true;
         }
 

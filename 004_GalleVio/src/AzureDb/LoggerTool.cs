@@ -7,9 +7,6 @@ namespace GalleVio.AzureDb
     {
         public string ToolNo { get; set; }
         public int ToolSubCategory { get; set; }
-        public int ToolCategory { get; set; }
-        public Ralvero.VALVARIO.KMLib.ToolRelated.ProcessType ProcessType { get; set; }
-        public Ralvero.VALVARIO.KMLib.ToolRelated.ToolHeadType HeadType { get; set; }
         public int CutterCount { get; set; }
         public double Dia { get; set; }
         public int Maker { get; set; }

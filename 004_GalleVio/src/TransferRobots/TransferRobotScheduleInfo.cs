@@ -1,4 +1,5 @@
 using System;
+using Ralvero.VALVARIO.KMLib;
 
 namespace GalleVio.TransferRobots
 {
@@ -9,6 +10,8 @@ namespace GalleVio.TransferRobots
         public const int InvalidNo = -1;
 
         public string TargetMcId { get; set; } = "";
+        /// <summary>What the machine is expected to be doing when the robot acts.</summary>
+        public Ralvero.VALVARIO.KMLib.OperationType OperationType { get; set; }
         public int StyleNo { get; set; } = InvalidNo;
         public int StationNo { get; set; } = InvalidNo;
         public int TaskNo { get; set; } = InvalidNo;
@@ -29,6 +32,11 @@ namespace GalleVio.TransferRobots
         public bool HasOperationTypeOnly { get; set; }
         /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
+
+        /// <summary>Served at the machine's process end, so the robot passes on to the next machine.</summary>
+        public bool IsNextMcState() => IsTypeProcessEnd || NextStopIsEnd;
+
+        public bool EqualsStopPrg(TransferRobotScheduleInfo other) => other != null && StopPrgNo == other.StopPrgNo && BlockNo == other.BlockNo;
 
         public bool IsValidStyle() => StyleNo != InvalidNo;
         public bool IsValidStationAndStyle() => StationNo != InvalidNo && IsValidStyle();

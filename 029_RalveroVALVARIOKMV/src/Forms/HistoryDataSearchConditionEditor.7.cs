@@ -96,7 +96,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.TwoPrevProcess = twoPrevProcessCtrl.GetConfig();
         }
 
-        (IList data, int allCount, string message)
+        (IList, int, string)
             IHistoryDataSearchConditionEditor<ProcessStopSearchCondition>.GetData(int offset,
                                                                                   int limit,
                                                                                   bool forGrid)
@@ -137,7 +137,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         // This is get-only, so only a constructor can assign it. If nothing does, it stays null
         // and every member using it fails.
-        ProductionVolumeSearchCondition IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Config { get; }
+        ProductionVolumeSearchCondition IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Config { get; } = new ProductionVolumeSearchCondition();
 
         MessageType IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Type =>
             MessageType.ProductionVolume;
@@ -194,7 +194,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.SelectedProductionPlanIdList = c.ProductionPlanIdFilterEnabled ? productionPlanIdSelectCtrl.GetItems() : null;
         }
 
-        (IList data, int allCount, string message) 
+        (IList, int, string) 
             IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.GetData(int offset,
                                                                                        int limit,
                                                                                        bool forGrid)
@@ -227,7 +227,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         private IHistoryDataSearchConditionEditor<ToolingListSearchCondition>
             ToolingList { get => this; }
 
-        ToolingListSearchCondition IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Config { get; }
+        ToolingListSearchCondition IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Config { get; } = new ToolingListSearchCondition();
 
         MessageType IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.Type =>
             MessageType.ToolingList;
@@ -299,7 +299,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             c.HolderModelNoFilterList = c.HolderModelNoFilterEnabled ? ctrlToolHolderNoSelect.GetItems() : null;
         }
 
-        (IList data, int allCount, string message)
+        (IList, int, string)
             IHistoryDataSearchConditionEditor<ToolingListSearchCondition>.GetData(int offset,
                                                                                     int limit,
                                                                                     bool forGrid)
@@ -374,7 +374,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             LatestWelding.CtlToConfig();
         }
 
-        (IList data, int allCount, string message) 
+        (IList, int, string) 
             IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>.GetData(int offset,
                                                                                        int limit,
                                                                                        bool forGrid)
