@@ -10,7 +10,7 @@ namespace Ralvero.Common.Data
 			=> Encrypto( str, "" );
 
 		[MethodImpl( MethodImplOptions.Synchronized )]
-		public static string Encrypto( string str, string key )
+		public static string Encrypto( this string str, string key )
 		{
 			key = key ?? "";
 
@@ -23,11 +23,18 @@ namespace Ralvero.Common.Data
 				CryptoBytes.Encrypto( Encoding.UTF8.GetBytes( str ), key ) );
 
 
+		/// <summary>True when str decrypts (without key), i.e. it looks like Encrypto's output.</summary>
+		public static bool StrCanCrypto( this string str )
+		{
+			try { Decrypto( str ); return true; }
+			catch ( Exception ) { return false; }
+		}
+
 		public static string Decrypto( string str )
 			=> Decrypto( str, "" );
 
 		[MethodImpl( MethodImplOptions.Synchronized )]
-		public static string Decrypto( string str, string key )
+		public static string Decrypto( this string str, string key )
 		{
 			key = key ?? "";
 
