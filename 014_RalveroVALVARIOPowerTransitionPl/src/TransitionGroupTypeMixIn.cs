@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Data.KmlForm;
-using Ralvero.Common.Data.WinForm;
-using Ralvero.Common.Net;
-using Ralvero.Common.Reflection;
-using NJ;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.Plugin;
