@@ -7,5 +7,7 @@ namespace GalleVio
     {
         string McId { get; set; }
         DateTime AggregateFrom { get; set; }
+        /// <summary>Energy used in the aggregate span per operation type (PowerOn: all of the powered time).</summary>
+        OperationTypeValues TotalEnergy { get; }
     }
 }

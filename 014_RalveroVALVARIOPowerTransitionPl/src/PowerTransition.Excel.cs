@@ -74,7 +74,7 @@ namespace Ralvero.VALVARIO.PowerTransitionPlugin {
         static string ResStr(int no) => ViewerPlugin.ResStr.Get("PowerTransitionExcel", no);
         static void WriteSheet(ExcelWorksheet sheet, SheetInfo info, ref (PowerTransitionResult result, bool isPercentage) c) {
             sheet.Name = info.Name;
-            var cell = sheet.Cells[1, 1];
+            ExcelRangeBase cell = sheet.Cells[1, 1];
             // Row 1 holds the dates from column B on, stored as OLE Automation numbers so the date
             // format applies.
             foreach (var (date, i) in c.result.Dates.AndIndex()) {

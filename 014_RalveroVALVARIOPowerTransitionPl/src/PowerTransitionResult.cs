@@ -7,7 +7,7 @@ using OfficeOpenXml.Drawing.Chart;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.Data.EPPlus;
-using Ralvero.Common.Reflection;
+using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMVL;
 using Ralvero.VALVARIO.ViewerPluginBase;
@@ -15,6 +15,7 @@ using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.Plugin;
 using GalleVio.AzureDb.SearchConditions;
+using Program = Ralvero.VALVARIO.ViewerPluginBase.Program;
 
 namespace Ralvero.VALVARIO.PowerTransitionPlugin {
 
@@ -66,6 +67,15 @@ namespace Ralvero.VALVARIO.PowerTransitionPlugin {
             for (var date = this.Config.SpanStart.Date; date <= this.Config.SpanEnd; date = this.Config.AggregateType.NextDate(date)) {
                 this.Dates.Add(date);
             }
+        }
+        /// <summary>
+        /// OPE_TYPE gives one item per operation type over all machines; the other group types one
+        /// item per group key (in the order of the machines), holding the energy of the powered time.
+        /// </summary>
+        void CreateItems() {
+            this.Items = this.Config.GroupType == TransitionGroupType.OPE_TYPE
+                ? OperationTypeMixIn.GetAll(isTimeType: true, defaultTrue: true).ToList(opType => new PowerTransitionResultItem(this.Config, this.McInfos, this.Aggregates, this.Dates, opType) { Color = opType.GraphColor() })
+                : this.McInfos.GroupBy(this.GetGroupKey).Select((group, i) => new PowerTransitionResultItem(this.Config, group.ToList(), this.Aggregates, this.Dates, OperationType.PowerOn) { Color = TChartMixIn.GetStandardColor(i) }).ToList();
         }
         void CreateSumValues() {
             this.SumValues.Clear();
@@ -137,7 +147,7 @@ namespace Ralvero.VALVARIO.PowerTransitionPlugin {
         /// <summary>
         /// Also used as the Excel number format for the date row.
         /// </summary>
-        public string DateFormat => this.Config.AggregateType != AggregateType.MONTH ? "yyyy/MM/dd" : "yyyy/MM";
+        public string DateFormat => this.Config.AggregateType != AggregateType.Monthly ? "yyyy/MM/dd" : "yyyy/MM";
 
         #endregion
 

@@ -625,7 +625,7 @@ using static Ralvero.VALVARIO.ViewerPluginBase.Program;
                 ToDate = new DateTime(config.SpanEnd.Year, config.SpanEnd.Month, 1).AddMonths(1).AddMilliseconds(-1),
                 McIdFilterEnabled = true,
                 SelectedMcIdList = new List<string>(config.McIds),
-                SelectedAggregateType = AggregateType.Day,
+                SelectedAggregateType = AggregateType.Daily,
             };
 
             SearchResult<IAggregate> dayAggregateResult =
