@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.TimeBasedMaintenances;
-using Ralvero.VALVARIO.KMLib.VIPM;
 using Ralvero.VALVARIO.McMaintenanceHistoryPlanPlugin.ViewModels;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using GalleVio;
@@ -146,7 +146,7 @@ namespace Ralvero.VALVARIO.McMaintenanceHistoryPlanPlugin
         {
             TimeBasedMaintenanceSeqBase.CalcMcInspectionSchedules(
                 MaintenanceItemSearchRes,
-                Condition.ForMcMaintenanceItem.InspectionWholeFromToDateRange
+                Condition.ForMcMaintenanceItem.InspectionScheguledFromToDateRange
                 );
             if (Cancel(args)) return false;
 
