@@ -229,7 +229,7 @@ namespace Ralvero.VALVARIO.ProductionPlanPlugin
 						// 工程名
 						refs.ProcessNameList.Cell.Offset(i, 0).SetValue(processInfo.ProcessName);
 						// 表示名
-						refs.DisplayNameList.Cell.Offset(i, 0).SetValue(processInfo.ProcessKey);
+						refs.DisplayNameList.Cell.Offset(i, 0).SetValue(processInfo.ToStr());
 					}
 				}).IfFalseThenException();
 			});

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GalleVio.ProductionPlans
 {
@@ -24,5 +25,18 @@ namespace GalleVio.ProductionPlans
         public double LastSetupMinute { get; set; }
         public double SpareRate { get; set; }
         public string Comment { get; set; }
+        /// <summary>The total of the plan (its count and comment).</summary>
+        public ProductionPlanItem Sum { get; } = new ProductionPlanItem();
+        public List<ProductionPlanItem> Days { get; } = new List<ProductionPlanItem>();
+
+        public ProductionPlanItem Add(DateTime day)
+        {
+            var item = new ProductionPlanItem { Date = day.Date };
+            Days.Add(item);
+            return item;
+        }
+
+        /// <summary>The plan's entry of the day, null when it has none.</summary>
+        public ProductionPlanItem this[DateTime day] => Days.FirstOrDefault(x => x.Date == day.Date);
     }
 }

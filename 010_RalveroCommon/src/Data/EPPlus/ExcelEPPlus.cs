@@ -38,12 +38,13 @@ namespace Ralvero.Common.Data.EPPlus {
             }
         }
 
-        /// <summary>Opens the workbook at path and runs action on it (nothing is saved).</summary>
-        public static void Read(string path, Action<ExcelWorkbook> action) {
+        /// <summary>Opens the workbook at path and runs action on it (nothing is saved); true when done.</summary>
+        public static bool Read(string path, Action<ExcelWorkbook> action) {
             using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             using (var package = new ExcelPackage(stream)) {
                 action(package.Workbook);
             }
+            return true;
         }
     }
 
@@ -71,6 +72,18 @@ namespace Ralvero.Common.Data.EPPlus {
         }
 
         public static object GetValue(this ExcelRangeBase range) => range.Value;
+
+        /// <summary>The value as T (a date also from its OLE number); defaultValue when empty or not convertible.</summary>
+        public static T GetValue<T>(this ExcelRangeBase range, T defaultValue) {
+            var value = range.Value;
+            if (value == null) return defaultValue;
+            try {
+                if (typeof(T) == typeof(DateTime) && value is double oaDate) return (T)(object)DateTime.FromOADate(oaDate);
+                return (T)Convert.ChangeType(value, typeof(T));
+            } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) {
+                return defaultValue;
+            }
+        }
         public static void SetValue(this ExcelRangeBase range, object value) => range.Value = value;
 
         /// <summary>Sets the sheet name, dropping the characters Excel forbids and cutting it to 31 characters.</summary>
