@@ -75,7 +75,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
         /// <summary>
         /// Separators and case are ignored, so "123-45-67890" equals "1234567890".
         /// </summary>
-        public static bool EqualsPartsNum(string num1, string num2)
+        public static bool EqualsPartsNum(this string num1, string num2)
         {
             var p1 = RemoveHyphens(num1);
             var p2 = RemoveHyphens(num2);
