@@ -106,6 +106,7 @@ namespace Ralvero.Valvario.KMC
         public List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos() => Find<SpecificCutForceKcInfo>(nameof(SpecificCutForceKcInfo));
         public List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos() => Find<ChipDischargeExpressionInfo>(nameof(ChipDischargeExpressionInfo));
         public void ToolLifeUpdate(string mcId, List<ToolLife> lifeList) => Put(nameof(ToolLife), mcId, lifeList);
+        public List<ToolLife> GetToolLife(string mcId) => Get<List<ToolLife>>(nameof(ToolLife), mcId) ?? new List<ToolLife>();
         public void SetMcStateDetails(McStateDetail detail) => Put(nameof(McStateDetail), detail.McId, detail);
         public List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args) => Find<MachinerySchedule>(nameof(MachinerySchedule), args);
         public List<McToolWearRate> SearchMcToolWearRate(SearchMcToolWearRateArgs args) => Find<McToolWearRate>(nameof(McToolWearRate), args);

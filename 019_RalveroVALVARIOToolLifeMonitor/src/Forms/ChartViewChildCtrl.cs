@@ -16,7 +16,6 @@ using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.ToolLifeMonitor.LifeCharts;
 using Ralvero.VALVARIO.ViewerPluginBase;
-using KomMicsClient;
 using GalleVio;
 using GalleVio.SqlServerModel;
 

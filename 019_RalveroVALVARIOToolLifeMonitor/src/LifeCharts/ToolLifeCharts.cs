@@ -6,6 +6,8 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor.LifeCharts
     /// <summary>Where a tool's projected life stands at the end of a job.</summary>
     public enum ToolLifeStateType
     {
+        Standard,
+        Extend,
         NoLimitOver,
         LimitOverInProcess,
         AlreadyLimitOver,

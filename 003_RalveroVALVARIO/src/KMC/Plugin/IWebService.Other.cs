@@ -35,6 +35,8 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<SpecificCutForceKcInfo> GetAllSpecificCutForceKcInfos();
         List<ChipDischargeExpressionInfo> GetAllChipDischargeExpressionInfos();
         void ToolLifeUpdate(string mcId, List<ToolLife> lifeList);
+        /// <summary>The tool lives last sent by ToolLifeUpdate for the machine.</summary>
+        List<ToolLife> GetToolLife(string mcId);
         void SetMcStateDetails(McStateDetail detail);
         List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args);
         List<McToolWearRate> SearchMcToolWearRate(SearchMcToolWearRateArgs args);

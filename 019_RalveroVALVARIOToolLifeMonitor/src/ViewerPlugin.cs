@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using Ralvero.Common;
+using Ralvero.Common.Data;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.ToolLifeMonitor.Resources;
+using ViBa = Ralvero.VALVARIO.ViewerPluginBase;
+
+namespace Ralvero.VALVARIO.ToolLifeMonitor
+{
+    /// <summary>ViewerPluginメインクラス: one menu item opening the tool-life monitor.</summary>
+    public class ViewerPlugin : ViBa.ViewerPluginBase
+    {
+        public static ResString ResStr { get; } = new ResString(CommonResString.ResourceManager);
+
+        internal static Config Config { get; } = new Config();
+
+        public override string Name => GetType().GetAssemblyName();
+
+        public override IList<MenuItem> GetMenuItems() => new List<MenuItem>
+        {
+            new MenuItem(ResStr.Get(nameof(ViewerPlugin), 1), () => new ToolMonitorSeq().Show(), null, 30000, MenuCategory.Tooling, ResStr.Get(nameof(ViewerPlugin), 2)),
+        };
+
+        public override bool Init() => true;
+
+        public override bool Term() => true;
+
+        public override ConfigBase GetConfig() => Config;
+    }
+}
