@@ -50,6 +50,12 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ListMixIn {
+        /// <summary>Adds item1 and item2 to the two parallel lists (e.g. names and values).</summary>
+        public static void Add<T1, T2>(this (List<T1> list1, List<T2> list2) lists, T1 item1, T2 item2) {
+            lists.list1.Add(item1);
+            lists.list2.Add(item2);
+        }
+
         /// <summary>Cuts or extends the list to count items, new ones set to value.</summary>
         public static void Resize<T>(this List<T> list, int count, T value) => list.Resize(count, () => value);
         public static void Resize<T>(this List<T> list, int count) => list.Resize(count, default(T));
