@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
+using GalleVio.TimeBasedMaintenance;
 
 namespace GalleVio.AzureDb
 {
-    public class McAccidentDocumentInfo
+    public partial class McAccidentDocumentInfo : McMaintenanceDocumentInfoBase
     {
-        public string MaintenanceId { get; set; }
-        public string Id { get; set; }
-        public string McId { get; set; }
-        public TimeBasedMaintenance.McMaintenanceDocumentType Type { get; set; }
-        public string Title { get; set; }
     }
 }
