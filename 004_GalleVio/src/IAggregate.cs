@@ -9,5 +9,7 @@ namespace GalleVio
         DateTime AggregateFrom { get; set; }
         /// <summary>Energy used in the aggregate span per operation type (PowerOn: all of the powered time).</summary>
         OperationTypeValues TotalEnergy { get; }
+        /// <summary>Hours the machine processed in the aggregate span.</summary>
+        double OperationTime { get; }
     }
 }

@@ -9,5 +9,16 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public string McId { get; set; }
         [Column] public string PartsName { get; set; }
+        [Column] public string PartsNum { get; set; } = "";
+        [Column] public string ProcessName { get; set; } = "";
+        [Column] public string MainProgramName { get; set; } = "";
+        /// <summary>Cycle time and median process time of one part, in minutes.</summary>
+        [Column] public double CycleTime { get; set; }
+        [Column] public double ProcessTimeMid { get; set; }
+
+        public AutomaticProductionLoads.ScheduleDataKey ToScheduleKey() => new AutomaticProductionLoads.ScheduleDataKey { PartsNum = PartsNum, ProcessName = ProcessName, MainProgramName = MainProgramName };
+
+        /// <summary>The same work as key (same parts number, process and main program).</summary>
+        public bool EqualsInfo(AutomaticProductionLoads.ScheduleDataKey key) => ToScheduleKey().Equals(key);
     }
 }

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using Ralvero.Common;
+using Ralvero.Common.Data;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.LoadDistribute;
+using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.Resources;
+using ViBa = Ralvero.VALVARIO.ViewerPluginBase;
+
+namespace Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin
+{
+    /// <summary>ViewerPluginメインクラス: one menu item opening the production-load distribution.</summary>
+    public class ViewerPlugin : ViBa.ViewerPluginBase
+    {
+        public static ResString ResStr { get; } = new ResString(CommonResString.ResourceManager);
+
+        internal static Config Config { get; } = new Config();
+
+        public override string Name => GetType().GetAssemblyName();
+
+        public override IList<MenuItem> GetMenuItems() => new List<MenuItem>
+        {
+            new MenuItem(ResStr.Get(nameof(ViewerPlugin), 1), ShowLoadDistribute, null, 30000, MenuCategory.ImproveLoad, ResStr.Get(nameof(ViewerPlugin), 2)),
+        };
+
+        public override bool Init() => true;
+
+        public override bool Term() => true;
+
+        public override ConfigBase GetConfig() => Config;
+
+        static void ShowLoadDistribute()
+        {
+            var seq = new LoadDistributeSeq();
+            seq.Init();
+            seq.Show();
+        }
+    }
+}
