@@ -136,6 +136,8 @@ namespace Ralvero.Common.Data {
         /// <summary>Size text takes when drawn with font.</summary>
         public static Size PreferredSize(this Font font, string text) => System.Windows.Forms.TextRenderer.MeasureText(text, font);
 
+        public static int PreferredWidth(this Font font, string text) => font.PreferredSize(text).Width;
+
         /// <summary>Width of the widest of texts drawn with font (0 when none).</summary>
         public static int MaxPreferredWidth(this Font font, IEnumerable<string> texts) => texts.Select(x => font.PreferredSize(x).Width).DefaultIfEmpty(0).Max();
 
