@@ -7,5 +7,9 @@ namespace GalleVio
     {
         string McId { get; set; }
         DateTime AggregateFrom { get; set; }
+        /// <summary>Energy used in the aggregate span per operation type (PowerOn: all of the powered time).</summary>
+        OperationTypeValues TotalEnergy { get; }
+        /// <summary>Hours the machine processed in the aggregate span.</summary>
+        double OperationTime { get; }
     }
 }
