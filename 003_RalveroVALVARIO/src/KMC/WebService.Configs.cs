@@ -120,5 +120,11 @@ namespace Ralvero.Valvario.KMC
         public List<WelderAbnormalPreDetConfig> GetWelderAbnormalPreDetConfigs(GetWelderAbnormalPreDetConfigsArgs args) =>
             Find<WelderAbnormalPreDetConfig>(nameof(WelderAbnormalPreDetConfig), new { args.McIds });
         public List<WelderAbnormalDetExpInfo> GetWelderAbnormalDetExpInfoList() => Find<WelderAbnormalDetExpInfo>(nameof(WelderAbnormalDetExpInfo));
+        // A machine's detection records (WelderAbnormalDetData, filed with their McId) ended within the period.
+        public List<WelderAbnormalDetData> SearchWelderAbnormalDetData(SearchWelderAbnormalDetDataArgs args) =>
+            Find<WelderAbnormalDetData>(nameof(WelderAbnormalDetData), new { args.McId, ProcessEndDateFrom = args.StartDate, ProcessEndDateTo = args.EndDate });
+        // One pre-detection config a machine (id = McId), as GetWelderAbnormalPreDetConfigs reads them.
+        public void UpdateWelderAbnormalAndonConfigs(List<WelderAbnormalPreDetConfig> configs) =>
+            configs.ForEach(x => Put(nameof(WelderAbnormalPreDetConfig), x.McId, x));
     }
 }

@@ -37,5 +37,7 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<LearningResultInfo> GetAiLearningResultInfos();
         List<WelderAbnormalPreDetConfig> GetWelderAbnormalPreDetConfigs(GetWelderAbnormalPreDetConfigsArgs args);
         List<WelderAbnormalDetExpInfo> GetWelderAbnormalDetExpInfoList();
+        List<WelderAbnormalDetData> SearchWelderAbnormalDetData(SearchWelderAbnormalDetDataArgs args);
+        void UpdateWelderAbnormalAndonConfigs(List<WelderAbnormalPreDetConfig> configs);
     }
 }
