@@ -28,14 +28,14 @@ namespace Ralvero.Valvario.KMC
         {
             var ret = fileInfos.Select(x => (client: x, server: ReadFile(x.Path)))
                 .Where(x => !x.client.Exists || !x.server.Info.Exists || x.client.LastWriteDate < x.server.Info.LastWriteDate).Select(x => x.server).ToList();
-            if (writeFiles) ret.Where(x => x.Info.Exists).ToList().ForEach(x => CreateFileFromFileData(rootDir, x, false));
+            if (writeFiles) ret.Where(x => x.Info.Exists).ToList().ForEach(x => CreateFileFromFileData(new DirectoryInfo(rootDir), x, false));
             return ret;
         }
 
         /// <summary> Writes the file's bytes to its path under dir (an existing file is kept when keepExisting) and sets its File. </summary>
-        public static void CreateFileFromFileData(string dir, ServerFileReadData2 data, bool keepExisting)
+        public static void CreateFileFromFileData(DirectoryInfo dir, ServerFileReadData2 data, bool keepExisting)
         {
-            var path = Path.Combine(dir, data.Info.Path.Replace('\\', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar));
+            var path = Path.Combine(dir.FullName, data.Info.Path.Replace('\\', Path.DirectorySeparatorChar).TrimStart(Path.DirectorySeparatorChar));
             if (keepExisting && File.Exists(path)) return;
             LockForFileAccess(() => {
                 Directory.CreateDirectory(Path.GetDirectoryName(path));

@@ -20,11 +20,11 @@ namespace Ralvero.Valvario.KMC
         public List<McDocumentInfo> GetMcDocumentInfos(string mcId) => Find<McDocumentInfo>(nameof(McDocumentInfo), new { McId = mcId });
         public List<byte> GetMcDocument(string docId) => Get<List<byte>>("McDocument", docId) ?? throw new WebServiceException("NotFound", docId);
 
-        public void AddMcDocument(string mcId, string path, McDocumentType type, string user)
+        public void AddMcDocument(string mcId, FileInfo file, McDocumentType type, string user)
         {
             var id = NewId();
-            Put("McDocument", id, File.ReadAllBytes(path).ToList());
-            Put(nameof(McDocumentInfo), id, Make<McDocumentInfo>(new { Id = id, McId = mcId, FileName = Path.GetFileName(path), Type = type, User = user, Date = DateTime.Now }));
+            Put("McDocument", id, File.ReadAllBytes(file.FullName).ToList());
+            Put(nameof(McDocumentInfo), id, Make<McDocumentInfo>(new { Id = id, McId = mcId, FileName = file.Name, Type = type, User = user, Date = DateTime.Now }));
         }
 
         public void RemoveMcDocument(string docId)

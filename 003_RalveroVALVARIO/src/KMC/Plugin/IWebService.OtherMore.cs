@@ -16,7 +16,7 @@ namespace Ralvero.Valvario.KMC.Plugin
     {
         List<McDocumentInfo> GetMcDocumentInfos(string mcId);
         List<byte> GetMcDocument(string docId);
-        void AddMcDocument(string mcId, string path, McDocumentType type, string user);
+        void AddMcDocument(string mcId, System.IO.FileInfo file, McDocumentType type, string user);
         void RemoveMcDocument(string docId);
         List<DriveInfoData> GetDriveInfo();
         List<ToolBase> GetToolSpecList(GetToolSpecListArgs args);
