@@ -15,6 +15,9 @@ namespace Ralvero.Common.Data
 
         public static bool IsNullOrWhiteSpace(this string str) => string.IsNullOrWhiteSpace(str);
 
+        /// <summary>A null text as empty, so it can be compared.</summary>
+        public static string Validate(this string str) => str ?? "";
+
         public static FileInfo ToFile(this string path) => new FileInfo(path);
 
         public static DirectoryInfo ToDir(this string path) => new DirectoryInfo(path);
