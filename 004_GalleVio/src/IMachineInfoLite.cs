@@ -5,5 +5,10 @@ namespace GalleVio
     {
         string McId { get; }
         MachineMajorType MajorType { get; }
+        string Name { get; }
+        string MachineShopName { get; }
+        string RepresentativeMachineName { get; }
+        string MachineTypeName { get; }
+        string MachineNo { get; }
     }
 }

@@ -19,6 +19,10 @@ namespace GalleVio
         public string LineName { get; set; } = "";
         public MachineMajorType MajorType { get; set; }
         public string McType { get; set; } = "";
+        public string MachineShopName { get; set; } = "";
+        public string RepresentativeMachineName { get; set; } = "";
+        public string MachineTypeName { get; set; } = "";
+        public string MachineNo { get; set; } = "";
         public string FocusType { get; set; } = "";
         public string CncType { get; set; } = "";
         public string CommType { get; set; } = "";
