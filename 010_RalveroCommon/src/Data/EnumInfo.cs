@@ -96,6 +96,8 @@ namespace Ralvero.Common.Data {
         /// <summary>true when value has every bit of flags.</summary>
         public static bool AllBitOn<T>(this T value, T flags) where T : struct, Enum => (ToBits(value) & ToBits(flags)) == ToBits(flags);
 
+        public static int ToInt<T>(this T value) where T : struct, Enum => Convert.ToInt32(value, CultureInfo.InvariantCulture);
+
         private static ulong ToBits<T>(T value) where T : struct, Enum =>
             Enum.GetUnderlyingType(typeof(T)) == typeof(ulong) ? Convert.ToUInt64(value, CultureInfo.InvariantCulture) : unchecked((ulong)Convert.ToInt64(value, CultureInfo.InvariantCulture));
     }
