@@ -16,7 +16,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 	/// </summary>
 	public class PauseReasonKey : IEqualityComparer<PauseReasonKey>
 	{
-		PauseReasons m_Reason = PauseReasons.OTHER;
+		PauseReasons m_Reason = PauseReasons.Else;
 		public PauseReasons Reason { get { return m_Reason; } set { m_Reason = value; } }
 		public PauseFactorDetails Details { get; set; }
 		public bool DetailsEnabled { get { return Details != null; } }
