@@ -11,6 +11,7 @@ using Ralvero.VALVARIO.KMLib.Enums;
 using GalleVio;
 using GalleVio.Enums;
 using GalleVio.LoadViews;
+using GalleVio.ServiceArgses;
 
 #endregion
 
