@@ -1289,6 +1289,14 @@ namespace Ralvero.VALVARIO.KMLib.Enums
         }
         #endregion
 
+        /// <summary>加速度 (X, Y, Z) であるか</summary>
+        public static bool IsAcc(this CutResultTrendType type) =>
+            type == CutResultTrendType.AccX || type == CutResultTrendType.AccY || type == CutResultTrendType.AccZ;
+
+        /// <summary>加速度FFT (X, Y, Z) であるか</summary>
+        public static bool IsAccFft(this CutResultTrendType type) =>
+            type == CutResultTrendType.AccXFft || type == CutResultTrendType.AccYFft || type == CutResultTrendType.AccZFft;
+
         #region IsMainAxisRev
         /// <summary>
         /// 主軸回転数リスト抽出
