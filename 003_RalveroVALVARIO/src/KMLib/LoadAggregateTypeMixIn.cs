@@ -17,6 +17,9 @@ namespace Ralvero.VALVARIO.KMLib
         private const int Hour = 1;
         private const int MonthDayCount = 30;
 
+        /// <summary>Grouped by dated periods: the types DateInterval gives a step for.</summary>
+        public static bool IsDate(this LoadAggregateType type) => type.DateInterval(DateTime.Today) != TimeSpan.Zero;
+
         /// <summary>
         /// Length of one period starting at beginDate. Types without a fixed length, including
         /// Month, return TimeSpan.Zero.
