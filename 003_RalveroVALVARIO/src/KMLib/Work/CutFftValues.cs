@@ -4,7 +4,6 @@ namespace Ralvero.VALVARIO.KMLib.Work {
 	using System.Linq;
 	using Ralvero.Common.Data;
 	using Ralvero.VALVARIO.KMLib.Enums;
-	using static Ralvero.Common.Data.IComparableMixIn;
 
 	public class CutFftValues {
 
