@@ -235,7 +235,7 @@ namespace Ralvero.VALVARIO.KMLib
 
 		public static string GetJsonStr(object obj)
 		{
-			return Ralvero.Common.Data.Skin.ExceptionIgnore<string>("", (Ralvero.Common.Func<string>)delegate
+			return Ralvero.Common.Data.Skin.ExceptionIgnore<string>("", (System.Func<string>)delegate
 			{
 				if (obj == null)
 				{
@@ -268,7 +268,7 @@ namespace Ralvero.VALVARIO.KMLib
 						dict.Add(property.Name, Newtonsoft.Json.JsonConvert.SerializeObject(jobj, Newtonsoft.Json.Formatting.Indented) as string);
 					}
 				}
-				return Ralvero.Common.Data.IListMixIn.JoinStr<System.Collections.Generic.KeyValuePair<string, string>>(dict, ",\n", (Ralvero.Common.Func<System.Collections.Generic.KeyValuePair<string, string>, string>)((System.Collections.Generic.KeyValuePair<string, string> item) => "\"" + item.Key + "\": " + item.Value));
+				return Ralvero.Common.Data.IListMixIn.JoinStr<System.Collections.Generic.KeyValuePair<string, string>>(dict, ",\n", (System.Func<System.Collections.Generic.KeyValuePair<string, string>, string>)((System.Collections.Generic.KeyValuePair<string, string> item) => "\"" + item.Key + "\": " + item.Value));
 			});
 		}
 
@@ -276,7 +276,7 @@ namespace Ralvero.VALVARIO.KMLib
 		{
 			// Both ends are included, and each entry keeps the time of day of start. For example,
 			// Jan 1 10:00 to Jan 3 gives Jan 1, 2 and 3, all at 10:00.
-			return Ralvero.Common.Data.IEnumerableMixIn.ToList<int, System.DateTime>(Ralvero.Common.Data.IntMixIn.Times(Ralvero.Common.Data.DoubleMixIn.ToInt((double)((end.Date - start.Date + Ralvero.Common.Data.IntMixIn.Day(1)).TotalDays))), (Ralvero.Common.Func<int, System.DateTime>)((int i) => start + Ralvero.Common.Data.IntMixIn.Day(i)));
+			return Ralvero.Common.Data.IEnumerableMixIn.ToList<int, System.DateTime>(Ralvero.Common.Data.IntMixIn.Times(Ralvero.Common.Data.DoubleMixIn.ToInt((double)((end.Date - start.Date + Ralvero.Common.Data.IntMixIn.Day(1)).TotalDays))), (System.Func<int, System.DateTime>)((int i) => start + Ralvero.Common.Data.IntMixIn.Day(i)));
 		}
 
 		public static bool CpuIsLowSpec()

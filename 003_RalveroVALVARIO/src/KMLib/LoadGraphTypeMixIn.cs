@@ -43,11 +43,11 @@ namespace Ralvero.VALVARIO.KMLib
 			// WorkDetail and WorkPartsDetail reuse the OperatingStatusDetail icon. A type added to
 			// the enum must be listed here.
 			return type.Switch()
-				.Case<Icon>(LoadGraphType.OperatingStatusDetail, Resources.OperatingStatusDetailIcon)
-				.Case(LoadGraphType.WorkDetail, Resources.OperatingStatusDetailIcon)
-				.Case(LoadGraphType.TimeChart, Resources.TimeChartIcon)
-				.Case(LoadGraphType.WorkPartsDetail, Resources.OperatingStatusDetailIcon)
-				.Case(LoadGraphType.ProductVolume, Resources.ProductionVolumeIcon)
+				.Case<Icon>(LoadGraphType.OperatingStatusDetail, Properties.Resources.OperatingStatusDetailIcon)
+				.Case(LoadGraphType.WorkDetail, Properties.Resources.OperatingStatusDetailIcon)
+				.Case(LoadGraphType.TimeChart, Properties.Resources.TimeChartIcon)
+				.Case(LoadGraphType.WorkPartsDetail, Properties.Resources.OperatingStatusDetailIcon)
+				.Case(LoadGraphType.ProductVolume, Properties.Resources.ProductionVolumeIcon)
 				.Exception();
 		}
 

@@ -45,6 +45,8 @@ namespace Ralvero.VALVARIO.KMLib
         /// </summary>
         public double ChatterPotential { get; set; } = -1;
         public double ChipFragmentPotentialTime { get; set; } = -1;
+        public string StandardCondCreateCompany { get; set; } = "";
+        public DateTimeOffset StandardCondUpdateDate { get; set; } = PipeApp.DbDefaultDateTimeOffset;
 
         string IOneDayProcessInfo.PrgName
         {
@@ -76,7 +78,9 @@ namespace Ralvero.VALVARIO.KMLib
                 ChatterPotential = this.ChatterPotential,
                 ChipFragmentPotentialTime = this.ChipFragmentPotentialTime,
                 DataGetFlagNormalCount = this.DataGetFlagNormalCount,
-                DataGetFlagAllCount = this.DataGetFlagAllCount
+                DataGetFlagAllCount = this.DataGetFlagAllCount,
+                StandardCondCreateCompany = this.StandardCondCreateCompany,
+                StandardCondUpdateDate = this.StandardCondUpdateDate
             };
         }
 

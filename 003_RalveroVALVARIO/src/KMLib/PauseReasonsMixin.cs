@@ -84,6 +84,9 @@ namespace Ralvero.VALVARIO.KMLib
             return new List<PauseReasons>() { PauseReasons.Else };
         }
 
+        /// <summary>The reason's fixed identifier; PauseReasonKey builds its keys from it.</summary>
+        public static string Name(this PauseReasons type) => type.ToString();
+
         /// <summary>
         /// Each reason has its own colour. A reason added to the enum without a case here throws
         /// when it is drawn.

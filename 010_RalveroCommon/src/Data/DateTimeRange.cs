@@ -34,6 +34,10 @@ namespace Ralvero.Common.Data {
     public static partial class IDateTimeRangeMixIn {
         public static bool ContainsDate(this IDateTimeRange range, DateTime date) => range.BeginDate <= date && date <= range.EndDate;
 
+        /// <summary>BeginDate, BeginDate + intervalMsec, ... while not past EndDate (intervalMsec may be below 1).</summary>
+        public static List<DateTime> GetDates(this IDateTimeRange range, double intervalMsec) =>
+            new DateTimeRange(range.BeginDate, range.EndDate).GetDates(TimeSpan.FromTicks((long)(intervalMsec * TimeSpan.TicksPerMillisecond)));
+
         public static TimeSpan Span(this IDateTimeRange range) => range.EndDate - range.BeginDate;
 
         /// <summary>The middle of the range.</summary>

@@ -111,6 +111,16 @@ namespace Ralvero.Common.Data
         public void Add<TProp>(Expression<Func<T, TProp>> expr, TProp defaultValue, bool isSave = true) =>
             Add(expr, GetKey(expr), defaultValue, isSave);
 
+        /// <summary>A date kept with its fractions of a second (withFraction) or cut to whole seconds.</summary>
+        public void Add(Expression<Func<T, DateTime>> expr, bool withFraction)
+        {
+            var key = GetKey(expr);
+            var get = expr.Compile();
+            var set = CreateSetter(expr);
+            AddStep(() => { set(Target, Ini.GetValue(key, default(DateTime))); return true; },
+                    () => { Ini.SetValue(key, get(Target), withFraction); return true; });
+        }
+
         public void Add<TProp>(Expression<Func<T, TProp>> expr, Func<TProp> defaultValue) =>
             Add(expr, GetKey(expr), defaultValue);
 

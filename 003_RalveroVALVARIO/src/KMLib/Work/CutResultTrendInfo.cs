@@ -15,7 +15,7 @@ namespace Ralvero.VALVARIO.KMLib.Work {
     public int? PmcAddressIndex { get; set; }
     public int? HighSamplingIndex { get; set; }
     /// <summary> 高速サンプリングの電流平滑化後の値か </summary>
-    public bool IsNoiseFiltered { get; set; }
+    public bool IsHighSampNoiseFilter { get; set; }
     /// <summary> 異常値のトレンドか </summary>
     public bool IsAbnormalValue { get; set; }
     public string Name { get; set; } = "";
@@ -23,19 +23,21 @@ namespace Ralvero.VALVARIO.KMLib.Work {
 
     public bool IsHighSamplingData => HighSamplingIndex.HasValue;
 
+    public int GetAddAxisIndex() => AddAxisIndex.Value;
+
     /// <summary> 設定の保存などに使う識別文字列 </summary>
     public string Key {
       get {
         if (TrendType.HasValue) { return TrendType.Value + (IsAbnormalValue ? "_Abnormal" : ""); }
         if (AddAxisIndex.HasValue) { return "AddAxis_" + AddAxisIndex.Value; }
         if (PmcAddressIndex.HasValue) { return "PmcAddress_" + PmcAddressIndex.Value; }
-        if (HighSamplingIndex.HasValue) { return "HighSampling_" + HighSamplingIndex.Value + (IsNoiseFiltered ? "_Noise" : ""); }
+        if (HighSamplingIndex.HasValue) { return "HighSampling_" + HighSamplingIndex.Value + (IsHighSampNoiseFilter ? "_Noise" : ""); }
         return "";
       }
     }
 
     public static CutResultTrendInfo CreateForHighSampling(string name, int axisIndex, bool noiseFiltered = false)
-      => new CutResultTrendInfo { Name = name, HighSamplingIndex = axisIndex, IsNoiseFiltered = noiseFiltered };
+      => new CutResultTrendInfo { Name = name, HighSamplingIndex = axisIndex, IsHighSampNoiseFilter = noiseFiltered };
 
     public bool Equals(CutResultTrendInfo other) => other != null && Key == other.Key;
     public override bool Equals(object obj) => Equals(obj as CutResultTrendInfo);

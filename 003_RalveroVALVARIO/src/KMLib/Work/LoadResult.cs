@@ -122,6 +122,21 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		}
 
 		/// <summary>
+		/// Reads the aggregates of Config's machine and period, then fills their part data from
+		/// the program settings.
+		/// </summary>
+		private TAggregates GetAggregates<TAggregates, TItem, TValue>()
+		where TAggregates : Aggregates<TAggregates, TItem, TValue>, new()
+		where TItem : Aggregate<TItem, TValue>, new()
+		where TValue : IComparable<TValue>
+		{
+			var ret = new TAggregates();
+			ret.Read(Config);
+			CopyPrgInfo<TAggregates, TItem, TValue>(ret, GetPrgInfos());
+			return ret;
+		}
+
+		/// <summary>
 		/// Fills the part code, part name and material only on items where all three are still
 		/// null. Lookups always use path 0, whatever path the item is in. Items with the invalid
 		/// program name are left alone.
@@ -242,7 +257,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 			Dictionary<DateTime, List<ProcessEnd>> ret)
 		{
 			var addRet = new Dictionary<DateTime, List<ProcessEnd>>();
-			var interval = Config.AggregateType.DateInterval();
+			var interval = Config.AggregateType.DateInterval(Config.BeginDate);
 			var dayBegin = Config.BeginDate.Add(Config.DayShiftBeginTime);
 			while (dayBegin < Config.EndDate.AddDays(1))
 			{

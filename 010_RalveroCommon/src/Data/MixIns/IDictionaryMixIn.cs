@@ -9,6 +9,13 @@ namespace Ralvero.Common.Data {
         public static TValue ValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dic, TKey key, TValue defaultValue) =>
             dic != null && key != null && dic.TryGetValue(key, out var value) ? value : defaultValue;
 
+        /// <summary>The value of a key that may be missing (null): default then.</summary>
+        public static TValue ValueOrDefault<TKey, TValue>(this IDictionary<TKey, TValue> dic, TKey? key) where TKey : struct =>
+            key.HasValue ? dic.ValueOrDefault(key.Value) : default(TValue);
+
+        /// <summary>Adds value as its text, as the SQL column/value lists take their numbers.</summary>
+        public static void Add<T>(this IDictionary<string, string> dic, string key, T value) => dic.Add(key, value?.ToString());
+
         /// <summary>The value of key, added first (made by creator) when missing.</summary>
         public static TValue GetOrAdd<TKey, TValue>(this IDictionary<TKey, TValue> dic, TKey key, Func<TKey, TValue> creator) {
             if (!dic.TryGetValue(key, out var value)) {

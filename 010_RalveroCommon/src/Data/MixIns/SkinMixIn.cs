@@ -10,7 +10,7 @@ namespace Ralvero.Common.Data {
 
     public static partial class MethodInfoLiteMixIn {
         /// <summary>The calling method of obj.</summary>
-        public static MethodInfoLite Method<T>(T obj, [CallerMemberName] string name = "") => new MethodInfoLite(obj.GetType().ImplementationName(), name);
+        public static MethodInfoLite Method<T>(this T obj, [CallerMemberName] string name = "") => new MethodInfoLite(obj.GetType().ImplementationName(), name);
 
         /// <summary>Runs act, logged as method with msg (see <see cref="Skin.Log(MethodInfoLite, string, Action)"/>).</summary>
         public static void Log(this MethodInfoLite method, string msg, Action act) => Skin.Log(method, msg, act);
