@@ -14,7 +14,18 @@ namespace Ralvero.Valvario.KMC
     // id = user).
     public partial class WebService
     {
-        public ServerInfo ServerInfo => Get<ServerInfo>(nameof(ServerInfo), "") ?? new ServerInfo();
+        /// <summary> The server's settings (record ServerInfo ""), with what the account may see: machines of its company (all for a master), maker flags of its record. </summary>
+        public ServerInfo ServerInfo
+        {
+            get
+            {
+                var info = Get<ServerInfo>(nameof(ServerInfo), "") ?? new ServerInfo();
+                info.AccessableMcExists = GetMcInfos(!IsMasterId(), false, false, false).Any();
+                info.IsMachineMaker = Account.Value<bool?>("IsMachineMaker") ?? false;
+                info.IsToolMaker = Account.Value<bool?>("IsToolMaker") ?? false;
+                return info;
+            }
+        }
 
         public LengthUnitType AccountLengthUnit => Account["LengthUnit"]?.ToObject<LengthUnitType>() ?? default(LengthUnitType);
 

@@ -53,8 +53,18 @@ namespace Ralvero.Valvario.KMC
 
         public void UpdateObjectAiLearnProject(UpdateObjectAiLearnProjectArgs args) => Update(nameof(ObjectAiLearnProjectConfig), args.Config.ProjectId, args.Config);
 
-        public List<ObjectAiLearnProjectConfig> GetObjectAiLearnProjcets(GetObjectAiLearnProjectsArgs args) =>
-            Find<ObjectAiLearnProjectConfig>(nameof(ObjectAiLearnProjectConfig), new { args.ProjectIds });
+        /// <summary> The projects, with the counts of their images and of those annotated. </summary>
+        public List<ObjectAiLearnProjectConfig> GetObjectAiLearnProjcets(GetObjectAiLearnProjectsArgs args)
+        {
+            var projects = Find<ObjectAiLearnProjectConfig>(nameof(ObjectAiLearnProjectConfig), new { args.ProjectIds });
+            foreach (var p in projects)
+            {
+                var images = GetObjectAiLearnImageConfigs(new GetObjectAiLearnImageConfigsArgs { ProjectId = p.ProjectId });
+                p.ImageCount = images.Count;
+                p.AnnotatedCount = images.Count(x => x.AnnotInfo?.IsAnnotated == true);
+            }
+            return projects;
+        }
 
         public void DeleteObjectAiLearnProject(DeleteObjectAiLearnProjectArgs args)
         {
@@ -72,7 +82,7 @@ namespace Ralvero.Valvario.KMC
                 var id = NewId();
                 Put("ObjectAiLearnImageFile", id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
                 Put(nameof(ObjectAiLearnImageConfig), id, Make<ObjectAiLearnImageConfig>(new {
-                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, UploadDate = DateTime.Now }));
+                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, UploadDate = args.UploadDate == default(DateTime) ? DateTime.Now : args.UploadDate }));
             }
         }
 

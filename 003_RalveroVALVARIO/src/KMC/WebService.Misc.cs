@@ -85,6 +85,15 @@ namespace Ralvero.Valvario.KMC
             return file;
         }
 
+        private void AppendServerLog(List<string> lines)
+        {
+            var name = DateTime.Today.ToString("yyyyMMdd") + ".log";
+            var id = ProcessName + "\\" + name;
+            var log = Get<ServerLog>("ServerLog", id) ?? new ServerLog { ProcessName = ProcessName, Name = name, Text = "" };
+            log.Text += string.Concat(lines.Select(x => $"{DateTime.Now:yyyy/MM/dd HH:mm:ss} {OperationUserName} {x}{Environment.NewLine}"));
+            Put("ServerLog", id, log);
+        }
+
         private class ServerLog
         {
             public string ProcessName { get; set; }

@@ -144,16 +144,17 @@ namespace Ralvero.Valvario.KMC
         }
 
         public GetWorkIdScheduleResult GetWorkIdSchedule(string mcId) =>
-            Make<GetWorkIdScheduleResult>(new { McId = mcId, Schedule = Get<JToken>("WorkIdSchedule", mcId) });
+            new GetWorkIdScheduleResult { McId = mcId, Schedule = Get<WorkIdSchedule>(nameof(WorkIdSchedule), mcId) ?? new WorkIdSchedule() };
 
         /// <summary> Replaces the machine's schedule; refused when it changed since PrevSchedule was read. </summary>
         public void SetWorkIdSchedule(SetWorkIdScheduleArgs args)
         {
             var a = (JObject)ToJson(args);
-            var stored = Get<JToken>("WorkIdSchedule", (string)a["McId"]);
+            var stored = Get<JToken>("WorkIdSchedule", args.McId);
             if (stored != null && !JToken.DeepEquals(stored, a["PrevSchedule"]))
                 throw new WebServiceException("AlreadyEdited", "The schedule was changed by someone else.");
-            Put("WorkIdSchedule", (string)a["McId"], a["Schedule"]);
+            args.Schedule.UpdatedDate = DateTime.Now;
+            Put("WorkIdSchedule", args.McId, args.Schedule);
         }
 
         public LoadViewsResult GetLoadViewData(LoadViewsArgs args) => Find<LoadViewsResult>("LoadView", args).FirstOrDefault() ?? new LoadViewsResult();
@@ -164,9 +165,10 @@ namespace Ralvero.Valvario.KMC
         public Stream GetDebugActionStream(string key, List<object> parameters) =>
             new MemoryStream(Encoding.UTF8.GetBytes(Newtonsoft.Json.JsonConvert.SerializeObject(Find<object>(key))));
 
-        /// <summary> Times the round trips to the server's store. </summary>
+        /// <summary> Times the round trips to the server's store; lines given are added to the program's server log of the day. </summary>
         public StartPerformanceCheckResult StartPerformanceCheck(StartPerformanceCheckArgs args)
         {
+            if (args.ServerLogLines.Count > 0) AppendServerLog(args.ServerLogLines);
             List<long> Times(int n, string kind) => Enumerable.Range(0, n).Select(_ => { var sw = Stopwatch.StartNew(); Find<object>(kind); return sw.ElapsedMilliseconds; }).ToList();
             return Make<StartPerformanceCheckResult>(new {
                 Success = true, Errs = new List<string>(),

@@ -7,5 +7,7 @@ namespace GalleVio.ServiceArgses
     {
         public List<AddObjectAiLearnImagesArgsItem> Images { get; set; } = new List<AddObjectAiLearnImagesArgsItem>();
         public string ProjectId { get; set; }
+        /// <summary> The images' upload date; the time of the call when not given. </summary>
+        public DateTime UploadDate { get; set; }
     }
 }

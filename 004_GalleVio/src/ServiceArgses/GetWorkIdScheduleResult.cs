@@ -1,6 +1,10 @@
+using GalleVio.SqlServerModel;
+
 namespace GalleVio.ServiceArgses
 {
     public class GetWorkIdScheduleResult
     {
+        public string McId { get; set; }
+        public WorkIdSchedule Schedule { get; set; } = new WorkIdSchedule();
     }
 }

@@ -8,5 +8,6 @@ namespace GalleVio.ServiceArgses
         public string SensorId { get; set; }
         public string McId { get; set; }
         public SqlServerModel.EnOceanSensorLocationType Type { get; set; }
+        public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
     }
 }
