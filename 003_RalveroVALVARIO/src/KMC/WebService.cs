@@ -106,12 +106,8 @@ namespace Ralvero.Valvario.KMC
             lock (FileAccessLock) action();
         }
 
-        /// <summary> The key of this PC: a hash of its machine name, system folder and domain. </summary>
-        public static string CreatePcKey()
-        {
-            using (var sha = System.Security.Cryptography.SHA256.Create())
-                return BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(Environment.MachineName + "|" + Environment.SystemDirectory + "|" + Environment.UserDomainName))).Replace("-", "");
-        }
+        /// <summary> The key that identifies this PC to the PC authentication. </summary>
+        public static string CreatePcKey() => Ralvero.Common.Data.PcKey.Create();
 
         #region transport
         private JToken Send(JObject req)

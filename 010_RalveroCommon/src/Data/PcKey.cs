@@ -1,5 +1,7 @@
 using Ralvero.Common.Data;
 using System;
+using System.IO;
+using System.Linq;
 using System.Management;
 
 namespace Ralvero.Common.Data
@@ -13,9 +15,7 @@ namespace Ralvero.Common.Data
 
 		public static string Create(string publicKey)
 		{
-			// Takes the drive letter from the system directory, e.g. "C".
-			string driveLetter = Environment.SystemDirectory.Substring(0, 1);
-			string driveSerial = new ManagementObject("Win32_LogicalDisk.DeviceID=\"" + driveLetter + ":\"").Properties["VolumeSerialNumber"].Value.ToString();
+			string driveSerial = GetSystemDriveSerial();
 
 			string boardName = SystemInfo.BoardName;
 
@@ -28,6 +28,20 @@ namespace Ralvero.Common.Data
 			}
 
 			return src.EncodeToBytes().ToMd5Str();
+		}
+
+		private static string GetSystemDriveSerial()
+		{
+			// Linux (Mono) has neither a system drive letter nor WMI: the machine id made when the
+			// system was installed identifies the installation in the serial's place.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				return new[] { "/etc/machine-id", "/var/lib/dbus/machine-id" }.Where(File.Exists).Select(x => File.ReadAllText(x).Trim()).FirstOrDefault(x => x.Length > 0)
+					?? throw new PlatformNotSupportedException("No machine id (/etc/machine-id) to identify this PC by.");
+			}
+			// Takes the drive letter from the system directory, e.g. "C".
+			string driveLetter = Environment.SystemDirectory.Substring(0, 1);
+			return new ManagementObject("Win32_LogicalDisk.DeviceID=\"" + driveLetter + ":\"").Properties["VolumeSerialNumber"].Value.ToString();
 		}
 
 		public static bool Verify(string pcKey)

@@ -30,7 +30,14 @@ namespace Ralvero.Common.Data
 
         public static string CpuName => GetWmi("Win32_Processor", "Name")?.ToString().Trim() ?? "";
 
-        public static string BoardName => GetWmi("Win32_BaseBoard", "Product")?.ToString() ?? "";
+        /// <summary> The mainboard's product name (on Linux from the firmware's DMI table, when the system shows it). </summary>
+        public static string BoardName => GetWmi("Win32_BaseBoard", "Product")?.ToString() ?? ReadDmi("board_name");
+
+        private static string ReadDmi(string name)
+        {
+            try { return System.IO.File.ReadAllText("/sys/class/dmi/id/" + name).Trim(); }
+            catch (Exception) { return ""; }
+        }
 
         public static string PcModel => GetWmi("Win32_ComputerSystem", "Model")?.ToString() ?? "";
 
