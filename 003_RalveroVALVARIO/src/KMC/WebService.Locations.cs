@@ -51,12 +51,16 @@ namespace Ralvero.Valvario.KMC
             Images = Enumerable.Range(0, SensorImageSlots).Select(i => Get<SensorImage>(nameof(SensorImage), $"{args.SensorId}/{i}") ?? new SensorImage(i)).ToList(),
         };
 
-        /// <summary> Stores the photo in its slot; one without bytes empties the slot. </summary>
+        /// <summary> Stores the photo in its slot; one without bytes empties the slot. The sensor's ImageCount follows. </summary>
         public void SetSensorImage(SetSensorImageArgs args)
         {
             var id = $"{args.SensorId}/{args.Image.Index}";
             if (args.Image.Bytes == null || args.Image.Bytes.Length == 0) Delete(nameof(SensorImage), id);
             else Put(nameof(SensorImage), id, args.Image);
+            var sensor = Get<EnOceanSensorInfo>(nameof(EnOceanSensorInfo), args.SensorId);
+            if (sensor == null) return;
+            sensor.ImageCount = GetSensorImages(new GetSensorImagesArgs { SensorId = args.SensorId }).Images.Count(x => x.Exist);
+            Put(nameof(EnOceanSensorInfo), args.SensorId, sensor);
         }
 
         public List<EdgeDeviceMngInfo> GetEdgeDeviceMngInfoList() => Find<EdgeDeviceMngInfo>(nameof(EdgeDeviceMngInfo));

@@ -97,7 +97,11 @@ namespace Ralvero.Valvario.KMC
         public List<WorkMaterial> GetDbWorkMaterials() => Find<WorkMaterial>(nameof(WorkMaterial));
         public List<UserUsageMaterial> GetMaterialUsageList() => Find<UserUsageMaterial>(nameof(UserUsageMaterial), new { User = OperationUserName });
         public List<WorkMaterialCategory> GetAllWorkCategory() => Find<WorkMaterialCategory>(nameof(WorkMaterialCategory));
-        public void AddCustomWorkMaterial(WorkMaterial material) => Put(nameof(WorkMaterial), null, material);
+        public void AddCustomWorkMaterial(WorkMaterial material)
+        {
+            if (string.IsNullOrEmpty(material.Id)) material.Id = NewId();
+            Put(nameof(WorkMaterial), material.Id, material);
+        }
         public List<ToolCategory> GetToolCategory() => Find<ToolCategory>(nameof(ToolCategory));
         public List<ToolSubcategory> GetToolSubcategory() => Find<ToolSubcategory>(nameof(ToolSubcategory));
         public List<ToolManufacture> GetToolManufacture() => Find<ToolManufacture>(nameof(ToolManufacture));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Linq.Mapping;
+using System.Linq;
 
 namespace GalleVio.SqlServerModel
 {
@@ -14,5 +15,9 @@ namespace GalleVio.SqlServerModel
         [Column] public DateTime CreateDate { get; set; }
         [Column] public string CreaterCompany { get; set; }
         [Column] public string CreaterName { get; set; }
+        /// <summary>The files attached to the message: id and file name, in order.</summary>
+        [Column] public List<KeyValuePair<string, string>> Attachments { get; set; } = new List<KeyValuePair<string, string>>();
+
+        public List<(string attachmentName, string attachmentId)> GetAttachments() => Attachments.Select(x => (x.Value, x.Key)).ToList();
     }
 }

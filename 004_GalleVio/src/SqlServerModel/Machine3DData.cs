@@ -4,5 +4,7 @@ namespace GalleVio.SqlServerModel
     public class Machine3DData
     {
         public string McId { get; set; }
+        /// <summary>The server file of the model; empty when the machine has none.</summary>
+        public string FileName { get; set; }
     }
 }

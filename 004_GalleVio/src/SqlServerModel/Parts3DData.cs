@@ -7,5 +7,7 @@ namespace GalleVio.SqlServerModel
         public const double DefaultScale = 1.0;
 
         public string PartsNum { get; set; }
+        /// <summary>The server file of the model.</summary>
+        public string FilePath { get; set; }
     }
 }

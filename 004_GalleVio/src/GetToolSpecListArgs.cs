@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace GalleVio.ServiceArgses
+namespace GalleVio
 {
     public class GetToolSpecListArgs
     {
