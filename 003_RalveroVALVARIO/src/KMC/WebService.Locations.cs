@@ -59,7 +59,7 @@ namespace Ralvero.Valvario.KMC
             else Put(nameof(SensorImage), id, args.Image);
             var sensor = Get<EnOceanSensorInfo>(nameof(EnOceanSensorInfo), args.SensorId);
             if (sensor == null) return;
-            sensor.ImageCount = GetSensorImages(new GetSensorImagesArgs { SensorId = args.SensorId }).Images.Count(x => x.Exist);
+            sensor.ImageCount = GetSensorImages(new GetSensorImagesArgs { SensorId = args.SensorId }).Images.Count(x => x.Bytes != null && x.Bytes.Length > 0);
             Put(nameof(EnOceanSensorInfo), args.SensorId, sensor);
         }
 

@@ -6,7 +6,5 @@ namespace GalleVio.ServiceArgses
     public class GetSensorImagesArgs
     {
         public string SensorId { get; set; }
-        /// <summary> The machine the sensor belongs to. </summary>
-        public string McId { get; set; }
     }
 }

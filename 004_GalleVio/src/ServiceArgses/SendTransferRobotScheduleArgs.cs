@@ -8,7 +8,5 @@ namespace GalleVio.ServiceArgses
         public DateTimeOffset NotificationDate { get; set; }
         public string TransferRobotId { get; set; }
         public SqlServerModel.TransferLinkInfo LinkInfo { get; set; }
-        /// <summary> The schedule sent to the robot. </summary>
-        public TransferRobots.TransferRobotScheduleInfos ScheduleInfos { get; set; }
     }
 }

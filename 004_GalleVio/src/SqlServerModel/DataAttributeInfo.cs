@@ -8,7 +8,5 @@ namespace GalleVio.SqlServerModel
     public class DataAttributeInfo
     {
         [Column] public int ID { get; set; }
-        /// <summary>The attribute is the login user's own (not one shared with it).</summary>
-        [Column] public bool IsMyAttribute { get; set; }
     }
 }

@@ -12,6 +12,5 @@ namespace GalleVio.SqlServerModel
         [Column] public string DeviceId { get; set; }
         [Column] public string McId { get; set; }
         [Column] public int ImageCount { get; set; }
-        [Column] public EnOceanSensorType Type { get; set; }
     }
 }

@@ -10,15 +10,6 @@ namespace GalleVio.SqlServerModel
     {
         [Column] public string NoFormat { get; set; }
         [Column] public bool IsAllData { get; set; }
-        /// <summary>The data attribute the format is registered for.</summary>
-        [Column] public int DataAttributeId { get; set; }
-        /// <summary>Registered by the administrator.</summary>
-        [Column] public bool IsAdminFormat { get; set; }
-
-        public bool MatchDataAttribute(List<int> attNos) => attNos != null && attNos.Contains(DataAttributeId);
-
-        /// <summary>The whole text has the format.</summary>
-        public bool IsMatch(string input) => Regex.IsMatch(input ?? "", "^(?:" + NoFormat + ")$");
 
         /// <summary>NoFormat as a regular expression searched in the text: whether it occurs, and the part found.</summary>
         public (bool isMatch, string str) IsMatchForCandidate(string input)

@@ -8,10 +8,5 @@ namespace GalleVio.SqlServerModel
 
         public int Index { get; set; }
         public byte[] Bytes { get; set; }
-        /// <summary> The slot holds a photo. </summary>
-        public bool Exist => Bytes != null && Bytes.Length > 0;
-
-        /// <summary> The photo, or null when the slot is empty. </summary>
-        public System.Drawing.Image GetImage() => Exist ? System.Drawing.Image.FromStream(new System.IO.MemoryStream(Bytes)) : null;
     }
 }

@@ -10,17 +10,8 @@ namespace GalleVio.SqlServerModel
         [Column] public string Id { get; set; }
         [Column] public bool SetAutoMaterialCodeDisable { get; set; }
         [Column] public string Name { get; set; }
-        /// <summary>The code the search conditions select materials by.</summary>
-        [Column] public string MaterialCode { get; set; }
-        [Column] public string Standard { get; set; }
-        [Column] public string Group { get; set; }
-        [Column] public string Category { get; set; }
 
         /// <summary>The none entry has no id.</summary>
         public bool IsNone => string.IsNullOrEmpty(Id);
-
-        /// <summary>Same name under the same standard, group and category.</summary>
-        public bool EqualsMaterial(WorkMaterial other) =>
-            other != null && Name == other.Name && Standard == other.Standard && Group == other.Group && Category == other.Category;
     }
 }
