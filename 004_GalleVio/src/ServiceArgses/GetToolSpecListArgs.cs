@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace GalleVio
+namespace GalleVio.ServiceArgses
 {
     public class GetToolSpecListArgs
     {
