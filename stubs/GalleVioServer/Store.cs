@@ -65,7 +65,8 @@ namespace GalleVioServer
         /// is at most and "MaxX"/"XTo"/"EndX" at least the record's "X" (for a time: else the field of
         /// the same name, else the record's first time); else the field of the same name is equal (or
         /// in the list given); else a list "[Selected]Xs"/"[Selected]XList" holds the record's "X".
-        /// "XFilterEnabled": false turns off the fields naming X. Fields the record lacks are ignored.
+        /// "XFilterEnabled": false turns off the fields naming X; a field {Enabled, Info} is the list
+        /// Info when Enabled, else off. Fields the record lacks are ignored.
         /// </summary>
         public static bool Matches(JToken item, JObject filter)
         {
@@ -76,6 +77,11 @@ namespace GalleVioServer
             {
                 var v = p.Value;
                 if (off.Any(x => x.Length > 0 && p.Name.Contains(x))) continue;
+                if (v is JObject f && f["Enabled"]?.Type == JTokenType.Boolean)
+                {
+                    if (!(bool)f["Enabled"]) continue;
+                    v = f["Info"];
+                }
                 if (v.Type == JTokenType.Null || v.Type == JTokenType.String && (string)v == ""
                     || v.Type == JTokenType.Date && ((DateTime)v == DateTime.MinValue || (DateTime)v == DateTime.MaxValue)) continue;
                 var (name, min) = Bound(p.Name);

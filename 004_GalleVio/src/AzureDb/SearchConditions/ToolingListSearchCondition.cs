@@ -6,6 +6,8 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool ToolNameFilterEnabled { get; set; }
         public List<string> SelectedToolNameList { get; set; }
         public bool UsedToolFilterEnabled { get; set; }
+        /// <summary>Whether used tools, unused tools or both are searched.</summary>
+        public List<bool> SelectedUsedToolFilter { get; set; }
         public List<int> SelectedMajorCategoryList { get; set; }
         public List<int> SelectedMinorCategoryList { get; set; }
         public List<int> ToolManufactures { get; set; }
