@@ -10,6 +10,7 @@ using Ralvero.VALVARIO.KMV.Forms.SearchConditions;
 using Ralvero.VALVARIO.KMV.Logger;
 using Ralvero.VALVARIO.KMV.Services;
 using GalleVio;
+using GalleVio.Enums;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.Dwd;
 using GalleVio.AzureDb.SearchConditions;
