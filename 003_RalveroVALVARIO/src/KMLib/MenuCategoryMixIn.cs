@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Utility;
 using Ralvero.VALVARIO.KMLib.Properties;
 
 

@@ -1,7 +1,5 @@
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Num;
-using Ralvero.Common.Sys;
 using Ralvero.Common.UI;
 using Ralvero.Common.Wpf;
 using Ralvero.VALVARIO.KMLib.Controls;

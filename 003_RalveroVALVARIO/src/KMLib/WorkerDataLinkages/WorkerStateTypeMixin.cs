@@ -1,4 +1,3 @@
-using Ralvero.Common.Forms;
 
 using GalleVio;
 
