@@ -1,3 +1,4 @@
+using Ralvero.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -147,7 +148,7 @@ namespace Ralvero.VALVARIO.KMLib
                 p.StartInfo.Arguments = ArgsList.JoinStr(" ");
                 p.StartInfo.CreateNoWindow = false;
                 p.Start();
-                Skin.Log(this.Method("Exec"), p.StartInfo.Arguments, new Ralvero.Common.Action(() => p.WaitForExit()));
+                Skin.Log(this.Method("Exec"), p.StartInfo.Arguments, new Action(() => p.WaitForExit()));
                 return true;
             }
             catch (Win32Exception e)

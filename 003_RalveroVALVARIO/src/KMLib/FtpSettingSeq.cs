@@ -76,7 +76,7 @@ namespace Ralvero.VALVARIO.KMLib
             LogDir = Path.GetDirectoryName(logFilePath);
             var dlg = new FtpSettingForm() { Param = param };
             // dlg.Param is read after the form is disposed. Anything other than OK yields null.
-            return IsOk(dlg.ShowDialogAndDispose()) ? dlg.Param : null;
+            return dlg.ShowDialogAndDispose().IsOk() ? dlg.Param : null;
         }
         private static string LogDir { get; set; }
 

@@ -632,24 +632,24 @@ namespace Ralvero.VALVARIO.KMLib.ManageEdgeDevices
             var items = new List<KmSelectFormItem<System.Action>>();
 
             //編集
-            items.Add(new KmSelectFormItem<System.Action>(ResStr(22), () => LockAndEdit(owner, info), Resources.Edit));
+            items.Add(new KmSelectFormItem<System.Action>(ResStr(22), () => LockAndEdit(owner, info), Properties.Resources.Edit));
 
             //画像
             if (info.ImageCount >= 1)
             {
-                items.Add(new KmSelectFormItem<System.Action>(ResStr(23), () => ShowImage(owner, info), Resources.Photo));
+                items.Add(new KmSelectFormItem<System.Action>(ResStr(23), () => ShowImage(owner, info), Properties.Resources.Photo));
             }
 
             // 位置情報
-            items.Add(new KmSelectFormItem<System.Action>(ResStr(24), () => ShowLocation(owner, info), Resources.Pin));
+            items.Add(new KmSelectFormItem<System.Action>(ResStr(24), () => ShowLocation(owner, info), Properties.Resources.Pin));
 
             // アプリ一覧
-            items.Add(new KmSelectFormItem<System.Action>(ResStr(25), () => ShowInstallList(info), Resources.AppListMenuIcon));
+            items.Add(new KmSelectFormItem<System.Action>(ResStr(25), () => ShowInstallList(info), Properties.Resources.AppListMenuIcon));
 
             if (ShowAndonAction != null)
             {
                 //電光掲示板
-                items.Add(new KmSelectFormItem<System.Action>(ResStr(26), () => ShowAndon(id), Resources.Andon));
+                items.Add(new KmSelectFormItem<System.Action>(ResStr(26), () => ShowAndon(id), Properties.Resources.Andon));
             }
 
             if (items.Count <= 0)

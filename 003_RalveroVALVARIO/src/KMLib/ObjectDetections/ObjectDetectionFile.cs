@@ -1,3 +1,4 @@
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using GalleVio;
 using System;

@@ -59,7 +59,7 @@ namespace Ralvero.VALVARIO.KMLib.SplashWindows
         {
             InitializeComponent();
 
-            this.MoveCenterToScreen(Forms.Screen.PrimaryScreen);
+            this.MoveCenterToScreen(Forms::Screen.PrimaryScreen);
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
@@ -68,7 +68,7 @@ namespace Ralvero.VALVARIO.KMLib.SplashWindows
             TextImage.SetVisible(!LogoVisible);
 
             // Falls back to the product version when no Version was set before the window loaded.
-            if (Version.IsNullOrEmpty()) Version = Forms.Application.ProductVersion;
+            if (Version.IsNullOrEmpty()) Version = Forms::Application.ProductVersion;
             VersionLabel.Content = "Ver." + Version;
             // The label height depends on the layout: 290 with the logo image, 325 with the text
             // image.

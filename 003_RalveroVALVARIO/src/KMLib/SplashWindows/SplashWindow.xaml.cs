@@ -14,6 +14,7 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.Common.Wpf;
+using Ralvero.VALVARIO.KMLib.Forms;
 
 namespace Ralvero.VALVARIO.KMLib.SplashWindows
 {
@@ -72,7 +73,7 @@ namespace Ralvero.VALVARIO.KMLib.SplashWindows
         }
 
         void Window_MouseLeftButtonDown(object sender, MouseButtonEventArgs e) => Skin.Log(Current.Method, "",
-            delegate
+            delegate ()
             {
                 return Skin.ExceptionResult(DragMove);
             });
@@ -104,7 +105,7 @@ namespace Ralvero.VALVARIO.KMLib.SplashWindows
                                 if (sw.Elapsed > 2.Minute()) break;
 
                                 d = Application.OpenForms.ToList();
-                                d.RemoveAll(x =>x.Name.EqualsAny(nameof(KmSelectForm)) || x.GetType().Namespace.StartsWith("Ralvero.Common"));
+                                d.RemoveAll(x =>x.Name.EqualsAny(nameof(KmSelectForm<object>)) || x.GetType().Namespace.StartsWith("Ralvero.Common"));
                             } while (!d.Any());
                             // Keeps the splash up one more second. This blocks the splash thread.
                             1.Sec().Sleep();

@@ -1,3 +1,4 @@
+using Ralvero.VALVARIO.KMLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;

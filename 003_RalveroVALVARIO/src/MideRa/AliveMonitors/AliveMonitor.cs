@@ -1,3 +1,5 @@
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using System.Collections.Generic;
 using System.Diagnostics;
