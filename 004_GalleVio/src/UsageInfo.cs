@@ -18,5 +18,32 @@ namespace GalleVio
         public int LoginCount { get; set; }
         public double LoginTime { get; set; }
         public int DataGetCount { get; set; }
+        public string PcName { get; set; }
+        public string IpAddress { get; set; }
+
+        /// <summary>Copies the descriptive fields (who, where, which PC) from info; the date and counters stay.</summary>
+        public void CopyFromInfo(UsageInfo info)
+        {
+            Account = info.Account;
+            Name = info.Name;
+            PcName = info.PcName;
+            Company = info.Company;
+            Location = info.Location;
+            Department = info.Department;
+            Group = info.Group;
+            Division = info.Division;
+            Mail = info.Mail;
+            IpAddress = info.IpAddress;
+            Country = info.Country;
+        }
+
+        /// <summary>One sheet row, in the column order of the usage sheets' header (the date only on the daily sheet).</summary>
+        public List<object> ToExcelData(bool isDaily)
+        {
+            var ret = new List<object>();
+            if (isDaily) { ret.Add(Date.ToString("yyyy/MM/dd")); }
+            ret.AddRange(new object[] { Account, Name, PcName, Company, Location, Department, Group, Division, Mail, LoginCount, LoginTime, DataGetCount, IpAddress, Country });
+            return ret;
+        }
     }
 }

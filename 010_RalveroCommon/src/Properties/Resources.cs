@@ -25,6 +25,8 @@ namespace Ralvero.Common.Properties
         internal static Bitmap AllCheck => GetImage("Blank");
         internal static Bitmap AllUncheck => GetImage("Blank");
         internal static Bitmap checkbox => GetImage("Blank");
+        internal static Bitmap KomMicsLogo => GetImage("Blank");
+        internal static Bitmap SelsarenMicsLogo => GetImage("Blank");
         internal static Bitmap Collapse => GetImage("Blank");
         internal static Bitmap down => GetImage("Blank");
         internal static Bitmap Expand => GetImage("Blank");

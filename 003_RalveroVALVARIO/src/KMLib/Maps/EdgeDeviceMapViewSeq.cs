@@ -1,3 +1,4 @@
+using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;

@@ -25,6 +25,15 @@ namespace Ralvero.Common.Data {
         /// <summary>The first item of each key.</summary>
         public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector) => items.GroupBy(keySelector).Select(x => x.First());
 
+        /// <summary>The first item of each group of items that equals calls equal, in their order.</summary>
+        public static IEnumerable<T> Distinct<T>(this IEnumerable<T> items, Func<T, T, bool> equals) {
+            var ret = new List<T>();
+            foreach (var item in items) {
+                if (!ret.Any(x => equals(x, item))) ret.Add(item);
+            }
+            return ret;
+        }
+
         public static T FirstOrDefault<T>(this IEnumerable<T> items, T defaultValue) {
             foreach (var item in items) return item;
             return defaultValue;
