@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using LogLibException = KMLib.ToLog.LogLibException;
 using GalleVio;
 using GalleVio.SqlServerModel;
 using System.ServiceModel;
-using static KMLib.ToLog.LogLibConst;
-using static KMLib.ToLog.LogLibDefine;
 
 namespace Ralvero.VALVARIO.KMLib.ManageEdgeDevices
 {
