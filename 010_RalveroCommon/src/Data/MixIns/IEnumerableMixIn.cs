@@ -25,6 +25,10 @@ namespace Ralvero.Common.Data {
         /// <summary>The first item of each key.</summary>
         public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector) => items.GroupBy(keySelector).Select(x => x.First());
 
+        /// <summary>selector over the items of both lists at the same index, as far as the shorter one reaches.</summary>
+        public static List<TResult> ToList<T1, T2, TResult>(this (List<T1> first, List<T2> second) lists, Func<T1, T2, TResult> selector) =>
+            lists.first.Zip(lists.second, selector).ToList();
+
         /// <summary>The first item of each group of items that equals calls equal, in their order.</summary>
         public static IEnumerable<T> Distinct<T>(this IEnumerable<T> items, Func<T, T, bool> equals) {
             var ret = new List<T>();
