@@ -34,7 +34,7 @@ namespace Ralvero.VALVARIO.PowerTransitionPlugin
 
         void Search()
         {
-            var config = new PowerTransitionConfig { SpanStart = dtpStart.Value.Date, SpanEnd = dtpEnd.Value.Date, GroupType = (TransitionGroupType)cmbGroup.SelectedItem, AggregateType = (string)cmbAggregate.SelectedItem };
+            var config = new PowerTransitionConfig { SpanStart = dtpStart.Value.Date, SpanEnd = dtpEnd.Value.Date, GroupType = (TransitionGroupType)cmbGroup.SelectedItem, AggregateType = (AggregateType)cmbAggregate.SelectedItem };
             Result = new PowerTransitionResult(config, Program.Viewer.GetMachineInfosAndRefresh());
             dgv.Columns.Clear();
             dgv.Columns.Add("Name", "");

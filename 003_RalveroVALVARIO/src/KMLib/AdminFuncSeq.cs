@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 
@@ -147,7 +148,7 @@ namespace Ralvero.VALVARIO.KMLib
                 p.StartInfo.Arguments = ArgsList.JoinStr(" ");
                 p.StartInfo.CreateNoWindow = false;
                 p.Start();
-                Skin.Log(this.Method("Exec"), p.StartInfo.Arguments, new Ralvero.Common.Action(() => p.WaitForExit()));
+                Skin.Log(this.Method("Exec"), p.StartInfo.Arguments, new Action(() => p.WaitForExit()));
                 return true;
             }
             catch (Win32Exception e)

@@ -28,7 +28,7 @@ namespace Ralvero.VALVARIO.KMLib
 
                 foreach (string s in sendData)
                 {
-                    Context.AddLog(Data.Current.Method, "eventHubName=" + eventHubName + " message=" + s + " userName=" + userName, false);
+                    Context.AddLog(Current.Method, "eventHubName=" + eventHubName + " message=" + s + " userName=" + userName, false);
                     client.Send(new EventData(enc.GetBytes(s)));
                 }
 

@@ -67,6 +67,8 @@ namespace Ralvero.VALVARIO.KMLib
         }
 
         public static string Name(this OperationType type) => type.ToString();
+        /// <summary>The key the type's settings are kept under (its member name).</summary>
+        public static string Key(this OperationType type) => type.ToString();
 
         public static Color GraphColor(this OperationType type)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.KMLib

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.KMLib

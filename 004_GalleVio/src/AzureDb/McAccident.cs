@@ -16,5 +16,6 @@ namespace GalleVio.AzureDb
         public string CurrencySymbol { get; set; }
         public static string DefaultCurrencySymbol { get; set; }
         public DateTime OccuredDate { get; set; }
+        public GalleVio.TimeBasedMaintenance.ImpactLevel ImpactLevel { get; set; }
     }
 }

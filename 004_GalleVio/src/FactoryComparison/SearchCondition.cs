@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using GalleVio.AzureDb;
+using Ralvero.Common.Data;
 
 namespace GalleVio.FactoryComparison
 {
@@ -14,5 +16,10 @@ namespace GalleVio.FactoryComparison
         public SortType SortType { get; set; }
         /// <summary>Rates count only the time the machines were powered on.</summary>
         public bool PowerOnOnly { get; set; }
+        public AggregateType AggregateType { get; set; }
+        /// <summary>The values a dashboard app of the comparison holds (the standalone screen uses the application's).</summary>
+        public AppValuesConfig AppValues { get; } = new AppValuesConfig();
+        /// <summary>The grouping the labels show: the graph's when it groups by date, else the place grouping.</summary>
+        public GroupType DisplayGroupType => GraphGroupType.IsOperatingRatioType() ? GraphGroupType : GroupType;
     }
 }

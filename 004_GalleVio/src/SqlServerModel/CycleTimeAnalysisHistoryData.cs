@@ -4,9 +4,10 @@ using System.Data.Linq.Mapping;
 
 namespace GalleVio.SqlServerModel
 {
+    /// <summary>A work's cycle-time figures as they were aggregated in one month.</summary>
     [Table]
-    public class CycleTimeAnalysisHistoryData
+    public class CycleTimeAnalysisHistoryData : CycleTimeAnalysisInfo
     {
-        [Column] public string McId { get; set; }
+        [Column] public DateTime AggregateMonth { get; set; }
     }
 }

@@ -8,5 +8,7 @@ namespace GalleVio.SqlServerModel
     public class DataAttributeInfo
     {
         [Column] public int ID { get; set; }
+        /// <summary>The attribute is this login's own (not one shared with it).</summary>
+        [Column] public bool IsMyAttribute { get; set; }
     }
 }

@@ -8,5 +8,6 @@ namespace GalleVio.TimeBasedMaintenance
         public string McId { get; set; }
         public string MaintenanceId { get; set; }
         public DateTime ScheduledDate { get; set; }
+        public McMaintenanceType Type { get; set; }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using GalleVio;
 using GalleVio.AzureDb;
+using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.Operation;
 using Ralvero.VALVARIO.KMLib.WorkerDataLinkages;

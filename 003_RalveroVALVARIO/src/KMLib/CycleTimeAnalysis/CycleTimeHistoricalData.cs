@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ralvero.Common.Data;
 using GalleVio.AzureDb;
+using GalleVio.SqlServerModel;
 
 namespace Ralvero.VALVARIO.KMLib.CycleTimeAnalysis {
     /// <summary>

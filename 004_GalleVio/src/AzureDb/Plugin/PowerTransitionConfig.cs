@@ -10,8 +10,8 @@ namespace GalleVio.AzureDb.Plugin
         public DateTime SpanStart { get; set; }
         public DateTime SpanEnd { get; set; }
         public TransitionGroupType GroupType { get; set; } = TransitionGroupType.FACTORY;
-        /// <summary>An AggregateType value; the aggregate search takes it as it is.</summary>
-        public string AggregateType { get; set; } = GalleVio.AzureDb.AggregateType.Daily;
+        /// <summary>The aggregate search takes it as it is.</summary>
+        public AggregateType AggregateType { get; set; } = AggregateType.Daily;
         public Co2EmissionConfig Co2Emission { get; } = new Co2EmissionConfig();
         public ElectricityPriceConfig ElectricityPrice { get; } = new ElectricityPriceConfig();
 

@@ -5,6 +5,6 @@ namespace GalleVio.AzureDb.SearchConditions
 {
     public class AggregateSearchCondition : SearchConditionBase
     {
-        public string SelectedAggregateType { get; set; }
+        public AggregateType SelectedAggregateType { get; set; }
     }
 }

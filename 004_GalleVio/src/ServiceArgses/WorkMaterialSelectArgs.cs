@@ -1,6 +1,0 @@
-namespace GalleVio.ServiceArgses
-{
-    public class WorkMaterialSelectArgs
-    {
-    }
-}
