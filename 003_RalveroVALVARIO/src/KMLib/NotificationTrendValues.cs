@@ -8,16 +8,9 @@ using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.Work;
 
-using KMI = Ralvero.VALVARIO.KMLib.Instrument;
-using AuxCall = Ralvero.VALVARIO.Devices.AuxCall;
-using AuxCallProvider = Ralvero.VALVARIO.Devices.AuxCallProvider;
-using SendResultInfo = Ralvero.VALVARIO.KMLib.SendResultInfo;
-using SoapConverter = Ralvero.VALVARIO.KMLib.SoapConverter;
-using KomAutoProv = GalleVio.KomAutomationProvider;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel;
 
-using AssemblyInfo = GalleVio.AssemblyInfo;
 
 namespace Ralvero.VALVARIO.KMLib
 {

@@ -20,7 +20,7 @@ namespace Ralvero.VALVARIO.KMLib
         /// Matching is a case-sensitive substring test, so short keys such as "MM" or "SJ" also hit
         /// inside longer words. With no hit the result is Else.
         /// </summary>
-        public static PauseReasons FromComment(string comment)
+        public static PauseReasons FromComment(this string comment)
         {
             foreach (PauseReasons type in GetAllwithoutNone())
             {

@@ -114,6 +114,16 @@ namespace Ralvero.Common.Data
         public void Add<TProp>(Expression<Func<T, TProp>> expr, Func<TProp> defaultValue) =>
             Add(expr, GetKey(expr), defaultValue);
 
+        /// <summary>A date kept with (withFraction) or without its fraction of a second.</summary>
+        public void Add(Expression<Func<T, DateTime>> expr, bool withFraction)
+        {
+            var key = GetKey(expr);
+            var get = expr.Compile();
+            var set = CreateSetter(expr);
+            AddStep(() => { set(Target, Ini.GetValue(key, default(DateTime))); return true; },
+                    () => { Ini.SetValue(key, get(Target), withFraction); return true; });
+        }
+
         public void Add<TProp>(Expression<Func<T, TProp>> expr, string key, TProp defaultValue) =>
             Add(expr, key, defaultValue, true);
 
@@ -181,6 +191,12 @@ namespace Ralvero.Common.Data
         }
 
         public void AddConfig(ConfigBase config, string section) => AddChildConfig(config, section);
+
+        /// <summary>The config getConfig returns at each read and write (for a property whose object is replaced).</summary>
+        public void AddChildConfig(Func<ConfigBase> getConfig, string section)
+        {
+            AddStep(() => getConfig().ReadChild(Ini, section), () => getConfig().WriteChild(Ini, All, section));
+        }
 
         /// <summary>
         /// The count goes under "{name}Count" and item i into the child section "{name}{i}"; a

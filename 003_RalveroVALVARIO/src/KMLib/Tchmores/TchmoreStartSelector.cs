@@ -1,5 +1,4 @@
 using Ralvero.Common.Data;
-using Ralvero.Common.Misc;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Forms;
 using System;
