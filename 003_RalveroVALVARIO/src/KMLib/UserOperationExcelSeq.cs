@@ -10,12 +10,10 @@ using OfficeOpenXml;
 using OfficeOpenXml.Drawing.Chart;
 using OfficeOpenXml.Style;
 using Ralvero.VALVARIO.KMLib.Work;
-using Common = Ralvero.Shared.UI.Common;
 using Ralvero.Common;
 
 namespace Ralvero.VALVARIO.KMLib
 {
-  using static Common;
 
   public static class UserOperationExcelSeq
   {

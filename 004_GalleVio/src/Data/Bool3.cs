@@ -8,6 +8,8 @@ namespace GalleVio.Data
 
         public static Bool3 Null => default;
 
+        public bool IsTrue => value == true;
+
         public static explicit operator Bool3(bool? value) => new Bool3(value);
         public static explicit operator bool?(Bool3 value) => value.value;
         public static bool operator ==(Bool3 a, Bool3 b) => a.value == b.value;

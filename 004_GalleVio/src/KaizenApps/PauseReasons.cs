@@ -29,5 +29,6 @@ namespace GalleVio.KaizenApps
         AUTORUNCHANGED,
         UnPublished,
         SmallCategory,
+        対象外,
     }
 }

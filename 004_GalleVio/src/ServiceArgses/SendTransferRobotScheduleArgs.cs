@@ -8,5 +8,6 @@ namespace GalleVio.ServiceArgses
         public DateTimeOffset NotificationDate { get; set; }
         public string TransferRobotId { get; set; }
         public SqlServerModel.TransferLinkInfo LinkInfo { get; set; }
+        public TransferRobots.TransferRobotScheduleInfos ScheduleInfos { get; set; }
     }
 }

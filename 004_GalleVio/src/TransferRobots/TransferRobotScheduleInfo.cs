@@ -32,6 +32,10 @@ namespace GalleVio.TransferRobots
         public bool HasOperationTypeOnly { get; set; }
         /// <summary>The schedule run when no machine asks for the robot.</summary>
         public bool IsDefaultSchedule { get; set; }
+        public TransferRobotPauseModelInfo PauseModelInfo { get; } = new TransferRobotPauseModelInfo();
+
+        /// <summary>The machine paused (or stopped) when the state's stop began.</summary>
+        public void SetPauseDate(SqlServerModel.McStateDetail state) => PauseDate = state.StartDate;
 
         /// <summary>Served at the machine's process end, so the robot passes on to the next machine.</summary>
         public bool IsNextMcState() => IsTypeProcessEnd || NextStopIsEnd;

@@ -44,7 +44,7 @@ namespace Ralvero.VALVARIO.KMLib.TransferRobots
         /// </summary>
         /// <param name="comment">임의의 문자열.</param>
         /// <returns>발견되면 true. 발견되지 않으면 false.</returns>
-        public static (bool success, int stationNo, int armStyleNo, int taskNo) FindInfoFromComment(string comment)
+        public static (bool isMatched, int staNo, int pN, int taskID) FindInfoFromComment(string comment)
         {
             // A null comment makes Regex.Match throw ArgumentNullException. That lands here, so
             // the caller gets false with every number set to InvalidNo.

@@ -9,6 +9,7 @@ using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Forms;
 using GalleVio;
+using GalleVio.ServiceArgses;
 
 namespace Ralvero.VALVARIO.KMLib.ToolRelated.ToolUnitedSearch
 {
