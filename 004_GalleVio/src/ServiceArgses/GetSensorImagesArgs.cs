@@ -6,5 +6,6 @@ namespace GalleVio.ServiceArgses
     public class GetSensorImagesArgs
     {
         public string SensorId { get; set; }
+        public string McId { get; set; }
     }
 }

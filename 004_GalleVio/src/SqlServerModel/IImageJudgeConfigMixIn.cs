@@ -11,6 +11,12 @@ namespace GalleVio.SqlServerModel
     {
         public static bool IsPolygon(this IImageJudgeConfig config) => config.AreaShape == ImageJudgeAreaShape.Polygon && config.AreaPts.Count >= 3;
 
+        /// <summary>Forgets what was computed for the setting (an AI alarm learns again).</summary>
+        public static void ResetState(this IImageJudgeConfig config)
+        {
+            if (config is ImageAiAlarmConfig aiAlarm) aiAlarm.State = default;
+        }
+
         public static List<Point> GetPolygonPts(this IImageJudgeConfig config) => config.AreaPts.ToList();
 
         /// <summary>The polygon in the coordinates of the picture cut to AreaRect.</summary>

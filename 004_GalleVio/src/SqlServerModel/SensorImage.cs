@@ -8,5 +8,8 @@ namespace GalleVio.SqlServerModel
 
         public int Index { get; set; }
         public byte[] Bytes { get; set; }
+
+        /// <summary>The slot holds a photo.</summary>
+        public bool Exist => Bytes != null && Bytes.Length > 0;
     }
 }

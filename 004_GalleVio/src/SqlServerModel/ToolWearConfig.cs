@@ -11,6 +11,8 @@ namespace GalleVio.SqlServerModel
         public string Name { get; set; } = "";
         public bool JudgeEnabled { get; set; }
         public string PhotoId { get; set; } = "";
+
+        public void ValidatePhotoId() { if (string.IsNullOrEmpty(PhotoId)) PipeApp.ThrowException(PipeApp.ResStr.Get(nameof(ToolWearConfig), 1)); }
         public ImageJudgeAreaShape AreaShape { get; set; }
         public System.Drawing.Rectangle AreaRect { get; set; }
         public System.Collections.Generic.List<System.Drawing.Point> AreaPts { get; set; } = new System.Collections.Generic.List<System.Drawing.Point>();

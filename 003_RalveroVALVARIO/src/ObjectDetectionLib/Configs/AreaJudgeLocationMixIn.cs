@@ -16,7 +16,7 @@ namespace Ralvero.VALVARIO.ObjectDetectionLib.Configs
         /// Names come from the "DetectionConfig" resource section, the same section DetectionConfig
         /// uses for its own texts.
         /// </summary>
-        private static readonly EnumInfo<AreaJudgeLocation> Info = new EnumInfo<AreaJudgeLocation>(ResStr.Singleton, "DetectionConfig");
+        private static readonly EnumInfo<AreaJudgeLocation> Info = new EnumInfo<AreaJudgeLocation>(ResStr, "DetectionConfig");
 
         /// <summary>
         /// 工具が面積外か判定に使用する箇所を返す

@@ -1,0 +1,7 @@
+namespace GalleVio.ServiceArgses
+{
+    public partial class GetRemoteConfigResult
+    {
+        public Remotes.RemoteCameraConfig CameraConfig { get; set; }
+    }
+}
