@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 
