@@ -51,7 +51,7 @@ namespace GalleVio
         public MachineInfoKey ToMachineInfoKey() => new MachineInfoKey(this);
 
         /// <summary>所属と名前を sep で繋ぐ (空の項目は飛ばす)。</summary>
-        public string McStr(string sep) => string.Join(sep, new[] { Company, Factory, Building, LineName, Name }.Where(x => !string.IsNullOrEmpty(x)));
+        public string McStr(string sep = ",") => string.Join(sep, new[] { Company, Factory, Building, LineName, Name }.Where(x => !string.IsNullOrEmpty(x)));
 
         IniFlow<MachineInfoKey> Flow
         {

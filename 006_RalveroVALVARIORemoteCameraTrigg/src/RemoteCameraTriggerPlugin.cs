@@ -6,7 +6,6 @@ using Ralvero.VALVARIO.KMLib.Logger;
 using Ralvero.VALVARIO.KMLib.Plugin;
 using Ralvero.VALVARIO.KMLL.Configs;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
-using Ralvero.VALVARIO.KMLib.Work.Caches;
 using Ralvero.VALVARIO.LoggerPluginBase;
 using Ralvero.VALVARIO.NcLib;
 using GalleVio;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GalleVio.ServiceArgses
 {
-    public class GetRemoteConfigResult
+    public partial class GetRemoteConfigResult
     {
         public string RemoteMcId { get; set; }
     }

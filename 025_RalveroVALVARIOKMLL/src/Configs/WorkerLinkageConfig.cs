@@ -250,7 +250,7 @@ public class AreaInfoConfig : ConfigBase, ILinkAreaInfo
             // With the default empty name, IsValid is false, so an area missing from the ini never
             // makes FuncEnabled true.
             ret.Add(x => x.Name, "");
-            ret.Add(x => x.WorkType, AreaWorkType.WorkingLeft);
+            ret.Add(x => x.WorkType, AreaWorkType.None);
             return ret;
         }
     }
