@@ -35,7 +35,14 @@ namespace Ralvero.VALVARIO.AppDashBoardPlugin
     public class DashboardAppChildConfig
     {
         public string AppId { get; set; } = "";
+
+        /// <summary>The identifier of the menu item whose dashboard form the app shows.</summary>
+        public string AppType { get; set; } = "";
+
         public Rectangle AppPosition { get; set; }
+
+        /// <summary>The app follows the machines chosen on the dashboard.</summary>
+        public bool Linked { get; set; }
 
         public bool HitAppPosition(Rectangle rect) => AppPosition.IntersectsWith(rect);
     }

@@ -23,6 +23,9 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
         /// <summary>Shows the form as an MDI child of the viewer's main window.</summary>
         void AddChildForm(Form form);
 
+        /// <summary>The menu items of the viewer and of its plug-ins.</summary>
+        IList<MenuItem> GetMenuItems();
+
         /// <summary>The machines the user can see, read anew.</summary>
         IMachineInfos GetMachineInfos(bool myCompanyOnly);
         IMachineInfos GetMachineInfos(bool myCompanyOnly, bool forToolMaker, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker);
