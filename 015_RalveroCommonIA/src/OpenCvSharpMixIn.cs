@@ -147,6 +147,18 @@ namespace Ralvero.Common.IA
         };
         #endregion
 
+        /// <summary>
+        /// Calls action(x, y) for every pixel; the rows run in parallel.
+        /// </summary>
+        public static void ParallelForEach(this IplImage img, Action<int, int> action)
+        {
+            Program.ParallelForEach(Enumerable.Range(0, img.Height), y =>
+            {
+                for (var x = 0; x < img.Width; x++)
+                    action(x, y);
+            });
+        }
+
         #region values
         /// <summary>
         /// Variance of each channel.

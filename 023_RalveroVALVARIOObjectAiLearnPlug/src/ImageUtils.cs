@@ -74,7 +74,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin {
         ///  3 : JPEG メモリ上のバイナリ
         ///  4 : 画像サイズ
         /// </param>
-        public static void Mp4ToJpegs(FileInfo mp4File, int getNum, Func<(int num, int frameInterNum, double sec, byte[] jpegBytes, Size size), bool> getFunc) {
+        public static void Mp4ToJpegs(FileInfo mp4File, int getNum, Func<(int idx, int frameInterNum, double pos, byte[] jpeg, Size size), bool> getFunc) {
             using VideoCapture detaVcap = new VideoCapture(mp4File.FullName);
             using Mat vframeMat = new Mat();
 

@@ -106,7 +106,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
         {
             // Moved boxes live in the movable frames, so their rectangles are copied into the
             // labels first. Each frame's Tag must be a LabelEditItem.
-            foreach (MovableItem mItem in ImageCtl.MovableFrames.Items)
+            foreach (MovableFrame mItem in ImageCtl.MovableFrames.Items)
             {
                 var item = mItem.TagOrDefault<LabelEditItem>();
                 item.Label.Rect = mItem.Rect;

@@ -15,6 +15,8 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
 
         public static string MenuId => nameof(ObjectAiLearnPlugin);
 
+        public static Config Config { get; } = new Config();
+
         /// <summary>Work folder for extracted frames and downloaded models.</summary>
         public static string TempFolder => Path.Combine(Path.GetTempPath(), nameof(ObjectAiLearnPlugin));
 
@@ -22,5 +24,7 @@ namespace Ralvero.VALVARIO.ObjectAiLearnPlugin
         {
             new MenuItem(ResStr.Get(nameof(ViewerPlugin), 1), MenuForm.ShowMenu, null, 0, MenuCategory.Ai, "", MenuId),
         };
+
+        public override ConfigBase GetConfig() => Config;
     }
 }

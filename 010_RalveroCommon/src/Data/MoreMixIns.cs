@@ -67,6 +67,10 @@ namespace Ralvero.Common.Data
     {
         public static Point Transform(this Point pt, Matrix mat) => Point.Round(((PointF)pt).Transform(mat));
 
+        /// <summary>The rectangle with the two points as opposite corners.</summary>
+        public static Rectangle ToRect(this Point pt1, Point pt2) =>
+            Rectangle.FromLTRB(Math.Min(pt1.X, pt2.X), Math.Min(pt1.Y, pt2.Y), Math.Max(pt1.X, pt2.X), Math.Max(pt1.Y, pt2.Y));
+
         public static PointF Transform(this PointF pt, Matrix mat)
         {
             var pts = new[] { pt };
