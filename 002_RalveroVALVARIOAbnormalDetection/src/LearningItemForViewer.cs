@@ -53,7 +53,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
             // 2.5 h span gives 3 items, and the last ends at EndDate. A zero span gives an empty
             // list.
             return processEnd.Span.TotalHours.Ceiling().ToInt().Times()
-                .ToList(new Ralvero.Common.Func<int, LearningItemForViewer>((i) =>
+                .ToList(new Func<int, LearningItemForViewer>((i) =>
                 {
                     var dateRange = new DateTimeRange
                     {

@@ -111,7 +111,7 @@ namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
         public void Draw()
         {
             // Redraw without touching the grid selection.
-            editor.Update(updataSelected: false);
+            editor.Update(false);
         }
 
         private void btnSend_Click(object sender, EventArgs e)

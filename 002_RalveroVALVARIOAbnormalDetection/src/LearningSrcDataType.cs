@@ -1,0 +1,9 @@
+namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin
+{
+    /// <summary>What the learning items are made of.</summary>
+    public enum LearningSrcDataType
+    {
+        CutResult,
+        Csv,
+    }
+}
