@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using JetBrains.Annotations;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.ViewerPlugin;
 
 namespace Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.AutoForecast
 {

@@ -4,7 +4,7 @@ using System.Linq;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
 using JetBrains.Annotations;
-using ViewerPlugin;
+using static Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.ViewerPlugin;
 
 namespace Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.AutoForecast
 {
