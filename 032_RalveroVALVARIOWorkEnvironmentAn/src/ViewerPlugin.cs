@@ -15,6 +15,9 @@ namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin
 
         internal static Config Config { get; } = new Config();
 
+        /// <summary>Folder of the generated marker images.</summary>
+        public static string TempFolder => System.IO.Path.Combine(System.IO.Path.GetTempPath(), nameof(WorkEnvironmentAndonPlugin));
+
         public override string Name => GetType().GetAssemblyName();
 
         public override IList<MenuItem> GetMenuItems() => new List<MenuItem>

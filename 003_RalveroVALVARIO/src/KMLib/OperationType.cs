@@ -49,6 +49,7 @@ namespace Ralvero.VALVARIO.KMLib
         SCSｸﾞﾙｰﾌﾟ移動,
         DownTimeSet,
         ExceptionalSet,
+        Process = Cutting,
         _1_Process = Cutting,
         _4_Pause = Pause,
         _5_Stop = Stop,

@@ -5,6 +5,7 @@ namespace GalleVio.ServiceArgses
 {
     public class GetSensorImagesArgs
     {
+        public string McId { get; set; }
         public string SensorId { get; set; }
     }
 }

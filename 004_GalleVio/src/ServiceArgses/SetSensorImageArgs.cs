@@ -5,6 +5,7 @@ namespace GalleVio.ServiceArgses
 {
     public class SetSensorImageArgs
     {
+        public string McId { get; set; }
         public string SensorId { get; set; }
         public SqlServerModel.SensorImage Image { get; set; }
     }

@@ -12,5 +12,6 @@ namespace GalleVio.SqlServerModel
         [Column] public string DeviceId { get; set; }
         [Column] public string McId { get; set; }
         [Column] public int ImageCount { get; set; }
+        [Column] public EnOceanSensorType Type { get; set; }
     }
 }

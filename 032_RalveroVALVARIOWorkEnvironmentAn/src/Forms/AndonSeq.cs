@@ -289,12 +289,12 @@ namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin.Forms
         public void ShowMenu(EnOceanSensorInfo info)
         {
             new KmContextMenu([
-                new(
+                new ToolStripMenuItem(
                     ResStr(2),
                     Properties.Resources.Pin,
                     (_, _) => EditLatLng(info)
                 ),
-                new(
+                new ToolStripMenuItem(
                     ResStr(3),
                     Properties.Resources.Picture,
                     (_, _) => ShowImageOrEdit(info)
