@@ -8,5 +8,6 @@ namespace GalleVio
         public string McId { get; set; }
         public double Longitude { get; set; }
         public double Latitude { get; set; }
+        public Ralvero.Common.UI.LatLng LatLng => new Ralvero.Common.UI.LatLng { Lat = Latitude, Lng = Longitude };
     }
 }

@@ -213,6 +213,33 @@ namespace Ralvero.Common.Data
         public void AddConfigList<TConfig>(IList<TConfig> list, string name) where TConfig : ConfigBase, new() =>
             AddChildConfigList(list, name);
 
+        /// <summary>
+        /// The keys go under "{name}Keys" and each value into the child section "{name}{key}"; a
+        /// read replaces the dictionary's entries with new ones.
+        /// </summary>
+        public void AddConfigDictionary<TConfig>(IDictionary<string, TConfig> dic, string name) where TConfig : ConfigBase, new()
+        {
+            AddStep(() =>
+            {
+                dic.Clear();
+                var result = true;
+                foreach (var key in Ini.GetValue(name + "Keys", new List<string>()))
+                {
+                    var config = new TConfig();
+                    result &= config.ReadChild(Ini, name + key);
+                    dic[key] = config;
+                }
+                return result;
+            }, () =>
+            {
+                var result = true;
+                Ini.SetValue(name + "Keys", new List<string>(dic.Keys));
+                foreach (var item in dic)
+                    result &= item.Value.WriteChild(Ini, All, name + item.Key);
+                return result;
+            });
+        }
+
         public void AddList<TItem>(IList<TItem> list, string name)
         {
             AddStep(() =>

@@ -2,7 +2,6 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using GalleVio.ServiceArgses;
 using System.Drawing;
-using Ralvero.VALVARIO.KMMC;
 using Ralvero.VALVARIO.KMV.Columns;
 using Ralvero.VALVARIO.KMV.DataSources;
 using Ralvero.VALVARIO.KMLL.Configs;

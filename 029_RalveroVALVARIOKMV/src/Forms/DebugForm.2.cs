@@ -14,7 +14,6 @@ using Ralvero.VALVARIO.KMLib.Operation;
 using System.Runtime.Serialization.Json;
 using System.Text;
 using static System.Net.Mime.MediaTypeNames;
-using Ralvero.VALVARIO.KMLib.Parts;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -22,7 +21,6 @@ using Ralvero.VALVARIO.KMLib.Forms;
 using Newtonsoft.Json;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using Ralvero.VALVARIO.KMLib;
-using GalleVio.A039_OperationList;
 using System.Windows.Controls;
 using GalleVio.AzureDb;
 using GalleVio.ServiceArgses;
@@ -30,8 +28,6 @@ using GalleVio.McDocuments;
 using GalleVio.AzureDb.SearchConditions;
 using Newtonsoft.Json.Linq;
 using Ralvero.VALVARIO.KMLib.AutoVersionUp;
-using Ralvero.VALVARIO.KMLib.Forms.Filters;
-using Ralvero.Common.Data.Linq;
 
 namespace Ralvero.VALVARIO.KMV.Forms
 {

@@ -2,7 +2,6 @@ using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib;
-using Ralvero.VALVARIO.KMLib.EventAttachFiles;
 using Ralvero.Valvario.KMC;
 using Ralvero.VALVARIO.KMLib.Plugin;
 using GalleVio;

@@ -13,7 +13,6 @@ using Ralvero.Common;
 using Ralvero.Common.UI;
 using Ralvero.Common.Data;
 using System.Diagnostics;
-using GalleVio.MachineInfos;
 using GalleVio.McAccidentStatus2;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;

@@ -10,7 +10,6 @@ using Ralvero.VALVARIO.KMV.DataSources;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
-using GalleVio.Mc;
 
 using static Ralvero.VALVARIO.KMV.Program;
 

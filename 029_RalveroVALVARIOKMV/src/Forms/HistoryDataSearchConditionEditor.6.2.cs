@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.InfGui;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;

@@ -1,23 +1,15 @@
 using Ralvero.Common.Data;
-using Ralvero.Common.Logger;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMV.Configs;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;
 using Ralvero.VALVARIO.KMV.Enums;
-using Ralvero.VALVARIO.KMV.Forms.SearchConditions;
-using Ralvero.VALVARIO.KMV.Logger;
-using Ralvero.VALVARIO.KMV.Services;
 using GalleVio;
 using GalleVio.AzureDb;
-using GalleVio.AzureDb.Dwd;
 using GalleVio.AzureDb.SearchConditions;
-using GalleVio.Dwh;
 using GalleVio.KaizenApps;
-using GalleVio.Qa;
 using GalleVio.SqlServerModel;
-using KomMicsViewerLib.Configs;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,13 +18,8 @@ using System.Data;
 using System.Linq;
 
 using System.Windows.Forms;
-using Ralvero.VALVARIO.KMLib.Messages.PowerOnOff;
-using Ralvero.VALVARIO.KMLib.Messages.ProcessStop;
-using Ralvero.VALVARIO.KMLib.Messages;
-using Ralvero.VALVARIO.KMV.Forms.Frames;
 
 using System.Data.Common;
-using Microsoft.WindowsAPICodePack.Shell;
 
 namespace Ralvero.VALVARIO.KMV.Forms
 {

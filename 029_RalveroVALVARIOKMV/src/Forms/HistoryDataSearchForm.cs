@@ -17,32 +17,27 @@ namespace Ralvero.VALVARIO.KMV.Forms
 	using System.Threading;
     using Ralvero.Common;
     using Ralvero.Common.Data;
-	using Data;
 	using Enums;
-    using Func2;
     using System.Threading.Tasks;
     using DataSources;
 	using KMLib;
     using KMLib.AppDashBoards;
     using KMLib.Work;
     using Controls;
-	using Views;
     using DataColumns;
 	using Columns;
     using KMLL;
     using KMLL.Configs;
+    using Program = KMV.Program;
 	using KMV;
     using KMVL.AppDashboards;
     using KMVL.GoogleSearch;
 	using OfficeOpenXml;
 	using OfficeOpenXml.Style;
-    using Views.AlarmView2ns;
     using Ralvero.Common.UI;
     using System.Reflection;
     using KMLib.ShareConfigs;
     using HistoryDataSearches;
-    using ProcessSupplements;
-    using AlarmHistory3Ds;
 
 	/// <summary>
 	/// HistoryDataSearchForm の概要の説明です。

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Linq;
+using Ralvero.Common.Data;
 using GalleVio.AzureDb.SearchConditions;
 
 namespace Ralvero.VALVARIO.KMV.HistoryDataSearches;

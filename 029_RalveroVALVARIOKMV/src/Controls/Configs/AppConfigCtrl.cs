@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.KMLib.MachineSelect;
 using GalleVio;
 using DC = Ralvero.VALVARIO.KMV.DataChecker;
 
