@@ -44,5 +44,6 @@ namespace GalleVio.AzureDb
         public string DataAttributeStr { get; set; } = "";
         public string AlarmContent { get; set; } = "";
         public string AlarmNo { get; set; } = "";
+        public bool IsDriveRecorder { get; set; }
     }
 }

@@ -1,0 +1,16 @@
+using System.Drawing;
+
+namespace Ralvero.VALVARIO.KMV.Columns
+{
+    /// <summary>
+    /// A grid row that points at a machine photo; the photo's small image is filled in later.
+    /// </summary>
+    public interface IPhotoColumns
+    {
+        string McId { get; }
+        string PhotoId { get; }
+        bool IsDriveRecorder { get; }
+        Bitmap CaptireImage { get; set; }
+        bool CaptireImageIsDefault { get; }
+    }
+}
