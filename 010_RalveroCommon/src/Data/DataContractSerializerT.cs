@@ -44,5 +44,10 @@ namespace Ralvero.Common.Data {
         public static void DisposeAfter<T>(this T obj, System.Action act) where T : System.IDisposable {
             using (obj) act();
         }
+
+        /// <summary>func()'s result; obj is disposed after (an obj replaced by func is released so).</summary>
+        public static TResult DisposeAfter<T, TResult>(this T obj, System.Func<TResult> func) where T : System.IDisposable {
+            using (obj) return func();
+        }
     }
 }

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Ralvero.VALVARIO.KMV.Enums;
 using System.Drawing.Imaging;
 using System.Diagnostics;
 

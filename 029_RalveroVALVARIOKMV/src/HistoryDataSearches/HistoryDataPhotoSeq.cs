@@ -1,4 +1,11 @@
 using Newtonsoft.Json.Linq;
+using Ralvero.Common;
+using Ralvero.Common.Data;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 
 namespace Ralvero.VALVARIO.KMV.HistoryDataSearches;
 
@@ -28,7 +35,7 @@ static class HistoryDataPhotoSeq {
         var ext = Path.GetExtension(resPhoto.FileName).Trim(['.']);
         var path = KMLib.App.DocPath + @"\" + resPhoto.FileName;
         var file = KMLib.KmSaveFileDialog
-                .ShowAndOpen(Program.MainForm, [ext], path);
+                .ShowAndOpen(Program.MainForm, new[] { ext }, path);
         if (file.IsNullOrWhiteSpace()) return;
         file.ToFile().WriteAllBytes(resPhoto.Bytes);
         UI.Toast.Show(ResStr(3));
@@ -75,7 +82,7 @@ static class HistoryDataPhotoSeq {
             ResStr(6).FormatStr(KMLib.App.DocPath, fileName, ext);
         string filePath;
         if ((filePath =
-                KMLib.KmSaveFileDialog.ShowAndOpen(Program.MainForm, [ext], name))
+                KMLib.KmSaveFileDialog.ShowAndOpen(Program.MainForm, new[] { ext }, name))
             .IsNullOrWhiteSpace()) return;
         var tempDir = Path.Combine(
             KMLib.App.TempDir,
@@ -90,7 +97,7 @@ static class HistoryDataPhotoSeq {
 
             // Runs inside the cancelable progress; anything thrown here reaches the catch blocks
             // below.
-            void Progress(CommonData.SkinCancelableProgressArgs progress)
+            void Progress(Common.SkinCancelableProgressArgs progress)
             {
                 Directory.CreateDirectory(tempDir);
                 var hashSet = new HashSet<string>();
@@ -127,7 +134,7 @@ static class HistoryDataPhotoSeq {
                 using var zip = new Ionic.Zip.ZipFile();
                 // With AsNecessary, DotNetZip uses the SJis encoding only for entry names that
                 // need it.
-                zip.AlternateEncoding = Common.SJis.Encoding;
+                zip.AlternateEncoding = CommonData.SJis.Encoding;
                 zip.AlternateEncodingUsage =
                     Ionic.Zip.ZipOption.AsNecessary;
                 // Entries that fail are left out instead of aborting the whole archive.
@@ -240,7 +247,7 @@ static class HistoryDataPhotoSeq {
         // A null or empty result is an error, checked before the folder dialog opens.
         if (res.Items.IsNullOrEmpty()) Program.ThrowException(ResStr(2));
         var dir =
-            CommonData.DirectoryInfoMixIn.SelectDir(
+            Common.FileDialogMixIn.SelectDir(
                     CommonData.StringMixIn.ToDir(Program.DocPath),
                     Program.MainForm)
                 .IfNullThenCancel();

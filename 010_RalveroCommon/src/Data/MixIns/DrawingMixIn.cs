@@ -50,6 +50,9 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
+        /// <summary>A copy of the image, of its own type.</summary>
+        public static T CloneAndCast<T>(this T image) where T : Image => (T)image.Clone();
+
         /// <summary>The centre part of the image with the aspect of size, drawn at size.</summary>
         public static Bitmap ResizeByCenter(this Image image, Size size) {
             double rate = Math.Min((double)image.Width / size.Width, (double)image.Height / size.Height);

@@ -1,0 +1,93 @@
+using GalleVio;
+using GalleVio.AzureDb;
+using Ralvero.VALVARIO.KMV.Columns;
+using Ralvero.VALVARIO.KMV.DataSources;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+
+namespace Ralvero.VALVARIO.KMV
+{
+    /// <summary>
+    /// What the history search does with each kind of record.
+    /// </summary>
+    public static class MessageTypeMixIn
+    {
+        /// <summary>The kinds the condition editor can search.</summary>
+        private static readonly HashSet<MessageType> Supported = new HashSet<MessageType>
+        {
+            MessageType.CuttingCondition, MessageType.Alarm, MessageType.Aggregate, MessageType.ProcessEnd,
+            MessageType.MeasStartEnd, MessageType.ProcessPause, MessageType.ProcessStop, MessageType.McPowerOnOff,
+            MessageType.LatestCuttingCondition, MessageType.Welding, MessageType.LatestWelding,
+            MessageType.CuttingChipsChange, MessageType.ProductionVolume, MessageType.AiAlarm, MessageType.ProcessStart,
+            MessageType.Tooling, MessageType.AnonymousCuttingCondition, MessageType.Photo, MessageType.Hob,
+            MessageType.ProcessRecord, MessageType.McIndicatorData, MessageType.ConsumableChange,
+            MessageType.CraneInspection, MessageType.ImageJudge,
+        };
+
+        public static bool CheckIsSupported(this MessageType type) => Supported.Contains(type);
+
+        public static string Name(this MessageType type, string language = null) => type.ToString();
+
+        public static string MenuId(this MessageType type) => type.ToString();
+
+        public static Icon Icon(this MessageType type) => SystemIcons.Application;
+
+        public static bool IsPhoto(this MessageType type) =>
+            type == MessageType.Photo || type == MessageType.Transfer_From_RPU;
+
+        public static bool IsImageJudge(this MessageType type) =>
+            type == MessageType.ImageJudge || type == MessageType.ImageJudgement || type == MessageType.StationaryPhotoRegisterPd20;
+
+        /// <summary>Rows of these kinds point at a photo, shown in the image view.</summary>
+        public static bool CanImage(this MessageType type) => type.IsPhoto() || type.IsImageJudge();
+
+        /// <summary>Kinds whose values are drawn as a graph beside the grid.</summary>
+        public static bool CanGraph(this MessageType type) =>
+            type == MessageType.AiAlarm || type == MessageType.McIndicatorData;
+
+        /// <summary>The grid row class of the kind; kinds without one show no columns.</summary>
+        public static Type ColumnsType(this MessageType type) =>
+            type.IsPhoto() ? typeof(PhotoColumns)
+            : type.IsImageJudge() ? typeof(ImageJudgeColumns)
+            : typeof(ColumnsBase);
+
+        /// <summary>Latest-data kinds have no time range.</summary>
+        public static bool IsLatest(this MessageType type) =>
+            type == MessageType.LatestCuttingCondition || type == MessageType.LatestWelding || type == MessageType.LatestWeldingCondition;
+
+        /// <summary>
+        /// The detailed cutting conditions are shown only for machines with full access; the others
+        /// are searched through the anonymous cutting conditions.
+        /// </summary>
+        public static bool IsFullAccessMcOnly(this MessageType type) =>
+            type == MessageType.CuttingCondition || type == MessageType.LatestCuttingCondition;
+
+        /// <summary>Process-end rows carry the process data a shortcut file opens.</summary>
+        public static bool IsSupportShortcutFile(this MessageType type) => type == MessageType.ProcessEnd;
+
+        /// <summary>Rows with a tool maker and model number can be searched on the web.</summary>
+        public static bool IsSupportToolWebSearch(this MessageType type) => type == MessageType.HighSpeedSamplingToolMonitor;
+
+        /// <summary>The machine kinds whose records the kind holds.</summary>
+        public static List<MachineMajorType> MajorTypes(this MessageType type)
+        {
+            switch (type)
+            {
+                case MessageType.Welding:
+                case MessageType.LatestWelding:
+                    return new List<MachineMajorType> { MachineMajorType.ArcWelder, MachineMajorType.LaserWelder };
+                case MessageType.CuttingCondition:
+                case MessageType.LatestCuttingCondition:
+                case MessageType.AnonymousCuttingCondition:
+                case MessageType.CuttingChipsChange:
+                case MessageType.Tooling:
+                case MessageType.Hob:
+                    return new List<MachineMajorType> { MachineMajorType.Machine };
+                default:
+                    return Enum.GetValues(typeof(MachineMajorType)).Cast<MachineMajorType>().ToList();
+            }
+        }
+    }
+}
