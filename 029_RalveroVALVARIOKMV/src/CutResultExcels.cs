@@ -142,7 +142,7 @@ namespace Ralvero.VALVARIO.KMV
             int msec = (int)((interval * 1000) % 1000);
             // MtType is static shared state, so it is set again for each machine before that
             // machine's write.
-            CutResultExcel.MtType = mcInfo.FocusType.StrToMtType();
+            CutResultExcel.MtType = MtTypeMixin.StrToMtType(mcInfo.FocusType);
             // Excelに出力する
             return CutResultExcel.Write(
                 savePath,

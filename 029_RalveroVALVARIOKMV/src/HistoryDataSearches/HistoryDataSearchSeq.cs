@@ -2,6 +2,10 @@ using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 
 using OfficeOpenXml;
+using Ralvero.Common.Data;
+using Ralvero.Common.UI;
+using System;
+using System.Collections.Generic;
 
 namespace Ralvero.VALVARIO.KMV.HistoryDataSearches;
 
