@@ -1,5 +1,9 @@
 using GalleVio.AzureDb;
 using Ralvero.VALVARIO.KMV.DataSources;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 
 namespace Ralvero.VALVARIO.KMV.Columns
 {
@@ -8,6 +12,12 @@ namespace Ralvero.VALVARIO.KMV.Columns
     /// </summary>
     public static class CommonColumns
     {
+        /// <summary>The shown columns of the row class that the search can sort by.</summary>
+        public static List<GridDisplayInfo> GetSortColumns(Type columnsType) =>
+            GridDisplayInfo.GetDisplayColumns(columnsType, Program.Service?.AccountLengthUnit)
+                .Where(x => columnsType.GetProperty(x.DisplayProperty)?.GetCustomAttribute<GridDisplayAttributeBase>()?.IsSortEnable == true)
+                .ToList();
+
         public static PhotoColumns ToColumns(this Photo x) => new PhotoColumns
         {
             McId = x.McId,
