@@ -6,5 +6,7 @@ namespace GalleVio.ServiceArgses
     public class SetWorkIdScheduleArgs
     {
         public string McId { get; set; }
+        public WorkIdSchedule PrevSchedule { get; set; }
+        public WorkIdSchedule Schedule { get; set; }
     }
 }
