@@ -73,6 +73,10 @@ namespace Ralvero.Common.UI
     {
         public event EventHandler<ConfigCtlChangeEventArgs> CtlChange = (s, e) => { };
 
+        /// <summary>The config the control edits.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public Ralvero.Common.Data.ConfigBase Config { get; set; }
+
         public virtual void Init() { }
 
         public virtual void ConfigToCtl() { }
