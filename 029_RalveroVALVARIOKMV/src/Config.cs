@@ -1,5 +1,9 @@
+using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Configs;
+using Ralvero.VALVARIO.KMV.Configs;
+using System.Collections.Generic;
 
 namespace Ralvero.VALVARIO.KMV
 {
@@ -17,6 +21,37 @@ namespace Ralvero.VALVARIO.KMV
         public bool CanShowFirstMessage { get; set; } = true;
         /// <summary>The PC authentication of the last login (PcAuthenticationSeq), kept as it gives it.</summary>
         public string EncryptedPcAuthenticationInfo { get; set; } = "";
+        public SearchConfig Search { get; } = new SearchConfig();
+        public ColumnVisibilityConfig ColumnVisibilityConfig { get; } = new ColumnVisibilityConfig();
+
+        /// <summary>The last condition of each kind of history search.</summary>
+        public Dictionary<MessageType, ConfigBase> Searchs { get; } = new Dictionary<MessageType, ConfigBase>
+        {
+            { MessageType.ImageJudge, new ImageJudgeSearchCondition() },
+            { MessageType.Aggregate, new AggregateSearchCondition() },
+            { MessageType.CraneInspection, new CraneInspectionSearchCondition() },
+            { MessageType.Hob, new HobSearchCondition() },
+            { MessageType.ConsumableChange, new ConsumableChangeSearchCondition() },
+            { MessageType.ProcessRecord, new ProcessRecordSearchCondition() },
+            { MessageType.McIndicatorData, new McIndicatorDataSearchCondition() },
+            { MessageType.Photo, new PhotoSearchCondition() },
+            { MessageType.AiAlarm, new AiAlarmSearchCondition() },
+            { MessageType.Alarm, new AlarmSearchCondition() },
+            { MessageType.AnonymousCuttingCondition, new AnonymousCuttingConditionSearchCondition() },
+            { MessageType.CuttingChipsChange, new CuttingChipsChangeSearchCondition() },
+            { MessageType.CuttingCondition, new CuttingConditionSearchCondition() },
+            { MessageType.LatestCuttingCondition, new LatestCuttingConditionSearchCondition() },
+            { MessageType.LatestWelding, new LatestWeldingConditionSearchCondition() },
+            { MessageType.McPowerOnOff, new McPowerOnOffSearchCondition() },
+            { MessageType.MeasStartEnd, new MeasStartEndSearchCondition() },
+            { MessageType.ProcessEnd, new ProcessEndSearchCondition() },
+            { MessageType.ProcessPause, new ProcessPauseSearchCondition() },
+            { MessageType.ProcessStart, new ProcessStartSearchCondition() },
+            { MessageType.ProcessStop, new ProcessStopSearchCondition() },
+            { MessageType.ProductionVolume, new ProductionVolumeSearchCondition() },
+            { MessageType.Tooling, new ToolingListSearchCondition() },
+            { MessageType.Welding, new WeldingConditionSearchCondition() },
+        };
 
         public Config()
         {
@@ -26,6 +61,10 @@ namespace Ralvero.VALVARIO.KMV
             Flow.Add(x => x.CanShowFirstMessage, true);
             Flow.Add(x => x.EncryptedPcAuthenticationInfo, "");
             Flow.AddChildConfig(App, "App");
+            Flow.AddChildConfig(Search, "Search");
+            Flow.AddChildConfig(ColumnVisibilityConfig, "ColumnVisibility");
+            foreach (var item in Searchs)
+                Flow.AddChildConfig(item.Value, "Searchs." + item.Key);
         }
 
         protected override string DefaultFilePath => Program.AppDataPath + @"\Config.ini";
@@ -40,10 +79,14 @@ namespace Ralvero.VALVARIO.KMV
 
         public WebApiConfig WebApi { get; } = new WebApiConfig();
 
+        /// <summary>The identifiers of the menu items last opened, newest first.</summary>
+        public List<string> UsageHistory { get; } = new List<string>();
+
         public AppConfig()
         {
             Flow = new IniFlow<AppConfig>(this);
             Flow.AddChildConfig(WebApi, "WebApi");
+            Flow.AddList(UsageHistory, nameof(UsageHistory));
         }
 
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
