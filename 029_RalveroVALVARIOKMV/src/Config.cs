@@ -4,6 +4,7 @@ using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Configs;
 using Ralvero.VALVARIO.KMV.Configs;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Ralvero.VALVARIO.KMV
 {
@@ -82,12 +83,31 @@ namespace Ralvero.VALVARIO.KMV
         /// <summary>The identifiers of the menu items last opened, newest first.</summary>
         public List<string> UsageHistory { get; } = new List<string>();
 
+        /// <summary>The on-screen keyboard opens by itself on input fields.</summary>
+        public bool EnableAutoDisplaySoftKey { get; set; }
+
+        /// <summary>The company shown in the version window.</summary>
+        public string CompanyName { get; set; } = "";
+
         public AppConfig()
         {
             Flow = new IniFlow<AppConfig>(this);
             Flow.AddChildConfig(WebApi, "WebApi");
             Flow.AddList(UsageHistory, nameof(UsageHistory));
+            Flow.Add(x => x.EnableAutoDisplaySoftKey, false);
+            Flow.Add(x => x.CompanyName, "");
         }
+
+        /// <summary>Each identifier stays in the usage history once, at its newest place.</summary>
+        public override void Validate()
+        {
+            var ids = UsageHistory.Distinct().ToList();
+            UsageHistory.Clear();
+            UsageHistory.AddRange(ids);
+        }
+
+        /// <summary>Drops the usage history entries of menu items that are no longer offered.</summary>
+        public void ValidateHistory(IList<string> ids) => UsageHistory.RemoveAll(x => !ids.Contains(x));
 
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);

@@ -53,6 +53,10 @@ namespace Ralvero.VALVARIO.KMV
             : type.IsImageJudge() ? typeof(ImageJudgeColumns)
             : typeof(ColumnsBase);
 
+        /// <summary>The databases of standard conditions, edited among the settings.</summary>
+        public static bool IsConditionDb(this MessageType type) =>
+            type == MessageType.WeldingConditionDb || type == MessageType.CuttingConditionDb || type == MessageType.GearHobbingConditionDb;
+
         /// <summary>Latest-data kinds have no time range.</summary>
         public static bool IsLatest(this MessageType type) =>
             type == MessageType.LatestCuttingCondition || type == MessageType.LatestWelding || type == MessageType.LatestWeldingCondition;

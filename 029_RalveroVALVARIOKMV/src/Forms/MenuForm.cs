@@ -884,6 +884,28 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 getForm);
         }
 
+        /// <summary>
+        /// A history search item; the condition databases are offered among the settings, the
+        /// other kinds among the histories.
+        /// </summary>
+        private KMLib.MenuItem NewHistoryMenuItem(
+            string name,
+            IList<MessageType> types,
+            Bitmap icon,
+            double priorityNo,
+            string summary)
+        {
+            return new KMLib.MenuItem(
+                name,
+                () => ShowHistoryDataSearch(types),
+                icon,
+                priorityNo,
+                types.Any(x => x.IsConditionDb()) ? MenuCategory.ChangeSetting : MenuCategory.History,
+                summary,
+                types.First().MenuId(),
+                GetHistoryDataSearchFormFunc(types));
+        }
+
         void ShowLoadResult(IList<LoadGraphType> types)
         {
             LoadResultFormSeq.Show(types);
