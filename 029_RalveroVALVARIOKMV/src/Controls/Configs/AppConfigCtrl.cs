@@ -5,7 +5,6 @@ using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
 using GalleVio;
-using DC = Ralvero.VALVARIO.KMV.DataChecker;
 
 namespace Ralvero.VALVARIO.KMV.Controls.Configs
 {
