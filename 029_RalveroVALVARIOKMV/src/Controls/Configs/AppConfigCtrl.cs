@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.KMLib.MachineSelect;
 using GalleVio;
-using DC = Ralvero.VALVARIO.KMV.DataChecker;
 
 namespace Ralvero.VALVARIO.KMV.Controls.Configs
 {
