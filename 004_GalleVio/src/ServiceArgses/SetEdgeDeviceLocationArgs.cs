@@ -9,6 +9,5 @@ namespace GalleVio.ServiceArgses
         public string PcName { get; set; }
         public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
         public SqlServerModel.EdgeDeviceLocationType Type { get; set; }
-        public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
     }
 }

@@ -9,6 +9,5 @@ namespace GalleVio.ServiceArgses
         public string McId { get; set; }
         public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
         public SqlServerModel.EnOceanSensorLocationType Type { get; set; }
-        public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
     }
 }

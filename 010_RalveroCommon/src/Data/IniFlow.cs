@@ -124,16 +124,6 @@ namespace Ralvero.Common.Data
         public void Add<TProp>(Expression<Func<T, TProp>> expr, Func<TProp> defaultValue) =>
             Add(expr, GetKey(expr), defaultValue);
 
-        /// <summary>A date kept with (withFraction) or without its fraction of a second.</summary>
-        public void Add(Expression<Func<T, DateTime>> expr, bool withFraction)
-        {
-            var key = GetKey(expr);
-            var get = expr.Compile();
-            var set = CreateSetter(expr);
-            AddStep(() => { set(Target, Ini.GetValue(key, default(DateTime))); return true; },
-                    () => { Ini.SetValue(key, get(Target), withFraction); return true; });
-        }
-
         public void Add<TProp>(Expression<Func<T, TProp>> expr, string key, TProp defaultValue) =>
             Add(expr, key, defaultValue, true);
 
