@@ -24,7 +24,7 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
         void AddChildForm(Form form);
 
         /// <summary>The menu items of the viewer and of its plug-ins.</summary>
-        IList<MenuItem> GetMenuItems();
+        IList<KMLib.MenuItem> GetMenuItems();
 
         /// <summary>The machines the user can see, read anew.</summary>
         IMachineInfos GetMachineInfos(bool myCompanyOnly);

@@ -7,6 +7,5 @@ namespace GalleVio.ServiceArgses
     {
         public string McId { get; set; }
         public string SensorId { get; set; }
-        public string McId { get; set; }
     }
 }

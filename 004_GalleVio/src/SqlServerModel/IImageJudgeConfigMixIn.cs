@@ -34,12 +34,6 @@ namespace GalleVio.SqlServerModel
             config.AreaRect = new Rectangle(minX, minY, config.AreaPts.Max(p => p.X) - minX, config.AreaPts.Max(p => p.Y) - minY);
         }
 
-        /// <summary>Drops what was learned for the setting (a copy starts unlearned).</summary>
-        public static void ResetState(this IImageJudgeConfig config)
-        {
-            if (config is ImageAiAlarmConfig aiAlarm) aiAlarm.State = default(ImageAiAlarmLeanState);
-        }
-
         /// <summary>Text that changes whenever the judged area changes (for caching what was computed on it).</summary>
         public static string GetAreaKey(this IImageJudgeConfig config) =>
             config.IsPolygon() ? "P:" + string.Join(";", config.AreaPts.Select(ToStr)) : "R:" + ToStr(config.AreaRect);

@@ -42,7 +42,6 @@ namespace GalleVio.SqlServerModel
             }
         }
         /// <summary>Throws when no photo is chosen.</summary>
-        public void ValidatePhotoId() { if (string.IsNullOrEmpty(PhotoId)) PipeApp.ThrowException(PipeApp.ResStr.Get(nameof(ToolWearConfig), 1)); }
         IImageJudgeConfig IImageJudgeConfig.Clone() => (IImageJudgeConfig)Clone();
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);

@@ -1,7 +1,0 @@
-namespace GalleVio.ServiceArgses
-{
-    public partial class GetRemoteConfigResult
-    {
-        public Remotes.RemoteCameraConfig CameraConfig { get; set; }
-    }
-}
