@@ -1,10 +1,8 @@
-using GalleVio.SqlServerModel;
-
 namespace GalleVio.ServiceArgses
 {
     public class GetWorkIdScheduleResult
     {
         public string McId { get; set; }
-        public WorkIdSchedule Schedule { get; set; } = new WorkIdSchedule();
+        public WorkIdSchedule Schedule { get; set; }
     }
 }

@@ -1,29 +1,33 @@
+using Ralvero.Common.Data;
 using System;
 using System.Collections.Generic;
-using Ralvero.Common.Data;
 
-namespace GalleVio.SqlServerModel
+namespace GalleVio
 {
-    /// <summary> A machine's work id schedule: the work ids of each step in order, and when it was last changed. </summary>
+    /// <summary>
+    /// The work ids planned for a machine, one item a slot, and when the plan was last saved.
+    /// </summary>
     public class WorkIdSchedule : ConfigBase
     {
-        public List<WorkIdScheduleItem> Items { get; set; } = new List<WorkIdScheduleItem>();
         public DateTime UpdatedDate { get; set; }
+
+        public List<WorkIdScheduleItem> Items { get; set; } = new List<WorkIdScheduleItem>();
 
         public WorkIdScheduleItem this[int index] => Items[index];
 
-        IniFlow<WorkIdSchedule> Flow
+        private IniFlow<WorkIdSchedule> Flow
         {
             get
             {
                 var flow = new IniFlow<WorkIdSchedule>(this);
-                flow.Add(x => x.UpdatedDate, DateTime.MinValue);
+                flow.Add(x => x.UpdatedDate);
                 flow.AddChildConfigList(Items, nameof(Items));
                 return flow;
             }
         }
 
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
     }
 }
