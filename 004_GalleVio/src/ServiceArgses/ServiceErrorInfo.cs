@@ -1,9 +1,9 @@
 namespace GalleVio.ServiceArgses
 {
-    /// <summary> An error the server reports in a result. </summary>
+    /// <summary>An error the server reports with a result.</summary>
     public class ServiceErrorInfo
     {
-        /// <summary> The message with its details, as shown to the user. </summary>
+        /// <summary>The whole text of the error, as it is shown to the user.</summary>
         public string FullMessage { get; set; } = "";
     }
 }

@@ -7,7 +7,7 @@ namespace GalleVio.ServiceArgses
     {
         public string EdgeDeviceId { get; set; }
         public string PcName { get; set; }
-        public SqlServerModel.EdgeDeviceLocationType Type { get; set; }
         public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
+        public SqlServerModel.EdgeDeviceLocationType Type { get; set; }
     }
 }

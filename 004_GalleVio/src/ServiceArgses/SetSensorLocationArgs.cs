@@ -7,7 +7,7 @@ namespace GalleVio.ServiceArgses
     {
         public string SensorId { get; set; }
         public string McId { get; set; }
-        public SqlServerModel.EnOceanSensorLocationType Type { get; set; }
         public Ralvero.Common.UI.LatLng Location { get; set; } = new Ralvero.Common.UI.LatLng();
+        public SqlServerModel.EnOceanSensorLocationType Type { get; set; }
     }
 }

@@ -11,7 +11,6 @@ namespace GalleVio.SqlServerModel
         bool JudgeEnabled { get; set; }
         System.DateTimeOffset UpdateDate { get; set; }
         IImageJudgeConfig Clone();
-        /// <summary>Throws when the setting cannot be used.</summary>
         void Validate();
         ImageJudgeAreaShape AreaShape { get; set; }
         System.Drawing.Rectangle AreaRect { get; set; }

@@ -11,6 +11,12 @@ namespace GalleVio.SqlServerModel
     {
         public static bool IsPolygon(this IImageJudgeConfig config) => config.AreaShape == ImageJudgeAreaShape.Polygon && config.AreaPts.Count >= 3;
 
+        /// <summary>Forgets what was computed for the setting (an AI alarm learns again).</summary>
+        public static void ResetState(this IImageJudgeConfig config)
+        {
+            if (config is ImageAiAlarmConfig aiAlarm) aiAlarm.State = default;
+        }
+
         public static List<Point> GetPolygonPts(this IImageJudgeConfig config) => config.AreaPts.ToList();
 
         /// <summary>The polygon in the coordinates of the picture cut to AreaRect.</summary>
@@ -26,12 +32,6 @@ namespace GalleVio.SqlServerModel
             var minX = config.AreaPts.Min(p => p.X);
             var minY = config.AreaPts.Min(p => p.Y);
             config.AreaRect = new Rectangle(minX, minY, config.AreaPts.Max(p => p.X) - minX, config.AreaPts.Max(p => p.Y) - minY);
-        }
-
-        /// <summary>Drops what was learned for the setting (a copy starts unlearned).</summary>
-        public static void ResetState(this IImageJudgeConfig config)
-        {
-            if (config is ImageAiAlarmConfig aiAlarm) aiAlarm.State = default(ImageAiAlarmLeanState);
         }
 
         /// <summary>Text that changes whenever the judged area changes (for caching what was computed on it).</summary>

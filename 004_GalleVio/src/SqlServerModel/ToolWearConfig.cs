@@ -11,6 +11,8 @@ namespace GalleVio.SqlServerModel
         public string Name { get; set; } = "";
         public bool JudgeEnabled { get; set; }
         public string PhotoId { get; set; } = "";
+
+        public void ValidatePhotoId() { if (string.IsNullOrEmpty(PhotoId)) PipeApp.ThrowException(PipeApp.ResStr.Get(nameof(ToolWearConfig), 1)); }
         public ImageJudgeAreaShape AreaShape { get; set; }
         public System.Drawing.Rectangle AreaRect { get; set; }
         public System.Collections.Generic.List<System.Drawing.Point> AreaPts { get; set; } = new System.Collections.Generic.List<System.Drawing.Point>();
@@ -39,8 +41,6 @@ namespace GalleVio.SqlServerModel
                 return flow;
             }
         }
-        /// <summary>Throws when no photo is chosen.</summary>
-        public void ValidatePhotoId() { if (string.IsNullOrEmpty(PhotoId)) PipeApp.ThrowException(PipeApp.ResStr.Get(nameof(ToolWearConfig), 1)); }
         IImageJudgeConfig IImageJudgeConfig.Clone() => (IImageJudgeConfig)Clone();
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
