@@ -41,7 +41,6 @@ namespace GalleVio.SqlServerModel
                 return flow;
             }
         }
-        /// <summary>Throws when no photo is chosen.</summary>
         IImageJudgeConfig IImageJudgeConfig.Clone() => (IImageJudgeConfig)Clone();
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
