@@ -1,4 +1,5 @@
 using System;
+using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Enums;
 
 namespace Ralvero.VALVARIO.KMLib.Work {
@@ -6,7 +7,7 @@ namespace Ralvero.VALVARIO.KMLib.Work {
   /// 加工結果のトレンド1本を指す情報。トレンド種別、付加軸番号、PMCアドレス番号、高速サンプリングの軸番号の
   /// いずれか1つで指す。Name と Unit は表示用で、同一性(Equals, Key)には含めない。
   /// </summary>
-  public class CutResultTrendInfo : IEquatable<CutResultTrendInfo> {
+  public class CutResultTrendInfo : ConfigBase, IEquatable<CutResultTrendInfo> {
     public CutResultTrendInfo() { }
     public CutResultTrendInfo(CutResultTrendType trendType) { TrendType = trendType; }
 
@@ -38,6 +39,21 @@ namespace Ralvero.VALVARIO.KMLib.Work {
 
     public static CutResultTrendInfo CreateForHighSampling(string name, int axisIndex, bool noiseFiltered = false)
       => new CutResultTrendInfo { Name = name, HighSamplingIndex = axisIndex, IsHighSampNoiseFilter = noiseFiltered };
+
+    private IniFlow<CutResultTrendInfo> Flow => new IniFlow<CutResultTrendInfo>(this) {
+      { x => x.TrendType, null },
+      { x => x.AddAxisIndex, null },
+      { x => x.PmcAddressIndex, null },
+      { x => x.HighSamplingIndex, null },
+      { x => x.IsHighSampNoiseFilter, false },
+      { x => x.IsAbnormalValue, false },
+      { x => x.Name, "" },
+      { x => x.Unit, "" },
+    };
+
+    protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
+
+    protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);
 
     public bool Equals(CutResultTrendInfo other) => other != null && Key == other.Key;
     public override bool Equals(object obj) => Equals(obj as CutResultTrendInfo);

@@ -7,12 +7,6 @@ namespace Ralvero.Common.Data {
         public static bool IsNullOrEmpty<T>(this IEnumerable<T> items) => items == null || !items.Any();
         public static bool IsNotEmpty<T>(this IEnumerable<T> items) => !items.IsNullOrEmpty();
 
-        /// <summary>A group as its key and items: foreach (var (key, items) in list.GroupBy(..)).</summary>
-        public static void Deconstruct<TKey, T>(this IGrouping<TKey, T> group, out TKey key, out IEnumerable<T> items) {
-            key = group.Key;
-            items = group;
-        }
-
         /// <summary>Each item with its position: foreach (var (item, i) in items.AndIndex()).</summary>
         public static IEnumerable<(T item, int index)> AndIndex<T>(this IEnumerable<T> items) => items.Select((x, i) => (x, i));
 
