@@ -64,6 +64,7 @@ namespace Ralvero.VALVARIO.KMLib.Properties
         public static Bitmap Picture => GetImage("Blank");
         public static Bitmap Pin => GetImage("Blank");
         public static Bitmap Play => GetImage("Blank");
+        public static Bitmap SelsarenMicsLogo => GetImage("Blank");
         public static Bitmap TermsMenuIcon => GetImage("Blank");
         public static Bitmap ToolingCategory => GetImage("Blank");
         public static Bitmap TransferRobotsArm_illust => GetImage("Blank");
