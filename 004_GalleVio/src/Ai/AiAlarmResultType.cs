@@ -3,5 +3,7 @@ namespace GalleVio.Ai
     public enum AiAlarmResultType
     {
         Warning,
+        正常,
+        異常,
     }
 }

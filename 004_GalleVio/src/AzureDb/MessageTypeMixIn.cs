@@ -7,5 +7,7 @@ namespace GalleVio.AzureDb
         static readonly EnumInfo<MessageType> Info = new EnumInfo<MessageType>(PipeApp.ResStr, nameof(MessageType));
 
         public static string Name(this MessageType type) => Info[type].GetName();
+
+        public static string Name(this MessageType type, string language) => Info[type].GetName(language);
     }
 }

@@ -1,6 +1,6 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class AnonymousCuttingConditionSearchCondition : SearchConditionBase
+    public class AnonymousCuttingConditionSearchCondition : CuttingConditionSearchCondition
     {
     }
 }

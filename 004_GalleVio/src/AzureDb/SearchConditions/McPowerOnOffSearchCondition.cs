@@ -1,6 +1,7 @@
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class McPowerOnOffSearchCondition : SearchConditionBase
+    public class McPowerOnOffSearchCondition : MeasStartEndSearchCondition
     {
+        public McPowerOnOffSearchCondition() : base(MessageType.McPowerOnOff) { }
     }
 }
