@@ -7,5 +7,7 @@ namespace GalleVio.ServiceArgses
     {
         public List<AddObjectAiLearnImagesArgsItem> Images { get; set; } = new List<AddObjectAiLearnImagesArgsItem>();
         public string ProjectId { get; set; }
+        /// <summary>The upload time the images are kept under.</summary>
+        public DateTimeOffset UploadDate { get; set; }
     }
 }

@@ -7,6 +7,10 @@ namespace GalleVio.ServiceArgses
     {
         public SqlServerModel.ObjectAiLearnState State { get; set; }
         public string ProjectId { get; set; }
+        public string LearnId { get; set; }
+        /// <summary>Epochs learnt so far (of LearnCond.EpochNum).</summary>
+        public int EpochProgress { get; set; }
+        public DateTime CompleteDate { get; set; }
         public SqlServerModel.ObjectAiLearnCondition LearnCond { get; set; }
     }
 }

@@ -4,5 +4,7 @@ namespace GalleVio.SqlServerModel
     public class Machine3DData
     {
         public string McId { get; set; }
+        /// <summary>The machine's model file; empty when it has none.</summary>
+        public string FileName { get; set; } = "";
     }
 }

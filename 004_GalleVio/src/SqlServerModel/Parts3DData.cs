@@ -7,5 +7,7 @@ namespace GalleVio.SqlServerModel
         public const double DefaultScale = 1.0;
 
         public string PartsNum { get; set; }
+        /// <summary>Where the part's model file is kept; empty when it has none.</summary>
+        public string FilePath { get; set; } = "";
     }
 }

@@ -144,7 +144,7 @@ namespace Ralvero.VALVARIO.KMLib.Km3D
 		/// </summary>
 		/// <param name="fileName"></param>
 		/// <returns></returns>
-		public static bool CanDownload(string fileName)
+		public static bool CanDownload(this string fileName)
 		{
 			// Work is the only downloadable format. A format added to this list becomes
 			// downloadable.

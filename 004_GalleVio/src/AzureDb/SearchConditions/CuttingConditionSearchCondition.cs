@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using GalleVio.AzureDb.SearchConditions.Plugin;
+using GalleVio.WcfClass;
 
 namespace GalleVio.AzureDb.SearchConditions
 {
@@ -29,9 +31,21 @@ namespace GalleVio.AzureDb.SearchConditions
         public List<string> SelectedWorkPartsNoList { get; set; }
         public bool WorkPartsNameFilterEnabled { get; set; }
         public List<string> SelectedWorkPartsNameList { get; set; }
-        public List<int> SelectedMajorCategoryList { get; set; }
-        public List<int> SelectedMinorCategoryList { get; set; }
-        public List<int> ToolManufactures { get; set; }
-        public List<int> SelectedToolMaterialList { get; set; }
+        public SearchConditionInfo<List<int>> SelectedMajorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> SelectedMinorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> ToolManufactures { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> SelectedToolMaterialList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> ToolHeadType { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> McType { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<string>> G9697 { get; set; } = new SearchConditionInfo<List<string>>();
+        public SearchConditionInfo<List<string>> G9495 { get; set; } = new SearchConditionInfo<List<string>>();
+        public SearchConditionInfo<List<string>> MtType { get; set; } = new SearchConditionInfo<List<string>>();
+        public SearchConditionInfo<List<string>> ModalG { get; set; } = new SearchConditionInfo<List<string>>();
+        public SearchConditionInfo<RangeDouble> ModalS { get; set; } = new SearchConditionInfo<RangeDouble>();
+        public SearchConditionInfo<RangeDouble> SRpm { get; set; } = new SearchConditionInfo<RangeDouble>();
+        public SearchConditionInfo<RangeDouble> SMPerMin { get; set; } = new SearchConditionInfo<RangeDouble>();
+        public SearchConditionInfo<RangeDouble> ModalF { get; set; } = new SearchConditionInfo<RangeDouble>();
+        public SearchConditionInfo<RangeDouble> FMmMin { get; set; } = new SearchConditionInfo<RangeDouble>();
+        public SearchConditionInfo<RangeDouble> FMmRev { get; set; } = new SearchConditionInfo<RangeDouble>();
     }
 }
