@@ -6,6 +6,6 @@ namespace GalleVio.McAccidentStatus2
     public class McAccident2DocsEditInfo
     {
         public List<McAccident2FileInfo> AddDocs { get; set; } = new List<McAccident2FileInfo>();
-        public List<McAccident2FileInfo> RemoveDocs { get; set; } = new List<McAccident2FileInfo>();
+        public List<McAccident2FileInfo> DelDocs { get; set; } = new List<McAccident2FileInfo>();
     }
 }

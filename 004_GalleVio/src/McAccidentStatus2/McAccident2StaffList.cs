@@ -7,5 +7,6 @@ namespace GalleVio.McAccidentStatus2
     {
         public string Name { get; set; }
         public string Id { get; set; }
+        public List<McAccident2StaffInfo> Staffs { get; set; } = new List<McAccident2StaffInfo>();
     }
 }
