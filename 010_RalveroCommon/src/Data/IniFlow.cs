@@ -213,6 +213,39 @@ namespace Ralvero.Common.Data
         public void AddConfigList<TConfig>(IList<TConfig> list, string name) where TConfig : ConfigBase, new() =>
             AddChildConfigList(list, name);
 
+        /// <summary>
+        /// Like a list: the count under "{name}Count", entry i's key under "{name}{i}Key" and its
+        /// config in the child section "{name}{i}"; a read replaces the dictionary's entries.
+        /// </summary>
+        public void AddConfigDictionary<TConfig>(IDictionary<string, TConfig> dic, string name) where TConfig : ConfigBase, new()
+        {
+            AddStep(() =>
+            {
+                dic.Clear();
+                var result = true;
+                var count = Ini.GetValue(name + "Count", 0);
+                for (var i = 0; i < count; i++)
+                {
+                    var config = new TConfig();
+                    result &= config.ReadChild(Ini, name + i);
+                    dic[Ini.GetValue(name + i + "Key", "")] = config;
+                }
+                return result;
+            }, () =>
+            {
+                var result = true;
+                Ini.SetValue(name + "Count", dic.Count);
+                var i = 0;
+                foreach (var pair in dic)
+                {
+                    Ini.SetValue(name + i + "Key", pair.Key);
+                    result &= pair.Value.WriteChild(Ini, All, name + i);
+                    i++;
+                }
+                return result;
+            });
+        }
+
         public void AddList<TItem>(IList<TItem> list, string name)
         {
             AddStep(() =>

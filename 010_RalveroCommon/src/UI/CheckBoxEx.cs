@@ -73,6 +73,9 @@ namespace Ralvero.Common.UI
     {
         public event EventHandler<ConfigCtlChangeEventArgs> CtlChange = (s, e) => { };
 
+        /// <summary>The settings object the control edits.</summary>
+        public Data.ConfigBase Config { get; set; }
+
         public virtual void Init() { }
 
         public virtual void ConfigToCtl() { }

@@ -145,6 +145,10 @@ namespace Ralvero.Common.UI
         public int FillAlpha { get; set; }
         public bool Visible { get; set; } = true;
         public bool CanMove { get; set; } = true;
+        /// <summary>The frame of a MovableFrame.</summary>
+        public Rectangle Rect { get; set; }
+        /// <summary>The fill colour; empty: Color.</summary>
+        public Color FillColor { get; set; } = Color.Empty;
 
         public event EventHandler Moved = (s, e) => { };
 
@@ -160,12 +164,11 @@ namespace Ralvero.Common.UI
 
         protected Pen CreatePen() => new Pen(Color.FromArgb(this.LineAlpha, this.Color), this.Width);
 
-        protected Brush CreateBrush() => new SolidBrush(Color.FromArgb(this.FillAlpha, this.Color));
+        protected Brush CreateBrush() => new SolidBrush(Color.FromArgb(this.FillAlpha, this.FillColor.IsEmpty ? this.Color : this.FillColor));
     }
 
     public class MovableFrame : MovableItem
     {
-        public Rectangle Rect { get; set; }
         public MovableFrameStyle Style { get; set; }
         /// <summary>The name is drawn on a box filled with the frame color.</summary>
         public bool NameIsFill { get; set; }

@@ -8,5 +8,13 @@ namespace Ralvero.Common.UI
     public class NumericBox : NumericUpDown
     {
         public bool CanInputText { get { return !this.ReadOnly; } set { this.ReadOnly = !value; } }
+
+        /// <summary>Minimum and maximum from range, and its step (when given) as the increment.</summary>
+        public void SetRange(Data.Range<double> range)
+        {
+            this.Minimum = (decimal)range.Min;
+            this.Maximum = (decimal)range.Max;
+            if (range.Step.HasValue) { this.Increment = (decimal)range.Step.Value; }
+        }
     }
 }
