@@ -6,7 +6,7 @@ namespace Ralvero.Common.Data
     public static class NameBasedConverter
     {
         /// <summary>A new T whose writable properties take the values of src's readable properties of the same name and an assignable type.</summary>
-        public static T Clone<T>(object src) where T : new()
+        public static T Clone<T>(this object src) where T : new()
         {
             var dst = new T();
             var srcProps = src.GetType().GetProperties().Where(x => x.CanRead && x.GetIndexParameters().Length == 0).GroupBy(x => x.Name).ToDictionary(x => x.Key, x => x.First());

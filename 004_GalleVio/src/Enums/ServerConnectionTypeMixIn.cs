@@ -1,0 +1,7 @@
+namespace GalleVio.Enums
+{
+    public static class ServerConnectionTypeMixIn
+    {
+        public static string Name(this ServerConnectionType type) => type.ToString();
+    }
+}
