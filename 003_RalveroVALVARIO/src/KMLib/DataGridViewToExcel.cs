@@ -44,9 +44,14 @@ namespace Ralvero.VALVARIO.KMLib
         {
             ExcelEPPlus.Write(file.FullName, wb =>
             {
+                var first = true;
                 foreach (var pair in nameDgvSet)
                 {
-                    Write(pair.Value, wb.Sheets().Add(pair.Key), null);
+                    // The book comes with one empty sheet, which takes the first grid.
+                    var sheet = first ? wb.Sheets().First() : wb.Sheets().Add(pair.Key);
+                    if (first && pair.Key != "") sheet.Name = pair.Key;
+                    first = false;
+                    Write(pair.Value, sheet, null);
                 }
             }).IfFalseThenException();
         }
