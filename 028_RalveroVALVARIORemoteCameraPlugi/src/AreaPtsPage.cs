@@ -97,7 +97,7 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
 			Seq.RefreshImage();
 			this.imageView.Image = Seq.PhotoImage;
 			// BeginInvoke queues AdjustZoom to run after this Load handler returns, not inside it.
-			this.BeginInvoke(this.imageView.AdjustZoom);
+			this.BeginInvoke(() => this.imageView.AdjustZoom());
 			//摩耗度入力用のポリゴンの初期化
 			Polygon = this.imageView.MovableFrames.Add(this.Config.AreaPts.ToList());
 			this.Polygon.CanMove = true;

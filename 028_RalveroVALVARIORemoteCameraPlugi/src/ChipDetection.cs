@@ -11,7 +11,6 @@ using Ralvero.VALVARIO.KMLL.Configs;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.RemoteCameraPlugin.ChipDetections;
 using GalleVio.SqlServerModel;
-using GalleVio.NtcDispatcherPipes.AppDefaultPipe;
 using GalleVio.ServiceArgses;
 using static Ralvero.VALVARIO.RemoteCameraPlugin.ViewerPlugin;
 
@@ -156,9 +155,9 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
             }
             return r.image;
         }
-        public override List<(Type type, string title)> GetPages()
+        public override List<(Type pageType, string headerText)> GetPages()
         {
-            return new List<(Type type, string title)>()
+            return new List<(Type pageType, string headerText)>()
             {
                 (typeof(TargetPage), ResStr(1)),
                 (typeof(BaseHistoryPage), ResStr(2)),

@@ -6,8 +6,6 @@ using Ralvero.VALVARIO.KMLL.Configs;
 using Ralvero.VALVARIO.RemoteCameraPlugin.Properties;
 using Ralvero.VALVARIO.ViewerPluginBase;
 using ViBa = Ralvero.VALVARIO.ViewerPluginBase;
-using VLib = Ralvero.VALVARIO.ViewerLib;
-using Machine = Ralvero.VALVARIO.KMLib.Machine;
 
 namespace Ralvero.VALVARIO.RemoteCameraPlugin
 {

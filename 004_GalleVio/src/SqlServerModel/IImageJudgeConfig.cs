@@ -11,6 +11,7 @@ namespace GalleVio.SqlServerModel
         bool JudgeEnabled { get; set; }
         System.DateTimeOffset UpdateDate { get; set; }
         IImageJudgeConfig Clone();
+        void Validate();
         ImageJudgeAreaShape AreaShape { get; set; }
         System.Drawing.Rectangle AreaRect { get; set; }
         System.Collections.Generic.List<System.Drawing.Point> AreaPts { get; set; }

@@ -29,6 +29,13 @@ namespace GalleVio.SqlServerModel
         }
 
         /// <summary>Text that changes whenever the judged area changes (for caching what was computed on it).</summary>
+        /// <summary>Clears what judging produced for the setting (an AI alarm's learning state), as for a new copy.</summary>
+        public static void ResetState(this IImageJudgeConfig config)
+        {
+            if (config is ImageAiAlarmConfig aiAlarm)
+                aiAlarm.State = default;
+        }
+
         public static string GetAreaKey(this IImageJudgeConfig config) =>
             config.IsPolygon() ? "P:" + string.Join(";", config.AreaPts.Select(ToStr)) : "R:" + ToStr(config.AreaRect);
 

@@ -39,6 +39,7 @@ namespace GalleVio.SqlServerModel
                 return flow;
             }
         }
+        public void ValidatePhotoId() { if (string.IsNullOrEmpty(PhotoId)) PipeApp.ThrowException(PipeApp.ResStr.Get(nameof(ToolWearConfig), 1)); }
         IImageJudgeConfig IImageJudgeConfig.Clone() => (IImageJudgeConfig)Clone();
         protected override bool ReadInner(IniBase ini) => Flow.Read(ini);
         protected override bool WriteInner(IniBase ini, bool all) => Flow.Write(ini, all);

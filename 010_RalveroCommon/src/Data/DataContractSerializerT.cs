@@ -40,6 +40,11 @@ namespace Ralvero.Common.Data {
             using (obj) return func(obj);
         }
 
+        /// <summary>func()'s result (typically obj's replacement); obj is disposed after.</summary>
+        public static TResult DisposeAfter<T, TResult>(this T obj, System.Func<TResult> func) where T : System.IDisposable {
+            using (obj) return func();
+        }
+
         /// <summary>Runs act, then disposes obj.</summary>
         public static void DisposeAfter<T>(this T obj, System.Action act) where T : System.IDisposable {
             using (obj) act();

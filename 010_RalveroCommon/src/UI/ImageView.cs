@@ -143,6 +143,8 @@ namespace Ralvero.Common.UI
         public int Width { get; set; } = 2;
         public int LineAlpha { get; set; } = 255;
         public int FillAlpha { get; set; }
+        /// <summary>Fill colour; empty fills with Color.</summary>
+        public Color FillColor { get; set; } = Color.Empty;
         public bool Visible { get; set; } = true;
         public bool CanMove { get; set; } = true;
 
@@ -160,7 +162,7 @@ namespace Ralvero.Common.UI
 
         protected Pen CreatePen() => new Pen(Color.FromArgb(this.LineAlpha, this.Color), this.Width);
 
-        protected Brush CreateBrush() => new SolidBrush(Color.FromArgb(this.FillAlpha, this.Color));
+        protected Brush CreateBrush() => new SolidBrush(Color.FromArgb(this.FillAlpha, this.FillColor.IsEmpty ? this.Color : this.FillColor));
     }
 
     public class MovableFrame : MovableItem

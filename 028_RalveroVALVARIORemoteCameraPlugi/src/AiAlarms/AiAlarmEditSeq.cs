@@ -12,6 +12,7 @@ using OpenCvSharp;
 using System.Windows.Forms;
 using System.Drawing;
 using Ralvero.Common.IA;
+using Size = System.Drawing.Size;
 
 namespace Ralvero.VALVARIO.RemoteCameraPlugin.AiAlarms
 {
@@ -82,19 +83,19 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin.AiAlarms
         public Bitmap RefreshImage()
         {
             var ret = RefreshImage(Config.PhotoIds.FirstOrDefault(), FirstImage, FirstImageKey);
-            if (ret.ChangedKey)
+            if (ret.changed)
             {
-                FirstImage.DisposeAfter(() => FirstImage = ret.Image);
-                FirstImageKey = ret.Key;
+                FirstImage.DisposeAfter(() => FirstImage = ret.image);
+                FirstImageKey = ret.imageKey;
             }
-            return ret.Image;
+            return ret.image;
         }
 
         private string FirstImageKey { get; set; } = "";
 
         public Bitmap GetImage(string photoId)
         {
-            return RefreshImage(photoId, null).Image;
+            return RefreshImage(photoId, null).image;
         }
 
         public override List<(Type pageType, string headerText)> GetPages()

@@ -18,5 +18,8 @@ namespace Ralvero.VALVARIO.KMLL.Configs
     public static class ImageJudgeTypeMixIn
     {
         public static List<ImageJudgeType> GetAll() => Enum.GetValues(typeof(ImageJudgeType)).Cast<ImageJudgeType>().ToList();
+
+        /// <summary>The judgement is made per tool (tool wear).</summary>
+        public static bool ToolSupport(this ImageJudgeType type) => type == ImageJudgeType.ToolWear;
     }
 }

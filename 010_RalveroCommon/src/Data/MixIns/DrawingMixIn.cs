@@ -50,6 +50,16 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
+        /// <summary>The part of the image inside rect (clipped to the image), at its own size.</summary>
+        public static Bitmap Resize(this Image image, Rectangle rect) {
+            rect.Intersect(new Rectangle(Point.Empty, image.Size));
+            var ret = new Bitmap(Math.Max(1, rect.Width), Math.Max(1, rect.Height));
+            using (var g = Graphics.FromImage(ret)) {
+                g.DrawImage(image, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+            }
+            return ret;
+        }
+
         /// <summary>The centre part of the image with the aspect of size, drawn at size.</summary>
         public static Bitmap ResizeByCenter(this Image image, Size size) {
             double rate = Math.Min((double)image.Width / size.Width, (double)image.Height / size.Height);

@@ -10,6 +10,10 @@ namespace Ralvero.Common.Data {
         /// <summary>Each item with its position: foreach (var (item, i) in items.AndIndex()).</summary>
         public static IEnumerable<(T item, int index)> AndIndex<T>(this IEnumerable<T> items) => items.Select((x, i) => (x, i));
 
+        /// <summary>A parallel query on at most half the processors (at least one), leaving the rest to the screen.</summary>
+        public static ParallelQuery<T> AsLimitedParallel<T>(this IEnumerable<T> items) =>
+            items.AsParallel().WithDegreeOfParallelism(Math.Max(1, Environment.ProcessorCount / 2));
+
         public static IEnumerable<T> Flat<T>(this IEnumerable<IEnumerable<T>> items) => items.SelectMany(x => x);
         public static IEnumerable<T> RemoveNull<T>(this IEnumerable<T> items) where T : class => items.Where(x => x != null);
         public static IList<T> CastOrToIList<T>(this IEnumerable<T> items) => items as IList<T> ?? items.ToList();

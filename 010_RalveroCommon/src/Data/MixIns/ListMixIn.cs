@@ -8,6 +8,9 @@ namespace Ralvero.Common.Data {
     public static class List {
         public static List<T> New<T>(params T[] items) => new List<T>(items);
 
+        /// <summary>Items of different types (e.g. the parts of a key to join).</summary>
+        public static List<object> New(params object[] items) => new List<object>(items);
+
         /// <summary>start, start+1, ... while not past end.</summary>
         public static List<T> FromRange<T>(T start, T end) where T : struct, IComparable<T> {
             var ret = new List<T>();

@@ -87,6 +87,12 @@ namespace Ralvero.Common.UI {
     }
 
     public static partial class FormMixIn {
+        /// <summary>Sets the dialog result and closes the form.</summary>
+        public static void Close(this Form form, DialogResult result) {
+            form.DialogResult = result;
+            form.Close();
+        }
+
         /// <summary>ShowDialog, then Dispose; the dialog result.</summary>
         public static DialogResult ShowDialogAndDispose(this Form form) => form.ShowDialogAndDispose(null);
 
