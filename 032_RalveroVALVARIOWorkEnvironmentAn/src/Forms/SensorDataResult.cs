@@ -8,7 +8,7 @@ namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin.Forms
 {
     /// <summary>
     /// Readings of one EnOcean WBGT sensor on one day, from the operation records of its machine:
-    /// the thermometer named by the device id (the first one when none is), its temperature and
+    /// the thermometer of the device id (the first one when none is), its temperature and
     /// humidity.
     /// </summary>
     class SensorDataResult
@@ -27,7 +27,7 @@ namespace Ralvero.VALVARIO.WorkEnvironmentAndonPlugin.Forms
                 .OrderBy(x => x.BeginDate)
                 .LastOrDefault();
             if (latest == null) return;
-            var index = Math.Max(0, latest.ThermometerNames.IndexOf(deviceId));
+            var index = Math.Max(0, latest.ThermometerDeviceIds.IndexOf(deviceId));
             LatestWbgtInfo.Temp = At(latest.Temperatures, index);
             LatestWbgtInfo.Humi = At(latest.Humidities, index);
             LatestWbgtInfo.Wbgt = CalcWbgt(LatestWbgtInfo.Temp, LatestWbgtInfo.Humi);
