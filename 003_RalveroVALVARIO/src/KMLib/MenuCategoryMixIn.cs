@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Resources;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Utility;
 using Ralvero.VALVARIO.KMLib.Properties;
 
 
@@ -105,23 +104,23 @@ namespace Ralvero.VALVARIO.KMLib
         /// <returns>Returns the image of the category.</returns>
         public static Bitmap Image(this MenuCategory item) =>
             item.Switch()
-            .Case<Bitmap>(MenuCategory.Improve, Resources.ImproveCategory)
-            .Case(MenuCategory.Manage, Resources.ManageCategory)
-            .Case(MenuCategory.History, Resources.HistoryCategory)
-            .Case(MenuCategory.Option, Resources.OptionCategory)
-            .Case(MenuCategory.Meas, Resources.ManageCategory)
-            .Case(MenuCategory.ImproveLoad, Resources.ImproveLoadCategory)
-            .Case(MenuCategory.ImproveStopTime, Resources.ImproveStopTimeCategory)
-            .Case(MenuCategory.MachinerySetting, Resources.MachinerySettingCategory)
-            .Case(MenuCategory.AdminFunction, Resources.AdminFunctionCategory)
-            .Case(MenuCategory.Tooling, Resources.ToolingCategory)
-            .Case(MenuCategory.Favorite, Resources.FavoriteCategory)
-            .Case(MenuCategory.MachineMaker, Resources.MachineMakerCategory)
-            .Case(MenuCategory.LinkToTheExternalSystem, Resources.LinkToTheExternalSystem)
-            .Case(MenuCategory.MachineryMaintenance, Resources.MachineryMaintenanceCategory)
-            .Case(MenuCategory.Ai, Resources.AI)
-            .Case(MenuCategory.InHouseApps, Resources.InHouseAppsCategory)
-            .Case(MenuCategory.AppDashBoard, Resources.AppDashboardCategory)
+            .Case<Bitmap>(MenuCategory.Improve, Properties.Resources.ImproveCategory)
+            .Case(MenuCategory.Manage, Properties.Resources.ManageCategory)
+            .Case(MenuCategory.History, Properties.Resources.HistoryCategory)
+            .Case(MenuCategory.Option, Properties.Resources.OptionCategory)
+            .Case(MenuCategory.Meas, Properties.Resources.ManageCategory)
+            .Case(MenuCategory.ImproveLoad, Properties.Resources.ImproveLoadCategory)
+            .Case(MenuCategory.ImproveStopTime, Properties.Resources.ImproveStopTimeCategory)
+            .Case(MenuCategory.MachinerySetting, Properties.Resources.MachinerySettingCategory)
+            .Case(MenuCategory.AdminFunction, Properties.Resources.AdminFunctionCategory)
+            .Case(MenuCategory.Tooling, Properties.Resources.ToolingCategory)
+            .Case(MenuCategory.Favorite, Properties.Resources.FavoriteCategory)
+            .Case(MenuCategory.MachineMaker, Properties.Resources.MachineMakerCategory)
+            .Case(MenuCategory.LinkToTheExternalSystem, Properties.Resources.LinkToTheExternalSystem)
+            .Case(MenuCategory.MachineryMaintenance, Properties.Resources.MachineryMaintenanceCategory)
+            .Case(MenuCategory.Ai, Properties.Resources.AI)
+            .Case(MenuCategory.InHouseApps, Properties.Resources.InHouseAppsCategory)
+            .Case(MenuCategory.AppDashBoard, Properties.Resources.AppDashboardCategory)
             .Exception();
 
     }

@@ -20,7 +20,7 @@ namespace Ralvero.VALVARIO.KMLib
         /// Matching is a case-sensitive substring test, so short keys such as "MM" or "SJ" also hit
         /// inside longer words. With no hit the result is Else.
         /// </summary>
-        public static PauseReasons FromComment(string comment)
+        public static PauseReasons FromComment(this string comment)
         {
             foreach (PauseReasons type in GetAllwithoutNone())
             {
@@ -83,6 +83,9 @@ namespace Ralvero.VALVARIO.KMLib
             }
             return new List<PauseReasons>() { PauseReasons.Else };
         }
+
+        /// <summary>The reason's fixed identifier; PauseReasonKey builds its keys from it.</summary>
+        public static string Name(this PauseReasons type) => type.ToString();
 
         /// <summary>
         /// Each reason has its own colour. A reason added to the enum without a case here throws

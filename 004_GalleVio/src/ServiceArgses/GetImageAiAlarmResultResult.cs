@@ -2,7 +2,7 @@ namespace GalleVio.ServiceArgses
 {
     public class GetImageAiAlarmResultResult
     {
-        /// <summary>Why the learning set-up failed.</summary>
-        public ServiceError Error { get; set; } = new ServiceError();
+        /// <summary>Why the AI alarm's learning failed (set when its setup failed).</summary>
+        public ServiceErrorInfo Error { get; set; } = new ServiceErrorInfo();
     }
 }

@@ -1,6 +1,6 @@
 namespace GalleVio.SqlServerModel
 {
-    /// <summary>Use of an EnOcean sensor.</summary>
+    /// <summary>The kind of an EnOcean sensor (only the kind the tree names).</summary>
     public enum EnOceanSensorType
     {
         WBGT_ANDON,

@@ -11,6 +11,12 @@ namespace GalleVio.SqlServerModel
     {
         public static bool IsPolygon(this IImageJudgeConfig config) => config.AreaShape == ImageJudgeAreaShape.Polygon && config.AreaPts.Count >= 3;
 
+        /// <summary>Forgets what was computed for the setting (an AI alarm learns again).</summary>
+        public static void ResetState(this IImageJudgeConfig config)
+        {
+            if (config is ImageAiAlarmConfig aiAlarm) aiAlarm.State = default;
+        }
+
         public static List<Point> GetPolygonPts(this IImageJudgeConfig config) => config.AreaPts.ToList();
 
         /// <summary>The polygon in the coordinates of the picture cut to AreaRect.</summary>
@@ -29,13 +35,6 @@ namespace GalleVio.SqlServerModel
         }
 
         /// <summary>Text that changes whenever the judged area changes (for caching what was computed on it).</summary>
-        /// <summary>Clears what judging produced for the setting (an AI alarm's learning state), as for a new copy.</summary>
-        public static void ResetState(this IImageJudgeConfig config)
-        {
-            if (config is ImageAiAlarmConfig aiAlarm)
-                aiAlarm.State = default;
-        }
-
         public static string GetAreaKey(this IImageJudgeConfig config) =>
             config.IsPolygon() ? "P:" + string.Join(";", config.AreaPts.Select(ToStr)) : "R:" + ToStr(config.AreaRect);
 

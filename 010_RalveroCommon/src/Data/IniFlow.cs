@@ -111,6 +111,16 @@ namespace Ralvero.Common.Data
         public void Add<TProp>(Expression<Func<T, TProp>> expr, TProp defaultValue, bool isSave = true) =>
             Add(expr, GetKey(expr), defaultValue, isSave);
 
+        /// <summary>A date kept with its fractions of a second (withFraction) or cut to whole seconds.</summary>
+        public void Add(Expression<Func<T, DateTime>> expr, bool withFraction)
+        {
+            var key = GetKey(expr);
+            var get = expr.Compile();
+            var set = CreateSetter(expr);
+            AddStep(() => { set(Target, Ini.GetValue(key, default(DateTime))); return true; },
+                    () => { Ini.SetValue(key, get(Target), withFraction); return true; });
+        }
+
         public void Add<TProp>(Expression<Func<T, TProp>> expr, Func<TProp> defaultValue) =>
             Add(expr, GetKey(expr), defaultValue);
 
@@ -182,6 +192,12 @@ namespace Ralvero.Common.Data
 
         public void AddConfig(ConfigBase config, string section) => AddChildConfig(config, section);
 
+        /// <summary>The config getConfig returns at each read and write (for a property whose object is replaced).</summary>
+        public void AddChildConfig(Func<ConfigBase> getConfig, string section)
+        {
+            AddStep(() => getConfig().ReadChild(Ini, section), () => getConfig().WriteChild(Ini, All, section));
+        }
+
         /// <summary>
         /// The count goes under "{name}Count" and item i into the child section "{name}{i}"; a
         /// read replaces the list's items with new ones.
@@ -212,6 +228,33 @@ namespace Ralvero.Common.Data
 
         public void AddConfigList<TConfig>(IList<TConfig> list, string name) where TConfig : ConfigBase, new() =>
             AddChildConfigList(list, name);
+
+        /// <summary>
+        /// The keys go under "{name}Keys" and each value into the child section "{name}{key}"; a
+        /// read replaces the dictionary's entries with new ones.
+        /// </summary>
+        public void AddConfigDictionary<TConfig>(IDictionary<string, TConfig> dic, string name) where TConfig : ConfigBase, new()
+        {
+            AddStep(() =>
+            {
+                dic.Clear();
+                var result = true;
+                foreach (var key in Ini.GetValue(name + "Keys", new List<string>()))
+                {
+                    var config = new TConfig();
+                    result &= config.ReadChild(Ini, name + key);
+                    dic[key] = config;
+                }
+                return result;
+            }, () =>
+            {
+                var result = true;
+                Ini.SetValue(name + "Keys", new List<string>(dic.Keys));
+                foreach (var item in dic)
+                    result &= item.Value.WriteChild(Ini, All, name + item.Key);
+                return result;
+            });
+        }
 
         public void AddList<TItem>(IList<TItem> list, string name)
         {

@@ -8,37 +8,24 @@ using System.Linq;
 using System.Windows.Forms;
 using Ralvero.Common;
 using Ralvero.Common.Data;
-using Ralvero.Common.Drawing;
 using Ralvero.Common.UI;
-using Ralvero.Common.Win32;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.AppDashBoards;
 using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.KMLib.Data;
-using Ralvero.VALVARIO.KMLib.DB;
-using Ralvero.VALVARIO.KMLib.Extentions;
 using Ralvero.VALVARIO.KMLib.Forms;
-using Ralvero.VALVARIO.KMLib.Helpers;
 using Ralvero.VALVARIO.KMLib.Menu;
-using Ralvero.VALVARIO.KMLib.Permiter;
 using Ralvero.VALVARIO.KMLib.SplashWindows;
-using Ralvero.VALVARIO.KMLib.Studios;
 using Ralvero.VALVARIO.KMLib.Tchmores;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.KMLib.Work;
 using Ralvero.VALVARIO.KMV.Configs;
 using Ralvero.VALVARIO.KMV.DB;
-using Ralvero.VALVARIO.KMV.DataShareFuncs;
 using Ralvero.VALVARIO.KMV.DataViews;
-using Ralvero.VALVARIO.KMV.DataViews.HistoryModel;
-using Ralvero.VALVARIO.KMV.DataViews.NeckProcessForm;
-using Ralvero.VALVARIO.KMV.DataViews.ViewData;
 using Ralvero.VALVARIO.KMV.LoadResultForms;
 using Ralvero.VALVARIO.KMV.McOperationViews;
 using Ralvero.VALVARIO.KMV.Properties;
 using Ralvero.VALVARIO.KMVL.AppDashboards;
 using Ralvero.VALVARIO.KMVL.GoogleSearch;
-using Ralvero.VALVARIO.KMVL.GalleVioEx.BbsPosts;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.LoadViews;
@@ -895,6 +882,28 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 summary,
                 menuId,
                 getForm);
+        }
+
+        /// <summary>
+        /// A history search item; the condition databases are offered among the settings, the
+        /// other kinds among the histories.
+        /// </summary>
+        private KMLib.MenuItem NewHistoryMenuItem(
+            string name,
+            IList<MessageType> types,
+            Bitmap icon,
+            double priorityNo,
+            string summary)
+        {
+            return new KMLib.MenuItem(
+                name,
+                () => ShowHistoryDataSearch(types),
+                icon,
+                priorityNo,
+                types.Any(x => x.IsConditionDb()) ? MenuCategory.ChangeSetting : MenuCategory.History,
+                summary,
+                types.First().MenuId(),
+                GetHistoryDataSearchFormFunc(types));
         }
 
         void ShowLoadResult(IList<LoadGraphType> types)

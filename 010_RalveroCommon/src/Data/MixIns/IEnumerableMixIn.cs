@@ -29,6 +29,19 @@ namespace Ralvero.Common.Data {
         /// <summary>The first item of each key.</summary>
         public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector) => items.GroupBy(keySelector).Select(x => x.First());
 
+        /// <summary>selector over the items of both lists at the same index, as far as the shorter one reaches.</summary>
+        public static List<TResult> ToList<T1, T2, TResult>(this (List<T1> first, List<T2> second) lists, Func<T1, T2, TResult> selector) =>
+            lists.first.Zip(lists.second, selector).ToList();
+
+        /// <summary>The first item of each group of items that equals calls equal, in their order.</summary>
+        public static IEnumerable<T> Distinct<T>(this IEnumerable<T> items, Func<T, T, bool> equals) {
+            var ret = new List<T>();
+            foreach (var item in items) {
+                if (!ret.Any(x => equals(x, item))) ret.Add(item);
+            }
+            return ret;
+        }
+
         public static T FirstOrDefault<T>(this IEnumerable<T> items, T defaultValue) {
             foreach (var item in items) return item;
             return defaultValue;
@@ -53,7 +66,7 @@ namespace Ralvero.Common.Data {
 
         public static TResult MaxOrDefault<T, TResult>(this IEnumerable<T> items, Func<T, TResult> selector, TResult defaultValue) =>
             items.Any() ? items.Max(selector) : defaultValue;
-        public static TResult MinOrDefault<T, TResult>(this IEnumerable<T> items, Func<T, TResult> selector, TResult defaultValue) =>
+        public static TResult MinOrDefault<T, TResult>(this IEnumerable<T> items, Func<T, TResult> selector, TResult defaultValue = default) =>
             items.Any() ? items.Min(selector) : defaultValue;
         public static T MaxOrDefault<T>(this IEnumerable<T> items, T defaultValue) => items.Any() ? items.Max() : defaultValue;
         public static T MinOrDefault<T>(this IEnumerable<T> items, T defaultValue) => items.Any() ? items.Min() : defaultValue;
