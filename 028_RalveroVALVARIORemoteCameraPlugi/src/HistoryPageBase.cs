@@ -21,6 +21,7 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
         readonly ListBox lstPhotos = new ListBox { Dock = DockStyle.Left, Width = 360, IntegralHeight = false };
         readonly ImageView imageView = new ImageView { Dock = DockStyle.Fill };
         readonly KmButton btnRefresh = new KmButton { Dock = DockStyle.Bottom, Height = 36 };
+        bool showingPhotos;
 
         protected HistoryPageBase()
         {
@@ -63,18 +64,21 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
         void ShowPhotos()
         {
             var id = PhotoId;
+            // Filling the list selects its first row; only the user's choice sets the photo.
+            showingPhotos = true;
             lstPhotos.DataSource = Photos.ToList();
             lstPhotos.SelectedItem = Photos.FirstOrDefault(x => x.Id == id);
             if (lstPhotos.SelectedItem == null)
             {
                 lstPhotos.ClearSelected();
             }
+            showingPhotos = false;
             imageView.Image = id == "" ? null : RefreshImage();
         }
 
         void SelectPhoto()
         {
-            if (lstPhotos.SelectedItem is not Photo photo || photo.Id == PhotoId) return;
+            if (showingPhotos || lstPhotos.SelectedItem is not Photo photo || photo.Id == PhotoId) return;
             Skin.ExceptionMsg(() =>
             {
                 SetPhoto(photo);
