@@ -143,6 +143,8 @@ namespace Ralvero.Common.UI
         public int Width { get; set; } = 2;
         public int LineAlpha { get; set; } = 255;
         public int FillAlpha { get; set; }
+        /// <summary>Fill colour; empty fills with Color.</summary>
+        public Color FillColor { get; set; } = Color.Empty;
         public bool Visible { get; set; } = true;
         public bool CanMove { get; set; } = true;
         /// <summary>The frame of a MovableFrame.</summary>

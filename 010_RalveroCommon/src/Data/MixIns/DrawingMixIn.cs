@@ -50,6 +50,16 @@ namespace Ralvero.Common.Data {
     }
 
     public static partial class ImageMixIn {
+        /// <summary>The part of the image inside rect (clipped to the image), at its own size.</summary>
+        public static Bitmap Resize(this Image image, Rectangle rect) {
+            rect.Intersect(new Rectangle(Point.Empty, image.Size));
+            var ret = new Bitmap(Math.Max(1, rect.Width), Math.Max(1, rect.Height));
+            using (var g = Graphics.FromImage(ret)) {
+                g.DrawImage(image, new Rectangle(0, 0, rect.Width, rect.Height), rect, GraphicsUnit.Pixel);
+            }
+            return ret;
+        }
+
         /// <summary>A copy of the image, of its own type.</summary>
         public static T CloneAndCast<T>(this T image) where T : Image => (T)image.Clone();
 
