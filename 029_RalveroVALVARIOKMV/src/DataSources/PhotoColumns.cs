@@ -1,8 +1,8 @@
 using System.Drawing;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
-using Ralvero.VALVARIO.KMV.DataSources;
+using Ralvero.VALVARIO.KMV.Columns;
 
-namespace Ralvero.VALVARIO.KMV.Columns
+namespace Ralvero.VALVARIO.KMV.DataSources
 {
     /// <summary>
     /// A grid row of the photo history; the small capture image is filled in by the refresh work.

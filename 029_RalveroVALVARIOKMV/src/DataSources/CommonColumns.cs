@@ -1,11 +1,10 @@
 using GalleVio.AzureDb;
-using Ralvero.VALVARIO.KMV.DataSources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 
-namespace Ralvero.VALVARIO.KMV.Columns
+namespace Ralvero.VALVARIO.KMV.DataSources
 {
     /// <summary>
     /// Turns the records of the history searches into grid rows.
