@@ -1,5 +1,4 @@
 using GalleVio.AzureDb;
-using GalleVio.AzureDb.SearchConditions;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib.Configs;
 using Ralvero.VALVARIO.KMV.Configs;
@@ -26,33 +25,7 @@ namespace Ralvero.VALVARIO.KMV
         public ColumnVisibilityConfig ColumnVisibilityConfig { get; } = new ColumnVisibilityConfig();
 
         /// <summary>The last condition of each kind of history search.</summary>
-        public Dictionary<MessageType, ConfigBase> Searchs { get; } = new Dictionary<MessageType, ConfigBase>
-        {
-            { MessageType.ImageJudge, new ImageJudgeSearchCondition() },
-            { MessageType.Aggregate, new AggregateSearchCondition() },
-            { MessageType.CraneInspection, new CraneInspectionSearchCondition() },
-            { MessageType.Hob, new HobSearchCondition() },
-            { MessageType.ConsumableChange, new ConsumableChangeSearchCondition() },
-            { MessageType.ProcessRecord, new ProcessRecordSearchCondition() },
-            { MessageType.McIndicatorData, new McIndicatorDataSearchCondition() },
-            { MessageType.Photo, new PhotoSearchCondition() },
-            { MessageType.AiAlarm, new AiAlarmSearchCondition() },
-            { MessageType.Alarm, new AlarmSearchCondition() },
-            { MessageType.AnonymousCuttingCondition, new AnonymousCuttingConditionSearchCondition() },
-            { MessageType.CuttingChipsChange, new CuttingChipsChangeSearchCondition() },
-            { MessageType.CuttingCondition, new CuttingConditionSearchCondition() },
-            { MessageType.LatestCuttingCondition, new LatestCuttingConditionSearchCondition() },
-            { MessageType.LatestWelding, new LatestWeldingConditionSearchCondition() },
-            { MessageType.McPowerOnOff, new McPowerOnOffSearchCondition() },
-            { MessageType.MeasStartEnd, new MeasStartEndSearchCondition() },
-            { MessageType.ProcessEnd, new ProcessEndSearchCondition() },
-            { MessageType.ProcessPause, new ProcessPauseSearchCondition() },
-            { MessageType.ProcessStart, new ProcessStartSearchCondition() },
-            { MessageType.ProcessStop, new ProcessStopSearchCondition() },
-            { MessageType.ProductionVolume, new ProductionVolumeSearchCondition() },
-            { MessageType.Tooling, new ToolingListSearchCondition() },
-            { MessageType.Welding, new WeldingConditionSearchCondition() },
-        };
+        public Dictionary<MessageType, ConfigBase> Searchs { get; } = MessageTypeMixIn.GetSupported().ToDictionary(x => x, x => x.NewCondition());
 
         public Config()
         {

@@ -1,5 +1,7 @@
 using GalleVio;
 using GalleVio.AzureDb;
+using GalleVio.AzureDb.SearchConditions;
+using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMV.Columns;
 using Ralvero.VALVARIO.KMV.DataSources;
 using System;
@@ -27,6 +29,41 @@ namespace Ralvero.VALVARIO.KMV
         };
 
         public static bool CheckIsSupported(this MessageType type) => Supported.Contains(type);
+
+        public static List<MessageType> GetSupported() => Supported.ToList();
+
+        /// <summary>A new search condition of a kind the editor can search.</summary>
+        public static ConfigBase NewCondition(this MessageType type)
+        {
+            switch (type)
+            {
+                case MessageType.ImageJudge: return new ImageJudgeSearchCondition();
+                case MessageType.Aggregate: return new AggregateSearchCondition();
+                case MessageType.CraneInspection: return new CraneInspectionSearchCondition();
+                case MessageType.Hob: return new HobSearchCondition();
+                case MessageType.ConsumableChange: return new ConsumableChangeSearchCondition();
+                case MessageType.ProcessRecord: return new ProcessRecordSearchCondition();
+                case MessageType.McIndicatorData: return new McIndicatorDataSearchCondition();
+                case MessageType.Photo: return new PhotoSearchCondition();
+                case MessageType.AiAlarm: return new AiAlarmSearchCondition();
+                case MessageType.Alarm: return new AlarmSearchCondition();
+                case MessageType.AnonymousCuttingCondition: return new AnonymousCuttingConditionSearchCondition();
+                case MessageType.CuttingChipsChange: return new CuttingChipsChangeSearchCondition();
+                case MessageType.CuttingCondition: return new CuttingConditionSearchCondition();
+                case MessageType.LatestCuttingCondition: return new LatestCuttingConditionSearchCondition();
+                case MessageType.LatestWelding: return new LatestWeldingConditionSearchCondition();
+                case MessageType.McPowerOnOff: return new McPowerOnOffSearchCondition();
+                case MessageType.MeasStartEnd: return new MeasStartEndSearchCondition();
+                case MessageType.ProcessEnd: return new ProcessEndSearchCondition();
+                case MessageType.ProcessPause: return new ProcessPauseSearchCondition();
+                case MessageType.ProcessStart: return new ProcessStartSearchCondition();
+                case MessageType.ProcessStop: return new ProcessStopSearchCondition();
+                case MessageType.ProductionVolume: return new ProductionVolumeSearchCondition();
+                case MessageType.Tooling: return new ToolingListSearchCondition();
+                case MessageType.Welding: return new WeldingConditionSearchCondition();
+                default: throw new ArgumentOutOfRangeException(nameof(type));
+            }
+        }
 
         public static string Name(this MessageType type, string language = null) => type.ToString();
 
