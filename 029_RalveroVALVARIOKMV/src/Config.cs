@@ -62,6 +62,9 @@ namespace Ralvero.VALVARIO.KMV
         /// <summary>The company shown in the version window.</summary>
         public string CompanyName { get; set; } = "";
 
+        /// <summary>Seconds between the automatic refreshes of the history search.</summary>
+        public int GraphUpdateSpan { get; set; } = 60;
+
         public AppConfig()
         {
             Flow = new IniFlow<AppConfig>(this);
@@ -69,6 +72,7 @@ namespace Ralvero.VALVARIO.KMV
             Flow.AddList(UsageHistory, nameof(UsageHistory));
             Flow.Add(x => x.EnableAutoDisplaySoftKey, false);
             Flow.Add(x => x.CompanyName, "");
+            Flow.Add(x => x.GraphUpdateSpan, 60);
         }
 
         /// <summary>Each identifier stays in the usage history once, at its newest place.</summary>

@@ -327,6 +327,10 @@ namespace Ralvero.Common.Data
 			this.Read(ini);
 		}
 
+		/// <summary>GetNameAndValues with each name put under prefix ("prefix.name").</summary>
+		public KeyValueList<string, string> GetNameAndValues(string prefix)
+			=> new KeyValueList<string, string>(GetNameAndValues().Select(x => new System.Collections.Generic.KeyValuePair<string, string>(prefix + "." + x.Key, x.Value)));
+
 		public virtual KeyValueList<string, string> GetNameAndValues()
 		{
 			var ini = new IniOnMemory();

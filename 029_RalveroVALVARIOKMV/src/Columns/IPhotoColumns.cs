@@ -5,9 +5,8 @@ namespace Ralvero.VALVARIO.KMV.Columns
     /// <summary>
     /// A grid row that points at a machine photo; the photo's small image is filled in later.
     /// </summary>
-    public interface IPhotoColumns
+    public interface IPhotoColumns : IMcColumns
     {
-        string McId { get; }
         string PhotoId { get; }
         bool IsDriveRecorder { get; }
         Bitmap CaptireImage { get; set; }

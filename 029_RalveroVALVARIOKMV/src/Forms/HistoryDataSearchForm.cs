@@ -1645,7 +1645,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         public List<T> GetDisplayedData<T>(double pageCount = 1) where T : ColumnsBase
         {
             // This can be called from any thread. Rows whose bound item is not T are removed.
-            return this.Invoke(() =>
+            return this.InvokeAndCast(() =>
             {
                 return dgv.GetDisplayedRows(true, pageCount).ToList(x => x.DataBoundItem as T);
             }).RemoveNull().ToList();
