@@ -262,6 +262,13 @@ namespace Ralvero.VALVARIO.KMV.Forms
             OnCtlChange(true);
         }
 
+        // The same selection dialog for callers that take the chosen items as the result.
+        private List<TValue> SelectItems<TValue>(string name, List<TValue> items, Func<List<TValue>, bool> validateFunc)
+        {
+            SelectItems(name, ref items, validateFunc);
+            return items;
+        }
+
         // Every optional panel is hidden first, then the per-type helper at the end shows what
         // applies. The helpers must run last so their choices override these defaults. A type with
         // no case keeps only the common controls set below.
