@@ -25,5 +25,11 @@ namespace Ralvero.Common
         {
             return ResourceManager.GetString($"{category}_{no}_{language ?? Language}") ?? "";
         }
+
+        /// <summary>A resource string named by a word instead of a number ("{category}_{name}_{language}").</summary>
+        public string Get(string category, string name, string language = null)
+        {
+            return ResourceManager.GetString($"{category}_{name}_{language ?? Language}") ?? "";
+        }
     }
 }

@@ -254,6 +254,8 @@ namespace Ralvero.VALVARIO.KMV.Forms
             return Program.ResStr.Get("HistoryDataSearchView", no, language ?? ResString.Language);
         }
 
+        private static string ResStr(string name) => Program.ResStr.Get("HistoryDataSearchView", name);
+
         // The change is raised with true after every selection dialog, whatever the dialog did
         // with the items.
         private void SelectItems<TValue>(string name, ref List<TValue> items, Func<List<TValue>, bool> validateFunc = null)
