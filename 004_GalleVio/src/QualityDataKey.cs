@@ -7,5 +7,15 @@ namespace GalleVio
     {
         public string McId { get; set; }
         public DateTime StartDate { get; set; }
+
+        public QualityDataKey()
+        {
+        }
+
+        public QualityDataKey(string mcId, DateTime startDate)
+        {
+            McId = mcId;
+            StartDate = startDate;
+        }
     }
 }
