@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Ralvero.VALVARIO.KMV.Controls
@@ -20,5 +21,15 @@ namespace Ralvero.VALVARIO.KMV.Controls
         public void SelectItems(IEnumerable values) => list.SelectItems(values);
 
         public List<T> GetSelectedItems<T>() => list.SelectedItems<T>();
+
+        /// <summary>The numbers (0-based places) of the chosen items.</summary>
+        public List<int> GetSelectedNos() => list.CheckedIndices.Cast<int>().ToList();
+
+        public void SetSelectedNos(IEnumerable<int> nos)
+        {
+            var selected = nos?.ToList() ?? new List<int>();
+            for (var i = 0; i < list.Items.Count; i++)
+                list.SetItemChecked(i, selected.Contains(i));
+        }
     }
 }
