@@ -1,11 +1,11 @@
-using System.Collections;
+using Ralvero.Common.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Ralvero.VALVARIO.KMV.Controls
 {
-    /// <summary>A checkable panel to choose some of the given items.</summary>
+    /// <summary>A checkable panel to choose some of the given items, each a number with its name.</summary>
     public class CheckableItemSelectCtrl : CheckablePanel
     {
         private readonly KmCheckedListBox list = new KmCheckedListBox { Dock = DockStyle.Fill };
@@ -16,20 +16,13 @@ namespace Ralvero.VALVARIO.KMV.Controls
             list.BringToFront();
         }
 
-        public void SetItems(IEnumerable items) => list.SetItems(items);
+        /// <summary>Offers the items (number, name); the names are shown.</summary>
+        public void SetItems(IEnumerable<KeyValuePair<int, string>> items) =>
+            list.SetItems(items?.Select(x => new Nameable<int>(x.Value, x.Key)).ToList());
 
-        public void SelectItems(IEnumerable values) => list.SelectItems(values);
+        /// <summary>The numbers of the chosen items.</summary>
+        public List<int> GetSelectedNos() => list.SelectedItems<int>();
 
-        public List<T> GetSelectedItems<T>() => list.SelectedItems<T>();
-
-        /// <summary>The numbers (0-based places) of the chosen items.</summary>
-        public List<int> GetSelectedNos() => list.CheckedIndices.Cast<int>().ToList();
-
-        public void SetSelectedNos(IEnumerable<int> nos)
-        {
-            var selected = nos?.ToList() ?? new List<int>();
-            for (var i = 0; i < list.Items.Count; i++)
-                list.SetItemChecked(i, selected.Contains(i));
-        }
+        public void SetSelectedNos(IEnumerable<int> nos) => list.SelectItems(nos?.ToList());
     }
 }
