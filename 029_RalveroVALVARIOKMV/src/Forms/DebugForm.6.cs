@@ -60,6 +60,20 @@ namespace Ralvero.VALVARIO.KMV.Forms
 			});
 		}
 
+		// The fixed actions of the debug buttons: the method name after "DebugActionCommand_" is the
+		// action key sent.
+		private void DebugActionCommand_CrcReject() => ExecuteDebugAction("CrcReject");
+
+		private void DebugActionCommand_TimeReject() => ExecuteDebugAction("TimeReject");
+
+		private void DebugActionCommand_PrevNgForce() => ExecuteDebugAction("PrevNgForce");
+
+		private void ExecuteDebugAction(string command)
+		{
+			DebugActionCommand = command;
+			ExecuteDebugActionWithProgress();
+		}
+
 		private class CutParams
 		{
             /// <summary>
