@@ -53,6 +53,14 @@ namespace Ralvero.VALVARIO.KMV.Controls
 
         public abstract bool ResultOutput(string fileFullPath);
 
+        /// <summary>Builds the result as a worksheet handed to onCreatedAct; false for a view that has none.</summary>
+        public virtual bool CreateResultSheet(Action<OfficeOpenXml.ExcelWorksheet> onCreatedAct) => false;
+
+        /// <summary>Called when the form showing the view closes.</summary>
+        public virtual void OnClosed()
+        {
+        }
+
         protected void OnConfigChanged(int pathIndex) => ConfigChanged?.Invoke(pathIndex);
 
         /// <summary>Offers the paths 1..pathCount, keeping the chosen one when it still exists.</summary>
