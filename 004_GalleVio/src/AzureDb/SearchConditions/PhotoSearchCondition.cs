@@ -1,6 +1,33 @@
+using System.Collections.Generic;
+
 namespace GalleVio.AzureDb.SearchConditions
 {
-    public class PhotoSearchCondition : SearchConditionBase
+    public class PhotoSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
+        public bool CameraNameFilterEnabled { get; set; }
+        public List<string> SelectedCameraNameList { get; set; }
+        public bool TimingFilterEnabled { get; set; }
+        public bool WhenMacroChangedEnabled { get; set; }
+        public bool WhenProcessEndEnabled { get; set; }
+        public bool WhenPauseEnabled { get; set; }
+        public bool WhenAlarmEnabled { get; set; }
+        public bool WhenAiAlarmEnabled { get; set; }
+        public bool WhenDataChangedEnabled { get; set; }
+        public bool IsDriveRecorderFilterEnabled { get; set; }
+        public bool SelectedIsDriveRecorder { get; set; }
+        public bool ToolNameFilterEnabled { get; set; }
+        public List<string> SelectedToolNameList { get; set; }
+        public bool ToolNoFilterEnabled { get; set; }
+        public List<int> SelectedToolNoList { get; set; }
+        public bool WorkIdFilterEnabled { get; set; }
+        public List<string> SelectedWorkIdList { get; set; }
+        public bool WorkPartsNoFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; }
+        public bool WorkPartsNameFilterEnabled { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; }
+        public bool ProcessNameFilterEnabled { get; set; }
+        public List<string> SelectedProcessNameList { get; set; }
+        public bool MainProgramFilterEnabled { get; set; }
+        public List<string> SelectedMainProgramList { get; set; }
     }
 }
