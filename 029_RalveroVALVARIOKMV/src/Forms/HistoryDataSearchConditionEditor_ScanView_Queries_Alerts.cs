@@ -254,12 +254,21 @@ namespace Ralvero.VALVARIO.KMV.Forms
             return Program.ResStr.Get("HistoryDataSearchView", no, language ?? ResString.Language);
         }
 
+        private static string ResStr(string name) => Program.ResStr.Get("HistoryDataSearchView", name);
+
         // The change is raised with true after every selection dialog, whatever the dialog did
         // with the items.
         private void SelectItems<TValue>(string name, ref List<TValue> items, Func<List<TValue>, bool> validateFunc = null)
         {
             AnyClass.SelectItems<TValue>(this, name, ref items, validateFunc);
             OnCtlChange(true);
+        }
+
+        // The same selection dialog for callers that take the chosen items as the result.
+        private List<TValue> SelectItems<TValue>(string name, List<TValue> items, Func<List<TValue>, bool> validateFunc)
+        {
+            SelectItems(name, ref items, validateFunc);
+            return items;
         }
 
         // Every optional panel is hidden first, then the per-type helper at the end shows what
