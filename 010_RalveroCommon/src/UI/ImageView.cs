@@ -149,8 +149,6 @@ namespace Ralvero.Common.UI
         public bool CanMove { get; set; } = true;
         /// <summary>The frame of a MovableFrame.</summary>
         public Rectangle Rect { get; set; }
-        /// <summary>The fill colour; empty: Color.</summary>
-        public Color FillColor { get; set; } = Color.Empty;
 
         public event EventHandler Moved = (s, e) => { };
 

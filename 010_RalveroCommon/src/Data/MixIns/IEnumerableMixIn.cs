@@ -29,10 +29,6 @@ namespace Ralvero.Common.Data {
         /// <summary>The first item of each key.</summary>
         public static IEnumerable<T> Distinct<T, TKey>(this IEnumerable<T> items, Func<T, TKey> keySelector) => items.GroupBy(keySelector).Select(x => x.First());
 
-        /// <summary>A parallel query that leaves half of the processors (at least one runs) to the rest of the program.</summary>
-        public static ParallelQuery<T> AsLimitedParallel<T>(this IEnumerable<T> items) =>
-            items.AsParallel().WithDegreeOfParallelism(Math.Max(1, Environment.ProcessorCount / 2));
-
         /// <summary>selector over the items of both lists at the same index, as far as the shorter one reaches.</summary>
         public static List<TResult> ToList<T1, T2, TResult>(this (List<T1> first, List<T2> second) lists, Func<T1, T2, TResult> selector) =>
             lists.first.Zip(lists.second, selector).ToList();
