@@ -11,7 +11,7 @@ namespace Ralvero.VALVARIO.KMV
     /// The viewer's settings (Config.ini in AppDataPath). Program.Config is the copy read at the
     /// start; Program.EditedConfig takes the changes and is written at the end.
     /// </summary>
-    public class Config : ConfigBase, ViewerPluginBase.IViewerConfig
+    public partial class Config : ConfigBase, ViewerPluginBase.IViewerConfig
     {
         private IniFlow<Config> Flow { get; }
 

@@ -24,7 +24,7 @@ namespace Ralvero.VALVARIO.KMV
     /// The viewer's start: it reads the settings, logs in to the web service, authenticates the PC,
     /// loads the plug-ins of the Plugins folder and runs the MDI main window.
     /// </summary>
-    public static class Program
+    public static partial class Program
     {
         /// <summary>The name the viewer gives itself (its folders and its plug-ins' AuthenticationKey).</summary>
         public const string SoftName = "Viewer";

@@ -7,6 +7,7 @@ using Ralvero.Valvario.KMC.Plugin;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.Plugin;
+using Ralvero.VALVARIO.KMV.Forms;
 using Ralvero.VALVARIO.ViewerPluginBase;
 
 namespace Ralvero.VALVARIO.KMV
@@ -23,6 +24,10 @@ namespace Ralvero.VALVARIO.KMV
         public string TempPath => Program.TempDir;
 
         public void AddChildForm(Form form) => Program.AddChildForm(form);
+
+        /// <summary>The open menu's items (the viewer's and its plug-ins'); before the menu opens, the plug-ins' items.</summary>
+        public IList<KMLib.MenuItem> GetMenuItems() =>
+            (IList<KMLib.MenuItem>)Program.MainForm?.MdiChildren.OfType<MenuForm>().FirstOrDefault()?.GetMenuItems() ?? Program.PluginMng.GetMenuItems();
 
         public IMachineInfos GetMachineInfos(bool myCompanyOnly)
         {
