@@ -28,6 +28,7 @@ namespace Ralvero.Tests.KMLL
                 Assert.True(Program.Service.IsConnected);
                 Assert.Equal(("mc1", false), (Program.Service.McId, Program.Service.IsViewer));
                 Assert.Same(Program.Service, Program.Logger.Service);
+                Assert.Same(Program.Logger, Ralvero.VALVARIO.LoggerPluginBase.Program.Logger);
             }
             finally
             {
