@@ -69,6 +69,11 @@ namespace Ralvero.VALVARIO.KMLib
         public static string GetXName(this GraphType type) => ResStr(92);
 
         /// <summary>
+        /// Y軸の名称
+        /// </summary>
+        public static string GetYName(this GraphType type) => Info[type].Name;
+
+        /// <summary>
         /// 最小値がゼロか
         /// </summary>
         public static bool MinIsZero(this GraphType type)

@@ -1,3 +1,4 @@
+using Ralvero.Common;
 using Ralvero.Common.Data;
 using GalleVio;
 using GalleVio.LoadViews;
@@ -19,6 +20,10 @@ namespace Ralvero.VALVARIO.KMLib
 
         /// <summary>Grouped by dated periods: the types DateInterval gives a step for.</summary>
         public static bool IsDate(this LoadAggregateType type) => type.DateInterval(DateTime.Today) != TimeSpan.Zero;
+
+        /// <summary>The per-day operation groupings, the ones drawn one bar a day with the operation rate.</summary>
+        public static bool IsDayType(this LoadAggregateType type)
+            => type.EqualsAny(LoadAggregateType.TotalTimeToDay, LoadAggregateType.TotalOperationTimeToDay, LoadAggregateType.NoneOfClassification);
 
         /// <summary>
         /// Length of one period starting at beginDate. Types without a fixed length, including

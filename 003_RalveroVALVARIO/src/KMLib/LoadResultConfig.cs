@@ -372,6 +372,22 @@ namespace Ralvero.VALVARIO.KMLib
 				return b1 && b2;
 			}
 		}
+		/// <summary>True unless the grouping is by NC program.</summary>
+		public bool IgnorePrg
+			=> !AggregateType.EqualsAny(
+				LoadAggregateType.AggregatedByNcProgramNumber,
+				LoadAggregateType.AggregatedByNcProgramNumberAndDayCut,
+				LoadAggregateType.AggregatedByNcProgramNumberAndClassification,
+				LoadAggregateType.PauseReasonToNcProgramNumber);
+
+		/// <summary>True unless the grouping is by process.</summary>
+		public bool IgnoreProcessName
+			=> !AggregateType.EqualsAny(
+				LoadAggregateType.Process,
+				LoadAggregateType.DetailProcess,
+				LoadAggregateType.PickUpProcess,
+				LoadAggregateType.PickUpSubProcess);
+
 		public bool IgnoreSubProcessName
 		{
 			get

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Ralvero.Common;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.AppDashBoards;
+using Ralvero.VALVARIO.KMLib.Work;
+using Ralvero.VALVARIO.KMV.Controls;
+using GalleVio.LoadViews;
+
+namespace Ralvero.VALVARIO.KMV.LoadResultForms
+{
+    /// <summary>
+    /// Opens the load result screens. Config is the configuration of the result shown last; the
+    /// views read their grouping from it.
+    /// </summary>
+    public static class LoadResultFormSeq
+    {
+        public static LoadResultConfig Config { get; private set; } = new LoadResultConfig();
+
+        public static void Show(IList<LoadGraphType> types)
+        {
+            Program.AddChildForm(CreateForm(new LoadResult(), types, null));
+        }
+
+        public static Form CreateForm(LoadResult result, IList<LoadGraphType> types, AppDashboardSeq seq)
+        {
+            Config = result.Config;
+            return new LoadResultForm(result, types.ToList(), seq ?? new AppDashboardSeq());
+        }
+
+        /// <summary>The view of a graph type: operation spans for the operation graphs, load statistics for the rest.</summary>
+        internal static LoadViewBase CreateView(LoadGraphType type)
+        {
+            return type.EqualsAny(LoadGraphType.Today, LoadGraphType.OperationRate, LoadGraphType.Maintenance, LoadGraphType.StopReason)
+                ? new OperationView()
+                : new LoadView();
+        }
+    }
+}
