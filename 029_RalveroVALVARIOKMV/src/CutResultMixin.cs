@@ -9,9 +9,10 @@ namespace Ralvero.VALVARIO.KMV
     {
         /// <summary>
         /// Reads the cycle of mcId that started at cutBeginDate into result and shows it in a cut
-        /// result screen on the given path and tool. mcIndex -1: the result's own machine.
+        /// result screen on the given path and tool. Every caller passes -1 as index; the screen
+        /// does not use it.
         /// </summary>
-        public static void Show(CutResult result, DateTime cutBeginDate, int toolNo, string mcId, int mcIndex, int pathIndex)
+        public static void Show(CutResult result, DateTime cutBeginDate, int toolNo, string mcId, int index, int pathIndex)
         {
             using (var reader = new CutResultFileReader(cutBeginDate))
             {

@@ -70,6 +70,7 @@ namespace Steema.TeeChart.Drawing
         public int Width { get; set; } = 3;
         public int Height { get; set; } = 3;
         public Color Color { get; set; } = Color.DarkGray;
+        public ChartBrush Brush { get; } = new ChartBrush();
     }
 
     /// <summary>
