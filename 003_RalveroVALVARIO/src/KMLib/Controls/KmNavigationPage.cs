@@ -10,6 +10,14 @@ namespace Ralvero.VALVARIO.KMLib.Controls
     /// </summary>
     public class KmNavigationPage : UserControl
     {
+        /// <summary>The page's contents go here.</summary>
+        protected Panel pnlMain = new Panel { Dock = DockStyle.Fill, Name = "pnlMain" };
+
+        public KmNavigationPage()
+        {
+            Controls.Add(pnlMain);
+        }
+
         /// <summary>The frame that shows the page; null while it is not shown.</summary>
         public NavigationFrame NavigationFrame => Parent as NavigationFrame;
 
