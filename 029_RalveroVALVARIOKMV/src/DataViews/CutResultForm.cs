@@ -15,9 +15,9 @@ namespace Ralvero.VALVARIO.KMV.DataViews
     /// </summary>
     public class CutResultForm : MdiChildFormBase
     {
-        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly DateTimePicker dtpCutBegin = new DateTimePicker { Dock = DockStyle.Top, Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy/MM/dd HH:mm:ss" };
-        readonly Button btnSearch = new Button { Dock = DockStyle.Top, Text = "OK" };
+        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Left, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
+        readonly DateTimePicker dtpCutBegin = new DateTimePicker { Dock = DockStyle.Left, Width = 200, Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy/MM/dd HH:mm:ss" };
+        readonly Button btnSearch = new Button { Dock = DockStyle.Left, Text = "OK" };
         readonly DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
 
         public CutResultForm() : this(new CutResultSeq())
@@ -27,10 +27,11 @@ namespace Ralvero.VALVARIO.KMV.DataViews
         public CutResultForm(CutResultSeq seq)
         {
             Seq = seq;
-            Controls.Add(dgv);
-            Controls.Add(btnSearch);
-            Controls.Add(dtpCutBegin);
-            Controls.Add(cboMc);
+            ConfigPanelVisible = false;
+            pnlMain.Controls.Add(dgv);
+            pnlTool.Controls.Add(btnSearch);
+            pnlTool.Controls.Add(dtpCutBegin);
+            pnlTool.Controls.Add(cboMc);
             if (Program.IsDesignMode) return;
 
             Gui.Init(this);
@@ -42,13 +43,15 @@ namespace Ralvero.VALVARIO.KMV.DataViews
 
         public CutResultSeq Seq { get; }
 
+        bool searchEnabled;
+
         /// <summary>Offers the machine and cycle choice; the machine list is read when it is first shown.</summary>
         public bool SearchEnabled
         {
-            get => cboMc.Visible;
+            get => searchEnabled;
             set
             {
-                cboMc.Visible = dtpCutBegin.Visible = btnSearch.Visible = value;
+                searchEnabled = ToolPanelVisible = value;
                 if (value && cboMc.Items.Count == 0 && !Program.IsDesignMode)
                 {
                     cboMc.Items.AddRange(Program.DbManager.GetMcList(false, true, false, false, true).ToArray());

@@ -19,9 +19,9 @@ namespace Ralvero.VALVARIO.KMV.LoadResultForms
     /// </summary>
     public class LoadResultForm : MdiChildFormBase
     {
-        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly DateTimePicker dtpBegin = new DateTimePicker { Dock = DockStyle.Top };
-        readonly DateTimePicker dtpEnd = new DateTimePicker { Dock = DockStyle.Top };
+        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Left, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
+        readonly DateTimePicker dtpBegin = new DateTimePicker { Dock = DockStyle.Left };
+        readonly DateTimePicker dtpEnd = new DateTimePicker { Dock = DockStyle.Left };
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         readonly List<LoadViewBase> views = new List<LoadViewBase>();
 
@@ -30,10 +30,11 @@ namespace Ralvero.VALVARIO.KMV.LoadResultForms
             Result = result;
             Types = types;
             DashboardSeq = seq;
-            Controls.Add(tabs);
-            Controls.Add(dtpEnd);
-            Controls.Add(dtpBegin);
-            Controls.Add(cboMc);
+            ConfigPanelVisible = false;
+            pnlMain.Controls.Add(tabs);
+            pnlTool.Controls.Add(dtpEnd);
+            pnlTool.Controls.Add(dtpBegin);
+            pnlTool.Controls.Add(cboMc);
             if (Program.IsDesignMode) return;
 
             Text = types.First().Name();

@@ -11,14 +11,15 @@ namespace Ralvero.VALVARIO.KMV.McOperationViews
     /// <summary>The realtime operating status screen: the operation view of the machine chosen at the top.</summary>
     public class McOperationViewForm : MdiChildFormBase
     {
-        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
+        readonly ComboBox cboMc = new ComboBox { Dock = DockStyle.Left, Width = 250, DropDownStyle = ComboBoxStyle.DropDownList };
         readonly OperationView view = new OperationView { Dock = DockStyle.Fill };
 
         public McOperationViewForm(OperationViewSeq seq)
         {
             Seq = seq;
-            Controls.Add(view);
-            Controls.Add(cboMc);
+            ConfigPanelVisible = false;
+            pnlMain.Controls.Add(view);
+            pnlTool.Controls.Add(cboMc);
             if (Program.IsDesignMode) return;
 
             Gui.Init(this);

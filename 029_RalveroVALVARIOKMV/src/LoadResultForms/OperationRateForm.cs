@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using Ralvero.VALVARIO.KMLib.AppDashBoards;
 using Ralvero.VALVARIO.KMLib.Work;
-using Ralvero.VALVARIO.KMV.LoadResultForms;
 using GalleVio.LoadViews;
 
-namespace Ralvero.VALVARIO.KMV.DataViews
+namespace Ralvero.VALVARIO.KMV.LoadResultForms
 {
     /// <summary>The operation rate: a load result screen of the operation rate graph.</summary>
     public class OperationRateForm : LoadResultForm

@@ -7,9 +7,10 @@ using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.AppDashBoards;
 using Ralvero.VALVARIO.KMLib.Work;
 using Ralvero.VALVARIO.KMV.Controls;
+using Ralvero.VALVARIO.KMV.LoadResultForms;
 using GalleVio.LoadViews;
 
-namespace Ralvero.VALVARIO.KMV.LoadResultForms
+namespace Ralvero.VALVARIO.KMV
 {
     /// <summary>
     /// Opens the load result screens. Config is the configuration of the result shown last; the
