@@ -33,7 +33,7 @@ namespace Ralvero.VALVARIO.KMV
             var mcs = Program.DbManager.GetMcList(true,true,false,false,true);
             // Closing the selector without a choice cancels the operation, so Mc is never left
             // null by this method.
-            Mc = MachineInfoMixIn.SelectItem(mcs.ToList(), Form, Mc, syazaiOnly: true).IfNullThenCancel();
+            Mc = MachineInfoMixIn.SelectItem(mcs.ToList(), Form, Mc).IfNullThenCancel();
         }
 
         public override void Register(LatLng latLng)
