@@ -17,9 +17,9 @@ namespace Ralvero.VALVARIO.KMV.Forms {
         : ConfigCtlBase
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.ImageJudgeSearchCondition>
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.AggregateSearchCondition>
-        , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.CraneInspectionSearchCondition>
+        , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.CraneInspectionSearchCondition>
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.HobSearchCondition>
-        , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.ConsumableChangeSearchCondition>
+        , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.ConsumableChangeSearchCondition>
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.ProcessRecordSearchCondition>        
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.McIndicatorDataSearchCondition>
         , IHistoryDataSearchConditionEditor<GalleVio.AzureDb.SearchConditions.PhotoSearchCondition>

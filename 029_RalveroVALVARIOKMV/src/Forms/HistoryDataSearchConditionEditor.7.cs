@@ -4,7 +4,6 @@ using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMV.Configs;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;
-using Ralvero.VALVARIO.KMV.Enums;
 using GalleVio;
 using GalleVio.Enums;
 using GalleVio.AzureDb;

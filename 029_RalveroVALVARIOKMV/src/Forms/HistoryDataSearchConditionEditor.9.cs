@@ -12,6 +12,7 @@ using GalleVio.SqlServerModel;
 using Ralvero.Common.Data;
 using GalleVio.KaizenApps;
 using GalleVio.AzureDb.SearchConditions;
+using GalleVio.AzureDb.SearchConditions.Plugin;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.Common.UI;
 using Ralvero.Common;

@@ -17,7 +17,6 @@ namespace Ralvero.VALVARIO.KMV.Forms
 	using System.Threading;
     using Ralvero.Common;
     using Ralvero.Common.Data;
-	using Enums;
     using System.Threading.Tasks;
     using DataSources;
 	using KMLib;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GalleVio.AzureDb.SearchConditions.Plugin;
 namespace GalleVio.AzureDb.SearchConditions
 {
     public class CuttingChipsChangeSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
@@ -13,8 +14,8 @@ namespace GalleVio.AzureDb.SearchConditions
         public List<string> SelectedPartsNameList { get; set; }
         public bool ProgramNameFilterEnabled { get; set; }
         public List<string> SelectedProgramNameList { get; set; }
-        public List<int> SelectedMajorCategoryList { get; set; }
-        public List<int> SelectedMinorCategoryList { get; set; }
+        public SearchConditionInfo<List<int>> SelectedMajorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> SelectedMinorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
         public bool WorkPartsNoFilterEnabled { get; set; }
         public List<string> SelectedWorkPartsNoList { get; set; }
         public bool ProcessNameFilterEnabled { get; set; }

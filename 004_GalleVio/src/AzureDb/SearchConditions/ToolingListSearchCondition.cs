@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GalleVio.AzureDb.SearchConditions.Plugin;
 namespace GalleVio.AzureDb.SearchConditions
 {
     public class ToolingListSearchCondition : SearchConditionBase
@@ -8,10 +9,10 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool UsedToolFilterEnabled { get; set; }
         /// <summary>Whether used tools, unused tools or both are searched.</summary>
         public List<bool> SelectedUsedToolFilter { get; set; }
-        public List<int> SelectedMajorCategoryList { get; set; }
-        public List<int> SelectedMinorCategoryList { get; set; }
-        public List<int> ToolManufactures { get; set; }
-        public List<int> SelectedToolMaterialList { get; set; }
+        public SearchConditionInfo<List<int>> SelectedMajorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> SelectedMinorCategoryList { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> ToolManufactures { get; set; } = new SearchConditionInfo<List<int>>();
+        public SearchConditionInfo<List<int>> SelectedToolMaterialList { get; set; } = new SearchConditionInfo<List<int>>();
         public bool ModelNoFilterEnabled { get; set; }
         public List<string> ModelNoFilterList { get; set; }
         public bool ArborModelNoFilterEnabled { get; set; }
