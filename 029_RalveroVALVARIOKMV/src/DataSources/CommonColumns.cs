@@ -44,5 +44,44 @@ namespace Ralvero.VALVARIO.KMV.DataSources
             JudgeType = x.JudgeType,
             JudgeResult = x.JudgeResult,
         };
+
+        public static AggregateColumns ToColumns(this GalleVio.Aggregate x) => new AggregateColumns
+        {
+            McId = x.McId,
+            AggregateFrom = x.AggregateFrom,
+        };
+
+        public static AiAlarmColumns ToColumns(this AiAlarm x) => new AiAlarmColumns();
+
+        public static AlarmColumns ToColumns(this Alarm x) => new AlarmColumns();
+
+        public static CuttingChipsChangeColumns ToColumns(this CuttingChipsChange x) => new CuttingChipsChangeColumns();
+
+        public static CuttingCondition2Columns ToColumns(this CuttingCondition3 x) => new CuttingCondition2Columns();
+
+        public static McIndicatorDataColumns ToColumns(this McIndicatorData x) => new McIndicatorDataColumns();
+
+        public static MeasStartEndColumns ToColumns(this MeasStartEnd x) => new MeasStartEndColumns();
+
+        public static ProcessEndColumns ToColumns(this ProcessEnd x) => new ProcessEndColumns
+        {
+            StartDate = x.StartDate,
+            WorkPartsNo = x.WorkPartsNo,
+        };
+
+        public static ProcessPauseColumns ToColumns(this ProcessPause x) => new ProcessPauseColumns();
+
+        public static ProcessStartColumns ToColumns(this ProcessStart x) => new ProcessStartColumns
+        {
+            McId = x.McId,
+        };
+
+        public static ProcessStopColumns ToColumns(this ProcessStop x) => new ProcessStopColumns();
+
+        public static ProductionVolumeColumns ToColumns(this ProductionVolume x) => new ProductionVolumeColumns();
+
+        public static ToolingColumns ToColumns(this GalleVio.SqlServerModel.ToolingList x) => new ToolingColumns();
+
+        public static WeldingConditionColumns ToColumns(this WeldingCondition x) => new WeldingConditionColumns();
     }
 }

@@ -10,7 +10,6 @@ using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;
-using Ralvero.VALVARIO.KMVL.DataColumns;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;

@@ -11,7 +11,6 @@ using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMV.Controls;
 using Ralvero.VALVARIO.KMV.DataSources;
 using Ralvero.VALVARIO.KMVL;
-using Ralvero.VALVARIO.KMVL.DataColumns;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;

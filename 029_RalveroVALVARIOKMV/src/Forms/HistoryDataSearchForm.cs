@@ -23,7 +23,6 @@ namespace Ralvero.VALVARIO.KMV.Forms
     using KMLib.AppDashBoards;
     using KMLib.Work;
     using Controls;
-    using DataColumns;
 	using Columns;
     using KMLL;
     using KMLL.Configs;

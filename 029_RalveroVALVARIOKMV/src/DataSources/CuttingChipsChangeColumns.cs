@@ -1,0 +1,18 @@
+using Ralvero.VALVARIO.KMLib.ToolRelated;
+using System;
+using Ralvero.VALVARIO.KMV.Columns;
+
+namespace Ralvero.VALVARIO.KMV.DataSources
+{
+    public class CuttingChipsChangeColumns : ColumnsBase, IMcColumns
+    {
+        public string McId { get; set; } = "";
+
+        public static ToolInfos ToolInfos { get; set; }
+
+        [GridDisplay(IsDisplay = true, IsSortEnable = true, ColumnOrder = 1, Resource = nameof(Date))]
+        public DateTime Date { get; set; }
+
+        public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
+    }
+}

@@ -1,0 +1,11 @@
+using Ralvero.VALVARIO.KMV.Columns;
+
+namespace Ralvero.VALVARIO.KMV.DataSources
+{
+    public class WeldingConditionColumns : ColumnsBase, IMcColumns
+    {
+        public string McId { get; set; } = "";
+
+        public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
+    }
+}
