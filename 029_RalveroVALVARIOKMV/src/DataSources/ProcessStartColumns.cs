@@ -6,6 +6,9 @@ namespace Ralvero.VALVARIO.KMV.DataSources
     {
         public string McId { get; set; } = "";
 
+        /// <summary>The row as an end row, for the checks that work on end rows.</summary>
+        public ProcessEndColumns ToEndColmuns() => new ProcessEndColumns { McId = McId };
+
         public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
     }
 }

@@ -13,6 +13,7 @@ using GalleVio;
 using GalleVio.Ai;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
+using Ralvero.VALVARIO.MideRa.Ai;
 using GalleVio.SqlServerModel;
 
 namespace Ralvero.VALVARIO.KMV.Forms

@@ -57,13 +57,13 @@ IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>
             condition.WireDiameterEnabled = this.chkWireDiameter.Checked;
             // Unlike the name filters above, the selection here is stored even when the checkbox
             // is off; WireDiameterEnabled is what marks whether it applies.
-            condition.WireDiameteres = this.wireDiameteres.SelectedItems<string>();
+            condition.WireDiameteres = this.wireDiameteres.SelectedItems<double>();
             condition.WireTypeEnabled = this.chkWireType.Checked;
             condition.WireTypeNames = this.wireTypes.SelectedItems<string>();
             condition.GasEnabled = this.chkGas.Checked;
             condition.GasNames = this.gases.SelectedItems<string>();
             condition.ProtrudingLengthEnabled = this.chkProtrudingLength.Checked;
-            condition.ProtrudingLengths = this.protrudingLengths.SelectedItems<string>();
+            condition.ProtrudingLengths = this.protrudingLengths.SelectedItems<double>();
             condition.TorchNameEnabled = this.chkTorchName.Checked;
             condition.TorchNames = this.chkTorchName.Checked ? this.SelectedTorchNames.ToList() : new List<string>();
             condition.LabelEnabled = this.chkLabel.Checked;

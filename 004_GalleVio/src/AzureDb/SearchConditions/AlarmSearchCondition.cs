@@ -10,7 +10,7 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool AlarmContentFilterEnabled { get; set; }
         public List<string> SelectedAlarmContentList { get; set; }
         public bool AbnormalityFilterEnabled { get; set; }
-        public List<string> SelectedAbnormalityList { get; set; }
+        public List<bool> SelectedAbnormalityList { get; set; }
         /// <summary>The date range runs forward.</summary>
         public bool Valid => FromDate <= ToDate;
     }

@@ -14,7 +14,7 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool ToolTypeFileterEnabled { get; set; }
         public List<string> SelectedToolTypeList { get; set; }
         public bool LubricationPresenceFilterEnabled { get; set; }
-        public List<string> SelectedLubricationPresenceList { get; set; }
+        public List<bool> SelectedLubricationPresenceList { get; set; }
         public bool MaterialFilterEnabled { get; set; }
         public List<string> SelectedMaterialList { get; set; }
         public List<string> SelectedMaterialRawList { get; set; }
@@ -26,7 +26,7 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool ToolIdFilterEnabled { get; set; }
         public List<string> SelectedToolIdList { get; set; }
         public bool CuttingRoughnessFilterEnabled { get; set; }
-        public List<string> SelectedCuttingRoughnessList { get; set; }
+        public List<int> SelectedCuttingRoughnessList { get; set; }
         public bool WorkPartsNoFilterEnabled { get; set; }
         public List<string> SelectedWorkPartsNoList { get; set; }
         public bool WorkPartsNameFilterEnabled { get; set; }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ralvero.Common.Data;
 namespace GalleVio.AzureDb.SearchConditions
 {
     public class WeldingConditionSearchCondition : SearchConditionBase
@@ -22,20 +23,23 @@ namespace GalleVio.AzureDb.SearchConditions
         public bool JointLabelEnabled { get; set; }
         public List<string> JointLabels { get; set; }
         public bool WeldCurrentEnabled { get; set; }
-        public double WeldCurrentMin { get; set; }
-        public double WeldCurrentMax { get; set; }
+        public int WeldCurrentMin { get; set; }
+        public int WeldCurrentMax { get; set; }
         public bool WireFeedRateEnabled { get; set; }
         public double WireFeedRateMin { get; set; }
         public double WireFeedRateMax { get; set; }
         public bool RobotBaseBEnabled { get; set; }
         public double InvertedRobotBaseBMin { get; set; }
         public double InvertedRobotBaseBMax { get; set; }
+        public Range<double> InvertedRobotBaseBRange { get; set; } = Range.New<double>(0, 999999.9999, 0.0001);
         public bool WeldingWeightEnabled { get; set; }
         public double WeldingWeightMin { get; set; }
         public double WeldingWeightMax { get; set; }
+        public Range<double> WeldingWeightRange { get; set; } = Range.New<double>(0, 999999.9999, 0.0001);
         public bool LegLengthEnabled { get; set; }
         public double LegLengthMin { get; set; }
         public double LegLengthMax { get; set; }
+        public Range<double> LegLengthRange { get; set; } = Range.New<double>(0, 999999.9999, 0.0001);
         public List<string> WireTypes { get; set; }
         public List<string> Gases { get; set; }
     }
