@@ -218,7 +218,7 @@ public partial class HistoryDataSearchConditionEditor : ConfigCtlBase,
 				? x => true : default(Func<IMachineInfoLite, bool>);
 			// The detail view is used only when two or more major types are allowed.
 			var detail = (majorTypes.Count >= 2);
-			var itemList = items.SelectItems(this, SelectedMcInfos, false, isDetail: detail, noLoggers: filter);
+			var itemList = items.SelectItems(this, SelectedMcInfos, false, majorTypeSelectEnable: detail, selectFilter: filter);
 			// An empty result keeps the previous machine selection and raises no change.
 			if (itemList.Count <= 0) {
 				return;
