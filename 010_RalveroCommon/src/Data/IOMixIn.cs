@@ -36,15 +36,6 @@ namespace Ralvero.Common.Data
     {
         public static FileInfo GetFile(this DirectoryInfo dir, string name) => new FileInfo(Path.Combine(dir.FullName, name));
 
-        /// <summary>A folder chosen in the folder dialog, starting at dir; null when cancelled.</summary>
-        public static DirectoryInfo SelectDir(this DirectoryInfo dir, System.Windows.Forms.IWin32Window owner)
-        {
-            using (var dialog = new System.Windows.Forms.FolderBrowserDialog { SelectedPath = dir?.FullName ?? "" })
-            {
-                return dialog.ShowDialog(owner) == System.Windows.Forms.DialogResult.OK ? new DirectoryInfo(dialog.SelectedPath) : null;
-            }
-        }
-
         public static void DeleteIfExists(this DirectoryInfo dir, bool recursive)
         {
             dir.Refresh();

@@ -651,7 +651,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 		private void HistoryDataSearchForm_Load(object sender, System.EventArgs e)
         {
             CuttingCondition2Columns.ToolInfos = Program.DbManager.ToolInfos;
-            CuttingCondition2Columns.WorkMaterials = Program.DbManager.GetWorkMaterialList();
+            CuttingCondition2Columns.WorkMaterials = Program.DbManager.GetWorkMaterialList(false);
             CuttingChipsChangeColumns.ToolInfos = Program.DbManager.ToolInfos;
             ToolingColumns.ToolInfos = Program.DbManager.ToolInfos;
             PhotoColumns.ToolInfos = Program.DbManager.ToolInfos;
