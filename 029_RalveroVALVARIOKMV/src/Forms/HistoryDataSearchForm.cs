@@ -17,14 +17,12 @@ namespace Ralvero.VALVARIO.KMV.Forms
 	using System.Threading;
     using Ralvero.Common;
     using Ralvero.Common.Data;
-	using Enums;
     using System.Threading.Tasks;
     using DataSources;
 	using KMLib;
     using KMLib.AppDashBoards;
     using KMLib.Work;
     using Controls;
-    using DataColumns;
 	using Columns;
     using KMLL;
     using KMLL.Configs;
@@ -653,7 +651,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 		private void HistoryDataSearchForm_Load(object sender, System.EventArgs e)
         {
             CuttingCondition2Columns.ToolInfos = Program.DbManager.ToolInfos;
-            CuttingCondition2Columns.WorkMaterials = Program.DbManager.GetWorkMaterialList();
+            CuttingCondition2Columns.WorkMaterials = Program.DbManager.GetWorkMaterialList(false);
             CuttingChipsChangeColumns.ToolInfos = Program.DbManager.ToolInfos;
             ToolingColumns.ToolInfos = Program.DbManager.ToolInfos;
             PhotoColumns.ToolInfos = Program.DbManager.ToolInfos;
