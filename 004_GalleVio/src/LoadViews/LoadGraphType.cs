@@ -14,14 +14,15 @@ namespace GalleVio.LoadViews
         OperatingStatusDetail,
         LoadFactor,
         Today,
-        StopReason,
         Ope,
         MachineToolNames,
-        MachineTool,
         MachineComparison,
         Load,
         CycleCountAndTotalCutTimeMccaCountUp,
         Bar,
-        AddedValue,
+        // The menu's names of the time chart, the production volume and the operating-status detail (stop reasons first).
+        MachineTool = TimeChart,
+        AddedValue = ProductVolume,
+        StopReason = OperatingStatusDetail,
     }
 }
