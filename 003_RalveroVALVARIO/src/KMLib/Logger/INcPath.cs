@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using Ralvero.VALVARIO.KMLib.Work;
 
