@@ -244,6 +244,13 @@ namespace Ralvero.VALVARIO.KMLib {
     public static void AddLog( MethodInfoLite method, string msg, bool err = false ) {
       Log.Add( method, msg, err );
     }
+    public static void AddLog( MethodInfoLite method ) {
+      Log.Add( method, "" );
+    }
+    /// <summary> values (an anonymous object) is logged as its dump "name=value ..." </summary>
+    public static void AddLog( MethodInfoLite method, object values ) {
+      Log.Add( method, values.GetDump() );
+    }
 
     /// <summary> DetailLogがtrueの時アプリケーションログ(Log.txt)にメッセージを追加する </summary>
     public static void AddDetailLog(string msg) {
