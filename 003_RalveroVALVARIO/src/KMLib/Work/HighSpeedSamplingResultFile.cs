@@ -11,15 +11,10 @@ using ITU = Ralvero.Common.UI;
 using KMR = Ralvero.VALVARIO.KMLib.App;
 using KMD = Ralvero.VALVARIO.KMLib;
 
-using IMM = Ralvero.Common.Data.EPPlusMixIn;
-using KDM = Ralvero.Common.Data.KeyValuePairMixIn;
-using KDOMM = Ralvero.Common.Data.KeyValuePairMixIn;
-using MM = GalleVio.MachineMajorTypeMixIn;
-using SSMM = GalleVio.SqlServerModel.StringMixIn;
-using MKUM = GalleVio.KomtrecMasterUPSettings.MachineKindsTypesMixIn;
-using KMM = Ralvero.VALVARIO.KMLib.MachineInfoMixIn;
-using ML = Ralvero.VALVARIO.KMLib.Mc;
-using MPDM = GalleVio.SqlServerModel.MachineProgramDataMixIn;
+using Ralvero.Common;
+using Ralvero.Common.Data;
+using Ralvero.Common.Data.EPPlus;
+using GalleVio.HighSampling;
 using Ionic.Zlib;
 
 #nullable enable
@@ -435,7 +430,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
                 // both also share a base name. ToUniqueName keeps them from overwriting each
                 // other.
                 var fileNameTmp = $"HighSpeedSampling_{cutResult.BeginDate.ToYYYYMMDD(true)}{cutResult.BeginDate.ToHHMMSS(true)}_{mcInfo.Name}_{settingName}.{ResultFile.Ext}".ToValidFileName();
-                var fileName = dir.GetFile(fileNameTmp).ToUniqueName(true);
+                var fileName = dir.GetFile(fileNameTmp).ToUniqueName();
                 ResultFile.Output(cutResult, fileName);
             }
         }
