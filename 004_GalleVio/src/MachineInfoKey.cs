@@ -38,6 +38,13 @@ namespace GalleVio
         /// <summary>Axis added to the cut path graph, and whether its values count upward.</summary>
         public string CutPathAddAxisName { get; set; } = "";
         public bool CutPathAddAxisIsPlus { get; set; } = true;
+        /// <summary>Shares its work process with other machines (their schedules come from the database).</summary>
+        public bool SameWorkProcessMc { get; set; }
+        public bool IsRemoteCameraEnabled { get; set; }
+        /// <summary>The NC's least input increment and its unit switches, as the logger reads them from the NC.</summary>
+        public GalleVio.Enums.NcMinimumUnitType NcMinimumUnit { get; set; }
+        public bool DPI_Fanuc { get; set; }
+        public bool IPR_IESP { get; set; }
 
         /// <summary>Wire diameters [mm] a welder can be set to.</summary>
         public static List<double> AllWireDiameters { get; } = new List<double> { 0.8, 0.9, 1.0, 1.2, 1.4, 1.6 };
@@ -81,6 +88,11 @@ namespace GalleVio
                 ret.Add(x => x.ToolLifeMacroLinkEnable, false);
                 ret.Add(x => x.CutPathAddAxisName, "");
                 ret.Add(x => x.CutPathAddAxisIsPlus, true);
+                ret.Add(x => x.SameWorkProcessMc, false);
+                ret.Add(x => x.IsRemoteCameraEnabled, false);
+                ret.Add(x => x.NcMinimumUnit, default(GalleVio.Enums.NcMinimumUnitType));
+                ret.Add(x => x.DPI_Fanuc, false);
+                ret.Add(x => x.IPR_IESP, false);
                 return ret;
             }
         }
