@@ -1,4 +1,5 @@
 using System;
+using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.KMLib.AppDashBoards
 {
@@ -8,13 +9,13 @@ namespace Ralvero.VALVARIO.KMLib.AppDashBoards
     public class AppDashboardSeq
     {
         /// <summary> アプリの設定。CreateConfig で作られ、LoadConfigAct で保存値が読み込まれる。 </summary>
-        public object Config { get; private set; }
+        public ConfigBase Config { get; private set; }
 
         /// <summary> 保存された設定を Config へ読み込む。ダッシュボード側が設定する。 </summary>
         public Action LoadConfigAct { get; set; } = () => { };
 
         /// <summary> アプリが使う設定。既定は Config。 </summary>
-        public Func<object> GetAppConfig { get; set; }
+        public Func<ConfigBase> GetAppConfig { get; set; }
 
         /// <summary> ダッシュボードからの更新要求をアプリへ渡す </summary>
         public Action<UpdateActionArgs> UpdateAction { get; set; } = _ => { };
@@ -28,7 +29,7 @@ namespace Ralvero.VALVARIO.KMLib.AppDashBoards
         }
 
         /// <summary> まだ設定がなければ create で作る </summary>
-        public void CreateConfig(Func<object> create)
+        public void CreateConfig(Func<ConfigBase> create)
         {
             if (Config == null) { Config = create(); }
         }
