@@ -103,6 +103,6 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances.Ctrls
             }
         }
 
-        private static string ResStr(int no) => App.ResStr.Get(nameof(ConfirmResultItemCtrl), no);
+        private static string ResStr(int no) => App.ResStr.Get("ConfirmResultItemCtrl", no);
     }
 }
