@@ -22,6 +22,12 @@ namespace Ralvero.Tests.KMLL
             server.Start();
             var before = Environment.GetEnvironmentVariable("GALLEVIO_SERVER_URL");
             Environment.SetEnvironmentVariable("GALLEVIO_SERVER_URL", server.Url);
+            // The build places the logger plug-ins (006) in <logger exe dir>/Plugins.
+            var exeDir = Directory.CreateDirectory(Path.Combine(dir, "exe")).FullName;
+            var plugin = Path.Combine(RepoDir(), "025_RalveroVALVARIOKMLL", "bin", "Debug", "Plugins", "Ralvero.VALVARIO.RemoteCameraTriggerPlugin.dll");
+            File.Copy(plugin, Path.Combine(Directory.CreateDirectory(Path.Combine(exeDir, "Plugins")).FullName, Path.GetFileName(plugin)));
+            var exeDirBefore = Program.Config.ExeDir;
+            Program.Config.ExeDir = exeDir;
             try
             {
                 Program.Start("mcuser", "pw", "mc1");
@@ -29,13 +35,22 @@ namespace Ralvero.Tests.KMLL
                 Assert.Equal(("mc1", false), (Program.Service.McId, Program.Service.IsViewer));
                 Assert.Same(Program.Service, Program.Logger.Service);
                 Assert.Same(Program.Logger, Ralvero.VALVARIO.LoggerPluginBase.Program.Logger);
+                Assert.Equal("Ralvero.VALVARIO.RemoteCameraTriggerPlugin", Assert.Single(Program.LoggerPlugins).Name);
             }
             finally
             {
                 Program.End();
+                Program.Config.ExeDir = exeDirBefore;
                 Environment.SetEnvironmentVariable("GALLEVIO_SERVER_URL", before);
             }
             Assert.Null(Program.Service);
+        }
+
+        static string RepoDir()
+        {
+            var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(d.FullName, "Ralvero.sln"))) d = d.Parent;
+            return d.FullName;
         }
     }
 }
