@@ -95,6 +95,8 @@ namespace Ralvero.Valvario.KMC
 
         public UserLocation GetUserLocation() => Get<UserLocation>(nameof(UserLocation), OperationUserName) ?? new UserLocation();
         public List<WorkMaterial> GetDbWorkMaterials() => Find<WorkMaterial>(nameof(WorkMaterial));
+        public List<LoggerTool> GetLoggerTools(string mcId) => Find<LoggerTool>(nameof(LoggerTool), new { McId = mcId });
+        public List<UsageInfo> GetUsageInfos() => Find<UsageInfo>(nameof(UsageInfo));
         public List<UserUsageMaterial> GetMaterialUsageList() => Find<UserUsageMaterial>(nameof(UserUsageMaterial), new { User = OperationUserName });
         public List<WorkMaterialCategory> GetAllWorkCategory() => Find<WorkMaterialCategory>(nameof(WorkMaterialCategory));
         public void AddCustomWorkMaterial(WorkMaterial material)

@@ -63,7 +63,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             {
                 var items2 = Program.PluginMng.GetDefaultFavoriteMenuItems().ToList();
                 items2.Add(CurrentOperationMenuItem);
-                items2.Sort(x => x.PriorityNo);
+                items2.Sort((x, y) => x.PriorityNo.CompareTo(y.PriorityNo));
 
                 foreach (var item in items2)
                 {

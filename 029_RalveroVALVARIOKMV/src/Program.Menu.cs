@@ -1,0 +1,22 @@
+using Ralvero.Common.Data;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMV.Configs;
+
+namespace Ralvero.VALVARIO.KMV
+{
+    /// <summary>The members the main menu needs.</summary>
+    public static partial class Program
+    {
+        public static DevMng DevMng { get; } = new DevMng();
+
+        public static AdminFunctionsSeq AdminFunctionsSeq { get; } = new AdminFunctionsSeq();
+
+        /// <summary>The automatic export settings, written with the viewer's other settings.</summary>
+        public static HistoryExportConfig HistoryExportConfig => EditedConfig.HistoryExport;
+
+        /// <summary>The bottleneck process search of the menu (its last condition).</summary>
+        public static NeckProcessConfig MenuNeckProcessConfig { get; } = new NeckProcessConfig();
+
+        public static void AddLog(MethodInfoLite method, string msg, bool err = false) => App.AddLog(method, msg, err);
+    }
+}
