@@ -24,6 +24,7 @@ namespace Ralvero.VALVARIO.KMV
             {
                 form.Controls.Add(ctrl);
                 form.Controls.Add(pnlMenu);
+                ctrl.Init();
                 ctrl.ConfigToCtl();
 
                 if (form.ShowDialog(Program.MainForm).IsOk())

@@ -71,6 +71,16 @@ namespace Ralvero.VALVARIO.KMV.Controls.Configs
         #region メソッド
 
         /// <summary>
+        /// Links the controls to the Config set before; of the settings shown, the viewer's Config
+        /// holds the on-screen keyboard switch.
+        /// </summary>
+        public override void Init()
+        {
+            this.Flow = new EditorFlow<Config>(this.Config);
+            this.Flow.Add(this.bolKeybordAutoPop, x => x.App.EnableAutoDisplaySoftKey);
+        }
+
+        /// <summary>
         /// 設定値の読み込み
         /// </summary>
         public override void ConfigToCtl()
