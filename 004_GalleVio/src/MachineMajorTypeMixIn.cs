@@ -40,6 +40,8 @@ namespace GalleVio
         public static int PmcAddressCount(this MachineMajorType type) => type.IsMc() ? McPmcAddressCount : 0;
         public static bool ToolSupport(this MachineMajorType type) => type.IsMcGroup();
         public static bool MacroVariableSupport(this MachineMajorType type) => type.IsMc();
+        /// <summary>Only NC machine tools report feed/spindle overrides.</summary>
+        public static bool SpeedOverrideSupport(this MachineMajorType type) => type.IsMc();
         /// <summary>Welders number their logs (LogNo); machine tools do not.</summary>
         public static bool LogNoSupport(this MachineMajorType type) => type.IsWelderGroup();
     }

@@ -69,6 +69,9 @@ namespace Ralvero.Common.UI
         /// <summary>The row's cell in the column.</summary>
         public static DataGridViewCell Cell(this DataGridViewRow row, DataGridViewColumn column) => row.Cells[column.Index];
 
+        /// <summary>The column's cell in the row at rowIndex.</summary>
+        public static DataGridViewCell Cell(this DataGridViewColumn column, int rowIndex) => column.DataGridView.Rows[rowIndex].Cells[column.Index];
+
         /// <summary>Sets ReadOnly and shows a read-only cell on the control color and an editable one on the window color.</summary>
         public static void SetReadOnly(this DataGridViewCell cell, bool readOnly, Color foreColor)
         {
