@@ -1,5 +1,3 @@
-using Ralvero.Common.Data;
-using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMV.Configs;
 
 namespace Ralvero.VALVARIO.KMV
@@ -16,7 +14,5 @@ namespace Ralvero.VALVARIO.KMV
 
         /// <summary>The bottleneck process search of the menu (its last condition).</summary>
         public static NeckProcessConfig MenuNeckProcessConfig { get; } = new NeckProcessConfig();
-
-        public static void AddLog(MethodInfoLite method, string msg, bool err = false) => App.AddLog(method, msg, err);
     }
 }
