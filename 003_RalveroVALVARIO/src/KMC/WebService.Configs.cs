@@ -82,7 +82,7 @@ namespace Ralvero.Valvario.KMC
                 var id = NewId();
                 Put("ObjectAiLearnImageFile", id, new { ImageId = id, args.ProjectId, Bytes = item.FileBytes });
                 Put(nameof(ObjectAiLearnImageConfig), id, Make<ObjectAiLearnImageConfig>(new {
-                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, UploadDate = args.UploadDate == default(DateTime) ? DateTime.Now : args.UploadDate }));
+                    ImageId = id, args.ProjectId, item.LocalFilePath, item.ImageSize, UploadDate = args.UploadDate == default(DateTimeOffset) ? DateTime.Now : args.UploadDate.LocalDateTime }));
             }
         }
 

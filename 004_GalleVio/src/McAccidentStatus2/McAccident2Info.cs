@@ -11,5 +11,6 @@ namespace GalleVio.McAccidentStatus2
         public string Id { get; set; }
         public DateTimeOffset RequestedDate { get; set; }
         public McAccident2Docs Docs { get; set; } = new McAccident2Docs();
+        public McAccident2Request Request { get; set; } = new McAccident2Request();
     }
 }

@@ -8,6 +8,6 @@ namespace GalleVio.ServiceArgses
         public List<AddObjectAiLearnImagesArgsItem> Images { get; set; } = new List<AddObjectAiLearnImagesArgsItem>();
         public string ProjectId { get; set; }
         /// <summary> The images' upload date; the time of the call when not given. </summary>
-        public DateTime UploadDate { get; set; }
+        public DateTimeOffset UploadDate { get; set; }
     }
 }

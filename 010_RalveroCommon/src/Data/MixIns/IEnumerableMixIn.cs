@@ -55,6 +55,7 @@ namespace Ralvero.Common.Data {
         }
 
         public static IEnumerable<(T1, T2)> Zip<T1, T2>(this IEnumerable<T1> items1, IEnumerable<T2> items2) => items1.Zip(items2, (a, b) => (a, b));
+        public static IEnumerable<(T1, T2)> Zip<T1, T2>(this (List<T1>, List<T2>) lists) => lists.Item1.Zip(lists.Item2);
         public static IEnumerable<(T1, T2, T3)> Zip<T1, T2, T3>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3) =>
             items1.Zip(items2, (a, b) => (a, b)).Zip(items3, (ab, c) => (ab.a, ab.b, c));
         public static IEnumerable<(T1, T2, T3, T4)> Zip<T1, T2, T3, T4>(this IEnumerable<T1> items1, IEnumerable<T2> items2, IEnumerable<T3> items3, IEnumerable<T4> items4) =>
