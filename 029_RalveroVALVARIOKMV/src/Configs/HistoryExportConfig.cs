@@ -20,7 +20,7 @@ namespace Ralvero.VALVARIO.KMV.Configs
         {
             Flow = new IniFlow<HistoryExportConfig>(this);
             Flow.Add(x => x.Enabled, false);
-            Flow.Add(x => x.Types);
+            Flow.Add(x => x.Types, () => new List<string>());
             Flow.Add(x => x.Folder, "");
         }
 

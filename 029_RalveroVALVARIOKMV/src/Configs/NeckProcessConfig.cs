@@ -19,7 +19,7 @@ namespace Ralvero.VALVARIO.KMV.Configs
         public NeckProcessConfig()
         {
             Flow = new IniFlow<NeckProcessConfig>(this);
-            Flow.Add(x => x.McIds);
+            Flow.Add(x => x.McIds, () => new List<string>());
             Flow.Add(x => x.FromDate, DateTime.Today.AddDays(-7));
             Flow.Add(x => x.ToDate, DateTime.Today.AddDays(1));
         }
