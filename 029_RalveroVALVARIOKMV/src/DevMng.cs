@@ -3,8 +3,8 @@ using System;
 namespace Ralvero.VALVARIO.KMV
 {
     /// <summary>
-    /// The state of the viewer's background work: the menu is usable only while it is not busy, and
-    /// redraws on every change.
+    /// The state of the viewer's device work: the menu is usable only while it is not busy, and
+    /// redraws on every change. The viewer itself starts no such work.
     /// </summary>
     public class DevMng
     {
@@ -13,17 +13,5 @@ namespace Ralvero.VALVARIO.KMV
         public bool IsBusy { get; private set; }
 
         public bool Terminating { get; private set; }
-
-        public void SetBusy(bool busy)
-        {
-            IsBusy = busy;
-            ChangeState?.Invoke(this, EventArgs.Empty);
-        }
-
-        public void Terminate()
-        {
-            Terminating = true;
-            ChangeState?.Invoke(this, EventArgs.Empty);
-        }
     }
 }
