@@ -29,6 +29,8 @@ namespace Microsoft.WindowsAPICodePack.Dialogs {
     public CommonFileDialogControlCollection Controls { get; } = new CommonFileDialogControlCollection();
     public bool OverwritePrompt { get; set; }
     public string DefaultExtension { get; set; } = "";
+    /// <summary> Adds DefaultExtension even to a name typed with another extension. </summary>
+    public bool AlwaysAppendDefaultExtension { get; set; }
     public string DefaultFileName { get; set; } = "";
     public string InitialDirectory { get; set; } = "";
     public string FileName { get; private set; } = "";
@@ -49,6 +51,10 @@ namespace Microsoft.WindowsAPICodePack.Dialogs {
         var result = owner == null ? dialog.ShowDialog() : dialog.ShowDialog(owner);
         if (result != DialogResult.OK) { return CommonFileDialogResult.Cancel; }
         FileName = dialog.FileName;
+        if (AlwaysAppendDefaultExtension && DefaultExtension != ""
+            && !FileName.EndsWith("." + DefaultExtension, StringComparison.OrdinalIgnoreCase)) {
+          FileName += "." + DefaultExtension;
+        }
         return CommonFileDialogResult.Ok;
       }
     }
