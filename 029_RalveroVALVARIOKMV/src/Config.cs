@@ -37,6 +37,8 @@ namespace Ralvero.VALVARIO.KMV
             Flow.AddChildConfig(App, "App");
             Flow.AddChildConfig(Search, "Search");
             Flow.AddChildConfig(ColumnVisibilityConfig, "ColumnVisibility");
+            Flow.AddChildConfig(FavoriteApp, "FavoriteApp");
+            Flow.AddChildConfig(HistoryExport, "HistoryExport");
             foreach (var item in Searchs)
                 Flow.AddChildConfig(item.Value, "Searchs." + item.Key);
         }
