@@ -21,5 +21,8 @@ namespace Ralvero.VALVARIO.KMV
                 .ToList();
 
         public static bool CheckIsSupported(MessageType type) => type.CheckIsSupported();
+
+        /// <summary>The type itself when the dashboard can hold it, else null.</summary>
+        public static MessageType? GetAppType(this MessageType type) => CheckIsSupported(type) ? type : (MessageType?)null;
     }
 }

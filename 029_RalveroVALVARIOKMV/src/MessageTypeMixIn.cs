@@ -88,6 +88,7 @@ namespace Ralvero.VALVARIO.KMV
         public static Type ColumnsType(this MessageType type) =>
             type.IsPhoto() ? typeof(PhotoColumns)
             : type.IsImageJudge() ? typeof(ImageJudgeColumns)
+            : type == MessageType.HighSpeedSamplingToolMonitor ? typeof(HighSpeedSamplingToolMonitorColumns)
             : typeof(ColumnsBase);
 
         /// <summary>The databases of standard conditions, edited among the settings.</summary>

@@ -11,7 +11,7 @@ namespace Ralvero.VALVARIO.KMV
     /// The viewer's plug-ins (Program.PluginMng): the ViewerPluginBase classes of the DLLs in the
     /// plug-in folder whose AuthenticationKey is the viewer's.
     /// </summary>
-    public class ViewerPluginMng : PluginMng
+    public partial class ViewerPluginMng : PluginMng
     {
         public IEnumerable<ViewerPlugin> ViewerPlugins => Plugins.OfType<ViewerPlugin>();
 

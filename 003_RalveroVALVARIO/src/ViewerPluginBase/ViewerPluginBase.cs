@@ -45,5 +45,8 @@ namespace Ralvero.VALVARIO.ViewerPluginBase
 
         /// <summary>Shows the update information with its terms; false when the plug-in has none.</summary>
         public virtual bool ShowUpdateInfoTerms(bool forceShow) => false;
+
+        /// <summary>Places the app of the menu id on the plug-in's dashboard; false when the plug-in has none.</summary>
+        public virtual bool AddDashboardApp(string menuId) => false;
     }
 }

@@ -27,6 +27,9 @@ namespace Ralvero.VALVARIO.KMVL.GoogleSearch
             return ret;
         }
 
+        /// <summary>Whether the web search is offered here; the tree names no country where it is not.</summary>
+        public static bool IsWebSearchableCountry() => true;
+
         /// <summary>The search page of Google for one keyword set.</summary>
         public static string CreateSearchUrl(IEnumerable<string> keywords) =>
             "https://www.google.com/search?q=" + Uri.EscapeDataString(string.Join(" ", keywords.Where(x => !string.IsNullOrEmpty(x))));

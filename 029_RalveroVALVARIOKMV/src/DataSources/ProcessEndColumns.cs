@@ -13,6 +13,8 @@ namespace Ralvero.VALVARIO.KMV.DataSources
         [GridDisplay(IsDisplay = true, IsSortEnable = true, ColumnOrder = 2, Resource = nameof(WorkPartsNo))]
         public string WorkPartsNo { get; set; } = "";
 
+        public KMLib.MachineInfo CreateMachineInfo() => KMLib.MachineInfo.GetMachineInfo(McId);
+
         public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
     }
 }

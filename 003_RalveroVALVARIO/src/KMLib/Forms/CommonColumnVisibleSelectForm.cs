@@ -22,6 +22,16 @@ namespace Ralvero.VALVARIO.KMLib.Forms
             Height = 500;
         }
 
+        /// <summary>
+        /// On OK the DisplayProperty names ticked, else null. What the last argument selects is named
+        /// nowhere in the tree; it is taken and not used.
+        /// </summary>
+        public static HashSet<string> Select(IWin32Window owner, List<GridDisplayInfo> infos, HashSet<string> displayed, bool option)
+        {
+            var visibles = infos.ToDictionary(x => x.DisplayProperty, x => displayed.Contains(x.DisplayProperty));
+            return SelectAndReflectSettingsWithOk(owner, infos, visibles) ? new HashSet<string>(visibles.Where(x => x.Value).Select(x => x.Key)) : null;
+        }
+
         /// <summary>On OK writes the ticks into visibles and gives true.</summary>
         public static bool SelectAndReflectSettingsWithOk(IWin32Window owner, List<GridDisplayInfo> infos, Dictionary<string, bool> visibles)
         {

@@ -1,4 +1,6 @@
+using System;
 using System.Windows.Forms;
+using Ralvero.Common.Data;
 
 namespace Ralvero.VALVARIO.KMLib.Forms
 {
@@ -33,7 +35,27 @@ namespace Ralvero.VALVARIO.KMLib.Forms
             Controls.Add(splitter);
             Controls.Add(pnlConfig);
             Controls.Add(pnlTool);
+            ExInfo = new FormExtensionInfo(this);
+            Load += (s, e) => IsLoaded = true;
         }
+
+        public FormExtensionInfo ExInfo { get; }
+
+        /// <summary> true once the Load event has run. </summary>
+        public bool IsLoaded { get; private set; }
+
+        /// <summary> Where Get/SetAppValues keep the form's values; App.AppValues when not set. </summary>
+        protected Func<AppValuesConfig> AppValuesFunc { get; set; }
+
+        private AppValuesConfig AppValues => AppValuesFunc?.Invoke() ?? App.AppValues;
+
+        protected static string MakeSubKey(params string[] keys) => string.Join(".", keys);
+
+        protected void GetAppValues<T>(object owner, string key, T defaultValue, Action<T> set)
+            => set(AppValues.Get(owner, key, defaultValue));
+
+        protected void SetAppValues<T>(object owner, string key, Func<T> get)
+            => AppValues.Set(owner, key, get());
 
         public abstract string MenuId { get; }
 

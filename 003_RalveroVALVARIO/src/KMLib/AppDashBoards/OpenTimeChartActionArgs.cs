@@ -1,0 +1,9 @@
+using System;
+
+namespace Ralvero.VALVARIO.KMLib.AppDashBoards
+{
+    /// <summary> ダッシュボードからアプリへのタイムチャート表示要求。 </summary>
+    public class OpenTimeChartActionArgs : EventArgs
+    {
+    }
+}
