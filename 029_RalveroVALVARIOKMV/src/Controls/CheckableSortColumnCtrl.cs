@@ -1,4 +1,5 @@
 using Ralvero.VALVARIO.KMV.DataSources;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -45,5 +46,8 @@ namespace Ralvero.VALVARIO.KMV.Controls
             get => chkAscending.Checked;
             set => chkAscending.Checked = value;
         }
+
+        /// <summary>The chosen column as the key a condition of type T stores.</summary>
+        public string GetSortColumn<T>(Func<string, string> keyFunc2Str) => keyFunc2Str(PropertyName);
     }
 }

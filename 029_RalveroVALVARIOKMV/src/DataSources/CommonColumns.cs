@@ -59,6 +59,8 @@ namespace Ralvero.VALVARIO.KMV.DataSources
 
         public static CuttingCondition2Columns ToColumns(this CuttingCondition3 x) => new CuttingCondition2Columns();
 
+        public static CuttingCondition2Columns ToAnonymousCol(this AnonymousCuttingCondition x) => new CuttingCondition2Columns();
+
         public static McIndicatorDataColumns ToColumns(this McIndicatorData x) => new McIndicatorDataColumns();
 
         public static MeasStartEndColumns ToColumns(this MeasStartEnd x) => new MeasStartEndColumns();

@@ -7,5 +7,8 @@ namespace GalleVio.AzureDb.SearchConditions
     {
         /// <summary>The date range runs forward.</summary>
         public bool Valid => FromDate <= ToDate;
+        public ProcessForProcessStopSearchCondition NextProcess { get; set; }
+        public ProcessForProcessStopSearchCondition PrevProcess { get; set; }
+        public ProcessForProcessStopSearchCondition TwoPrevProcess { get; set; }
     }
 }
