@@ -12,6 +12,10 @@ namespace Ralvero.VALVARIO.KMV.Forms
         public HistoryDataSearchConditionEditor()
         {
             InitializeComponent();
+            ExistMachine3DData = new System.Collections.Generic.Dictionary<string, bool>();
+            ExistParts3DData = new System.Collections.Generic.Dictionary<string, bool>();
+            // The machines an AI alarm can come from: those with AI learning results, read on first use.
+            AiAlarmMcInfosLazy = new System.Lazy<System.Collections.Generic.List<GalleVio.MachineInfoKey>>(Ralvero.VALVARIO.MideRa.Ai.LearningResultInfoMixIn.GetMcInfos);
         }
 
         private void InitializeComponent()

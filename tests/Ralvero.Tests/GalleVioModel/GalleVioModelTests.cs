@@ -26,7 +26,7 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.Equal(new[] { 3 }, dst.SelectedToolNoList);
             dst.Clear();
             Assert.False(dst.McIdFilterEnabled);
-            Assert.Null(dst.SelectedMcIdList);
+            Assert.Empty(dst.SelectedMcIdList);
         }
 
         // The robot only serves a stop whose station and style (arm) or task (no arm) are set.

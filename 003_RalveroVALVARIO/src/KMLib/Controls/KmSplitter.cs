@@ -15,6 +15,12 @@ namespace Ralvero.VALVARIO.KMLib.Controls
         /// <summary> 隣のコントロールを広げられるか(設定値として持つ) </summary>
         public bool CanExpand { get; set; }
 
+        /// <summary> 背景を透明にもできる (the screens set Transparent) </summary>
+        public KmSplitter()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);

@@ -9,6 +9,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
         Rough,
         SemiFinish,
         Finish,
-        Invalid,
+        /// <summary>種別が未設定 (the same value as None: a tool without a process type)</summary>
+        Invalid = None,
     }
 }

@@ -6,19 +6,19 @@ namespace GalleVio.AzureDb.SearchConditions
     public class AiAlarmSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
         public bool LearningResultNameFilterEnabled { get; set; }
-        public List<string> SelectedLearningResultNameList { get; set; }
+        public List<string> SelectedLearningResultNameList { get; set; } = new List<string>();
         public bool WorkIdFilterEnabled { get; set; }
-        public List<string> SelectedWorkIdList { get; set; }
+        public List<string> SelectedWorkIdList { get; set; } = new List<string>();
         public bool WorkPartsNoFilterEnabled { get; set; }
-        public List<string> SelectedWorkPartsNoList { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; } = new List<string>();
         public bool WorkPartsNameFilterEnabled { get; set; }
-        public List<string> SelectedWorkPartsNameList { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; } = new List<string>();
         public bool ProcessNameFilterEnabled { get; set; }
-        public List<string> SelectedProcessNameList { get; set; }
+        public List<string> SelectedProcessNameList { get; set; } = new List<string>();
         public bool ToolNoFilterEnabled { get; set; }
-        public List<int> SelectedToolNoList { get; set; }
+        public List<int> SelectedToolNoList { get; set; } = new List<int>();
         public bool MainProgramFilterEnabled { get; set; }
-        public List<string> SelectedMainProgramList { get; set; }
+        public List<string> SelectedMainProgramList { get; set; } = new List<string>();
         public bool ResultEnabled { get; set; }
         public List<Ai.AiAlarmResultType> SelectedResultList { get; set; } = new List<Ai.AiAlarmResultType>();
     }

@@ -5,6 +5,6 @@ namespace GalleVio.AzureDb.SearchConditions
     public class McIndicatorDataSearchCondition : SearchConditionBase
     {
         public bool IndicatorNameFilterEnabled { get; set; }
-        public List<string> IndicatorNameList { get; set; }
+        public List<string> IndicatorNameList { get; set; } = new List<string>();
     }
 }

@@ -15,6 +15,6 @@ namespace GalleVio.AzureDb.SearchConditions
 
         public MessageType MessageType { get; set; }
         public bool PcNameFilterEnabled { get; set; }
-        public List<string> SelectedPcNameList { get; set; }
+        public List<string> SelectedPcNameList { get; set; } = new List<string>();
     }
 }

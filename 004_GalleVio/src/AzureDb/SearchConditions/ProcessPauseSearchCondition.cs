@@ -6,7 +6,7 @@ namespace GalleVio.AzureDb.SearchConditions
     public class ProcessPauseSearchCondition : SearchConditionBase
     {
         public bool PauseFactorFilterEnabled { get; set; }
-        public List<string> SelectedPauseFactorList { get; set; }
+        public List<string> SelectedPauseFactorList { get; set; } = new List<string>();
         public SearchFilter<int> ToolNo { get; } = new SearchFilter<int>();
         public SearchFilter<string> WorkId { get; } = new SearchFilter<string>();
         public SearchFilter<string> WorkPartsNo { get; } = new SearchFilter<string>();

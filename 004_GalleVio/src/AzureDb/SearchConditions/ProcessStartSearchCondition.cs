@@ -6,14 +6,14 @@ namespace GalleVio.AzureDb.SearchConditions
     public class ProcessStartSearchCondition : SearchConditionBase, IWorkPartsNoCondition, IProcessNameCondition
     {
         public bool WorkIdFilterEnabled { get; set; }
-        public List<string> SelectedWorkIdList { get; set; }
+        public List<string> SelectedWorkIdList { get; set; } = new List<string>();
         public bool WorkPartsNameFilterEnabled { get; set; }
-        public List<string> SelectedWorkPartsNameList { get; set; }
+        public List<string> SelectedWorkPartsNameList { get; set; } = new List<string>();
         public bool MainProgramFilterEnabled { get; set; }
-        public List<string> SelectedMainProgramList { get; set; }
+        public List<string> SelectedMainProgramList { get; set; } = new List<string>();
         public bool WorkPartsNoFilterEnabled { get; set; }
-        public List<string> SelectedWorkPartsNoList { get; set; }
+        public List<string> SelectedWorkPartsNoList { get; set; } = new List<string>();
         public bool ProcessNameFilterEnabled { get; set; }
-        public List<string> SelectedProcessNameList { get; set; }
+        public List<string> SelectedProcessNameList { get; set; } = new List<string>();
     }
 }

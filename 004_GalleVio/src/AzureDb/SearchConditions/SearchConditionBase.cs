@@ -11,6 +11,6 @@ namespace GalleVio.AzureDb.SearchConditions
         public string SortColumn { get; set; }
         public bool Acending { get; set; }
         public bool McIdFilterEnabled { get; set; }
-        public List<string> SelectedMcIdList { get; set; }
+        public List<string> SelectedMcIdList { get; set; } = new List<string>();
     }
 }

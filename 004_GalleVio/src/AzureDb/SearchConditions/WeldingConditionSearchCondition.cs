@@ -5,23 +5,23 @@ namespace GalleVio.AzureDb.SearchConditions
     public class WeldingConditionSearchCondition : SearchConditionBase
     {
         public bool WeldingPowerSupplyEnabled { get; set; }
-        public List<string> WeldingPowerSupplys { get; set; }
+        public List<string> WeldingPowerSupplys { get; set; } = new List<string>();
         public bool WireNameEnabled { get; set; }
-        public List<string> WireNames { get; set; }
+        public List<string> WireNames { get; set; } = new List<string>();
         public bool WireDiameterEnabled { get; set; }
-        public List<double> WireDiameteres { get; set; }
+        public List<double> WireDiameteres { get; set; } = new List<double>();
         public bool WireTypeEnabled { get; set; }
-        public List<string> WireTypeNames { get; set; }
+        public List<string> WireTypeNames { get; set; } = new List<string>();
         public bool GasEnabled { get; set; }
-        public List<string> GasNames { get; set; }
+        public List<string> GasNames { get; set; } = new List<string>();
         public bool ProtrudingLengthEnabled { get; set; }
-        public List<double> ProtrudingLengths { get; set; }
+        public List<double> ProtrudingLengths { get; set; } = new List<double>();
         public bool TorchNameEnabled { get; set; }
-        public List<string> TorchNames { get; set; }
+        public List<string> TorchNames { get; set; } = new List<string>();
         public bool LabelEnabled { get; set; }
-        public List<string> Labels { get; set; }
+        public List<string> Labels { get; set; } = new List<string>();
         public bool JointLabelEnabled { get; set; }
-        public List<string> JointLabels { get; set; }
+        public List<string> JointLabels { get; set; } = new List<string>();
         public bool WeldCurrentEnabled { get; set; }
         public int WeldCurrentMin { get; set; }
         public int WeldCurrentMax { get; set; }
@@ -40,7 +40,7 @@ namespace GalleVio.AzureDb.SearchConditions
         public double LegLengthMin { get; set; }
         public double LegLengthMax { get; set; }
         public Range<double> LegLengthRange { get; set; } = Range.New<double>(0, 999999.9999, 0.0001);
-        public List<string> WireTypes { get; set; }
-        public List<string> Gases { get; set; }
+        public List<string> WireTypes { get; set; } = new List<string>();
+        public List<string> Gases { get; set; } = new List<string>();
     }
 }
