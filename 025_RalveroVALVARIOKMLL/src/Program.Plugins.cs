@@ -29,6 +29,7 @@ namespace Ralvero.VALVARIO.KMLL
         {
             LoggerPluginBase.Program.Logger = host;
             NcLib.Program.DetailLog = host.Config.DetailLog;
+            host.InitMachine(Service.GetMcInfo(Service.McId));
         }
 
         static partial void AfterPluginInit()
@@ -38,14 +39,64 @@ namespace Ralvero.VALVARIO.KMLL
                 plugin.AfterServiceInitAction();
                 plugin.ShowResidentForm();
             }
+            ((LoggerHost)Logger).StartNcLoop();
         }
     }
 
     /// <summary>
-    /// What the logger offers to the NC libraries and logger plug-ins. It has no NC path of its own yet.
+    /// What the logger offers to the NC libraries and logger plug-ins.
     /// </summary>
     public partial class LoggerHost : NcLib.ILogger
     {
+        private readonly List<NcPath> _ncPaths = new List<NcPath>();
+        private TimerWork _ncLoop;
+
+        /// <summary>
+        /// The machine the logger logs in for; a machine (CNC) logger reads its CNC at the config's address as path 0.
+        /// </summary>
+        internal void InitMachine(MachineInfoKey mc)
+        {
+            var config = (MockLoggerConfig)Config;
+            config.McInfo = MachineInfo.FromInfoKey(mc);
+            config.MajorType = LoggerMajorType;
+            if (LoggerMajorType.IsMc())
+            {
+                _ncPaths.Add(new NcPath(0, Program.Config.IpAdr, Program.Config.Port));
+            }
+        }
+
+        /// <summary>
+        /// The plain read loop: once a second each path is read, then the logger plug-ins hear of its new alarms and of the loop's end.
+        /// </summary>
+        internal void StartNcLoop()
+        {
+            if (_ncPaths.Count > 0)
+            {
+                _ncLoop = new TimerWork(1.Sec(), OneLoop);
+            }
+        }
+
+        private void OneLoop()
+        {
+            var plugins = Program.LoggerPlugins;
+            var macroNos = plugins.SelectMany(x => x.GetRequiredMacroNos() ?? new List<int>()).Distinct().ToList();
+            foreach (var path in _ncPaths)
+            {
+                var alarms = path.Read(macroNos);
+                foreach (var plugin in plugins)
+                {
+                    alarms.ForEach(x => plugin.OnAlarm(path, x));
+                    plugin.OnOneLoopEnd(path);
+                }
+            }
+        }
+
+        internal void StopNcLoop()
+        {
+            _ncLoop?.CancelAndWait(3.Sec());
+            _ncPaths.ForEach(x => x.Disconnect());
+        }
+
         IWebService NcLib.ILogger.Service => Program.Service;
         public string TempDir => Path.GetTempPath();
         public string ExeDir => Program.Config.ExeDir;
@@ -69,7 +120,7 @@ namespace Ralvero.VALVARIO.KMLL
         public MachineInfo McInfo => Config.McInfo;
         public bool TelnetClientEnable() => true;
         public INcPathDebug GetNcPathDebug(int index) => null;
-        public INcPath GetNcPath(int index) => null;
+        public INcPath GetNcPath(int index) => _ncPaths.ElementAtOrDefault(index);
         public ToolInfos ToolInfos => null;
         public (string errMessage, bool hasDebugIp) CheckMcMacAddress(string mcIpAddress, bool mcDebug) => ("", false);
         public string LoginId => Program.Service?.OperationUserName ?? "";
@@ -78,7 +129,7 @@ namespace Ralvero.VALVARIO.KMLL
         public void AddDetailLog(MethodBase method, string msg) { if (Config.DetailLog) Log.Add(method, msg); }
         public void AddDetailLog(MethodInfoLite method, string msg) { if (Config.DetailLog) Log.Add(method, msg); }
         public List<string> NcIps => new List<string>();
-        public int NcPathCount => 0;
+        public int NcPathCount => _ncPaths.Count;
         public void SetResultCollectionInfo(ResultCollectionInfo info) { }
         public void SendEventHub(CsvOutEventEnum type, MachineInfo mc, ResultCollectionInfo info, string workId, string personId, DateTime workStartDate) { }
         public void GetCameraState(out bool isException) { isException = false; }
@@ -88,7 +139,7 @@ namespace Ralvero.VALVARIO.KMLL
         public List<string> PersonIds => new List<string>();
         public void InstallDotNetAndWebView2() { }
         public bool IsMachineDiagnosis => false;
-        public INcPath FirstNcPath => null;
+        public INcPath FirstNcPath => _ncPaths.FirstOrDefault();
         public IGeneralData CreateDwhGeneralData() => null;
         public bool IsRemoteManager => false;
         public bool IsFirstBoot => false;

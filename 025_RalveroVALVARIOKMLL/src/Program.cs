@@ -78,6 +78,7 @@ namespace Ralvero.VALVARIO.KMLL
 
         public static void End()
         {
+            (Logger as LoggerHost)?.StopNcLoop();
             PluginMng.Term();
             (Logger as LoggerHost)?.Term();
             Service?.Dispose();

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Ralvero.Tests.KMLL
 {
+    [Collection("KMLL.Program")]
     public class LoggerStartTests
     {
         [Fact]
@@ -46,7 +47,7 @@ namespace Ralvero.Tests.KMLL
             Assert.Null(Program.Service);
         }
 
-        static string RepoDir()
+        internal static string RepoDir()
         {
             var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(d.FullName, "Ralvero.sln"))) d = d.Parent;
