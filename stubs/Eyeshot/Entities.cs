@@ -1,6 +1,6 @@
 // Stand-in for the Eyeshot 3D CAD library's entities (not available here): a point entity and
-// triangle meshes built from their vertices, with colour, translation and bounding box. Only the
-// members the code calls; nothing is rendered here.
+// triangle meshes built from their vertices, with colour, visibility, selection flags, translation,
+// matrix transformation and bounding box. Only the members the code calls; nothing is rendered here.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -10,6 +10,8 @@ using devDept.Geometry;
 namespace devDept.Eyeshot
 {
     public enum colorMethodType { byLayer, byEntity, byParent }
+
+    public enum selectionFilterType { Entity }
 }
 
 namespace devDept.Eyeshot.Entities
@@ -20,6 +22,10 @@ namespace devDept.Eyeshot.Entities
     {
         public Color Color { get; set; } = Color.Black;
         public colorMethodType ColorMethod { get; set; } = colorMethodType.byLayer;
+        public bool Visible { get; set; } = true;
+        public bool Selectable { get; set; } = true;
+        public selectionFilterType SelectionMode { get; set; }
+        public string MaterialName { get; set; }
 
         /// <summary> 頂点 </summary>
         public List<Point3D> Vertices { get; } = new List<Point3D>();
@@ -31,9 +37,30 @@ namespace devDept.Eyeshot.Entities
         {
             foreach (var p in Vertices) { p.X += v.X; p.Y += v.Y; p.Z += v.Z; }
         }
+
+        public void TransformBy(Transformation transform)
+        {
+            foreach (var p in Vertices) { transform.Apply(p); }
+        }
     }
 
-    public class EntityList : List<Entity> { }
+    public class EntityList : List<Entity>
+    {
+        public void Add(Entity entity, Color color)
+        {
+            entity.Color = color;
+            entity.ColorMethod = colorMethodType.byEntity;
+            Add(entity);
+        }
+
+        public void Translate(Vector3D v)
+        {
+            foreach (var e in this) { e.Translate(v); }
+        }
+
+        /// <summary> 境界箱は頂点から都度求めるので、再生成することはない </summary>
+        public void Regen() { }
+    }
 
     public class Point : Entity
     {
@@ -49,6 +76,8 @@ namespace devDept.Eyeshot.Entities
     public class Mesh : Entity
     {
         public enum natureType { Plain, Smooth, RichPlain, RichSmooth }
+
+        public enum edgeStyleType { Free }
 
         public Mesh(natureType nature) { Nature = nature; }
 

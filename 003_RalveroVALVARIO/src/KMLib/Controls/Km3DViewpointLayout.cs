@@ -13,6 +13,7 @@ using devDept.Serialization;
 using Color = System.Drawing.Color;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
+using ProgressChangedEventArgs = devDept.Eyeshot.ProgressChangedEventArgs;
 using devDept.Geometry;
 
 namespace Ralvero.VALVARIO.KMLib.Controls
