@@ -107,6 +107,41 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
         }
 
         /// <summary>
+        /// One sample per trend date of the path, as many as the coordinate's X series holds: the
+        /// target trends (a missing or short series reads as 0), the operation and tool at each
+        /// time, the tool length from the tool length offset series, the spindle load percent from
+        /// the raw spindle meter, and as Z correction the added axis whose axis name is
+        /// config.AddValueInfo.TargetAxis, negated when ValueIsPlus is false (0 when none).
+        /// </summary>
+        public static CutPathTimeSeries CreateValuesFromResult(ICutResult result, int pathIndex, CutPathGraphConfig config)
+        {
+            var path = result.PathResults[pathIndex];
+            var ts = new CutPathTimeSeries(config.Coordinate);
+            var dates = path.GetTrendDates();
+            var count = Math.Min(dates.Count, path.GetTrend(McAxisCoordinateMixIn.CutResultTrendType(config.Coordinate, McAxisType.X))?.Count ?? 0);
+            List<float> Fit(IEnumerable<float> src) => (src ?? new List<float>()).Concat(Enumerable.Repeat(0f, count)).Take(count).ToList();
+
+            foreach (var type in GetTargetTrendType(config.Coordinate))
+            {
+                ts.Trends[type] = Fit(path.GetTrend(type));
+            }
+            ts.Trends[CutResultTrendType.MainAxisLoadPer] = Fit(path.GetTrend(CutResultTrendType.Spmeter)?.Select(RawDataToPercent));
+            ts.CalcToolLength = Fit(path.GetTrend(CutResultTrendType.ToolLengthOffset)).Select(x => (double)x).ToList();
+
+            var add = config.AddValueInfo;
+            var addIndex = path.AddAxisInfos.FindIndex(x => x.IsAxisPt && x.OnlyAxisName == add.TargetAxis);
+            var sign = add.ValueIsPlus ? 1 : -1;
+            ts.AxisZ_AddValues = Fit(add.TargetAxis.IsNullOrEmpty() || addIndex < 0 ? null : path.AddAxisTrends.ValueOrDefault(addIndex)?.Select(x => x * sign));
+
+            ts.TimeStamps.AddRange(dates.Take(count));
+            var opes = result.GetOperations();
+            ts.OperationTypes.AddRange(ts.TimeStamps.Select(x => opes.GetOperation(x, pathIndex)?.Type ?? OperationType.Nodata));
+            ts.ToolNos.AddRange(path.GetToolNos(ts.TimeStamps));
+            ts.Count = count;
+            return ts;
+        }
+
+        /// <summary>
         /// Other axis types get a fresh empty list that is not stored, so anything added to it is
         /// lost.
         /// </summary>
