@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using devDept.Eyeshot.Entities;
+using devDept.Geometry;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.CutResults.CutPaths;
 using Ralvero.VALVARIO.KMLib.Enums;
@@ -74,6 +76,27 @@ namespace Ralvero.Tests.Core
 
             Assert.Equal(new[] { 4, 4 }, values.Select(x => x.Xs.Count));
             Assert.Equal(50f, values[1].Xs[0]);
+        }
+    
+        // The work box of the 3D path view: each side the larger of the default size and the model's extent plus 1%,
+        // turned by the current transformation, centred on the model, hidden, and the one box in the view.
+        [Fact]
+        public void TheWorkBoxEnclosesTheModelAroundItsCentre()
+        {
+            using (var view = View3DMixin.Create3dView())
+            {
+                var model = new EntityList { Mesh.CreateBox(10, 20, 4) };
+                var identity = new Transformation(new double[,] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } });
+                var first = View3DMixin.CreateWorkBox(view, model, new Point3D(5, 30, 1), identity, null);
+                var box = View3DMixin.CreateWorkBox(view, model, new Point3D(5, 30, 1), identity, first);
+
+                Assert.Equal(new[] { box }, view.Entities);
+                Assert.False(box.Visible);
+                var size = new EntityList { box }.GetSize();
+                Assert.Equal((10.1, 30.3, 4.04), (Math.Round(size.X, 6), Math.Round(size.Y, 6), Math.Round(size.Z, 6)));
+                var center = new EntityList { box }.GetCenter();
+                Assert.Equal((5.0, 10.0, 2.0), (Math.Round(center.X, 6), Math.Round(center.Y, 6), Math.Round(center.Z, 6)));
+            }
         }
     }
 }
