@@ -66,6 +66,22 @@ namespace Ralvero.VALVARIO.KMLib
 			}
 		}
 
+		/// <summary>
+		/// Detail: the whole location as <see cref="CompareMachineInfo"/>. Otherwise only Factory,
+		/// Building, LineName and Name, the levels a machine's short name shows.
+		/// </summary>
+		public static Comparison<MachineInfo> GetSortComparison(bool isDetail)
+		{
+			if (isDetail) return CompareMachineInfo;
+			return (x, y) => new[]
+			{
+				string.CompareOrdinal(x.Factory, y.Factory),
+				string.CompareOrdinal(x.Building, y.Building),
+				string.CompareOrdinal(x.LineName, y.LineName),
+				string.CompareOrdinal(x.Name, y.Name),
+			}.FirstOrDefault(c => c != 0);
+		}
+
 		private Range<int> TorqurChara2EnableRange
 			=> new Range<int>(10, 19);
 
