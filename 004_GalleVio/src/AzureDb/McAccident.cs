@@ -11,7 +11,7 @@ namespace GalleVio.AzureDb
         public string McMaintenanceClassification { get; set; }
         public string CauseClassification { get; set; }
         public DateTime EndDate { get; set; }
-        public string MaintenanceStaffMailAddress { get; set; }
+        public string MaintenanceStaffMailAddress { get; set; } = "";
         public GalleVio.McAccidentStatus.McAccidentState State { get; set; }
         public string CurrencySymbol { get; set; }
         public static string DefaultCurrencySymbol { get; set; }

@@ -17,7 +17,7 @@ namespace Ralvero.Common.UI {
         /// <summary>As SetEditable of a text box, for an up-down box (NumericBox).</summary>
         public static void SetEditable(this UpDownBase box, bool editable, System.Drawing.Color backColor) {
             box.ReadOnly = !editable;
-            box.BackColor = editable ? backColor : box.Parent?.BackColor ?? System.Drawing.SystemColors.Control;
+            box.BackColor = editable ? System.Drawing.SystemColors.Window : backColor;
         }
 
         /// <summary>Every control of type T under ctrl (children first level down to the last).</summary>

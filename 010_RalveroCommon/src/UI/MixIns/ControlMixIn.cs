@@ -53,10 +53,10 @@ namespace Ralvero.Common.UI {
             foreach (Control child in control.Controls) child.Enabled = enabled;
         }
 
-        /// <summary>Editable text box with backColor, or read-only with the parent's back color.</summary>
+        /// <summary>Editable text box on the window color, or read-only on backColor (the surrounding control's).</summary>
         public static void SetEditable(this TextBoxBase textBox, bool editable, Color backColor) {
             textBox.ReadOnly = !editable;
-            textBox.BackColor = editable ? backColor : textBox.Parent?.BackColor ?? SystemColors.Control;
+            textBox.BackColor = editable ? SystemColors.Window : backColor;
         }
 
         /// <summary>Number of lines the text takes as shown (wrapped lines counted).</summary>
