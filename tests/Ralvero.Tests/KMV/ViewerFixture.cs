@@ -9,8 +9,10 @@ using Server = GalleVioServer.Server;
 
 namespace Ralvero.Tests.KMV
 {
-    [CollectionDefinition("WinForms")]
-    public class WinFormsCollection : ICollectionFixture<ViewerFixture> { }
+    /// <summary>The tests of the started viewer (test collections run one after another: the viewer, the logger and the
+    /// tests that set KMLib.App share its static state).</summary>
+    [CollectionDefinition("Viewer")]
+    public class ViewerCollection : ICollectionFixture<ViewerFixture> { }
 
     /// <summary>
     /// The viewer started once as its exe starts it: a saved login against the server stand-in, and every viewer plug-in the

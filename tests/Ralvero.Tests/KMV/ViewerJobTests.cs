@@ -14,7 +14,7 @@ using Xunit;
 namespace Ralvero.Tests.KMV
 {
     /// <summary>The viewer's own jobs, run in the started viewer against the server stand-in.</summary>
-    [Collection("WinForms")]
+    [Collection("Viewer")]
     public class ViewerJobTests
     {
         readonly ViewerFixture _viewer;
