@@ -23,6 +23,7 @@ namespace GalleVio
         public string RepresentativeMachineName { get; set; } = "";
         public string MachineTypeName { get; set; } = "";
         public string MachineNo { get; set; } = "";
+        public string SerialNo { get; set; } = "";
         public string FocusType { get; set; } = "";
         public string CncType { get; set; } = "";
         public string CommType { get; set; } = "";
@@ -78,6 +79,7 @@ namespace GalleVio
                 ret.Add(x => x.CncType, "");
                 ret.Add(x => x.CommType, "");
                 ret.Add(x => x.NcLibGuid, "");
+                ret.Add(x => x.SerialNo, "");
                 ret.Add(x => x.LoggerVersion, "");
                 ret.Add(x => x.EditUser, "");
                 ret.Add(x => x.WireDiameter, "");

@@ -1,9 +1,9 @@
-using System.Windows.Forms;
+using Ralvero.VALVARIO.KMLib.Controls;
 
 namespace Ralvero.VALVARIO.AbnormalDetectionAiPlugin.Pages
 {
     /// <summary>A page of the learning screens; the form hands it its sequence as it is navigated to.</summary>
-    internal class CommonLearningPageBase : UserControl
+    internal class CommonLearningPageBase : KmNavigationPage
     {
         protected object SeqObject { get; private set; }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalleVio;
+using GalleVio.Ai;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
@@ -14,6 +15,8 @@ namespace Ralvero.Valvario.KMC
     // (ImageAiLearning, id = config id); object AI learning projects, images (ObjectAiLearnImageConfig
     // and ObjectAiLearnImageFile, id = image id), learning runs (ObjectAiLearnResult, id = project id)
     // and models (ObjectAiLearnModelFile, id = project id/file type), which the learning job puts there.
+    // Auto learning of a learning result on other machines: its config (MultiAutoLearningConfig) and the
+    // state of each machine (MultiAutoLearningInfo), id = learning result id; the learning job updates the states.
     public partial class WebService
     {
         /// <summary> Stores each config under its Id (a new one when it has none). </summary>
@@ -127,6 +130,25 @@ namespace Ralvero.Valvario.KMC
         }
 
         public List<LearningResultInfo> GetAiLearningResultInfos() => Find<LearningResultInfo>(nameof(LearningResultInfo));
+
+        /// <summary> The config last sent for the learning result; null when none was. </summary>
+        public MultiAutoLearningConfig GetMultiAutoLearningConfig(string id) => Get<MultiAutoLearningConfig>(nameof(MultiAutoLearningConfig), id);
+
+        public MultiAutoLearningInfo GetMultiAutoLearningInfo(string id) =>
+            Get<MultiAutoLearningInfo>(nameof(MultiAutoLearningInfo), id) ?? new MultiAutoLearningInfo { Id = id };
+
+        /// <summary>
+        /// Stores the config and files a learning for each learning machine that has none yet or is to learn
+        /// again; the machines no longer learning are dropped.
+        /// </summary>
+        public void StartMultiAutoLearning(MultiAutoLearningConfig config, List<string> reLearningMcIds)
+        {
+            Put(nameof(MultiAutoLearningConfig), config.Id, config);
+            var info = GetMultiAutoLearningInfo(config.Id);
+            info.Items = config.LearningMcIds.Select(mcId => info.Items.FirstOrDefault(x => x.McId == mcId && !reLearningMcIds.Contains(mcId))
+                ?? new AutoLearningInfo { McId = mcId, State = AutoLearningState.Learning, StartDate = DateTime.Now }).ToList();
+            Put(nameof(MultiAutoLearningInfo), config.Id, info);
+        }
         public List<WelderAbnormalPreDetConfig> GetWelderAbnormalPreDetConfigs(GetWelderAbnormalPreDetConfigsArgs args) =>
             Find<WelderAbnormalPreDetConfig>(nameof(WelderAbnormalPreDetConfig), new { args.McIds });
         public List<WelderAbnormalDetExpInfo> GetWelderAbnormalDetExpInfoList() => Find<WelderAbnormalDetExpInfo>(nameof(WelderAbnormalDetExpInfo));

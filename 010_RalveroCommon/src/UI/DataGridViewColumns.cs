@@ -25,6 +25,30 @@ namespace Ralvero.Common.UI
     {
         private const int GlyphSize = 14;
 
+        /// <summary>The cell's context menu checks or unchecks every cell of its column.</summary>
+        public bool AllSelectMenuUse { get; set; }
+
+        public override object Clone()
+        {
+            var cell = (DataGridViewCheckBoxExCell)base.Clone();
+            cell.AllSelectMenuUse = this.AllSelectMenuUse;
+            return cell;
+        }
+
+        public override ContextMenuStrip GetInheritedContextMenuStrip(int rowIndex)
+        {
+            if (!this.AllSelectMenuUse) { return base.GetInheritedContextMenuStrip(rowIndex); }
+            var menu = new ContextMenuStrip();
+            menu.Items.Add(null, Properties.Resources.AllCheck, (s, e) => this.SetAll(true));
+            menu.Items.Add(null, Properties.Resources.AllUncheck, (s, e) => this.SetAll(false));
+            return menu;
+        }
+
+        private void SetAll(bool value)
+        {
+            foreach (DataGridViewRow row in this.DataGridView.Rows) { row.Cells[this.ColumnIndex].Value = value; }
+        }
+
         protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
         {
             if (this.OwningColumn is DataGridViewCheckBoxExColumn column && column.IsSwitchOnlyByGlyph)
@@ -85,5 +109,7 @@ namespace Ralvero.Common.UI
     public static partial class DataGridViewMixIn
     {
         public static DataGridViewHBarChartCell AsHBarChart(this DataGridViewCell cell) => (DataGridViewHBarChartCell)cell;
+
+        public static DataGridViewCheckBoxExCell AsCheckEx(this DataGridViewCell cell) => (DataGridViewCheckBoxExCell)cell;
     }
 }

@@ -11,10 +11,12 @@ namespace Ralvero.VALVARIO.KMV.Controls
     public class CheckablePanel : Panel
     {
         private readonly CheckBox chkTitle = new CheckBox { Dock = DockStyle.Top, AutoSize = true };
+        private readonly Label lblTitle = new Label { Dock = DockStyle.Top, AutoSize = true, Visible = false };
 
         public CheckablePanel()
         {
             Controls.Add(chkTitle);
+            Controls.Add(lblTitle);
             chkTitle.CheckedChanged += (s, e) => TitleCheckedChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -25,7 +27,18 @@ namespace Ralvero.VALVARIO.KMV.Controls
         public override string Text
         {
             get => chkTitle.Text;
-            set => chkTitle.Text = value;
+            set => chkTitle.Text = lblTitle.Text = value;
+        }
+
+        /// <summary>False shows the title as a plain label, without the check box.</summary>
+        public bool TitleCheckBoxVisible
+        {
+            get => chkTitle.Visible;
+            set
+            {
+                chkTitle.Visible = value;
+                lblTitle.Visible = !value;
+            }
         }
 
         public bool TitleChecked

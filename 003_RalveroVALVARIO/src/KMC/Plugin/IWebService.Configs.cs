@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GalleVio;
+using GalleVio.Ai;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using GalleVio.ServiceArgses;
@@ -35,6 +36,9 @@ namespace Ralvero.Valvario.KMC.Plugin
         List<ObjectAiLearnResult> GetObjectAiLearnResults(GetObjectAiLearnResultsArgs args);
         ReadObjectAiLearnModelFileResult ReadObjectAiLearnModelFile(ReadObjectAiLearnModelFileArgs args);
         List<LearningResultInfo> GetAiLearningResultInfos();
+        MultiAutoLearningConfig GetMultiAutoLearningConfig(string id);
+        MultiAutoLearningInfo GetMultiAutoLearningInfo(string id);
+        void StartMultiAutoLearning(MultiAutoLearningConfig config, List<string> reLearningMcIds);
         List<WelderAbnormalPreDetConfig> GetWelderAbnormalPreDetConfigs(GetWelderAbnormalPreDetConfigsArgs args);
         List<WelderAbnormalDetExpInfo> GetWelderAbnormalDetExpInfoList();
         List<WelderAbnormalDetData> SearchWelderAbnormalDetData(SearchWelderAbnormalDetDataArgs args);
