@@ -4,10 +4,10 @@ using System.Data.Linq.Mapping;
 
 namespace GalleVio.SqlServerModel
 {
-    [Table]
-    public class RemoteSessionId
+    /// <summary>An edit session of the server; default (no id) means no session is open.</summary>
+    public struct RemoteSessionId
     {
         [Column] public string Id { get; set; }
-        [Column] public bool IsDefault { get; set; }
+        public bool IsDefault => string.IsNullOrEmpty(Id);
     }
 }
