@@ -117,11 +117,15 @@ namespace Ralvero.Valvario.KMC
         public List<MachinerySchedule> SearchMachinerySchedule(SearchMachineryScheduleArgs args) => Find<MachinerySchedule>(nameof(MachinerySchedule), args);
         public List<McToolWearRate> SearchMcToolWearRate(SearchMcToolWearRateArgs args) => Find<McToolWearRate>(nameof(McToolWearRate), args);
 
-        /// <summary> The maintenance items by machine id and their recorded inspections (kind McInspection) by maintenance id. </summary>
-        public McMaintenanceItemSearchResult SearchMcMaintenanceItem(McMaintenanceItemSearchCondition condition) => Make<McMaintenanceItemSearchResult>(new {
-            McMaintenanceItems = Find<JObject>("McMaintenanceItem", condition).GroupBy(x => (string)x["McId"]).ToDictionary(x => x.Key, x => x.ToList()),
-            McInspections = Find<JObject>("McInspection", condition).GroupBy(x => (string)x["MaintenanceId"]).ToDictionary(x => x.Key, x => x.ToList()),
-        });
+        /// <summary> The maintenance items of the machines by machine id and their recorded inspections (kind McInspection) by maintenance id. </summary>
+        public McMaintenanceItemSearchResult SearchMcMaintenanceItem(McMaintenanceItemSearchCondition condition)
+        {
+            var filter = new { condition.McIdFilterEnabled, condition.SelectedMcIdList };
+            return Make<McMaintenanceItemSearchResult>(new {
+                McMaintenanceItems = Find<JObject>("McMaintenanceItem", filter).GroupBy(x => (string)x["McId"]).ToDictionary(x => x.Key, x => x.ToList()),
+                McInspections = Find<JObject>("McInspection", filter).GroupBy(x => (string)x["MaintenanceId"]).ToDictionary(x => x.Key, x => x.ToList()),
+            });
+        }
 
         public List<DataAttributeInfo> GetDataAttributeInfos() => Find<DataAttributeInfo>(nameof(DataAttributeInfo), new { User = OperationUserName });
         public List<ShareAttributeInfo> GetDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo), new { User1 = OperationUserName });

@@ -11,8 +11,9 @@ namespace GalleVio.TimeBasedMaintenance
         public string MaintenanceId { get; set; }
         public DateTime ScheduledDate { get; set; }
         public McMaintenanceType Type { get; set; }
-        /// <summary>A new inspection (one the schedule makes) is Scheduled until it is started.</summary>
+        /// <summary>A new inspection (one the plan makes) is Scheduled until it is started.</summary>
         public McInspectionsState State { get; set; } = McInspectionsState.Scheduled;
-        public bool IsScheduled => State == McInspectionsState.Scheduled;
+        /// <summary>The inspection has a scheduled date (one of the plan).</summary>
+        public bool IsScheduled => ScheduledDate != default(DateTime);
     }
 }

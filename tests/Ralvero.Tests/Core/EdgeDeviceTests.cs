@@ -1,0 +1,91 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Resources;
+using GalleVio.SqlServerModel;
+using GalleVioServer;
+using Newtonsoft.Json.Linq;
+using Ralvero.Common;
+using Ralvero.Common.Data.EPPlus;
+using Ralvero.Valvario.KMC;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.ManageEdgeDevices;
+using Xunit;
+
+namespace Ralvero.Tests.Core
+{
+    [Collection("WinForms")]
+    public class EdgeDeviceTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "edge" + Guid.NewGuid().ToString("N"));
+        private readonly Server _server;
+        private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
+
+        /// <summary>
+        /// The string table is empty in the build, so every column title would be "" and no sheet could be
+        /// told apart; this one gives each string its own name.
+        /// </summary>
+        private class NamesResourceManager : ResourceManager
+        {
+            public override string GetString(string name) => name;
+            public override string GetString(string name, CultureInfo culture) => name;
+        }
+
+        public EdgeDeviceTests()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
+            var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
+            _server = new Server(Path.Combine(_dir, "server"), port);
+            _server.Store.Put("Account", "user", new JObject { ["Id"] = "user", ["Password"] = "pw" });
+            _server.Start();
+            _service.InitIgnoreException("user", "pw", _server.Url);
+            App.Initialize(Path.Combine(_dir, "AppData"), "Test", Path.Combine(_dir, "Temp"), _service, null, _dir, null, null, null);
+            typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, new ResString(new NamesResourceManager()));
+        }
+
+        public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
+
+        private void StoreDevice(string id, string pcName, string mcId, bool disused) =>
+            _server.Store.Put(nameof(EdgeDeviceMngInfo), id, JObject.FromObject(new EdgeDeviceMngInfo { Id = id, RunningPcName = pcName, McId = mcId, DeviceDisused = disused }));
+
+        // The stored devices are written to a workbook and read back as the records an import sends.
+        [Fact]
+        public void ExportedDevicesReadBackAsImportRecords()
+        {
+            StoreDevice("d1", "PC-1", "mc1", false);
+            StoreDevice("d2", "PC-2", "mc2", true);
+            var path = Path.Combine(_dir, "devices.xlsx");
+
+            Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(path));
+            var read = EdgeDeviceExcel.ReadExcelToMngInfo(path);
+
+            Assert.Equal(ExcelReadResult.ErrorType.None, read.Error);
+            Assert.Equal(new[] { ("PC-1", "mc1", false), ("PC-2", "mc2", true) },
+                read.MngInfos.OrderBy(x => x.RunningPcName).Select(x => (x.RunningPcName, x.McId, x.DeviceDisused)));
+        }
+
+        // A sheet without the column titles, one with titles only, and a row without a PC name (reported
+        // by its sheet row) are refused.
+        [Fact]
+        public void SheetsWithoutTitlesDataOrPcNameAreRefused()
+        {
+            var foreign = Path.Combine(_dir, "foreign.xlsx");
+            ExcelEPPlus.Write(foreign, b => b.Worksheets.First().Cells[1, 1].Value = "x");
+            Assert.Equal(ExcelReadResult.ErrorType.SheetFormatError, EdgeDeviceExcel.ReadExcelToMngInfo(foreign).Error);
+
+            var titlesOnly = Path.Combine(_dir, "titles.xlsx");
+            Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(titlesOnly));
+            Assert.Equal(ExcelReadResult.ErrorType.DataNotFoundError, EdgeDeviceExcel.ReadExcelToMngInfo(titlesOnly).Error);
+
+            StoreDevice("d1", "", "mc1", false);
+            var noName = Path.Combine(_dir, "noname.xlsx");
+            Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(noName));
+            var read = EdgeDeviceExcel.ReadExcelToMngInfo(noName);
+            Assert.Equal(ExcelReadResult.ErrorType.DataFormatError, read.Error);
+            Assert.Equal(new[] { 2 }, read.ErrorRowNo);
+        }
+    }
+}
