@@ -24,7 +24,7 @@ namespace Ralvero.Tests.KMV
         // The viewer's start: the saved login goes to the server, the PC is authenticated (a master on the company
         // network needs no token), the DB manager starts and the plug-ins of <exe dir>/Plugins are loaded, where the
         // build places every viewer plug-in DLL. (005, 021 and 032 hold WPF controls, which Mono lacks; 001 is a
-        // settings library; 002, 020 and 030 have their main class out of the build.)
+        // settings library; 002 and 030 have their main class out of the build.)
         [Fact]
         public void TheStartLogsInAuthenticatesThePcAndLoadsTheViewerPlugins()
         {
@@ -57,7 +57,7 @@ namespace Ralvero.Tests.KMV
                 Assert.IsType<ViewerHost>(Ralvero.VALVARIO.ViewerPluginBase.Program.Viewer);
                 var loaded = Program.PluginMng.ViewerPlugins.Select(x => x.GetType().Assembly.GetName().Name).ToList();
                 var expected = new[] { "AndonPlugin", "AutomaticProductionLoadForecastPlugin", "ChatterSuppressionPrgPlugin", "EnOceanSensorDataPlugin",
-                    "McIndicatorMakePlugin", "ObjectAiLearnPlugin", "PowerTransitionPlugin", "ProductionPlanPlugin", "RemoteCameraPlugin",
+                    "McIndicatorMakePlugin", "McMaintenanceHistoryPlanPlugin", "ObjectAiLearnPlugin", "PowerTransitionPlugin", "ProductionPlanPlugin", "RemoteCameraPlugin",
                     "ToolLifeMonitor", "WelderAbnormalAndonPlugin", "WelderProductivityPlugin", "WorkerLinkagePlugin" };
                 Assert.Equal(new string[0], expected.Select(x => "Ralvero.VALVARIO." + x).Except(loaded).ToArray());
                 Assert.Contains(Program.PluginMng.GetMenuItems(), x => x.Text == "test menu");
