@@ -52,6 +52,9 @@ namespace Ralvero.VALVARIO.KMV.Controls
         /// <summary>電源オフを含めるか</summary>
         public bool IsOffContain { get; set; }
 
+        /// <summary>Power-off counts in the date graphs (the view's OffOperationIncluding).</summary>
+        private bool OffOperationIncluding => this.IsOffContain && this.Config.AggregateType.IsDayType();
+
         /// <summary>カスタム占有率か</summary>
         public bool IsCustomOccupancy { get; set; }
 
@@ -88,7 +91,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
         public List<OperationType> CalcOperationTypes()
         {
             var types = this.SortedOperationTypes;
-            if (this.View.OffOperationIncluding.Not())
+            if (this.OffOperationIncluding.Not())
             {
                 types.RemoveAll(x => x.EqualsAny(OperationType.PowerOff, OperationType.Nodata));
             }
@@ -111,7 +114,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
 
                 var periodEnd = aggregateType == LoadAggregateType.TotalOperationTimeToDay ? this.NextMonthFirstDate(date) : date.AddDays(1);
                 periodEnd = new[] { periodEnd, endDate.Date.AddDays(1) + date.TimeOfDay }.Min();
-                var whole = this.View.OffOperationIncluding ? (periodEnd - date).TotalMinutes : shownTypes.Sum(Minutes);
+                var whole = this.OffOperationIncluding ? (periodEnd - date).TotalMinutes : shownTypes.Sum(Minutes);
                 var part = this.OccupancyTypes.Distinct().Sum(Minutes);
                 ret.Add(new KeyValuePair<DateTime, double>(date, whole > 0 ? part / whole : 0));
             }
