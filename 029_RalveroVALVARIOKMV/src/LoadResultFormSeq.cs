@@ -31,10 +31,17 @@ namespace Ralvero.VALVARIO.KMV
             return new LoadResultForm(result, types.ToList(), seq ?? new AppDashboardSeq());
         }
 
-        /// <summary>The view of a graph type: operation spans for the operation graphs, load statistics for the rest.</summary>
+        /// <summary>The view of a graph type: the operation rate by date, operation spans for the other operation graphs,
+        /// load statistics for the rest.</summary>
         internal static LoadViewBase CreateView(LoadGraphType type)
         {
-            return type.EqualsAny(LoadGraphType.Today, LoadGraphType.OperationRate, LoadGraphType.Maintenance, LoadGraphType.StopReason)
+            if (type == LoadGraphType.OperationRate)
+            {
+                var view = new OperationAggeregateView();
+                view.Init(App.AppValues);
+                return view;
+            }
+            return type.EqualsAny(LoadGraphType.Today, LoadGraphType.Maintenance, LoadGraphType.StopReason)
                 ? new OperationView()
                 : new LoadView();
         }
