@@ -124,6 +124,8 @@ namespace Ralvero.Common.Data
 			}
 		}
 
-		private const bool Keepable = true;
+		// Mono's DES transform keeps its CBC chain after the final block, so a kept transform garbles the first
+		// block of every later text: each call builds its own.
+		private const bool Keepable = false;
 	}
 }

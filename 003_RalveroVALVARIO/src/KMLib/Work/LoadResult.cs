@@ -376,7 +376,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 					var path = Path.Combine(FileCache.McDataCacheDirectory(mcInfo.McId), McPrgInfos.FileName);
 					// RefreshFiles takes paths relative to the cache root, so the root and its
 					// separator are stripped. The file is refreshed before it is read.
-					var relativePath = path.Replace(FileCache.RootDirectory + @"\", "");
+					var relativePath = path.Substring(FileCache.RootDirectory.Length + 1);
 					if (!App.Cache.RefreshFiles(new List<string> { relativePath }))
 						App.ThrowException();
 					if (!mcPrgInfos.Read(path))
@@ -407,7 +407,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 			lock (ret)
 			{
 				var path = Path.Combine(FileCache.McDataCacheDirectory(Config.TargetMc.McId), McPrgInfos.FileName);
-				var relativePath = path.Replace(FileCache.RootDirectory + @"\", "");
+				var relativePath = path.Substring(FileCache.RootDirectory.Length + 1);
 				if (!App.Cache.RefreshFiles(new List<string> { relativePath }))
 					App.ThrowException();
 				if (!ret.Read(path))
@@ -481,7 +481,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 					return CurrentTools;
 				var path = Path.Combine(
 				FileCache.McDataCacheDirectory(Config.TargetMc.McId), Tools.FileName);
-				var relativePath = path.Replace(FileCache.RootDirectory + @"\", "");
+				var relativePath = path.Substring(FileCache.RootDirectory.Length + 1);
 				App.AddLog("GetTools Path=" + relativePath);
 				if (!App.Cache.RefreshFiles(new List<string> { relativePath }))
 					App.ThrowException();
