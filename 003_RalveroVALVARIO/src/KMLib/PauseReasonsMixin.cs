@@ -147,7 +147,9 @@ namespace Ralvero.VALVARIO.KMLib
                 case PauseReasons.PowerOn:return new List<string>() { OperationType.PowerOff.GetReasonComment() };
                 case PauseReasons.Read: return new List<string>() { OperationType.RemoteStart.GetReasonComment() };
                 case PauseReasons.WorkInterruption: return new List<string>() { "WORKINTERRUPTION" };
-                case PauseReasons.Else: return new List<string>() { };
+                // Reasons that no comment names (the fallback, the filters and the kinds set by the program).
+                case PauseReasons.Else: case PauseReasons.Unknown: case PauseReasons.All: case PauseReasons.Normal: case PauseReasons.AUTORUNCHANGED:
+                case PauseReasons.UnPublished: case PauseReasons.SmallCategory: case PauseReasons.対象外: return new List<string>() { };
                 default: throw new ArgumentOutOfRangeException(nameof(type), type, null);
             }
         }

@@ -75,5 +75,106 @@ namespace Ralvero.Tests.Core
             Assert.Equal(0.25f, Assert.Single(opes.GetPotentialList()).ImpPotential);
             Assert.Equal(new[] { "P-1\nShaft\nOP10", "P-2\nGear\nOP20" }, opes.GetProcessNames());
         }
+
+        // Past a path's first 50 new rows a name list or crypto text equal to the row before is stored empty, and the
+        // reader fills it from that row; an update replaces the last row; quotes in a comment survive.
+        [Fact]
+        public void RepeatedValuesAreStoredOnceAndReadBackFromTheRowBefore()
+        {
+            var path = Path.Combine(App.TempDir, "carry", "Operation.db");
+            using (var file = new OperationFile(false))
+            {
+                file.Open(path, Day, false);
+                for (var i = 0; i < 52; i++)
+                {
+                    var op = Ope(OperationType.Cutting, 8 + i / 60.0, 8 + (i + 1) / 60.0, comment: "it's");
+                    op.ProcessName = "OP10";
+                    op.TemperaturesStr = "20.5";
+                    op.ThermometerNamesStr = "T1";
+                    Assert.True(file.Write(op, 0, false, "mc9", true));
+                }
+                var last = Ope(OperationType.Cutting, 8 + 51 / 60.0, 10);
+                last.ProcessName = "OP10";
+                Assert.True(file.Write(last, 0, true, "mc9", true));
+            }
+            using (var db = new Ralvero.Common.Data.SimpleSQLite(path))
+            using (var reader = db.ExecReader("SELECT [ThermometerNames], [CryptoInfo] FROM [Operation] ORDER BY [No]"))
+            {
+                var raw = new List<(string, string)>();
+                while (reader.Read()) raw.Add((reader.GetString(0), reader.GetString(1)));
+                Assert.Equal(52, raw.Count);
+                Assert.True(raw.Take(49).All(x => x.Item1 == "T1" && x.Item2 != ""));
+                Assert.Equal(("", ""), raw[49]);
+            }
+
+            List<Operation> read;
+            using (var file = new OperationFile(false)) read = file.Read(path, Day, 0, "mc9");
+            Assert.True(read.Take(51).All(x => x.ThermometerNamesStr == "T1" && x.ProcessName == "OP10" && x.PauseComment == "it's"));
+            Assert.Equal((Day.AddHours(10), "OP10", ""), (read[51].EndDate, read[51].ProcessName, read[51].PauseComment));
+            using (var file = new OperationFile(false)) Assert.Empty(file.Read(path, Day, 1, "mc9"));
+        }
+
+        // A pause's time is shared out evenly over the reasons its comment names (a repeated reason gets two shares);
+        // a pause with no reason is charged to the reason of its type. Cut into minute spans, each span shares its own
+        // time and shares of 10 s or less are dropped.
+        [Fact]
+        public void PauseTimeIsSharedOverTheReasonsOfTheComment()
+        {
+            var pause = new Operation { Type = OperationType.Pause, BeginDate = Day.AddSeconds(40), EndDate = Day.AddSeconds(130), PauseComment = "(KKN+TST)" };
+            var split = pause.SplitPauseReason();
+            Assert.Equal(new[] { (PauseReasons.ToolChange, 45.0), (PauseReasons.Test, 45.0) }, split.Select(x => (x.Key.Reason, x.Value.TotalSeconds)).ToArray());
+            pause.PauseComment = "(KKN+TST+KKN)";
+            Assert.Equal(60.0, pause.SplitPauseReason()[new PauseReasonKey { Reason = PauseReasons.ToolChange }].TotalSeconds);
+            pause.PauseComment = "";
+            Assert.Equal(PauseReasons.Unknown, Assert.Single(pause.SplitPauseReason()).Key.Reason);
+            Assert.Empty(new Operation { Type = OperationType.Cutting, BeginDate = Day, EndDate = Day.AddHours(1) }.SplitPauseReason());
+
+            pause.PauseComment = "(KKN+TST)";
+            var spans = pause.ToSpanList(true);
+            Assert.Equal(new[] { 20.0, 60.0, 10.0 }, spans.Select(x => x.Value.TotalSeconds).ToArray());
+            var bySpan = new Dictionary<PauseReasonKey, TimeSpan>();
+            spans.ForEach(x => x.SplitPauseReason(bySpan));
+            Assert.Equal(new[] { 30.0, 30.0 }, bySpan.Values.Select(x => x.TotalSeconds).ToArray());
+        }
+
+        // Pause keys: a key without details stands for an unknown M code; an auto-run change compares M codes only in
+        // memory mode and otherwise the mode.
+        [Fact]
+        public void PauseKeysCompareByReasonAndTheDetailsThatMatter()
+        {
+            PauseReasonKey Key(PauseReasons r, int m, McAutoRunMode mode = McAutoRunMode.Memory) => new PauseReasonKey { Reason = r, Details = new PauseFactorDetails { MCode = m, AutoMode = mode } };
+            var none = new PauseReasonKey { Reason = PauseReasons.ToolChange };
+
+            Assert.Equal(none, Key(PauseReasons.ToolChange, int.MinValue));
+            Assert.NotEqual(none, Key(PauseReasons.ToolChange, 0));
+            Assert.NotEqual(Key(PauseReasons.ToolChange, 0), Key(PauseReasons.ToolChange, 1));
+            Assert.Equal(Key(PauseReasons.AUTORUNCHANGED, 0, McAutoRunMode.MDI), Key(PauseReasons.AUTORUNCHANGED, 1, McAutoRunMode.MDI));
+            Assert.NotEqual(Key(PauseReasons.AUTORUNCHANGED, 0), Key(PauseReasons.AUTORUNCHANGED, 1));
+            var sums = new[] { none, Key(PauseReasons.ToolChange, int.MinValue), Key(PauseReasons.ToolChange, 5) }.GroupBy(x => x).Select(x => x.Count()).ToArray();
+            Assert.Equal(new[] { 2, 1 }, sums);
+        }
+
+        // Operation spans: neighbours of one run (same type, program and tool, touching) merge; a program change
+        // starts a new one; a run's part gathers the records of its cut start; only program runs with a valid main
+        // program give process names.
+        [Fact]
+        public void NeighboursOfOneRunMergeIntoOneOperation()
+        {
+            var a = Ope(OperationType.Cutting, 8, 8.5);
+            var b = Ope(OperationType.Cutting, 8.5, 9);
+            var c = Ope(OperationType.Cutting, 9, 9.5, "O2000");
+            var d = Ope(OperationType.Cutting, 10, 11, McPrgCode.InvalidPrgName);
+            d.CutBeginDate = Day.AddHours(10);
+            var joined = Operations.Join(new[] { a, b, c });
+            Assert.Equal(new[] { (Day.AddHours(8), Day.AddHours(9)), (Day.AddHours(9), Day.AddHours(9.5)) }, joined.Select(x => (x.BeginDate, x.EndDate)).ToArray());
+            Assert.Equal(Day.AddHours(8.5), a.EndDate);
+
+            var opes = new Operations();
+            opes.AddPath(0);
+            opes.PathItems[0][Day] = new List<Operation> { a, b, c, d };
+            Assert.Equal(new[] { Day.AddHours(9), Day.AddHours(9.5) }, opes.GetPart(Day.AddHours(8), 0).Select(x => x.EndDate).ToArray());
+            Assert.Equal(new[] { "O1000", "O2000" }, opes.GetProcessNames());
+            Assert.Equal(TimeSpan.FromHours(1.5), opes.GetOperationTimes(0, new Operation { BeginDate = Day, EndDate = Day.AddHours(9.9) })[OperationType.Cutting]);
+        }
     }
 }

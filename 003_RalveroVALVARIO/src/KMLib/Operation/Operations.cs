@@ -219,7 +219,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
             foreach (int path in PathItems.Keys.ToList()) {
                 foreach (var list in PathItems[path].Values) {
                     foreach (var ope in list) {
-                        if (ope.MainPrgName.Equals(-1)) {
+                        if (ope.MainPrgName.Equals(McPrgCode.InvalidPrgName)) {
                             continue;
                         }
 
@@ -399,7 +399,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
             foreach (var path in PathItems.Keys.ToList()) {
                 foreach (var date in PathItems[path].Keys.ToList()) {
                     var ops = PathItems[path][date]
-                        .Where(x => x.Type.IsPrgExec() && x.MainPrgName.Equals(-1).Not())
+                        .Where(x => x.Type.IsPrgExec() && x.MainPrgName.Equals(McPrgCode.InvalidPrgName).Not())
                         .Select(x => x)
                         .ToList()
                         ;

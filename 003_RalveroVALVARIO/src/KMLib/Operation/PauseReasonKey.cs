@@ -122,7 +122,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 					return (obj.Reason, d.AutoMode).GetHashCode();
 			}
 			else
-				return (obj.Reason, obj.Details.MCode).GetHashCode();
+				return obj.Details.MCode.Equals(int.MinValue) ? obj.Reason.GetHashCode() : (obj.Reason, obj.Details.MCode).GetHashCode();
 		}
 
 		public PauseReasonKey CloneKey()
