@@ -7,6 +7,7 @@ namespace GalleVio.ProgramEvaluations
         TipChange,
         GasCheck,
         InterruptRetry,
-        ChipChange,
+        /// <summary>The tip change under the name the welder config's registration item gives it (its count is TipChangeCount).</summary>
+        ChipChange = TipChange,
     }
 }
