@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using GalleVio;
 using GalleVio.ProgramEvaluations;
 using Ralvero.Common.Data;
+using Ralvero.VALVARIO.KMLib.Welders;
 using Xunit;
 
 namespace Ralvero.Tests.GalleVioModel
@@ -30,6 +31,9 @@ namespace Ralvero.Tests.GalleVioModel
             Assert.Equal(1, Count(ProgramEvaluationFeature.WireCut));
             Assert.Equal(2, Count(ProgramEvaluationFeature.InterruptRetry));
             Assert.Equal(0, Count(ProgramEvaluationFeature.Cleaner));
+            // The tip-change registration item names its feature ChipChange and reads the welder's tip-change count.
+            var tipChange = c.Items.Single(x => x.Category == ProgramEvaluationCategory.Comment && x.Feature == ProgramEvaluationFeature.ChipChange);
+            Assert.Equal(3, new WelderConfigNull { TipChangeCount = 3 }.GetCount(tipChange.Feature.Value));
         }
 
         // A saved config comes back item by item from its modes; a file without weights takes 0.25 each.
