@@ -87,7 +87,10 @@ namespace Ralvero.VALVARIO.KMV
             var service = new WebService(true, true, SoftName, "", default(MachineMajorType), false);
             service.Init(webApi.LoginId, webApi.LoginPassword, webApi.DefaultOutUrl);
             DbManager = new DB.DbManager();
-            App.Initialize(AppDataPath, SoftName, TempDir, service, webApi, ExePath, null, null, null, dbm: DbManager);
+            // The machines' data files (operations, cut results) are read through a cache of the server's files.
+            var cache = new ServerFileCache();
+            App.Initialize(AppDataPath, SoftName, TempDir, service, webApi, ExePath, Path.Combine(TempDir, "McData"), cache, null, dbm: DbManager);
+            cache.Init();
             App.DeveloperDebug = Config.DeveloperDebug;
 
             var auth = new PcAuthenticationSeq
@@ -114,6 +117,7 @@ namespace Ralvero.VALVARIO.KMV
         {
             PluginMng.Term();
             DbManager?.Term();
+            (Cache as IDisposable)?.Dispose();
             if (Directory.Exists(AppDataPath)) EditedConfig.Write();
             Service?.Dispose();
         }
