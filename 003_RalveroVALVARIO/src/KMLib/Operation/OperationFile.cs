@@ -546,6 +546,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{TableName( pathNo )}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -570,6 +571,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{WorkerLinkConfigTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -593,6 +595,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{FanucUserOpeInfoTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -621,6 +624,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{WorkerLinkInfoTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -1518,9 +1522,10 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						var IsUpdata = false;
 						// Only when a last row is read does DataIsUpdate decide whether this span
 						// continues it.
-						if ( 0 < reader.Depth )
+						var last = reader.Cast<DbDataRecord>().FirstOrDefault();
+						if ( null != last )
 						{
-							var upstate = RecordToFanucUserOpSpanInfo( (DbDataRecord)reader[ 0 ] );
+							var upstate = RecordToFanucUserOpSpanInfo( last );
 							lastNo = upstate.Item1;
 							lastinfo = upstate.Item2;
 							IsUpdata = FanucOpeSpanSeq.DataIsUpdate( info, lastinfo );
