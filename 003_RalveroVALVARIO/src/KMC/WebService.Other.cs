@@ -128,8 +128,9 @@ namespace Ralvero.Valvario.KMC
         }
 
         public List<DataAttributeInfo> GetDataAttributeInfos() => Find<DataAttributeInfo>(nameof(DataAttributeInfo), new { User = OperationUserName });
-        public List<ShareAttributeInfo> GetDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo), new { User1 = OperationUserName });
-        public List<ShareAttributeInfo> GetAllDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo));
+        /// <summary> The attribute shares given to this login (User2; User1, the giver, encrypted with the login id) and, apart, the shares of all data (User1 plain). </summary>
+        public List<ShareAttributeInfo> GetDataShareList() => Find<ShareAttributeInfo>(nameof(ShareAttributeInfo), new { User2 = OperationUserName });
+        public List<ShareAttributeInfo> GetAllDataShareList() => Find<ShareAttributeInfo>("AllDataShare");
         public List<DataDisclosureInfo> GetDataDisclosuresToMachineMaker() => Get<List<DataDisclosureInfo>>("DataDisclosureToMachineMaker", OperationUserName) ?? new List<DataDisclosureInfo>();
         public void SetDataDisclosuresToMachineMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToMachineMaker", OperationUserName, list);
         public List<DataDisclosureInfo> GetDataDisclosuresToToolMaker() => Get<List<DataDisclosureInfo>>("DataDisclosureToToolMaker", OperationUserName) ?? new List<DataDisclosureInfo>();
