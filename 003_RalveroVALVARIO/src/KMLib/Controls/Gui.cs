@@ -32,12 +32,18 @@ namespace Ralvero.VALVARIO.KMLib.Controls
 
         public static Color GetJudgeColor(bool isOk) => isOk ? Color.LightGreen : Color.LightPink;
 
-        /// <summary>In dark mode gives the control and its children the dark colours; light mode keeps the designer's.</summary>
+        /// <summary>
+        /// In dark mode gives the control and its children the dark colours (light mode keeps the designer's); in either
+        /// mode each IGuiInitializable among them then sets its own look.
+        /// </summary>
         public static void Init(Control ctrl)
         {
-            if (DarkMode.Not()) return;
-            ctrl.BackColor = BackColor;
-            ctrl.ForeColor = TextColor;
+            if (DarkMode)
+            {
+                ctrl.BackColor = BackColor;
+                ctrl.ForeColor = TextColor;
+            }
+            (ctrl as IGuiInitializable)?.Init();
             foreach (Control child in ctrl.Controls) Init(child);
         }
     }

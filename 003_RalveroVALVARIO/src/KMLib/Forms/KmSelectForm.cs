@@ -258,6 +258,8 @@ namespace Ralvero.VALVARIO.KMLib.Forms
 
 		private void dgvItems_CurrentCellChanged(object sender, EventArgs e)
 		{
+			// Mono empties the grid while disposing it, and the choice is read after the dialog is disposed.
+			if (Disposing) { return; }
 			editor.Update();
 		}
 		private static string ResStr(int no)
@@ -267,6 +269,7 @@ namespace Ralvero.VALVARIO.KMLib.Forms
 
 		private void dgvItems_SelectionChanged(object sender, EventArgs e)
 		{
+			if (Disposing) { return; }
 			editor.Update();
 
 		}
