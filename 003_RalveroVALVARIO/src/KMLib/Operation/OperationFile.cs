@@ -1523,9 +1523,10 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						var IsUpdata = false;
 						// Only when a last row is read does DataIsUpdate decide whether this span
 						// continues it.
-						if ( 0 < reader.Depth )
+						var last = reader.Cast<DbDataRecord>().FirstOrDefault();
+						if ( null != last )
 						{
-							var upstate = RecordToFanucUserOpSpanInfo( (DbDataRecord)reader[ 0 ] );
+							var upstate = RecordToFanucUserOpSpanInfo( last );
 							lastNo = upstate.Item1;
 							lastinfo = upstate.Item2;
 							IsUpdata = FanucOpeSpanSeq.DataIsUpdate( info, lastinfo );
