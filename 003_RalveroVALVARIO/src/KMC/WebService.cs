@@ -125,6 +125,9 @@ namespace Ralvero.Valvario.KMC
             request.Method = "POST";
             request.ContentType = "application/json";
             var body = Encoding.UTF8.GetBytes(req.ToString(Formatting.None));
+            request.ContentLength = body.Length;
+            request.ServicePoint.UseNagleAlgorithm = false;
+            request.ServicePoint.Expect100Continue = false;
             using (var s = request.GetRequestStream()) s.Write(body, 0, body.Length);
             JObject answer;
             using (var response = request.GetResponse())

@@ -25,7 +25,10 @@ public static class PrgCodeInfoTypeMixin
         _ => throw new ArgumentOutOfRangeException(nameof(type)),
     };
 
-    public static List<PrgCodeInfoType> GetAll() => EnumMixIn.GetAll<PrgCodeInfoType>();
+    /// <summary>
+    /// The kinds that have comment keywords (DcRange and DcRangeNo are named by no comment).
+    /// </summary>
+    public static List<PrgCodeInfoType> GetAll() => EnumMixIn.GetAll<PrgCodeInfoType>().Where(x => x <= PrgCodeInfoType.MachinePathAncInfo).ToList();
 
     /// <summary>
     /// Every info type except MachinePathAncInfo.

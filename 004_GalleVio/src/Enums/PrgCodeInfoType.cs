@@ -2,17 +2,20 @@ namespace GalleVio.Enums
 {
     public enum PrgCodeInfoType
     {
-        PartCode,
-        PartName,
-        PartsName,
-        ProcessName,
-        Material,
-        MachinePathAncInfo,
-        ProcessNumberCode,
-        PartOrderNumberCode,
+        // The kinds read from program comments, each under its keyword (KMLib PrgCodeInfoTypeMixin: BUHIN the part,
+        // BANGO its number, KOUTEI the process, SOZAI the material and, split from it, the heat treatment); the names
+        // after them are the same kinds as the code reads them.
         PartNumberCode,
+        PartOrderNumberCode,
+        ProcessNumberCode,
         MaterialNumberCode,
-        HeatTreatmentSymbol,
+        MachinePathAncInfo,
+        PartsName = PartNumberCode,
+        PartName = PartNumberCode,
+        PartCode = PartOrderNumberCode,
+        ProcessName = ProcessNumberCode,
+        Material = MaterialNumberCode,
+        HeatTreatmentSymbol = MachinePathAncInfo,
         DcRangeNo,
         DcRange,
     }
