@@ -110,8 +110,9 @@ namespace Ralvero.VALVARIO.KMLib.Mc
             ini.SetValue("PathCount", this.Paths.Count);
             for (var i = 0; i < this.Paths.Count; i++)
             {
-                ini.SetValue("PathNo{0}".FormatStr(i), this.Paths[i].PathNo);
-                if (!this.Paths[i].Write(ini, all))
+                var path = this.Paths.Keys.ToList()[i];
+                ini.SetValue("PathNo{0}".FormatStr(i), this.Paths[path].PathNo);
+                if (!this.Paths[path].Write(ini, all))
                 {
                     return false;
                 }
