@@ -124,5 +124,28 @@ namespace Ralvero.Tests.Core
             var rows = File.ReadAllLines(csv.FullName).Skip(3).Select(x => x.Split(',').Skip(2).Select(y => y.Trim('"')).ToArray()).ToArray();
             Assert.Equal(new[] { new[] { "5", "0", "1.5", "2", "1" }, new[] { "5", "1", "2.5", "", "2" } }, rows);
         }
+
+        // The load result's count of finished processes: each end falls into the week its day lies in (the last
+        // week cut at the end date), ordered by start; other graphs count none.
+        [Fact]
+        public void ProcessEndsAreCountedInTheWeekOfTheirEnd()
+        {
+            var load = new LoadResult();
+            load.Config.GraphType = GalleVio.LoadViews.LoadGraphType.NcOperationInfo;
+            load.Config.AggregateType = GalleVio.LoadViews.LoadAggregateType.Week;
+            load.Config.BeginDate = new DateTime(2024, 3, 4);
+            load.Config.EndDate = new DateTime(2024, 3, 13);
+            GalleVio.AzureDb.ProcessEnd End(int day, int hour, string name) => new GalleVio.AzureDb.ProcessEnd
+                { StartDate = new DateTime(2024, 3, day, hour, 0, 0), EndDate = new DateTime(2024, 3, day, hour, 30, 0), ProcessName = name };
+            var ends = new List<GalleVio.AzureDb.ProcessEnd> { End(10, 23, "late"), End(4, 8, "first"), End(11, 1, "next"), End(14, 1, "after") };
+
+            var weeks = load.GetCountUpProcessEnd(ends);
+
+            Assert.Equal(new[] { new DateTime(2024, 3, 4), new DateTime(2024, 3, 11) }, weeks.Keys.ToArray());
+            Assert.Equal(new[] { "first", "late" }, weeks[new DateTime(2024, 3, 4)].Select(x => x.ProcessName).ToArray());
+            Assert.Equal(new[] { "next" }, weeks[new DateTime(2024, 3, 11)].Select(x => x.ProcessName).ToArray());
+            load.Config.GraphType = GalleVio.LoadViews.LoadGraphType.LoadFactor;
+            Assert.Empty(load.GetCountUpProcessEnd(ends));
+        }
     }
 }
