@@ -27,9 +27,27 @@ namespace Ralvero.Tests.Core
             MainPrgName = mainPrg, PrgName = mainPrg, PauseComment = comment, ToolNo = 3,
         };
 
+        /// <summary>The logger's file of the day, begun afresh.</summary>
+        static OperationFile NewDayFile()
+        {
+            File.Delete(OperationFile.CuttingFilePath(Day).Replace('\\', '/'));
+            return new OperationFile(false);
+        }
+
         /// <summary>Puts a file the logger wrote on the server stand-in under its remote path.</summary>
         void Upload(string remotePath, string localPath) => _viewer.Server.Store.Put("File", remotePath.Replace('/', '\\'),
             new JObject { ["Path"] = remotePath, ["LastWriteDate"] = DateTime.Now, ["Data"] = File.ReadAllBytes(localPath) });
+
+        /// <summary>The machine's program settings (path 0: O1000's part) on the server, as the logger keeps them.</summary>
+        void UploadPrgInfos(string mcId)
+        {
+            var prgInfos = new McPrgInfos();
+            prgInfos.AddPath(0);
+            prgInfos.GetPathInfos(0).Items.Add("O1000", new McPrgInfo { Name = "O1000", PartCode = "P-1", PartName = "Shaft", Material = "S45C" });
+            var prgInfosPath = Path.Combine(App.TempDir, mcId + McPrgInfos.FileName);
+            Assert.True(prgInfos.Write(prgInfosPath));
+            Upload(mcId + @"\Data\" + McPrgInfos.FileName, prgInfosPath);
+        }
 
         // The load-result screen's operations: the logger's day file (operations, a process and a potential) and the
         // machine's program settings go to the server; the viewer reads the day back with the program, process and
@@ -38,7 +56,7 @@ namespace Ralvero.Tests.Core
         public void TheLoadResultReadsTheLoggersOperationFileWithItsProgramSettings()
         {
             var mc = new MachineInfo { McId = "opemc1", Name = "M1" };
-            using (var file = new OperationFile(false))
+            using (var file = NewDayFile())
             {
                 var cut = Ope(OperationType.Cutting, 8, 9);
                 cut.ProcessName = "OP10";
@@ -49,12 +67,7 @@ namespace Ralvero.Tests.Core
                 Assert.True(file.WritePotential(new ProcessPotentialInfo { BeginDate = Day.AddHours(8), EndDate = Day.AddHours(11), ImpPotential = 0.25f }));
             }
             Upload(RemoteFiles.Operation(mc.McId, Day), OperationFile.CuttingFilePath(Day));
-            var prgInfos = new McPrgInfos();
-            prgInfos.AddPath(0);
-            prgInfos.GetPathInfos(0).Items.Add("O1000", new McPrgInfo { Name = "O1000", PartCode = "P-1", PartName = "Shaft", Material = "S45C" });
-            var prgInfosPath = Path.Combine(App.TempDir, McPrgInfos.FileName);
-            Assert.True(prgInfos.Write(prgInfosPath));
-            Upload(mc.McId + @"\Data\" + McPrgInfos.FileName, prgInfosPath);
+            UploadPrgInfos(mc.McId);
 
             var load = new LoadResult();
             load.Config.TargetMc = mc;
@@ -74,6 +87,32 @@ namespace Ralvero.Tests.Core
             Assert.Equal(Day.AddDays(1), day.Last().EndDate);
             Assert.Equal(0.25f, Assert.Single(opes.GetPotentialList()).ImpPotential);
             Assert.Equal(new[] { "P-1\nShaft\nOP10", "P-2\nGear\nOP20" }, opes.GetProcessNames());
+        }
+
+        // The load result's operation spans: the day read back is cut into spans (one an operation, the gaps as
+        // hourly power-off) and joined by kind, program and hour; the path's spans cover the whole day.
+        [Fact]
+        public void TheLoadResultsOperationSpansCoverTheDay()
+        {
+            var mc = new MachineInfo { McId = "opemc2", Name = "M2" };
+            using (var file = NewDayFile())
+            {
+                Assert.True(file.Write(Ope(OperationType.Cutting, 8, 9), 0, false, mc.McId));
+                Assert.True(file.Write(Ope(OperationType.Pause, 9, 9.5, comment: "(KKN)"), 0, false, mc.McId));
+            }
+            Upload(RemoteFiles.Operation(mc.McId, Day), OperationFile.CuttingFilePath(Day));
+            UploadPrgInfos(mc.McId);
+            var load = new LoadResult();
+            load.Config.TargetMc = mc;
+            load.Config.BeginDate = Day;
+            load.Config.EndDate = Day;
+
+            var spans = load.GetOperationSpans();
+
+            Assert.Equal(TimeSpan.FromDays(1), spans.CalcSum(0));
+            var cut = Assert.Single(spans.PathItems[0], x => x.Type == OperationType.Cutting);
+            Assert.Equal((Day.AddHours(8), TimeSpan.FromHours(1), "O1000"), (cut.BeginDate, cut.Value, cut.MainPrgName));
+            Assert.Equal(TimeSpan.FromMinutes(30), Assert.Single(spans.PathItems[0], x => x.Type == OperationType.Pause).Value);
         }
 
         // Past a path's first 50 new rows a name list or crypto text equal to the row before is stored empty, and the
