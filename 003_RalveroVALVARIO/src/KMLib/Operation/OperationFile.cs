@@ -1110,6 +1110,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						string No;
 						using ( var reader = SQLite!.ExecReader( check ) )
 						{
+							reader.Read();
 							No = reader[ 0 ].ToString() ?? "";
 						}
 
@@ -1572,6 +1573,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 					var check = $"SELECT MAX([No]) FROM {WorkerLinkInfoTableName} Where [AreaType] = {(int)info.AreaType}";
 					using ( var reader = SQLite!.ExecReader( check ) )
 					{
+						reader.Read();
 						var No = reader[ 0 ].ToString();
 
 						var pairs = new Dictionary<string, string>();
