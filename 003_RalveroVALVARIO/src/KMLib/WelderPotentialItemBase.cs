@@ -154,8 +154,8 @@ namespace Ralvero.VALVARIO.KMLib
         public List<float> GetPotentialTrend(List<DateTime> dates)
         {
             App.AddLog(this.Method(), $"{new { this.GetType().Name, this.Value, this.Spans.Count }.GetDump()}");
-            // A span can be matched under more than one date, so values may repeat.
-            return Spans.FindItems(dates).ToList(x => x.Value.ToFloat());
+            // One value a date (0 where no span holds it), so the items' trends add up date by date.
+            return dates.ToList(d => Spans.Find(d)?.Value.ToFloat() ?? 0f);
         }
 
         /// <summary>
