@@ -327,6 +327,7 @@ namespace Ralvero.VALVARIO.KMLib.TransferRobots
                 {
                     TargetMcId = mcId,
                     OperationType = state.GetForecastOperationType(),
+                    IsPauseOrStop = true,
                 };
 
                 if (mcSchedule.OperationType.IsStop())
