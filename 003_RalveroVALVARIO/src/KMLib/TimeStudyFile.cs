@@ -503,7 +503,7 @@ namespace Ralvero.VALVARIO.KMLib
 
                         // Walks the same page blocks the writer uses. The loop ends only when an
                         // empty No cell returns from the lambda or an exception occurs.
-                        for (var row = GetRowNum(page); row <= GetRowNum(page) + canWriteRows; row++)
+                        for (var row = GetRowNum(page); row < GetRowNum(page) + canWriteRows; row++)
                         {
                             if (IsEmpty(sheet, row, NoColumn + column))
                                 return; // Noが空なら終了
