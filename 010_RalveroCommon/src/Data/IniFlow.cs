@@ -131,7 +131,8 @@ namespace Ralvero.Common.Data
         {
             var get = expr.Compile();
             var set = CreateSetter(expr);
-            AddStep(() => { set(Target, Ini.GetValue(key, defaultValue())); return true; },
+            // A null default (Add(x => x.File, null) binds here) reads as the type's default.
+            AddStep(() => { set(Target, Ini.GetValue(key, defaultValue == null ? default(TProp) : defaultValue())); return true; },
                     () => { Ini.SetValue(key, get(Target)); return true; });
         }
 

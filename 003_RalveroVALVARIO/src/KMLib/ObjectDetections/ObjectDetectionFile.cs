@@ -225,6 +225,7 @@ namespace Ralvero.VALVARIO.KMLib.ObjectDetections
                         string maxNo;
                         using (var reader = SQLite.ExecReader(sql1))
                         {
+                            reader.Read();
                             maxNo = reader[0].ToString();
                         }
                         var dic = new Dictionary<string, string>();
