@@ -16,7 +16,7 @@ namespace Ralvero.Tests.Core
         protected readonly Server Server;
         protected readonly WebService Service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
 
-        protected ServerAppBase(JObject account = null)
+        protected ServerAppBase(JObject account = null, DbManager dbm = null)
         {
             var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
             var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
@@ -24,7 +24,7 @@ namespace Ralvero.Tests.Core
             Server.Store.Put("Account", "user", account ?? new JObject { ["Id"] = "user", ["Password"] = "pw" });
             Server.Start();
             Service.InitIgnoreException("user", "pw", Server.Url);
-            App.Initialize(Path.Combine(Dir, "AppData"), "Test", Path.Combine(Dir, "Temp"), Service, null, Dir, null, null, null);
+            App.Initialize(Path.Combine(Dir, "AppData"), "Test", Path.Combine(Dir, "Temp"), Service, null, Dir, null, null, null, dbm: dbm);
         }
 
         public void Dispose() { Service.Dispose(); Server.Dispose(); try { Directory.Delete(Dir, true); } catch (IOException) { } }

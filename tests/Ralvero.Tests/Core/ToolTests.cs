@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using GalleVio.AzureDb;
@@ -17,6 +18,15 @@ namespace Ralvero.Tests.Core
     [Collection("WinForms")]
     public class ToolTests : ServerAppBase
     {
+        /// <summary>The program's DB manager (its background work is not started).</summary>
+        private class Db : DbManager
+        {
+            protected override void InitInner() { }
+            protected override void DoWorkInner() { }
+        }
+
+        public ToolTests() : base(dbm: new Db()) { }
+
         private static readonly string[] Columns = { "KM_Partn", "KM_Processn", "KM_TNo", "KM_TName", "KM_TCate", "KM_TSubC", "KM_CutterNum", "KM_ToolDia",
             "KM_ToolLength", "KM_Maker", "KM_ToolModelNo", "KM_Substrate", "KM_Processt", "KM_EdgeR", "KM_HeadType", "KM_AngleHeadEnabled", "KM_LifeTime",
             "KM_LifeCount", "KM_CutterHeadMaker", "KM_CutterHeadNum", "KM_HolderNum", "KM_ArborNum", "KM_ConnectionArborDia", "KM_LifeMacroNo", "KM_ResetMacroNo" };
@@ -73,6 +83,32 @@ namespace Ralvero.Tests.Core
             read.FromConfigString(infos.ToConfigString());
             Assert.Equal(new[] { 7 }, read.ToolManufacture.Select(x => x.Id));
             Assert.Equal(4, read.FindSubstrate(4).No);
+        }
+
+        // The tool file's way from the logger to the viewer: the machine's tools (a path's and a part/process's) are written to
+        // the tool file and sent; the viewer downloads the machine's newest file and reads the same tools, which go to the
+        // server's tool list with machine, path and part.
+        [Fact]
+        public void TheToolFileGoesFromTheLoggerToTheViewerThroughTheServer()
+        {
+            var tools = new Tools { ToolConfigVersion = 1 };
+            tools.AddDefaultPath();
+            tools.AddPath(1);
+            tools.AddUnregisteredTools(new List<int> { 12, 3 }, 0);
+            tools[0].Items[2].Name = "Drill 10";
+            tools[1].OnumTools[new ToolsKey("", "OP10", "P1", DateTime.UtcNow)] = new SortedList<int, Tool> { [5] = new Tool { No = 5, Name = "Tap" } };
+            var file = Path.Combine(Dir, "Tools.db");
+            Assert.True(tools.Write(file));
+            Assert.True(App.DbManager.SendTools("mc1", file));
+
+            Assert.True(App.DbManager.ReadTools("mc1", out var read));
+
+            Assert.Equal(new[] { 3, 12 }, read[0].Items.Values.Select(x => x.No));
+            Assert.Equal("Drill 10", read[0].Items[2].Name);
+            var dwh = read.CreateDwhTools(new GalleVio.MachineInfoKey { McId = "mc1" });
+            Assert.Equal(new[] { ("3", 0, "mc1", ""), ("12", 0, "mc1", ""), ("5", 1, "mc1", "P1") }, dwh.Select(x => (x.ToolNo, x.PathNo, x.McId, x.PartsNo ?? "")));
+            Assert.False(App.DbManager.ReadTools("mc2", out var none));
+            Assert.Empty(none.Paths);
         }
 
         // The tool Excel import: rows of any part/process are the path's tools, others go under their part and process;
