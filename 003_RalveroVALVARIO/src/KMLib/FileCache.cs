@@ -516,7 +516,7 @@ namespace Ralvero.VALVARIO.KMLib {
             var command = (SQLiteCommand)this.GetLastWriteTimeCommand.Clone();
             command.Parameters[0].Value = path;
             using(var reader = command.ExecuteReader()) {
-                if(reader.HasRows.Not())
+                if(reader.Read().Not())
                     return new Record(path, default, default);
                 return new Record(path, (DateTime)reader[UpdateTimeColumn], (DateTime)reader[AccessTimeColumn]);
             }
