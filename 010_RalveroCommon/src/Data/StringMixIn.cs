@@ -18,7 +18,8 @@ namespace Ralvero.Common.Data
         /// <summary>A null text as empty, so it can be compared.</summary>
         public static string Validate(this string str) => str ?? "";
 
-        public static FileInfo ToFile(this string path) => new FileInfo(path);
+        /// <summary>null for an empty path (as a dialog's answer when cancelled).</summary>
+        public static FileInfo ToFile(this string path) => string.IsNullOrWhiteSpace(path) ? null : new FileInfo(path);
 
         public static DirectoryInfo ToDir(this string path) => new DirectoryInfo(path);
 
