@@ -280,16 +280,23 @@ namespace Ralvero.Common.Data
             }, () => { Ini.SetValue(name, dic); return true; });
         }
 
+        /// <summary>The member name; an item of an indexed member (x => x.List[i]) as "{member}.{i}", as IniBase keys list items.</summary>
         private static string GetKey(LambdaExpression expr)
         {
             var body = expr.Body is UnaryExpression u ? u.Operand : expr.Body;
+            if (body is MethodCallExpression call && call.Object is MemberExpression list)
+                return list.Member.Name + "." + Expression.Lambda(call.Arguments[0]).Compile().DynamicInvoke();
             return ((MemberExpression)body).Member.Name;
         }
 
         private static Action<T, TProp> CreateSetter<TProp>(Expression<Func<T, TProp>> expr)
         {
             var value = Expression.Parameter(typeof(TProp), "value");
-            var assign = Expression.Assign(expr.Body, value);
+            // An indexer read (get_Item) is assigned through its indexer property.
+            var target = expr.Body is MethodCallExpression call
+                ? Expression.Property(call.Object, Array.Find(call.Method.DeclaringType.GetProperties(), x => x.GetGetMethod() == call.Method), call.Arguments)
+                : expr.Body;
+            var assign = Expression.Assign(target, value);
             return Expression.Lambda<Action<T, TProp>>(assign, expr.Parameters[0], value).Compile();
         }
     }
