@@ -1,3 +1,5 @@
+using Ralvero.Common.Data;
+
 namespace Ralvero.VALVARIO.KMLib {
   /// <summary> CSV出力するイベント </summary>
   public enum CsvOutEventEnum {
@@ -8,7 +10,9 @@ namespace Ralvero.VALVARIO.KMLib {
     NcPowerOff,
     NcPowerOn,
     PcPowerOn,
+    [KeyValue("IsWork", true)]
     WorkStart,
+    [KeyValue("IsWork", true)]
     WorkEnd,
     WorkerIn,
     WorkerOut,
