@@ -431,7 +431,7 @@ namespace Ralvero.VALVARIO.KMLib {
                             entry.Extract(destDir, ExtractExistingFileAction.OverwriteSilently);
                             var bingzipInfo = new ServerFileInfo();
                             bingzipInfo.CopyFrom(info);
-                            bingzipInfo.Path = destDir + @"\" + entry.FileName;
+                            bingzipInfo.Path = GetRelativePath(destDir + @"\" + entry.FileName);
                             // Any earlier entry for the same path is replaced, so each path is
                             // recorded once, with the zip's info.
                             ret.RemoveAll(x => x.Path.EqualsIgnoreCase(bingzipInfo.Path));
@@ -460,7 +460,7 @@ namespace Ralvero.VALVARIO.KMLib {
         private static bool IsInsideDirectory(string dir, string path) {
             // The trailing separator keeps a sibling such as "cache2" from passing as inside
             // "cache".
-            var root = Path.GetFullPath(dir).TrimEnd('\\', '/') + @"\";
+            var root = Path.GetFullPath(dir).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             return Path.GetFullPath(path).StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 

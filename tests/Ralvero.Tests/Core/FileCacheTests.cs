@@ -92,6 +92,25 @@ namespace Ralvero.Tests.Core
             Assert.Equal("v2", Local(day));
         }
 
+        // A Bin.zip from the server is unpacked beside it, each entry recorded under its own cache path with the
+        // zip's date.
+        [Fact]
+        public void BinZipEntriesAreUnpackedAndRecordedUnderTheirCachePaths()
+        {
+            _cache.Init();
+            var packed = new MemoryStream();
+            using (var zip = new Ionic.Zip.ZipFile())
+            {
+                zip.AddEntry("x.bin", new byte[] { 9, 8 });
+                zip.Save(packed);
+            }
+            ServerFile(RemoteFiles.BinZip, new DateTime(2024, 4, 1), packed.ToArray());
+
+            Assert.True(App.Cache.RefreshFiles(new List<string> { RemoteFiles.BinZip }));
+            Assert.Equal(new byte[] { 9, 8 }, File.ReadAllBytes(FileCache.GetFullPath("x.bin")));
+            Assert.Equal(new DateTime(2024, 4, 1), _cache.GetClientFileInfo("x.bin").LastWriteDate);
+        }
+
         // A .bingzip from the server is unpacked beside it as the .bin of the same name, which is recorded with
         // the server's date; a disabled cache still downloads but keeps no record.
         [Fact]
