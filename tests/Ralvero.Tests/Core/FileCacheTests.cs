@@ -68,6 +68,22 @@ namespace Ralvero.Tests.Core
             Assert.Equal(new DateTime(2024, 2, 1), _cache.GetClientFileInfo(path).LastWriteDate);
         }
 
+        // When the server can't be reached the refresh fails (the caller reports the recorded error) and keeps
+        // no record, so the next refresh asks again.
+        [Fact]
+        public void AnUnreachableServerFailsTheRefresh()
+        {
+            _cache.Init();
+            const string path = @"mc1\General\c.txt";
+            ServerFile(path, new DateTime(2024, 1, 1), "c");
+            _server.Dispose();
+
+            Assert.False(App.Cache.RefreshFiles(new List<string> { path }));
+            Assert.NotEqual("", App.LastErrMsg);
+            Assert.False(File.Exists(FileCache.GetFullPath(path)));
+            Assert.False(App.Cache.RefreshFiles(new List<string> { path }));
+        }
+
         // A file of a past machine day is rechecked only after a period that grows with its age, as long as the
         // record and the disk agree: a forced refresh keeps the cached copy, a file lost from disk is fetched again,
         // and a file the server lacked (recorded as missing) is not asked for again.
