@@ -1,4 +1,4 @@
-// Stand-in for the Eyeshot 3D CAD library's entities (not available here): a point entity and
+// Stand-in for the Eyeshot 3D CAD library's entities (not available here): a point entity, polylines and
 // triangle meshes built from their vertices, with colour, visibility, selection flags, translation,
 // matrix transformation and bounding box. Only the members the code calls; nothing is rendered here.
 using System;
@@ -71,6 +71,15 @@ namespace devDept.Eyeshot.Entities
         }
 
         public float Size { get; set; }
+    }
+
+    /// <summary> 頂点を順に結ぶ折れ線 </summary>
+    public class LinearPath : Entity
+    {
+        public LinearPath(params Point3D[] points)
+        {
+            Vertices.AddRange(points.Select(p => new Point3D(p.X, p.Y, p.Z)));
+        }
     }
 
     public class Mesh : Entity

@@ -458,6 +458,10 @@ namespace devDept.Eyeshot
                     {
                         foreach (var t in mesh.Triangles) { g.DrawPolygon(pen, t.Select(i => P(mesh.Vertices[i])).ToArray()); }
                     }
+                    else if (entity is LinearPath && entity.Vertices.Count >= 2)
+                    {
+                        g.DrawLines(pen, entity.Vertices.Select(P).ToArray());
+                    }
                     else
                     {
                         foreach (var v in entity.Vertices) { var q = P(v); g.DrawRectangle(pen, q.X - 1, q.Y - 1, 2, 2); }

@@ -57,7 +57,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             this.panel1 = new System.Windows.Forms.Panel();
             this.lblCoordinate = new System.Windows.Forms.Label();
             this.pnlGraphs = new Ralvero.Common.UI.DoubleBufferPanel();
-            this.graph3D = new CutPath3DGraph();
+            this.graph3D = new ThreeDimension.CutPath3DGraph();
             this.colorBar = new Ralvero.Common.UI.ColorBar();
             this.pnlAdjuster = new System.Windows.Forms.Panel();
             this.linerPanel7 = new Ralvero.Common.UI.LinerPanel();

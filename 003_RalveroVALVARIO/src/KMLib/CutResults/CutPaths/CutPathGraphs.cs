@@ -8,6 +8,7 @@ using Ralvero.VALVARIO.KMLib.CutResults.CutPaths.ThreeDimension;
 using Ralvero.VALVARIO.KMLib.Mc;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 using Ralvero.VALVARIO.KMLib.Work;
+using GalleVio.LoadViews;
 using GalleVio;
 using System;
 using System.Collections.Generic;
@@ -497,7 +498,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths {
 
 		public System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap> GetImages() {
 			
-			return pnlGraphs.Execute(delegate {
+			return pnlGraphs.InvokeAndCast(delegate {
 				// The single image is keyed by graph3D.Name.
 				return new System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap>{{ this.graph3D.Name, this.Create3dGraphBitmap() }};
 			});
@@ -526,7 +527,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths {
 			// If the settings dialog reports no change, nothing is recalculated.
 			if (!Seq.EditSetting(this)) return;
 
-			Skin.Progress(ResStr(3), delegate {
+			Skin.Progress(ResStr(3), () => {
 				RefreshCutPathValues();
 				RefreshMoveDstOriginCbo(); // MCの原点位置が変わっているかもしれないのでコンボボックスのリストを更新
 			});
