@@ -60,6 +60,9 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
         public double FirstSec => TimeStamps.Select(x => x.ToTimeSpan().TotalSeconds).FirstOrDefault();
         public double LastSec => TimeStamps.Select(x => x.ToTimeSpan().TotalSeconds).LastOrDefault();
 
+        /// <summary> EndSec までの最後の点の番号(EndSec より前に点がなければ 0) </summary>
+        public int EndIndex => Math.Max(0, TimeStamps.FindLastIndex(x => x.ToTimeSpan().TotalSeconds <= EndSec));
+
         /// <summary> 表示範囲の先頭(秒)。再生中は EndSec から AnimRangeSec 秒前まで。 </summary>
         public double BeginSec => IsMovieMode ? EndSec - Config.AnimRangeSec : double.MinValue;
 

@@ -132,8 +132,7 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
                 dgvInfo.Rows.Clear();
                 return;
             }
-            var index = IsMovieMode ? ts.GetIndex(Seq.EndSec) : ts.Count - 1;
-            if (index < 0) index = ts.Count - 1;
+            var index = IsMovieMode ? Seq.EndIndex : ts.Count - 1;
             var types = ts.Trends.Keys.ToList();
             if (rebuild || dgvInfo.Rows.Count != types.Count)
             {

@@ -151,11 +151,10 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths.ThreeDimension
             }
         }
 
-        /// <summary> 再生位置(EndSec 以降の最初の点、なければ最後の点)に点を置き、その点の区間を選ぶ </summary>
+        /// <summary> 再生位置(EndSec までの最後の点)に点を置き、その点の区間を選ぶ </summary>
         private void AddMovieHead(CutPathTimeSeries ts)
         {
-            var index = ts.GetIndex(seq.EndSec);
-            if (index < 0) index = ts.Count - 1;
+            var index = seq.EndIndex;
             float At(McAxisType t) => ts[t][index] + (t == McAxisType.Z ? ts.AxisZ_AddValues[index] : 0);
             view.Entities.Add(CutPath3DObject.CreatePathDot(new Point3D(At(XType), At(YType), At(ZType))));
             var current = seq.Values.LastOrDefault(x => x.TsIndexs.First() <= index);
