@@ -86,7 +86,7 @@ namespace Ralvero.Tests.Core
         List<LinearPath> Lines => Field<CutPath3DGraph>("graph3D").Entities.OfType<LinearPath>().ToList();
 
         /// <summary> Opens the control on the result and waits until the 3D graph has drawn its path. </summary>
-        void Open()
+        void Open(Ralvero.VALVARIO.KMLib.Km3D.Parts3DEntitySource workModel = null)
         {
             var config = new CutPathGraphConfig { Coordinate = McAxisCoordinate.TOffsetMachine, DifThresholdPer = 100, AnimSpeedPer = 100, AnimRangeSec = 10 };
             config.Items[OperationType.RouterContour].Visible = true;
@@ -95,7 +95,9 @@ namespace Ralvero.Tests.Core
             config.Items[OperationType.RouterAreaLoop].Color = Color.Blue;
             _form.Controls.Add(_graphs);
             _form.Show();
-            _graphs.Init(new CutResultSeq(Result(), 0, Tool.InvalidNo), config);
+            var result = Result();
+            result.Parts3DEntitySource = workModel;
+            _graphs.Init(new CutResultSeq(result, 0, Tool.InvalidNo), config);
             var until = DateTime.Now.AddSeconds(20);
             while (Lines.Count == 0 && DateTime.Now < until) Application.DoEvents();
         }
@@ -134,6 +136,28 @@ namespace Ralvero.Tests.Core
             Assert.False(Seq.Moving);
             Assert.Equal(T0.AddMilliseconds(1750).TimeOfDay.TotalSeconds, Seq.EndSec, 6);
             Assert.Equal(2, Lines.Count);
+        }
+
+        // The result's work model is editable by numbers: a move goes along the machine axis (machine X on screen Y
+        // here), and cancelling puts the model back where editing began and leaves editing.
+        [Fact]
+        public void CancellingTheWorkEditPutsTheModelBack()
+        {
+            var obj = new MemoryStream(System.Text.Encoding.ASCII.GetBytes("v 0 0 0\nv 10 0 0\nv 0 20 0\nf 1 2 3\n"));
+            Open(new Ralvero.VALVARIO.KMLib.Km3D.Parts3DEntitySource(Ralvero.VALVARIO.KMLib.Controls.FileType.OBJ, obj));
+            var model = Field<CutPath3DGraph>("graph3D").WorkModel.Single();
+
+            Call("BtnStartEditingWorkPosition_Click");
+            Field<NumericUpDown>("numAdjustMoveX").Value = 5;
+            Call("btnAdjustMoveXp_Click");
+
+            Assert.True(_graphs.IsWorkEditingMode);
+            Assert.Equal(new double[] { 5, 5, 25 }, model.Vertices.Select(p => p.Y));
+
+            Call("BtnCancelEditingWorkPosition_Click");
+
+            Assert.False(_graphs.IsWorkEditingMode);
+            Assert.Equal(new double[] { 0, 0, 20 }, model.Vertices.Select(p => p.Y));
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Ralvero.Common.Data;
-using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib.ShareConfigs;
 using Ralvero.VALVARIO.KMLib.Work;
 
@@ -88,19 +87,17 @@ namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
             Moving = false;
         }
 
-        /// <summary> 設定をプロパティ一覧で編集し、OK のとき検証して true </summary>
+        /// <summary> 設定をプロパティ一覧で編集し、閉じたあと検証して、変わっていれば true </summary>
         public bool EditSetting(IWin32Window owner)
         {
+            var before = Config.Clone();
             using (var form = new Form { Width = 400, Height = 400, StartPosition = FormStartPosition.CenterParent })
             {
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
                 form.Controls.Add(new PropertyGrid { SelectedObject = Config, Dock = DockStyle.Fill });
-                form.Controls.Add(ok);
-                form.AcceptButton = ok;
-                if (!form.ShowDialog(owner).IsOk()) return false;
+                form.ShowDialog(owner);
             }
             Config.Validate(Result);
-            return true;
+            return !Config.Equals(before);
         }
     }
 }

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using devDept.Geometry;
-using GalleVio.LoadViews;
 using Ralvero.Common.Data;
 using Ralvero.Common.UI;
-using Ralvero.VALVARIO.KMLib.Enums;
 using Steema.TeeChart.Tools;
 
 namespace Ralvero.VALVARIO.KMLib.CutResults.CutPaths
