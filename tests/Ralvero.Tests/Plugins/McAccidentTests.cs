@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Windows.Forms;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
@@ -12,69 +8,27 @@ using GalleVio.McAccidentStatus;
 using GalleVio.ServiceArgses;
 using GalleVio.SqlServerModel;
 using GalleVio.TimeBasedMaintenance;
-using GalleVioServer;
 using Newtonsoft.Json.Linq;
 using Ralvero.Common.Data;
 using Ralvero.Valvario.KMC;
-using Ralvero.Valvario.KMC.Plugin;
 using Ralvero.VALVARIO.KMLib;
-using Ralvero.VALVARIO.KMLib.Controls;
-using Ralvero.VALVARIO.KMLib.Plugin;
 using Ralvero.VALVARIO.KMLib.TimeBasedMaintenances.Documents;
 using Ralvero.VALVARIO.McAccidentStatusPlugin;
 using Ralvero.VALVARIO.McAccidentStatusPlugin.Documents;
-using Ralvero.VALVARIO.ViewerPluginBase;
 using Xunit;
-using ViewerProgram = Ralvero.VALVARIO.ViewerPluginBase.Program;
+using Ralvero.Tests.KMV;
+using KmvProgram = Ralvero.VALVARIO.KMV.Program;
 
 namespace Ralvero.Tests.Plugins
 {
-    [Collection("WinForms")]
-    public class McAccidentTests : IDisposable
+    /// <summary>The plug-in in the started viewer: the viewer's service and the machines its DB manager reads from the server.</summary>
+    [Collection("Viewer")]
+    public class McAccidentTests
     {
-        /// <summary>The viewer as the plug-in sees it: the server stand-in's service and a fixed machine list.</summary>
-        class Viewer : IViewer, IDbManager
-        {
-            public WebService WebService;
-            public List<MachineInfo> Mcs = new List<MachineInfo>();
-            public IWebService Service => WebService;
-            public IDbManager DbManager => this;
-            public (List<MachineInfo> mcInfos, List<string> mcIds) GetAllMcInfosAndFullAccessMcIds(bool enableOnly, bool strokesRefresh) => (Mcs, Mcs.Select(x => x.McId).ToList());
-            public void AddChildForm(Form form) { }
-            public ServerInfo ServerInfo => throw new NotImplementedException();
-            public IViewerConfig Config => throw new NotImplementedException();
-            public string ExePath => throw new NotImplementedException();
-            public string DocPath => throw new NotImplementedException();
-            public string TempPath => throw new NotImplementedException();
-            public IList<Ralvero.VALVARIO.KMLib.MenuItem> GetMenuItems() => throw new NotImplementedException();
-            public IMachineInfos GetMachineInfos(bool myCompanyOnly) => throw new NotImplementedException();
-            public IMachineInfos GetMachineInfos(bool myCompanyOnly, bool forToolMaker, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker) => throw new NotImplementedException();
-            public List<MachineInfo> GetMachineInfosAndRefresh() => throw new NotImplementedException();
-            public void EditEdgeDevicePosition(IWin32Window owner, EdgeDeviceMngInfo info, double zoom, MapType mapType) => throw new NotImplementedException();
-            public void EditEnOceanSensorPosition(IWin32Window owner, EnOceanSensorInfo info, double zoom, MapType mapType) => throw new NotImplementedException();
-            public bool GetMcList(out List<MachineInfo> list, bool myCompanyOnly, bool enableOnly, bool strokesRefresh, bool addDataDisclosureToMaker) => throw new NotImplementedException();
-            public List<MachineInfo> GetMcList(bool myCompanyOnly, bool enableOnly, bool strokesRefresh = false, bool addDataDisclosureToMaker = false) => throw new NotImplementedException();
-        }
+        private readonly ViewerFixture _viewer;
+        private readonly WebService _service = KmvProgram.Service;
 
-        private readonly Server _server;
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "acc" + Guid.NewGuid().ToString("N"));
-        private readonly WebService _service = new WebService(true, false, "Test", "", default(MachineMajorType), false);
-        private readonly Viewer _viewer = new Viewer();
-        private readonly IViewer _before = ViewerProgram.Viewer;
-
-        public McAccidentTests()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-            _server = new Server(_dir, port);
-            _server.Store.Put("Account", "user", new JObject { ["Id"] = "user", ["Password"] = "pw" });
-            _server.Start();
-            _service.InitIgnoreException("user", "pw", _server.Url);
-            _viewer.WebService = _service;
-            ViewerProgram.Viewer = _viewer;
-        }
-
-        public void Dispose() { ViewerProgram.Viewer = _before; _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
+        public McAccidentTests(ViewerFixture viewer) { _viewer = viewer; }
 
         McAccident Add(string mcId, McAccidentState state, int endDaysAgo = 0)
         {
@@ -101,21 +55,18 @@ namespace Ralvero.Tests.Plugins
         [Fact]
         public void SearchListsTheSelectedMachinesAccidentsWithTheirDocuments()
         {
-            _viewer.Mcs = new List<MachineInfo>
-            {
-                new MachineInfo { McId = "a", Company = "A", Factory = "F2", Name = "A" },
-                new MachineInfo { McId = "b", Company = "Z", Factory = "F1", Name = "B" },
-            };
+            _viewer.Server.Store.Put("MachineInfo", "sa", new JObject { ["McId"] = "sa", ["Company"] = "A", ["Factory"] = "F2", ["Name"] = "A", ["Enabled"] = true });
+            _viewer.Server.Store.Put("MachineInfo", "sb", new JObject { ["McId"] = "sb", ["Company"] = "Z", ["Factory"] = "F1", ["Name"] = "B", ["Enabled"] = true });
             var config = (Config)new ViewerPlugin().GetConfig();
             config.SearchCondition.McIdFilterEnabled = true;
-            config.SearchCondition.SelectedMcIdList = new List<string> { "a", "b" };
-            var open = Add("a", McAccidentState.Start);
-            var oldDone = Add("b", McAccidentState.Complete, endDaysAgo: 40);
-            var newDone = Add("b", McAccidentState.Complete, endDaysAgo: 5);
-            Add("c", McAccidentState.Start);
+            config.SearchCondition.SelectedMcIdList = new List<string> { "sa", "sb" };
+            var open = Add("sa", McAccidentState.Start);
+            var oldDone = Add("sb", McAccidentState.Complete, endDaysAgo: 40);
+            var newDone = Add("sb", McAccidentState.Complete, endDaysAgo: 5);
+            Add("sc", McAccidentState.Start);
             _service.AddMcAccidentDocument(new AddMcAccidentDocumentArgs
             {
-                DocumentInfo = new McAccidentDocumentInfo { McId = "a", MaintenanceId = open.Id, Type = McMaintenanceDocumentType.Manual },
+                DocumentInfo = new McAccidentDocumentInfo { McId = "sa", MaintenanceId = open.Id, Type = McMaintenanceDocumentType.Manual },
                 Bytes = new byte[] { 1 },
             });
 
@@ -123,7 +74,7 @@ namespace Ralvero.Tests.Plugins
             seq.ShowForm();
             Assert.True(seq.UpdateAccidentsAndGetMcImages(cancelable: false));
             var items = seq.GetSelectedMcItems();
-            Assert.Equal(new[] { "", "b", "a" }, items.Select(x => x.McId));
+            Assert.Equal(new[] { "", "sb", "sa" }, items.Select(x => x.McId));
             seq.SelectMc(items[0]);
             seq.SetUpTableData();
 
@@ -143,7 +94,7 @@ namespace Ralvero.Tests.Plugins
 
             Assert.Equal("", err);
             Assert.Equal(McAccidentState.Started, started.State);
-            Assert.Equal(McAccidentState.Started, _service.SearchDwhMcAccidents(new McAccidentSearchCondition()).Values.Single().Single().State);
+            Assert.Equal(McAccidentState.Started, _service.SearchDwhMcAccidents(new McAccidentSearchCondition()).Values.Flat().Single(x => x.Id == accident.Id).State);
             Assert.Equal("report", Assert.Single(DocsOnServer(accident.Id)).Title);
         }
 
