@@ -54,6 +54,7 @@ namespace GalleVioServer
             catch (Exception ex) { answer = new JObject { ["error"] = ex.Message, ["code"] = "ServerException" }; }
             var bytes = Encoding.UTF8.GetBytes(answer.ToString(Formatting.None));
             ctx.Response.ContentType = "application/json";
+            ctx.Response.ContentLength64 = bytes.Length;
             ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
             ctx.Response.Close();
         }

@@ -124,6 +124,7 @@ namespace Ralvero.Valvario.KMC
             var request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "POST";
             request.ContentType = "application/json";
+            request.ServicePoint.Expect100Continue = false;
             var body = Encoding.UTF8.GetBytes(req.ToString(Formatting.None));
             using (var s = request.GetRequestStream()) s.Write(body, 0, body.Length);
             JObject answer;
