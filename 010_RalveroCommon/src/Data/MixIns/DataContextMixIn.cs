@@ -31,7 +31,7 @@ namespace Ralvero.Common.Data {
                     var type = x.col.DbType ?? SqlType(x.p.PropertyType);
                     if (x.col.IsPrimaryKey && type.IndexOf("PRIMARY KEY", StringComparison.OrdinalIgnoreCase) < 0) type += " PRIMARY KEY";
                     else if (!x.col.CanBeNull && type.IndexOf("NOT NULL", StringComparison.OrdinalIgnoreCase) < 0) type += " NOT NULL";
-                    return "[" + (x.col.Name ?? x.p.Name) + "] " + type;
+                    return "[" + (x.col.Name ?? x.p.Name).Trim('[', ']') + "] " + type;
                 });
             WithCommand(dc, cmd => {
                 cmd.CommandText = "CREATE TABLE IF NOT EXISTS [" + TableName(typeof(T)) + "] (" + string.Join(", ", columns) + ")";
