@@ -14,7 +14,6 @@ namespace GalleVio.LoadViews
         OperatingStatusDetail,
         LoadFactor,
         Today,
-        Ope,
         MachineToolNames,
         MachineComparison,
         Load,
@@ -24,5 +23,7 @@ namespace GalleVio.LoadViews
         MachineTool = TimeChart,
         AddedValue = ProductVolume,
         StopReason = OperatingStatusDetail,
+        // The graph a cut result reads its operations as (LoadResult reads operations for the NC operation info).
+        Ope = NcOperationInfo,
     }
 }
