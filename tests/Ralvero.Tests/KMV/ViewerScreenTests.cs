@@ -9,6 +9,7 @@ using GalleVio.SqlServerModel;
 using Newtonsoft.Json.Linq;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.Enums;
 using Ralvero.VALVARIO.KMLib.Operation;
 using Ralvero.VALVARIO.KMLib.Work;
 using Ralvero.VALVARIO.KMV;
@@ -31,6 +32,21 @@ namespace Ralvero.Tests.KMV
         static readonly DateTime Day1 = new DateTime(2026, 4, 6);
 
         static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+
+        void PutFile(string remote, string local) =>
+            _viewer.Server.Store.Put("File", remote, JObject.FromObject(new { Path = remote, LastWriteDate = DateTime.Now, Data = File.ReadAllBytes(local) }));
+
+        static Operation Run(DateTime begin, double minutes, string prg) =>
+            new Operation { Type = OperationType.Cutting, BeginDate = begin, EndDate = begin.AddMinutes(minutes), CutBeginDate = begin, MainPrgName = prg };
+
+        /// <summary>The machine's operation file of the day of the runs, as the logger writes it, kept on the server.</summary>
+        void PutOperations(string mcId, params Operation[] runs)
+        {
+            var local = OperationFile.CuttingFilePath(runs[0].BeginDate);
+            if (File.Exists(local)) File.Delete(local);
+            using (var file = new OperationFile()) foreach (var run in runs) Assert.True(file.Write(run, 0, false, mcId));
+            PutFile(RemoteFiles.Operation(mcId, runs[0].BeginDate), local);
+        }
 
         static LoadResult Result(string mcId, LoadGraphType graph, LoadAggregateType aggregate) => new LoadResult
         {
@@ -73,13 +89,7 @@ namespace Ralvero.Tests.KMV
         [Fact]
         public void TheOperationViewDrawsTheSpansOfTheOperationFile()
         {
-            using (var file = new OperationFile())
-            {
-                file.Write(new Operation { Type = OperationType.Cutting, BeginDate = Day1.AddHours(8), EndDate = Day1.AddHours(9), CutBeginDate = Day1.AddHours(8), MainPrgName = "O1000" }, 0, false, "mc-ope");
-                file.Write(new Operation { Type = OperationType.Cutting, BeginDate = Day1.AddHours(10), EndDate = Day1.AddHours(10.5), CutBeginDate = Day1.AddHours(10), MainPrgName = "O2000" }, 0, false, "mc-ope");
-            }
-            var remote = RemoteFiles.Operation("mc-ope", Day1);
-            _viewer.Server.Store.Put("File", remote, JObject.FromObject(new { Path = remote, LastWriteDate = DateTime.Now, Data = File.ReadAllBytes(OperationFile.CuttingFilePath(Day1)) }));
+            PutOperations("mc-ope", Run(Day1.AddHours(8), 60, "O1000"), Run(Day1.AddHours(10), 30, "O2000"));
             using var view = LoadResultFormSeq.CreateView(LoadGraphType.Today);
             view.Result = Result("mc-ope", LoadGraphType.Today, LoadAggregateType.Day);
             view.Result.Config.OperationType = OperationType.Cutting;
@@ -93,6 +103,40 @@ namespace Ralvero.Tests.KMV
             Assert.Equal(2 * 24 * 60.0, bars.Sum(), 6);
             Assert.Equal(new[] { 60.0, 30.0 }, new[] { bars[9], bars[12] });
             Assert.Equal(100.0, series[2].YValues.Values.Last(), 6);
+        }
+
+        // The batch output of cut results: a cut result written by the core's writer (General and Data databases, the
+        // spindle load trend gzipped) and kept on the server is read back and exported to a workbook in the folder, a
+        // row every interval with its time, operation and trend value.
+        [Fact]
+        public void ACutResultIsExportedToAWorkbookInTheFolder()
+        {
+            var begin = Day1.AddHours(8);
+            var result = new CutResult { BeginDate = begin, EndDate = begin.AddSeconds(1), MainPrgName = "O1000", PathCount = 1 };
+            result.PathResults[0] = new PathResult { BeginDate = begin, EndDate = begin.AddSeconds(1) };
+            var file = new PathResultFile(begin, 0, MachineMajorType.Machine);
+            file.DbOpen(file.DataFilePath, false);
+            file.WriteGeneral(result);
+            var trend = file.TrendFilePath(CutResultTrendType.Spmeter);
+            file.TrendWriters[CutResultTrendType.Spmeter] = new BinaryWriter(File.Create(trend));
+            foreach (var value in new float[] { 10, 20, 30, 40, 50 }) file.WriteTrend(CutResultTrendType.Spmeter, value);
+            file.Close();
+            BinGZip.Compress(trend, BinGZip.CompressPath(trend));
+            PutFile(RemoteFiles.McProcess("mc-cut", begin, 0, "Data", "db"), file.DataFilePath);
+            PutFile(RemoteFiles.McProcess("mc-cut", begin, 0, "General", "db"), Path.Combine(Path.GetDirectoryName(file.DataFilePath), "General.db"));
+            PutFile(BinGZip.CompressPath(PathResultFile.TrendFilePath(CutResultTrendType.Spmeter, begin, 0, "mc-cut")), BinGZip.CompressPath(trend));
+            PutOperations("mc-cut", Run(begin, 1, "O1000"));
+            var dir = Directory.CreateDirectory(Path.Combine(App.TempDir, "cutExport")).FullName;
+
+            Assert.True(CutResultExcels.Write(dir, 0.5, new List<(MachineInfo, int, DateTime)> { (new MachineInfo { McId = "mc-cut", Name = "M1" }, 0, begin) }));
+
+            var xlsx = Directory.GetFiles(dir, "*.xlsx").Single();
+            Assert.EndsWith("_mc_mc_M1_Path1.xlsx", xlsx);
+            using var package = new OfficeOpenXml.ExcelPackage(new FileInfo(xlsx));
+            var sheet = package.Workbook.Worksheets.First();
+            Assert.Equal(new object[] { 10.0, 30.0, 50.0, null }, Enumerable.Range(2, 4).Select(r => sheet.Cells[r, 3].Value is float f ? (object)(double)f : sheet.Cells[r, 3].Value));
+            Assert.Equal((begin.AddSeconds(0.5).ToString("yyyy/MM/dd HH:mm:ss.fff"), OperationType.Cutting.ToString()), (sheet.Cells[3, 1].Value, sheet.Cells[3, 2].Value));
+            foreach (var form in Application.OpenForms.OfType<MsgBox>().ToList()) form.Close();
         }
 
         // The settings screen: the config's values go to the controls, and the controls' values back to the config.
