@@ -111,6 +111,8 @@ namespace Ralvero.Tests.KMV
         [Fact]
         public void ACutResultIsExportedToAWorkbookInTheFolder()
         {
+            // The read goes through the viewer's file cache (without one the export fails into a modal error box).
+            Assert.NotNull(App.Cache);
             var begin = Day1.AddHours(8);
             var result = new CutResult { BeginDate = begin, EndDate = begin.AddSeconds(1), MainPrgName = "O1000", PathCount = 1 };
             result.PathResults[0] = new PathResult { BeginDate = begin, EndDate = begin.AddSeconds(1) };
