@@ -78,8 +78,8 @@ namespace Ralvero.Tests.KMV
             var series = Field<TChartEx>(view, "graph").Series.Cast<Series>().ToList();
             Assert.IsType<LoadView>(view);
             Assert.Equal(3, series.Count);
-            Assert.Equal(new[] { 80.0, 60.0 }, series[1].YValues.Values.Take(series[1].Count));
-            Assert.Equal(new[] { 30.0, 20.0 }, series[2].YValues.Values.Take(series[2].Count));
+            Assert.Equal(new[] { 80.0, 60.0 }, series[1].YValues.Values);
+            Assert.Equal(new[] { 30.0, 20.0 }, series[2].YValues.Values);
             Assert.Equal(2, series[0].Labels.Count);
         }
 
