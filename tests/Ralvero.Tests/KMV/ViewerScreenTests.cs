@@ -1,0 +1,223 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GalleVio;
+using GalleVio.LoadViews;
+using GalleVio.SqlServerModel;
+using Newtonsoft.Json.Linq;
+using Ralvero.Common.UI;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.Enums;
+using Ralvero.VALVARIO.KMLib.Operation;
+using Ralvero.VALVARIO.KMLib.Work;
+using Ralvero.VALVARIO.KMV;
+using Ralvero.VALVARIO.KMV.Controls;
+using Ralvero.VALVARIO.KMV.Controls.Configs;
+using Ralvero.VALVARIO.KMV.DataSources;
+using Ralvero.VALVARIO.KMV.HistoryDataSearches;
+using Steema.TeeChart.Styles;
+using Xunit;
+
+namespace Ralvero.Tests.KMV
+{
+    /// <summary>The viewer's screens and sequences that run without a user, in the started viewer.</summary>
+    [Collection("Viewer")]
+    public class ViewerScreenTests
+    {
+        readonly ViewerFixture _viewer;
+        public ViewerScreenTests(ViewerFixture viewer) { _viewer = viewer; }
+
+        static readonly DateTime Day1 = new DateTime(2026, 4, 6);
+
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+
+        void PutFile(string remote, string local) =>
+            _viewer.Server.Store.Put("File", remote, JObject.FromObject(new { Path = remote, LastWriteDate = DateTime.Now, Data = File.ReadAllBytes(local) }));
+
+        static Operation Run(DateTime begin, double minutes, string prg) =>
+            new Operation { Type = OperationType.Cutting, BeginDate = begin, EndDate = begin.AddMinutes(minutes), CutBeginDate = begin, MainPrgName = prg };
+
+        /// <summary>The machine's operation file of the day of the runs, as the logger writes it, kept on the server.</summary>
+        void PutOperations(string mcId, params Operation[] runs)
+        {
+            var local = OperationFile.CuttingFilePath(runs[0].BeginDate);
+            if (File.Exists(local)) File.Delete(local);
+            using (var file = new OperationFile()) foreach (var run in runs) Assert.True(file.Write(run, 0, false, mcId));
+            PutFile(RemoteFiles.Operation(mcId, runs[0].BeginDate), local);
+        }
+
+        static LoadResult Result(string mcId, LoadGraphType graph, LoadAggregateType aggregate) => new LoadResult
+        {
+            Config = { TargetMc = new MachineInfo { McId = mcId, Name = mcId }, GraphType = graph, AggregateType = aggregate, BeginDate = Day1, EndDate = Day1.AddDays(1) },
+        };
+
+        // The load graph of a load result: the server's statistics of the machine and days, a bar of maxima and one of
+        // averages over one point a day.
+        [Fact]
+        public void TheLoadViewDrawsTheMaximaAndAveragesOfTheDays()
+        {
+            _viewer.Server.Store.Put("LoadView", "lv", JObject.FromObject(new
+            {
+                McId = "mc-load", AggType = LoadAggregateType.TimeByDay, StartDate = Day1, EndDate = Day1.AddDays(1), MeasValueType = LoadMeasValueType.WelderCurrent,
+                Values = new Dictionary<int, List<Stat>>
+                {
+                    [0] = new List<Stat>
+                    {
+                        new Stat { OperationType = OperationType.Cut, BeginDate = Day1, Max = 80, Ave = 30, MainPrgName = "O1", ToolNo = 1 },
+                        new Stat { OperationType = OperationType.Cut, BeginDate = Day1.AddDays(1), Max = 60, Ave = 20, MainPrgName = "O1", ToolNo = 1 },
+                    },
+                },
+            }));
+            using var view = LoadResultFormSeq.CreateView(LoadGraphType.Load);
+            view.Result = Result("mc-load", LoadGraphType.Load, LoadAggregateType.TimeByDay);
+
+            view.Draw();
+
+            var series = Field<TChartEx>(view, "graph").Series.Cast<Series>().ToList();
+            Assert.IsType<LoadView>(view);
+            Assert.Equal(3, series.Count);
+            Assert.Equal(new[] { 80.0, 60.0 }, series[1].YValues.Values);
+            Assert.Equal(new[] { 30.0, 20.0 }, series[2].YValues.Values);
+            Assert.Equal(2, series[0].Labels.Count);
+        }
+
+        // The operation graph of a load result: the operation files of the days (written by the core's writer, kept on
+        // the server) read back into hourly spans, the time without records power-off; a bar a span in minutes (the runs
+        // at 8:00 and 10:00 are the 10th and 13th) and the Pareto line up to 100 %.
+        [Fact]
+        public void TheOperationViewDrawsTheSpansOfTheOperationFile()
+        {
+            PutOperations("mc-ope", Run(Day1.AddHours(8), 60, "O1000"), Run(Day1.AddHours(10), 30, "O2000"));
+            using var view = LoadResultFormSeq.CreateView(LoadGraphType.Today);
+            view.Result = Result("mc-ope", LoadGraphType.Today, LoadAggregateType.Day);
+            view.Result.Config.OperationType = OperationType.Cutting;
+
+            view.Draw();
+
+            var series = Field<TChartEx>(view, "graph").Series.Cast<Series>().ToList();
+            Assert.IsType<OperationView>(view);
+            var bars = series[1].YValues.Values.Take(series[0].Count).ToList();
+            Assert.Equal(3, series.Count);
+            Assert.Equal(2 * 24 * 60.0, bars.Sum(), 6);
+            Assert.Equal(new[] { 60.0, 30.0 }, new[] { bars[9], bars[12] });
+            Assert.Equal(100.0, series[2].YValues.Values.Last(), 6);
+        }
+
+        // The batch output of cut results: a cut result written by the core's writer (General and Data databases, the
+        // spindle load trend gzipped) and kept on the server is read back and exported to a workbook in the folder, a
+        // row every interval with its time, operation and trend value.
+        [Fact]
+        public void ACutResultIsExportedToAWorkbookInTheFolder()
+        {
+            // The read goes through the viewer's file cache (without one the export fails into a modal error box).
+            Assert.NotNull(App.Cache);
+            var begin = Day1.AddHours(8);
+            var result = new CutResult { BeginDate = begin, EndDate = begin.AddSeconds(1), MainPrgName = "O1000", PathCount = 1 };
+            result.PathResults[0] = new PathResult { BeginDate = begin, EndDate = begin.AddSeconds(1) };
+            var file = new PathResultFile(begin, 0, MachineMajorType.Machine);
+            file.DbOpen(file.DataFilePath, false);
+            file.WriteGeneral(result);
+            var trend = file.TrendFilePath(CutResultTrendType.Spmeter);
+            file.TrendWriters[CutResultTrendType.Spmeter] = new BinaryWriter(File.Create(trend));
+            foreach (var value in new float[] { 10, 20, 30, 40, 50 }) file.WriteTrend(CutResultTrendType.Spmeter, value);
+            file.Close();
+            BinGZip.Compress(trend, BinGZip.CompressPath(trend));
+            PutFile(RemoteFiles.McProcess("mc-cut", begin, 0, "Data", "db"), file.DataFilePath);
+            PutFile(RemoteFiles.McProcess("mc-cut", begin, 0, "General", "db"), Path.Combine(Path.GetDirectoryName(file.DataFilePath), "General.db"));
+            PutFile(BinGZip.CompressPath(PathResultFile.TrendFilePath(CutResultTrendType.Spmeter, begin, 0, "mc-cut")), BinGZip.CompressPath(trend));
+            PutOperations("mc-cut", Run(begin, 1, "O1000"));
+            var dir = Directory.CreateDirectory(Path.Combine(App.TempDir, "cutExport")).FullName;
+
+            Assert.True(CutResultExcels.Write(dir, 0.5, new List<(MachineInfo, int, DateTime)> { (new MachineInfo { McId = "mc-cut", Name = "M1" }, 0, begin) }));
+
+            var xlsx = Directory.GetFiles(dir, "*.xlsx").Single();
+            Assert.EndsWith("_mc_mc_M1_Path1.xlsx", xlsx);
+            using var package = new OfficeOpenXml.ExcelPackage(new FileInfo(xlsx));
+            var sheet = package.Workbook.Worksheets.First();
+            Assert.Equal(new object[] { 10.0, 30.0, 50.0, null }, Enumerable.Range(2, 4).Select(r => sheet.Cells[r, 3].Value is float f ? (object)(double)f : sheet.Cells[r, 3].Value));
+            Assert.Equal((begin.AddSeconds(0.5).ToString("yyyy/MM/dd HH:mm:ss.fff"), OperationType.Cutting.ToString()), (sheet.Cells[3, 1].Value, sheet.Cells[3, 2].Value));
+            foreach (var form in Application.OpenForms.OfType<MsgBox>().ToList()) form.Close();
+        }
+
+        // The settings screen: the config's values go to the controls, and the controls' values back to the config.
+        [Fact]
+        public void TheAppConfigScreenTakesTheConfigAndGivesItBack()
+        {
+            var config = new Config();
+            config.App.EnableAutoDisplaySoftKey = true;
+            using var ctrl = new AppConfigCtrl { Config = config };
+            var box = (BoolBox)ctrl.Controls.Find("bolKeybordAutoPop", true).Single();
+
+            ctrl.Init();
+            ctrl.ConfigToCtl();
+            Assert.True(box.Value);
+
+            box.Value = false;
+            ctrl.CtlToConfig();
+            Assert.False(config.App.EnableAutoDisplaySoftKey);
+        }
+
+        // The machine position screen: on first open the pin moves to the position the server holds for the machine.
+        [Fact]
+        public void TheMachinePositionScreenPutsThePinWhereTheServerHasIt()
+        {
+            _viewer.Server.Store.Put("PinState", "mc-pin", JObject.FromObject(new PinState { McId = "mc-pin", Latitude = 35.2, Longitude = 136.8 }));
+            using var ctrl = new McPositionEditConfigCtrl { TargetMc = new MachineInfo { McId = "mc-pin", Name = "M" } };
+            ctrl.CreateControl();
+
+            ctrl.InitLazily();
+            var map = Field<Ralvero.VALVARIO.KMLib.Controls.McMapView>(ctrl, "map");
+            var until = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < until && !map.HasTargetMc) Application.DoEvents();
+
+            Assert.Equal("mc-pin", map.TargetMc.McId);
+            Assert.Equal((35.2, 136.8), (map.Map.Markers.Single().Latitude, map.Map.Markers.Single().Longitude));
+        }
+
+        // An EnOcean sensor's position is kept by its id; deleting it stores an empty position (not a removal), and the
+        // sensor counts as a target by its device id.
+        [Fact]
+        public void AnEnOceanSensorsDeletedPositionIsStoredEmpty()
+        {
+            var sensor = new EnOceanSensorInfo { Id = "sensor-1", DeviceId = "dev-1", McId = "mc-1", Name = "S" };
+            new EnOceanSensorPositionEditSeq(sensor).Register(new LatLng { Lat = 35.1, Lng = 136.9 });
+
+            var seq = new EnOceanSensorPositionEditSeq(sensor);
+            seq.Reset();
+            Assert.Equal((35.1, 136.9), (seq.LatLng.Lat, seq.LatLng.Lng));
+            Assert.True(seq.HasTarget);
+
+            seq.Delete();
+            seq.Reset();
+            Assert.False(seq.LatLng.IsValid);
+            Assert.NotNull(_viewer.Server.Store.Get("SensorLocation", "sensor-1"));
+            Assert.False(new EnOceanSensorPositionEditSeq(new EnOceanSensorInfo { Id = "sensor-1" }).HasTarget);
+        }
+
+        // A photo the service does not have is an error; one whose file name leads out of the photo folder is refused
+        // before it is written.
+        [Fact]
+        public void AMissingPhotoIsAnErrorAndAnEscapingNameIsRefused()
+        {
+            var row = new PhotoColumns { McId = "mc-photo", PhotoId = "p1" };
+            Assert.ThrowsAny<Exception>(() => HistoryDataPhotoSeq.ShowPhoto(false, row));
+
+            _viewer.Server.Store.Put("PhotoFile", "p1", JObject.FromObject(new { McId = "mc-photo", PhotoId = "p1", IsDriveRecorder = false, FileName = "../escaped.jpg", Bytes = new byte[] { 1 } }));
+            Assert.Throws<IOException>(() => HistoryDataPhotoSeq.ShowPhoto(false, row));
+            Assert.False(File.Exists(Path.Combine(App.TempDir, "escaped.jpg")));
+        }
+
+        // The file association tool missing from the exe folder is logged as the last error, not thrown.
+        [Fact]
+        public void AMissingFileAssociationToolIsLogged()
+        {
+            Ralvero.Common.Data.Err.Common.SetErr("");
+
+            FileAssocinationSeq.Start();
+
+            Assert.NotEqual("", App.LastErrMsg);
+        }
+    }
+}
