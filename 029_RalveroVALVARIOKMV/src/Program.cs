@@ -87,7 +87,10 @@ namespace Ralvero.VALVARIO.KMV
             var service = new WebService(true, true, SoftName, "", default(MachineMajorType), false);
             service.Init(webApi.LoginId, webApi.LoginPassword, webApi.DefaultOutUrl);
             DbManager = new DB.DbManager();
-            App.Initialize(AppDataPath, SoftName, TempDir, service, webApi, ExePath, null, null, null, dbm: DbManager);
+            // Machine data (operation files ...) is read through the file cache, kept under TempDir\McData.
+            var cache = new ServerFileCache();
+            App.Initialize(AppDataPath, SoftName, TempDir, service, webApi, ExePath, TempDir + "\\McData", cache, null, dbm: DbManager);
+            cache.Init();
             App.DeveloperDebug = Config.DeveloperDebug;
 
             var auth = new PcAuthenticationSeq

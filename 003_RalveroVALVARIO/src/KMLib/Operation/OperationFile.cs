@@ -546,6 +546,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{TableName( pathNo )}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -570,6 +571,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{WorkerLinkConfigTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -593,6 +595,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{FanucUserOpeInfoTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -621,6 +624,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			var check = $@"SELECT COUNT(*) FROM sqlite_master WHERE TYPE='table' AND NAME='{WorkerLinkInfoTableName}';";
 			using ( var reader = SQLite!.ExecReader( check ) )
 			{
+				reader.Read();
 				var count = Convert.ToInt32( reader[ 0 ] );
 				if ( 0 >= count ) return result;
 			}
@@ -1106,6 +1110,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						string No;
 						using ( var reader = SQLite!.ExecReader( check ) )
 						{
+							reader.Read();
 							No = reader[ 0 ].ToString() ?? "";
 						}
 
@@ -1567,6 +1572,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 					var check = $"SELECT MAX([No]) FROM {WorkerLinkInfoTableName} Where [AreaType] = {(int)info.AreaType}";
 					using ( var reader = SQLite!.ExecReader( check ) )
 					{
+						reader.Read();
 						var No = reader[ 0 ].ToString();
 
 						var pairs = new Dictionary<string, string>();
