@@ -3,8 +3,9 @@ using System.Collections.Generic;
 
 namespace GalleVio
 {
-    public class Aggregate
+    public class Aggregate : IAggregate
     {
+        public OperationTypeValues TotalEnergy { get; set; } = new OperationTypeValues();
         public double CutTime { get; set; }
         public double WeldTime { get; set; }
         public double NetWorkTime { get; set; }

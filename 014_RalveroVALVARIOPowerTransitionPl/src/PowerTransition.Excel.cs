@@ -43,14 +43,14 @@ namespace Ralvero.VALVARIO.PowerTransitionPlugin {
             WriteSheet(book.Worksheets[1], new SheetInfo(ResStr(4), ResStr(5), val => val), ref c);
             if (config.Co2Emission.IsEnabled) {
                 var kanzan = config.Co2Emission;
-                WriteSheet(book.Worksheets.Add(""), new SheetInfo(ResStr(6), ResStr(7), val => val * kanzan.Coefficient), ref c);
+                WriteSheet(book.Worksheets.Add(ResStr(6)), new SheetInfo(ResStr(6), ResStr(7), val => val * kanzan.Coefficient), ref c);
             }
             if (config.ElectricityPrice.IsEnabled) {
                 var kanzan = config.ElectricityPrice;
                 // Each price cell is floored on its own, and so is the total row. The total can
                 // therefore exceed the sum of the item cells: two items of 0.5 show 0 each but a
                 // total of 1.
-                WriteSheet(book.Worksheets.Add(""), new SheetInfo(ResStr(8), string.Format(ResStr(9), kanzan.PricePerUnit, kanzan.CurrencyType.Name()), val => Math.Floor(val * kanzan.PricePerUnit)), ref c);
+                WriteSheet(book.Worksheets.Add(ResStr(8)), new SheetInfo(ResStr(8), string.Format(ResStr(9), kanzan.PricePerUnit, kanzan.CurrencyType.Name()), val => Math.Floor(val * kanzan.PricePerUnit)), ref c);
             }
         }
         public class SheetInfo {
