@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
 using Ralvero.VALVARIO.KMV;
+using System.Windows.Forms;
 using Xunit;
 using Server = GalleVioServer.Server;
 
@@ -37,6 +40,27 @@ namespace Ralvero.Tests.Plugins
             saved.App.WebApi.LoginPassword = "pw";
             saved.Write();
             Assert.True(Program.Start());
+        }
+
+        /// <summary>Answers the next file dialog the code shows with path, through the dialog's own name box and OK button.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
+                if (form == null) return;
+                timer.Dispose();
+                object Field(object o, string name)
+                {
+                    for (var t = o.GetType(); ; t = t.BaseType)
+                        if (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) is { } f) return f.GetValue(o);
+                }
+                var dialog = Field(form, "owner");
+                ((ComboBox)Field(dialog, "fileNameComboBox")).Text = path;
+                ((Button)Field(dialog, "openSaveButton")).PerformClick();
+            };
+            timer.Start();
         }
 
         public void Dispose()
