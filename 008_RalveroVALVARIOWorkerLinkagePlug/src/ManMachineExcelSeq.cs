@@ -26,8 +26,8 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
             ExcelEPPlus.Write(filePath, book =>
             {
                 WriteConfigSheet(book.Worksheets.First(), "Config", result);
-                WriteChartSheet(book.Worksheets.Add(""), "Chart", chartImg, legendImg);
-                WriteDataSheet(book.Worksheets.Add(""), "Data", result);
+                WriteChartSheet(book.Worksheets.Add("Chart"), "Chart", chartImg, legendImg);
+                WriteDataSheet(book.Worksheets.Add("Data"), "Data", result);
             });
         }
 

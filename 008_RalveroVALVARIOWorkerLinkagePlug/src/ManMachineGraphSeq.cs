@@ -143,7 +143,7 @@ namespace Ralvero.VALVARIO.WorkerLinkagePlugin
                 var processDuration = SelectElement(resultDic[mcid], ManMachineType.Stop_Unknown)
                     .Sum(x => x.Duration);
                 var processMaskPeriods = graphData.Multi.SelectMany(x => x.Items);
-                var processEnd = graphData.Process.First().Items.Last().End;
+                var processEnd = graphData.Process.First().Items.LastOrDefault()?.End ?? TimeSpan.Zero;
                 var processPeroids = CreateTimePeriods(processDuration, processMaskPeriods.ToList(), processEnd)
                     .Where(x => x.Duration > TimeSpan.Zero)
                     .ToArray();

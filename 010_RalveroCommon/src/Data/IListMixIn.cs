@@ -8,7 +8,7 @@ namespace Ralvero.Common.Data
     {
         public static bool ContainsIndex<T>(this IList<T> list, int index) => index >= 0 && index < list.Count;
 
-        public static string JoinStr<T>(this IEnumerable<T> items, string separator) => string.Join(separator, items);
+        public static string JoinStr<T>(this IEnumerable<T> items, string separator) => string.Join(separator, items ?? Enumerable.Empty<T>());
 
         /// <summary>The items' texts joined by ", ".</summary>
         public static string JoinStr<T>(this IEnumerable<T> items, Func<T, string> toStr) => items.JoinStr(", ", toStr);

@@ -18,13 +18,16 @@ namespace Ralvero.Tests.Plugins
         public EnOceanSensorDataTests(ViewerFixture viewer) => _viewer = viewer;
 
         /// <summary>A day's operation file as the logger writes it, put on the server where the viewer's cache fetches it.</summary>
-        internal static void PutOperations(ViewerFixture viewer, string mcId, DateTime date, params Operation[] ops)
+        internal static void PutOperations(ViewerFixture viewer, string mcId, DateTime date, params Operation[] ops) =>
+            PutDayFile(viewer, mcId, date, file => { foreach (var op in ops) Assert.True(file.Write(op, 0, false, mcId, true)); });
+
+        internal static void PutDayFile(ViewerFixture viewer, string mcId, DateTime date, Action<OperationFile> write)
         {
             var path = Path.Combine(viewer.Dir, Guid.NewGuid().ToString("N") + ".db");
             using (var file = new OperationFile(false))
             {
                 file.Open(path, date, false);
-                foreach (var op in ops) Assert.True(file.Write(op, 0, false, mcId, true));
+                write(file);
             }
             var name = RemoteFiles.Operation(mcId, date);
             viewer.Server.Store.Put("File", name, JObject.FromObject(new { Path = name, LastWriteDate = DateTime.Now, Data = File.ReadAllBytes(path) }));
