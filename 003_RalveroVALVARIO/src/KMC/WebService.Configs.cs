@@ -48,6 +48,7 @@ namespace Ralvero.Valvario.KMC
         public void AddObjectAiLearnProject(AddObjectAiLearnProjectArgs args)
         {
             if (string.IsNullOrEmpty(args.Config.ProjectId)) args.Config.ProjectId = NewId();
+            args.Config.IsSaved = true;
             Put(nameof(ObjectAiLearnProjectConfig), args.Config.ProjectId, args.Config);
         }
 

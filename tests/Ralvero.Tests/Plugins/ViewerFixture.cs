@@ -63,6 +63,20 @@ namespace Ralvero.Tests.Plugins
             timer.Start();
         }
 
+        /// <summary>Answers the next message box the code shows by clicking its button for answer.</summary>
+        public static void AnswerMsgBox(Ralvero.Common.UI.MsgBoxButtons answer)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var box = Application.OpenForms.OfType<Ralvero.Common.UI.MsgBox>().FirstOrDefault();
+                if (box == null) return;
+                timer.Dispose();
+                box.Controls.Cast<Control>().SelectMany(x => x.Controls.OfType<Button>()).First(x => Equals(x.Tag, answer)).PerformClick();
+            };
+            timer.Start();
+        }
+
         public void Dispose()
         {
             Program.PluginMng.Term();

@@ -1,0 +1,70 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using GalleVio.SqlServerModel;
+using Ralvero.Common.UI;
+using Ralvero.VALVARIO.ObjectAiLearnPlugin;
+using Xunit;
+
+namespace Ralvero.Tests.Plugins
+{
+    [Collection("Viewer")]
+    public class ObjectAiLearnTests
+    {
+        private readonly ViewerFixture _viewer;
+
+        public ObjectAiLearnTests(ViewerFixture viewer) => _viewer = viewer;
+
+        private string Folder(int jpegs)
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(_viewer.Dir, "upload" + Guid.NewGuid().ToString("N"))).FullName;
+            for (var i = 0; i < jpegs; i++)
+            {
+                using var bmp = new Bitmap(64, 48);
+                bmp.Save(Path.Combine(dir, $"img{i}.jpg"), ImageFormat.Jpeg);
+            }
+            File.WriteAllText(Path.Combine(dir, "notes.txt"), "not an image");
+            return dir;
+        }
+
+        /// <summary>
+        /// A new project's upload (after the user confirms the count): the project is saved on the server, each JPEG sent with
+        /// its size and a thumbnail; the project manager then finds it with its images.
+        /// </summary>
+        [Fact]
+        public void UploadSavesTheNewProjectAndItsImages()
+        {
+            var seq = new NewProjectSeq();
+            seq.Project.ProjectName = "brackets";
+
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.OK);
+            seq.UploadFiles(new UploadConfig { FolderPath = Folder(2) });
+
+            var manage = new ManageProjectSeq { Project = new ObjectAiLearnProjectConfig { ProjectId = seq.Project.ProjectId } };
+            manage.RefreshAll();
+            Assert.Equal("brackets", manage.Project.ProjectName);
+            Assert.Equal(2, manage.Project.ImageCount);
+            Assert.True(manage.UncompletedAnnotation);
+            Assert.Equal(new[] { "img0.jpg", "img1.jpg" }, manage.Images.Select(x => Path.GetFileName(x.LocalFilePath)).OrderBy(x => x));
+            using var image = manage.GetImage(manage.Images[0]);
+            Assert.Equal(new Size(64, 48), image.Size);
+            Assert.True(manage.GetThumb(manage.Images[0]).Width > 1);
+        }
+
+        /// <summary>A folder without images is refused, and a count the user declines cancels, both before the project is saved.</summary>
+        [Fact]
+        public void NoImagesOrADeclinedCountSaveNothing()
+        {
+            var seq = new NewProjectSeq();
+
+            Assert.ThrowsAny<Exception>(() => seq.UploadFiles(new UploadConfig { FolderPath = Folder(0) }));
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.Cancel);
+            Assert.ThrowsAny<Exception>(() => seq.UploadFiles(new UploadConfig { FolderPath = Folder(1) }));
+
+            Assert.False(seq.Project.IsSaved);
+            Assert.Null(seq.Project.ProjectId);
+        }
+    }
+}
