@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using GalleVio;
+using GalleVio.ServiceArgses;
+using GalleVio.SqlServerModel;
+using Ralvero.Common.UI;
+using Ralvero.VALVARIO.KMLL.Configs;
+using Ralvero.VALVARIO.RemoteCameraPlugin;
+using Xunit;
+using KmvProgram = Ralvero.VALVARIO.KMV.Program;
+
+namespace Ralvero.Tests.Plugins
+{
+    [Collection("Viewer")]
+    public class RemoteCameraTests
+    {
+        public RemoteCameraTests(ViewerFixture viewer) { }
+
+        /// <summary>Camera machine mcId with tool-wear settings named names on the server.</summary>
+        private static List<ToolWearConfig> PutToolWear(string mcId, params string[] names)
+        {
+            KmvProgram.Service.SetEditMcList(new List<MachineInfoKey> { new MachineInfoKey { McId = mcId, Name = mcId + " lathe", IsRemoteCameraEnabled = true } });
+            var configs = names.Select((x, i) => new ToolWearConfig { Id = mcId + "-" + i, McId = mcId, Name = x, JudgeEnabled = true, UpdateDate = DateTimeOffset.Now.AddMinutes(i) }).ToList();
+            KmvProgram.Service.UpdateToolWearConfigs(new UpdateToolWearConfigArgs { Configs = configs });
+            return configs;
+        }
+
+        private static List<ToolWearConfig> Stored(string mcId) => KmvProgram.Service.GetToolWearConfigs(new GetToolWearConfigArgs { McIds = new List<string> { mcId } });
+
+        /// <summary>The viewer's hook: the tool-wear window opens with the machine selected and its settings listed; on close the selection stays.</summary>
+        [Fact]
+        public void EditImageJudgeConfigOpensTheMachinesSettings()
+        {
+            PutToolWear("RC1", "T1 wear", "T2 wear");
+
+            new ViewerPlugin().EditImageJudgeConfig("RC1", ImageJudgeType.ToolWear, "");
+
+            var form = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "ConfigForm");
+            var grid = AllControls(form).OfType<DataGridView>().First();
+            for (var sw = Stopwatch.StartNew(); grid.Rows.Count == 0 && sw.ElapsedMilliseconds < 5000;) Application.DoEvents();
+            Assert.Equal(new[] { "T1 wear", "T2 wear" }, grid.Rows.Cast<DataGridViewRow>().Select(x => (string)x.Cells[1].Value));
+            Assert.Equal("RC1 lathe", grid.Rows[0].Cells[0].Value);
+            form.Close();
+            Assert.Contains("RC1", ViewerPlugin.Config.McIds);
+        }
+
+        private static IEnumerable<Control> AllControls(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(AllControls(x)));
+
+        /// <summary>A copy is stored disabled beside its original; deleting asks first and a No keeps the setting.</summary>
+        [Fact]
+        public void CopyIsStoredDisabledAndDeleteAsksFirst()
+        {
+            var original = PutToolWear("RC2", "T5 wear")[0];
+            var seq = ConfigSeqBase.CreateObj(ImageJudgeType.ToolWear);
+            seq.Config.McIds.Add("RC2");
+            seq.RefreshConfigs();
+
+            var copyId = seq.Copy(original.Id);
+
+            Assert.False(Stored("RC2").Single(x => x.Id == copyId).JudgeEnabled);
+            Assert.Equal(new[] { original.Id, copyId }, seq.Configs.Select(x => x.Id));
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.No);
+            Assert.ThrowsAny<Exception>(() => seq.Delete(copyId));
+            Assert.Equal(2, Stored("RC2").Count);
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.Yes);
+            seq.Delete(copyId);
+            Assert.Equal(new[] { original.Id }, Stored("RC2").Select(x => x.Id));
+        }
+
+        /// <summary>A result asked for a setting that is not there is refused; only AI alarm, tool wear and chip detection have windows.</summary>
+        [Fact]
+        public void UnknownSettingAndTypeAreRefused()
+        {
+            PutToolWear("RC3", "T1 wear");
+
+            Assert.ThrowsAny<Exception>(() => new ViewerPlugin().ShowImageJudgeResult("RC3", ImageJudgeType.ToolWear, "missing"));
+            Assert.ThrowsAny<Exception>(() => ConfigSeqBase.CreateObj(ImageJudgeType.Blank));
+        }
+    }
+}
