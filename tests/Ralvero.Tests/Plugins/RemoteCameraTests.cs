@@ -30,20 +30,28 @@ namespace Ralvero.Tests.Plugins
 
         private static List<ToolWearConfig> Stored(string mcId) => KmvProgram.Service.GetToolWearConfigs(new GetToolWearConfigArgs { McIds = new List<string> { mcId } });
 
-        /// <summary>The viewer's hook: the tool-wear window opens with the machine selected and its settings listed; on close the selection stays.</summary>
+        /// <summary>
+        /// The viewer's hook: the tool-wear window opens with the machine selected, its settings listed and the one asked for
+        /// in edit; closing it then asks first (No keeps the window); on close the selection stays.
+        /// </summary>
         [Fact]
-        public void EditImageJudgeConfigOpensTheMachinesSettings()
+        public void EditImageJudgeConfigOpensTheSettingForEdit()
         {
-            PutToolWear("RC1", "T1 wear", "T2 wear");
+            var configs = PutToolWear("RC1", "T1 wear", "T2 wear");
 
-            new ViewerPlugin().EditImageJudgeConfig("RC1", ImageJudgeType.ToolWear, "");
+            new ViewerPlugin().EditImageJudgeConfig("RC1", ImageJudgeType.ToolWear, configs[1].Id);
 
             var form = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "ConfigForm");
             var grid = AllControls(form).OfType<DataGridView>().First();
-            for (var sw = Stopwatch.StartNew(); grid.Rows.Count == 0 && sw.ElapsedMilliseconds < 5000;) Application.DoEvents();
             Assert.Equal(new[] { "T1 wear", "T2 wear" }, grid.Rows.Cast<DataGridViewRow>().Select(x => (string)x.Cells[1].Value));
             Assert.Equal("RC1 lathe", grid.Rows[0].Cells[0].Value);
+            Assert.False(grid.Visible);
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.No);
             form.Close();
+            Assert.True(form.Visible);
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.Yes);
+            form.Close();
+            Assert.False(form.Visible);
             Assert.Contains("RC1", ViewerPlugin.Config.McIds);
         }
 
