@@ -7,6 +7,9 @@ using GalleVio.SqlServerModel;
 using Newtonsoft.Json.Linq;
 using Ralvero.VALVARIO.ToolLifeMonitor;
 using Ralvero.VALVARIO.ToolLifeMonitor.LifeCharts;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Ralvero.VALVARIO.ToolLifeMonitor.Forms;
 using Xunit;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
 
@@ -87,5 +90,27 @@ namespace Ralvero.Tests.Plugins
 
             Assert.Equal(new[] { "T7", "T6", "T5", "T4", "T3" }, charts.Keys.Select(x => x.ToolNo));
         }
+    
+        /// <summary>The menu's window: one chart a selected machine, with its jobs and one row a tool, the job passing the limit shaded.</summary>
+        [Fact]
+        public void MonitorFormChartsTheMachinesJobsAndToolLife()
+        {
+            Refresh("TL4", new List<ToolLife> { Life("TL4", "T1", 60) }, x => 50, (-3, -2), (1, 2));
+
+            new ToolMonitorSeq().Show();
+
+            var form = Application.OpenForms.OfType<MonitorForm>().Last();
+            Control chart = null;
+            for (var sw = Stopwatch.StartNew(); chart == null && sw.ElapsedMilliseconds < 5000; chart = Find<ChartViewChildCtrl>(form)) Application.DoEvents();
+            var graph = Find<Ralvero.Common.UI.TChartEx>(chart);
+            var tools = graph.Series.OfType<Steema.TeeChart.Styles.Shape>().Where(x => x.Tag is ToolChartInfo).ToList();
+            Assert.Equal(new[] { ToolLifeStateType.NoLimitOver, ToolLifeStateType.LimitOverInProcess }, tools.Select(x => ((ToolChartInfo)x.Tag).LifeState).ToArray());
+            Assert.Equal(new[] { false, true }, tools.Select(x => x.Gradient.Visible).ToArray());
+            Assert.Equal(2, graph.Series.Count(x => x.Tag is ScheduleInfo));
+            form.Close();
+        }
+
+        private static T Find<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().Select(x => x as T ?? Find<T>(x)).FirstOrDefault(x => x != null);
     }
 }
