@@ -7,7 +7,10 @@ using GalleVio;
 using GalleVio.AutomaticProductionLoads;
 using GalleVio.SqlServerModel;
 using Newtonsoft.Json.Linq;
+using Ralvero.Common.Data;
+using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.AutoForecast;
 using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.LoadDistribute;
+using Ralvero.VALVARIO.KMLib;
 using Xunit;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
 
@@ -101,6 +104,41 @@ namespace Ralvero.Tests.Plugins
 
             Assert.Equal((300 - 20 * 8 * 0.85) / 20, rates[ShiftType.One]["LC1"][Feb], 6);
             Assert.Equal((300 - 20 * 3 * 8 * 0.85) / 20 / 3, rates[ShiftType.Three]["LC1"][Feb], 6);
+        }
+    
+        /// <summary>
+        /// The auto-forecast graph: one bar a month over the past and plan span (capacity of the loaded machines, overload only
+        /// from this month on, rows of unknown ids dropped); a month drills down to own factories, other companies and unknown work.
+        /// </summary>
+        [Fact]
+        public void ForecastBarsPerMonthAndDrillDownToFactoriesAndCompanies()
+        {
+            var month = new YearMonth(2026, 5);
+            var mcs = new List<MachineInfo>
+            {
+                new MachineInfo { McId = "A1", Name = "A1", Country = "JP", Company = "C1", Factory = "F1", EditUser = "admin", ProcessCapacity = 8 },
+                new MachineInfo { McId = "A2", Name = "A2", Country = "JP", Company = "C1", Factory = "F1", EditUser = "admin", ProcessCapacity = 8 },
+                new MachineInfo { McId = "A3", Name = "A3", Country = "JP", Company = "C2", Factory = "F9", EditUser = "other" },
+            };
+            var source = new AutoForecastGraphSource(month, mcs);
+            source.Add("A1", month, 100, 170);
+            source.Add("A2", month, 50, 40);
+            source.Add("A1", month.AddMonths(-1), 10, 200);
+            source.Add("nowhere", month, 5, 5);
+            source.Add(AppValue.UnknownStr, month, 1, 1);
+
+            source.CreateSeries(new AutoForecastGraphState { GraphType = AutoForecastGraphType.Monthly, YearMonth = month });
+
+            var bars = source.Series;
+            Assert.Equal(AppValue.PastMonthsSize + AppValue.PlanMonthsSize, bars.Tags.Count);
+            var i = bars.Tags.FindIndex(x => x.YearMonth == month);
+            Assert.Equal((211.0, 151.0, 320.0, true), (bars.ProcessTimeSeries[i], bars.QuantitySeries[i], bars.CapacitySeries[i], bars.OverloadSeries[i]));
+            Assert.Equal((200.0, false), (bars.ProcessTimeSeries[i - 1], bars.OverloadSeries[i - 1]));
+
+            source.CreateSeries(bars.Tags[i]);
+
+            Assert.Equal(new[] { "JP\nC1\nF1", "JP\nC2", AppValue.UnknownDisplayStrForXLabel }, source.Series.XLabels);
+            Assert.Equal(new[] { 210.0, 0, 1 }, source.Series.ProcessTimeSeries);
         }
     }
 }
