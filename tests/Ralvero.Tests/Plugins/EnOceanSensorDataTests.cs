@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using GalleVio;
 using Newtonsoft.Json.Linq;
 using Ralvero.VALVARIO.EnOceanSensorDataPlugin;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Enums;
 using Ralvero.VALVARIO.KMLib.Operation;
 using Xunit;
+using KmvProgram = Ralvero.VALVARIO.KMV.Program;
 
 namespace Ralvero.Tests.Plugins
 {
@@ -72,5 +76,40 @@ namespace Ralvero.Tests.Plugins
             Assert.False(Assert.Single(seq.GraphItemConfigs).Visible);
             Assert.Empty(seq.VisibleGraphItemConfigs);
         }
+    
+        /// <summary>The menu's window lists the EnOcean machines; a span search draws each day's trend over one another.</summary>
+        [Fact]
+        public void MenuWindowSearchesTheSpanAndDrawsEachDay()
+        {
+            var day = new DateTime(2026, 3, 12);
+            KmvProgram.Service.SetEditMcList(new List<MachineInfoKey>
+            {
+                new MachineInfoKey { McId = "EO3", Name = "Room sensor", MajorType = MachineMajorType.EnOcean },
+                new MachineInfoKey { McId = "EO4", Name = "Lathe", MajorType = MachineMajorType.Machine },
+            });
+            PutOperations(_viewer, "EO3", day.AddDays(-1), Sensor(day.AddDays(-1).AddHours(8), 60, 21));
+            PutOperations(_viewer, "EO3", day, Sensor(day.AddHours(8), 60, 23));
+
+            new ViewerPlugin().GetMenuItems().Single().Action();
+
+            var form = Application.OpenForms.OfType<DataForm>().Last();
+            var controls = All(form).ToList();
+            var machines = controls.OfType<ComboBox>().Single();
+            Assert.DoesNotContain(machines.Items.Cast<MachineInfo>(), x => x.McId == "EO4");
+            machines.SelectedItem = machines.Items.Cast<MachineInfo>().Single(x => x.McId == "EO3");
+            controls.OfType<CheckBox>().Single(x => x.Parent == machines.Parent).Checked = false;
+            var pickers = controls.OfType<DateTimePicker>().ToList();
+            pickers[0].Value = day.AddDays(-1);
+            pickers[1].Value = day;
+            controls.OfType<Ralvero.VALVARIO.KMLib.Controls.KmButton>().Single(x => x.Parent == machines.Parent).PerformClick();
+
+            var lines = controls.OfType<Ralvero.Common.UI.TChartEx>().First().Series.OfType<Steema.TeeChart.Styles.BaseLine>().Where(x => x.CustomVertAxis != null).ToList();
+            Assert.Equal(2, lines.Count);
+            Assert.EndsWith(" 3/11", lines[0].Title);
+            Assert.EndsWith(" 3/12", lines[1].Title);
+            form.Close();
+        }
+
+        private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }
