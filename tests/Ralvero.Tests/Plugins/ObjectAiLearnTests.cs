@@ -3,6 +3,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using GalleVio;
 using GalleVio.SqlServerModel;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.ObjectAiLearnPlugin;
@@ -65,6 +67,38 @@ namespace Ralvero.Tests.Plugins
 
             Assert.False(seq.Project.IsSaved);
             Assert.Null(seq.Project.ProjectId);
+        }
+    
+        /// <summary>The menu item's start screen: New project opens the project window and closes the menu.</summary>
+        [Fact]
+        public void MenuOpensTheNewProjectWindow()
+        {
+            MenuForm.ShowMenu();
+            var menu = Application.OpenForms.OfType<MenuForm>().Last();
+
+            ((Button)menu.Controls.Find("btnNewProject", true).Single()).PerformClick();
+
+            Assert.False(menu.Visible);
+            var window = Application.OpenForms.OfType<LearningForm>().Last();
+            Assert.True(window.Visible);
+            window.Close();
+        }
+
+        /// <summary>Learning a saved project files the run on the server and shows its result window.</summary>
+        [Fact]
+        public void StartLearningFilesTheRunAndShowsItsResult()
+        {
+            var seq = new NewProjectSeq();
+            seq.Project.ProjectName = "gauges";
+            seq.SaveProject();
+
+            seq.StartLearning();
+
+            var run = Ralvero.VALVARIO.KMV.Program.Service.GetObjectAiLearnResults(new GalleVio.ServiceArgses.GetObjectAiLearnResultsArgs { ProjectIds = { seq.Project.ProjectId } }).Single();
+            Assert.Equal(ObjectAiLearnState.Learning, run.State);
+            var shown = Application.OpenForms.OfType<ResultForm>().Last();
+            Assert.Equal(seq.Project.ProjectId, ((GalleVio.ServiceArgses.ObjectAiLearnResult)shown.Controls.OfType<PropertyGrid>().Single().SelectedObject).ProjectId);
+            shown.Close();
         }
     }
 }
