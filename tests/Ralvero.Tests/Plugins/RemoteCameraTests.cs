@@ -87,5 +87,26 @@ namespace Ralvero.Tests.Plugins
             Assert.ThrowsAny<Exception>(() => new ViewerPlugin().ShowImageJudgeResult("RC3", ImageJudgeType.ToolWear, "missing"));
             Assert.ThrowsAny<Exception>(() => ConfigSeqBase.CreateObj(ImageJudgeType.Blank));
         }
+    
+        /// <summary>With a machine to reach, the menu item opens the plug-in's menu, whose tool-wear button opens that settings window.</summary>
+        [Fact]
+        public void MenuItemOpensTheMenuAndItsSettingsWindows()
+        {
+            PutToolWear("RC5", "T1 wear");
+
+            var item = Assert.Single(new ViewerPlugin().GetMenuItems());
+            Assert.Equal(Ralvero.VALVARIO.KMLib.MenuCategory.EditSetting, item.Category);
+            item.Action();
+
+            var menu = Application.OpenForms.OfType<MenuForm>().Last();
+            var buttons = AllControls(menu).OfType<Ralvero.VALVARIO.KMLib.Controls.KmButton>().ToList();
+            Assert.Equal(3, buttons.Count);
+            var before = Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "ConfigForm");
+            buttons[1].PerformClick();
+            var window = Application.OpenForms.Cast<Form>().Last(x => x.GetType().Name == "ConfigForm");
+            Assert.Equal(before + 1, Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "ConfigForm"));
+            window.Close();
+            menu.Close();
+        }
     }
 }
