@@ -9,6 +9,9 @@ using Xunit;
 
 namespace Ralvero.Tests.KMLL
 {
+    /// <summary>Not beside the viewer's start (ViewerStartTests), which sets the same server URL variable.</summary>
+    [CollectionDefinition(nameof(LoggerStartTests), DisableParallelization = true)]
+    [Collection(nameof(LoggerStartTests))]
     public class LoggerStartTests
     {
         [Fact]
