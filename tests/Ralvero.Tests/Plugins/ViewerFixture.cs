@@ -63,6 +63,20 @@ namespace Ralvero.Tests.Plugins
             timer.Start();
         }
 
+        /// <summary>Runs act on the next form of type T the code shows (a modal one while its dialog loop runs).</summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                if (form == null) return;
+                timer.Dispose();
+                act(form);
+            };
+            timer.Start();
+        }
+
         /// <summary>Answers the next message box the code shows by clicking its button for answer.</summary>
         public static void AnswerMsgBox(Ralvero.Common.UI.MsgBoxButtons answer)
         {

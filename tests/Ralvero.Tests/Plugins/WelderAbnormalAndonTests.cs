@@ -129,5 +129,24 @@ namespace Ralvero.Tests.Plugins
             Assert.True(seq.ToNextMc(true));
             Assert.Equal("WC2", seq.Config.CurrentMcId);
         }
+    
+        /// <summary>The settings dialog edits copies of the selected welders' configs: OK saves them on the server, Cancel keeps the stored ones.</summary>
+        [Fact]
+        public void ConfigDialogSavesOnOkOnly()
+        {
+            PutWelders("WD");
+            var seq = new AndonSeq { Config = Selection("WD", "1") };
+            seq.RefreshMcs();
+            using var owner = new Form();
+
+            int Stored() => KmvProgram.Service.GetWelderAbnormalPreDetConfigs(new GalleVio.ServiceArgses.GetWelderAbnormalPreDetConfigsArgs { McIds = new List<string> { "WD1" } }).Single().WarningCount;
+
+            ViewerFixture.WhenShown<AndonConfigForm>(form => { form.ConfigList[0].WarningCount = 3; form.DialogResult = DialogResult.Cancel; });
+            Assert.False(seq.ShowAndonConfigFrm(owner));
+            Assert.Equal(1, Stored());
+            ViewerFixture.WhenShown<AndonConfigForm>(form => { form.ConfigList[0].WarningCount = 4; form.DialogResult = DialogResult.OK; });
+            Assert.True(seq.ShowAndonConfigFrm(owner));
+            Assert.Equal(4, Stored());
+        }
     }
 }
