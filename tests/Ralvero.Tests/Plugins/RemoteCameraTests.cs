@@ -17,7 +17,9 @@ namespace Ralvero.Tests.Plugins
     [Collection("Viewer")]
     public class RemoteCameraTests
     {
-        public RemoteCameraTests(ViewerFixture viewer) { }
+        private readonly GalleVioServer.Server _server;
+
+        public RemoteCameraTests(ViewerFixture viewer) => _server = viewer.Server;
 
         /// <summary>Camera machine mcId with tool-wear settings named names on the server.</summary>
         private static List<ToolWearConfig> PutToolWear(string mcId, params string[] names)
@@ -107,6 +109,27 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(before + 1, Application.OpenForms.Cast<Form>().Count(x => x.GetType().Name == "ConfigForm"));
             window.Close();
             menu.Close();
+        }
+    
+        /// <summary>The viewer's result hook for an AI alarm: a learned one shows the server's result, one still learning only a message.</summary>
+        [Fact]
+        public void AiAlarmResultOnlyOnceLearned()
+        {
+            PutToolWear("RC6");
+            var learned = new ImageAiAlarmConfig { Id = "AA1", McId = "RC6", Name = "spindle", State = ImageAiAlarmLeanState.学習完了 };
+            var learning = new ImageAiAlarmConfig { Id = "AA2", McId = "RC6", Name = "door", State = ImageAiAlarmLeanState.学習中 };
+            KmvProgram.Service.UpdateImageAiAlarmConfigs(new UpdateImageAiAlarmConfigArgs { Configs = new List<ImageAiAlarmConfig> { learned, learning } });
+            _server.Store.Put("ImageAiAlarmResult", "AA1", Newtonsoft.Json.Linq.JObject.FromObject(new GetImageAiAlarmResultResult()));
+            string shown = null;
+            bool IsResult(Form f) => f.Controls.OfType<PropertyGrid>().Any(x => x.SelectedObject is GetImageAiAlarmResultResult);
+
+            ViewerFixture.WhenShown<Form>(f => { shown = f.Controls.OfType<Label>().Single().Text; f.Close(); }, IsResult);
+            new ViewerPlugin().ShowImageJudgeResult("RC6", ImageJudgeType.AiAlarm, "AA1");
+            Assert.EndsWith("spindle", shown);
+
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.OK);
+            new ViewerPlugin().ShowImageJudgeResult("RC6", ImageJudgeType.AiAlarm, "AA2");
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), IsResult);
         }
     }
 }

@@ -64,12 +64,12 @@ namespace Ralvero.Tests.Plugins
         }
 
         /// <summary>Runs act on the next form of type T the code shows (a modal one while its dialog loop runs).</summary>
-        public static void WhenShown<T>(Action<T> act) where T : Form
+        public static void WhenShown<T>(Action<T> act, Func<T, bool> match = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && (match?.Invoke(x) ?? true));
                 if (form == null) return;
                 timer.Dispose();
                 act(form);
