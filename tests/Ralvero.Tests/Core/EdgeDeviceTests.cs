@@ -24,16 +24,6 @@ namespace Ralvero.Tests.Core
         private readonly Server _server;
         private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
 
-        /// <summary>
-        /// The string table is empty in the build, so every column title would be "" and no sheet could be
-        /// told apart; this one gives each string its own name.
-        /// </summary>
-        private class NamesResourceManager : ResourceManager
-        {
-            public override string GetString(string name) => name;
-            public override string GetString(string name, CultureInfo culture) => name;
-        }
-
         public EdgeDeviceTests()
         {
             var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
@@ -43,7 +33,7 @@ namespace Ralvero.Tests.Core
             _server.Start();
             _service.InitIgnoreException("user", "pw", _server.Url);
             App.Initialize(Path.Combine(_dir, "AppData"), "Test", Path.Combine(_dir, "Temp"), _service, null, _dir, null, null, null);
-            typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, new ResString(new NamesResourceManager()));
+            typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, NamesResStr.New());
         }
 
         public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
