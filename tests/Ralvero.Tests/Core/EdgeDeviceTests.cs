@@ -34,6 +34,9 @@ namespace Ralvero.Tests.Core
             _service.InitIgnoreException("user", "pw", _server.Url);
             App.Initialize(Path.Combine(_dir, "AppData"), "Test", Path.Combine(_dir, "Temp"), _service, null, _dir, null, null, null);
             typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, NamesResStr.New());
+            // The column headers are read from App.ResStr once a process (the viewer's empty texts if its edge-device list opened first).
+            typeof(EdgeDeviceMngColumn).GetField("<AllDisplayHeaders>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, EdgeDeviceMngColumn.GetAllDisplayHeaders());
         }
 
         public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
