@@ -1261,6 +1261,8 @@ namespace Ralvero.VALVARIO.KMLib.Enums
                 case CutResultTrendType.AeFft:
                 case CutResultTrendType.AeFftCsv:
                 case CutResultTrendType.WelderFftCsv:
+                case CutResultTrendType.McPrgModalG:
+                case CutResultTrendType.Machine012:
                     return true;
 
                 default: return false;

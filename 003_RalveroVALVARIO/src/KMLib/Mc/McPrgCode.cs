@@ -1236,7 +1236,7 @@ public class McPrgCode : ReadOnlyCollection<string>
     /// </summary>
     private static McPrgBlockVariableInfo ToBlockVariableInfo(string valueStr, char ncPgVar)
     {
-        var dbl = valueStr.ToDbl();
+        var dbl = valueStr.ToDbl(0);
         var pointExist = valueStr.Contains('.');
         return new McPrgBlockVariableInfo(ncPgVar, dbl, pointExist, valueStr);
     }
