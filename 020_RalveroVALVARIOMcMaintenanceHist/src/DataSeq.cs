@@ -250,10 +250,9 @@ namespace Ralvero.VALVARIO.McMaintenanceHistoryPlanPlugin
                 datas.ForEach(data =>
                 {
                     // Entries whose month lies outside the period are skipped. Day keys are
-                    // midnight values, so an entry with a time of day finds its month but no day
-                    // and is dropped.
+                    // midnight values, so an entry is looked up by its date.
                     if (!CalendarData.TryGetValue(data.OccuredOrScheduledDate.ToFirstDayOfMonth(), out var e)) return;
-                    var x = e.ValueOrDefault(data.OccuredOrScheduledDate);
+                    var x = e.ValueOrDefault(data.OccuredOrScheduledDate.Date);
                     if (x == null) return;
                     x.ValueOrDefault(mcId)?.Add(data);
                 });

@@ -46,7 +46,7 @@ namespace Ralvero.Tests.Plugins
             Machine("mh2");
             Machine("mh3");
             Put("McMaintenanceItem", "mhi1", new McMaintenanceItem { Id = "mhi1", McId = "mh1", StartDate = new DateTime(2024, 1, 10), MaintenanceCycle = 1, CycleUnit = CycleUnit.Month });
-            Put("McAccident", "mha1", new McAccident { Id = "mha1", McId = "mh2", OccuredDate = new DateTime(2024, 3, 10), State = McAccidentState.Start });
+            Put("McAccident", "mha1", new McAccident { Id = "mha1", McId = "mh2", OccuredDate = new DateTime(2024, 3, 10, 14, 30, 0), State = McAccidentState.Start });
             Put("McAccident", "mha3", new McAccident { Id = "mha3", McId = "mh3", OccuredDate = new DateTime(2024, 3, 12), State = McAccidentState.Start });
             Put("McAccidentDocumentInfo", "mhd1", new McAccidentDocumentInfo { Id = "mhd1", McId = "mh2", MaintenanceId = "mha1", Type = McMaintenanceDocumentType.Manual });
             var data = Data("mh1", "mh2");
