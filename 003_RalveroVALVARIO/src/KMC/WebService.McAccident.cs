@@ -59,6 +59,6 @@ namespace Ralvero.Valvario.KMC
         }
 
         public List<byte> GetMcAccidentDocument(GetMcAccidentDocumentArgs args) =>
-            Get<List<byte>>("McAccidentDocument", args.DocumentId) ?? throw new WebServiceException("NotFound", args.DocumentId);
+            Get<byte[]>("McAccidentDocument", args.DocumentId)?.ToList() ?? throw new WebServiceException("NotFound", args.DocumentId);
     }
 }

@@ -2,10 +2,10 @@ namespace GalleVio.McAccidentStatus
 {
     public enum McAccidentState
     {
+        None,
         Start,
         Complete,
         Temporaly,
-        None,
         Started,
         不具合解析依頼中,
         承認済み,

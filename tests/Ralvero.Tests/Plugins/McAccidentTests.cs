@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using GalleVio;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
@@ -10,14 +13,18 @@ using GalleVio.SqlServerModel;
 using GalleVio.TimeBasedMaintenance;
 using Newtonsoft.Json.Linq;
 using Ralvero.Common.Data;
+using Ralvero.Common.UI;
 using Ralvero.Valvario.KMC;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.TimeBasedMaintenances.Documents;
 using Ralvero.VALVARIO.McAccidentStatusPlugin;
+using Ralvero.VALVARIO.McAccidentStatusPlugin.Ctrls;
 using Ralvero.VALVARIO.McAccidentStatusPlugin.Documents;
+using Ralvero.VALVARIO.McAccidentStatusPlugin.Forms;
 using Xunit;
 using Ralvero.Tests.KMV;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
+using ViewerProgram = Ralvero.VALVARIO.ViewerPluginBase.Program;
 
 namespace Ralvero.Tests.Plugins
 {
@@ -45,6 +52,10 @@ namespace Ralvero.Tests.Plugins
             condition.Pending[doc] = new byte[] { 1 };
             return condition;
         }
+
+        static T Ctl<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        McAccident OnServer(string id) => _service.SearchDwhMcAccidents(new McAccidentSearchCondition()).Values.Flat().Single(x => x.Id == id);
 
         List<McAccidentDocumentInfo> DocsOnServer(string accidentId) =>
             _service.SearchDwhMcAccidentDocumentInfos(new SearchMcAccidentDocumentInfoArgs { MaintenanceIds = new List<string> { accidentId } })
@@ -121,6 +132,102 @@ namespace Ralvero.Tests.Plugins
 
             Assert.Same(accident, kept);
             Assert.Empty(DocsOnServer("gone"));
+        }
+
+        // The add form as the list's add button opens it: answered Yes, the accident is saved with the remarks typed and
+        // the user's mail address, and it then opens in the edit form for starting.
+        [Fact]
+        public void TheAddFormSavesAnAccidentThatThenOpensForStarting()
+        {
+            using var form = new McAccidentAddForm();
+            form.Init(new Ralvero.VALVARIO.KMLib.MachineInfo { McId = "new", Name = "Press" }, null);
+            var ctrl = Ctl<McAccidentCtrl>(form, "ctrlMcAccident");
+            ViewerFixture.WhenShown<McAccidentAddForm>(f =>
+            {
+                Ctl<TextBox>(ctrl, "tbxRemarks").Text = "noisy";
+                ViewerFixture.AnswerMsgBox(MsgBoxButtons.Yes);
+                Ctl<Button>(f, "btnOk").PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            var saved = OnServer(ctrl.Item.Id);
+            Assert.Equal(("new", "noisy", ViewerProgram.Viewer.Config.UserMailAddress), (saved.McId, saved.Remarks, saved.MaintenanceStaffMailAddress));
+            using var edit = new McAccidentEditForm();
+            edit.Init(new Ralvero.VALVARIO.KMLib.MachineInfo { McId = "new" }, null, saved, new List<McAccidentDocumentInfo>());
+            Assert.Equal(McAccidentCtrlMode.EditableWhenStart, Ctl<McAccidentCtrl>(edit, "ctrlMcAccident").Mode);
+        }
+
+        [Fact]
+        public void CompleteSetsTheStateAndSendsTheDocumentsWaiting()
+        {
+            var accident = Add("c", McAccidentState.Started);
+            var doc = new McAccidentDocumentInfo { McId = "c", Type = McMaintenanceDocumentType.Illustration, Title = "sketch" };
+
+            var (err, done, _) = new McAccidentEditSeq().TryComplete(accident, new List<McAccidentDocumentInfo>(), Waiting(accident, doc));
+
+            Assert.Equal("", err);
+            Assert.Equal((McAccidentState.Complete, McAccidentState.Complete), (done.State, OnServer(accident.Id).State));
+            Assert.Equal("sketch", Assert.Single(DocsOnServer(accident.Id)).Title);
+        }
+
+        // The document list as the list's document button opens it (sent at once): a file picked through "+" is uploaded
+        // to the accident, downloaded back with its bytes into the BrokenFix folder, and deleted from the server.
+        [Fact]
+        public void ADocumentIsUploadedDownloadedAndDeletedThroughTheDocumentList()
+        {
+            var accident = Add("d", McAccidentState.Started);
+            var path = Path.Combine(_viewer.Dir, "photo.png");
+            File.WriteAllBytes(path, new byte[] { 1, 2, 3 });
+            var condition = new McAccidentDocumentCondition();
+            condition.Init(accident, new List<McAccidentDocumentInfo>(), McMaintenanceDocumentFormMode.CanCreate);
+            // Mono's file dialog opens on the desktop folder and stops with a message box where there is none.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            ViewerFixture.AnswerFileDialog(path);
+            ViewerFixture.WhenShown<McAccidentDocumentForm>(f =>
+            {
+                f.CreateControlList<Button>().Single(x => x.Text == "+").PerformClick();
+                f.DialogResult = DialogResult.OK;
+            });
+
+            Assert.True(condition.ShowForm(null, accident: accident));
+            var doc = Assert.Single(DocsOnServer(accident.Id));
+            Assert.Equal(("d", McMaintenanceDocumentType.Broken, "photo.png"), (doc.McId, doc.Type, doc.Title));
+            var seq = new McAccidentDocumentSeq();
+            seq.Init(condition, null, null, accident);
+            var down = seq.Download(doc, Path.Combine(_viewer.Dir, "down"));
+            Assert.Equal(Path.Combine(_viewer.Dir, "down", "BrokenFix", "photo.png"), down);
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(down));
+            seq.Delete(Assert.Single(seq.GetInfos(McMaintenanceDocumentType.Broken)));
+            Assert.Empty(DocsOnServer(accident.Id));
+        }
+
+        // The complete button checks the complete stage's required inputs on the accident as edited: the part name cleared
+        // is marked (its panel painted), an entered one is not, and declining the confirmation sends nothing.
+        [Fact]
+        public void ARequiredFieldClearedIsMarkedByTheCompleteCheckAndNothingIsSent()
+        {
+            var accident = new McAccident
+            {
+                McId = "r", State = McAccidentState.Started, McPartsName = "pump", McPartsMaker = "Acme", McPartsNo = "P1",
+                MaintenanceName = "maint", MaintenanceStaffMailAddress = "a@b", StartDate = DateTime.Today.AddDays(-2),
+                EndDate = DateTime.Today, ActualManHours = 2, Money = 100, CurrencySymbol = "$",
+            };
+            _service.AddMcAccident(accident);
+            using var form = new McAccidentEditForm();
+            form.Init(new Ralvero.VALVARIO.KMLib.MachineInfo { McId = "r" }, null, accident, new List<McAccidentDocumentInfo>());
+            var ctrl = Ctl<McAccidentCtrl>(form, "ctrlMcAccident");
+            ViewerFixture.WhenShown<McAccidentEditForm>(f =>
+            {
+                Ctl<TextBox>(ctrl, "tbxMcPartsName").Text = "";
+                ViewerFixture.AnswerMsgBox(MsgBoxButtons.Cancel);
+                Ctl<Button>(f, "btnComplete").PerformClick();
+                f.DialogResult = DialogResult.Cancel;
+            });
+            form.ShowDialog();
+
+            Assert.Equal(NoInputDataCheckItem.NoInputColor, Ctl<Control>(ctrl, "pnlMcPartsName").BackColor);
+            Assert.NotEqual(NoInputDataCheckItem.NoInputColor, Ctl<Control>(ctrl, "pnlMcPartsMaker").BackColor);
+            Assert.Equal(("", McAccidentState.Started), (ctrl.Item.McPartsName, OnServer(accident.Id).State));
         }
     }
 }
