@@ -18,31 +18,18 @@ using Xunit;
 namespace Ralvero.Tests.Core
 {
     [Collection("WinForms")]
-    public class EdgeDeviceTests : IDisposable
+    public class EdgeDeviceTests : Ralvero.Tests.Core.ServerAppBase
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "edge" + Guid.NewGuid().ToString("N"));
-        private readonly Server _server;
-        private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
-
         public EdgeDeviceTests()
         {
-            var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-            _server = new Server(Path.Combine(_dir, "server"), port);
-            _server.Store.Put("Account", "user", new JObject { ["Id"] = "user", ["Password"] = "pw" });
-            _server.Start();
-            _service.InitIgnoreException("user", "pw", _server.Url);
-            App.Initialize(Path.Combine(_dir, "AppData"), "Test", Path.Combine(_dir, "Temp"), _service, null, _dir, null, null, null);
             typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, NamesResStr.New());
             // The column headers are read from App.ResStr once a process (the viewer's empty texts if its edge-device list opened first).
             typeof(EdgeDeviceMngColumn).GetField("<AllDisplayHeaders>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
                 .SetValue(null, EdgeDeviceMngColumn.GetAllDisplayHeaders());
         }
 
-        public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
-
         private void StoreDevice(string id, string pcName, string mcId, bool disused) =>
-            _server.Store.Put(nameof(EdgeDeviceMngInfo), id, JObject.FromObject(new EdgeDeviceMngInfo { Id = id, RunningPcName = pcName, McId = mcId, DeviceDisused = disused }));
+            Server.Store.Put(nameof(EdgeDeviceMngInfo), id, JObject.FromObject(new EdgeDeviceMngInfo { Id = id, RunningPcName = pcName, McId = mcId, DeviceDisused = disused }));
 
         // The stored devices are written to a workbook and read back as the records an import sends.
         [Fact]
@@ -50,7 +37,7 @@ namespace Ralvero.Tests.Core
         {
             StoreDevice("d1", "PC-1", "mc1", false);
             StoreDevice("d2", "PC-2", "mc2", true);
-            var path = Path.Combine(_dir, "devices.xlsx");
+            var path = Path.Combine(Dir, "devices.xlsx");
 
             Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(path));
             var read = EdgeDeviceExcel.ReadExcelToMngInfo(path);
@@ -65,16 +52,16 @@ namespace Ralvero.Tests.Core
         [Fact]
         public void SheetsWithoutTitlesDataOrPcNameAreRefused()
         {
-            var foreign = Path.Combine(_dir, "foreign.xlsx");
+            var foreign = Path.Combine(Dir, "foreign.xlsx");
             ExcelEPPlus.Write(foreign, b => b.Worksheets.First().Cells[1, 1].Value = "x");
             Assert.Equal(ExcelReadResult.ErrorType.SheetFormatError, EdgeDeviceExcel.ReadExcelToMngInfo(foreign).Error);
 
-            var titlesOnly = Path.Combine(_dir, "titles.xlsx");
+            var titlesOnly = Path.Combine(Dir, "titles.xlsx");
             Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(titlesOnly));
             Assert.Equal(ExcelReadResult.ErrorType.DataNotFoundError, EdgeDeviceExcel.ReadExcelToMngInfo(titlesOnly).Error);
 
             StoreDevice("d1", "", "mc1", false);
-            var noName = Path.Combine(_dir, "noname.xlsx");
+            var noName = Path.Combine(Dir, "noname.xlsx");
             Assert.True(ManageEdgeDeviceSeq.SearchAndOutputInfos(noName));
             var read = EdgeDeviceExcel.ReadExcelToMngInfo(noName);
             Assert.Equal(ExcelReadResult.ErrorType.DataFormatError, read.Error);

@@ -19,12 +19,8 @@ using Xunit;
 namespace Ralvero.Tests.Plugins
 {
     [Collection("WinForms")]
-    public class MaintenanceTests : IDisposable
+    public class MaintenanceTests : Ralvero.Tests.Core.ServerAppBase
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "tbm" + Guid.NewGuid().ToString("N"));
-        private readonly Server _server;
-        private readonly WebService _service = new WebService(true, false, "Test", "", default(GalleVio.MachineMajorType), false);
-
         /// <summary>The plan of the machines shown, over 2024 (the derived screens' part: owner, condition, update).</summary>
         private class PlanSeq : TimeBasedMaintenanceSeqBase
         {
@@ -40,19 +36,6 @@ namespace Ralvero.Tests.Plugins
             protected override void UpdateForm() { }
         }
 
-        public MaintenanceTests()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0); l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop();
-            _server = new Server(Path.Combine(_dir, "server"), port);
-            _server.Store.Put("Account", "user", new JObject { ["Id"] = "user", ["Password"] = "pw" });
-            _server.Start();
-            _service.InitIgnoreException("user", "pw", _server.Url);
-            App.Initialize(Path.Combine(_dir, "AppData"), "Test", Path.Combine(_dir, "Temp"), _service, null, _dir, null, null, null);
-        }
-
-        public void Dispose() { _service.Dispose(); _server.Dispose(); Directory.Delete(_dir, true); }
-
         private static McMaintenanceItem Item(string id, string mcId, DateTime start, int cycle, string unit, DateTime end = default) =>
             new McMaintenanceItem { Id = id, McId = mcId, StartDate = start, MaintenanceCycle = cycle, CycleUnit = unit, EndDate = end };
 
@@ -61,9 +44,9 @@ namespace Ralvero.Tests.Plugins
         [Fact]
         public void TheTableHoldsTheShownMachinesItemsAndTheStateOfEachMonth()
         {
-            _server.Store.Put("McMaintenanceItem", "a", JObject.FromObject(Item("a", "mc1", new DateTime(2024, 1, 15), 3, CycleUnit.Month)));
-            _server.Store.Put("McMaintenanceItem", "b", JObject.FromObject(Item("b", "mc2", new DateTime(2024, 1, 1), 1, CycleUnit.Month)));
-            _server.Store.Put("McInspection", "i1", new JObject { ["Id"] = "i1", ["McId"] = "mc1", ["MaintenanceId"] = "a", ["ScheduledDate"] = new DateTime(2024, 4, 15), ["State"] = "Completed" });
+            Server.Store.Put("McMaintenanceItem", "a", JObject.FromObject(Item("a", "mc1", new DateTime(2024, 1, 15), 3, CycleUnit.Month)));
+            Server.Store.Put("McMaintenanceItem", "b", JObject.FromObject(Item("b", "mc2", new DateTime(2024, 1, 1), 1, CycleUnit.Month)));
+            Server.Store.Put("McInspection", "i1", new JObject { ["Id"] = "i1", ["McId"] = "mc1", ["MaintenanceId"] = "a", ["ScheduledDate"] = new DateTime(2024, 4, 15), ["State"] = "Completed" });
             var seq = new PlanSeq(new MachineInfo { McId = "mc1", Name = "M1" });
 
             seq.UpdateMcMaintenanceItems(true);
