@@ -14,5 +14,14 @@ namespace Ralvero.VALVARIO.KMV
 
         /// <summary>The bottleneck process search of the menu (its last condition).</summary>
         public static NeckProcessConfig MenuNeckProcessConfig { get; } = new NeckProcessConfig();
+
+        /// <summary>The machine tool attached to this PC, shown on the debug screen; the viewer's start attaches none.</summary>
+        public static KMLib.MachineInfo LocalMachine { get; set; }
+
+        /// <summary>The program's own version-up (debug screen).</summary>
+        public static KMLib.AutoVersionUp.SelfAutoVersionUpSeq SelfAutoVersionUpSeq { get; } = new KMLib.AutoVersionUp.SelfAutoVersionUpSeq();
+
+        /// <summary>The store of the automatic history export (debug screen).</summary>
+        public static HistoryExportDb HistoryExportDb { get; } = new HistoryExportDb();
     }
 }

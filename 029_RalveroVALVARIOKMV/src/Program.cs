@@ -64,6 +64,8 @@ namespace Ralvero.VALVARIO.KMV
             {
                 if (Start() == false) return;
                 MainForm = new MainForm();
+                // The developer's debug screen opens minimized beside the main window when the settings ask for it.
+                if (Config.DeveloperDebug) MainForm.Load += (s, e) => new DebugForm().Show();
                 Application.Run(MainForm);
             }
             catch (Exception ex)

@@ -22,7 +22,8 @@ namespace Ralvero.Valvario.KMC
         /// </summary>
         public UpdateMcAccident2InfoResult UpdateMcAccident2Info(UpdateMcAccident2InfoArgs args)
         {
-            var accident = args.Accident;
+            // The server works on what was sent: the caller's record stays as it was.
+            var accident = Make<McAccident2Info>(args.Accident);
             var stored = string.IsNullOrEmpty(accident.Id) ? null : GetMcAccident2Info(accident.Id);
             if (stored != null && stored.UpdatedDate != accident.UpdatedDate && !args.ForceOverwrite)
                 return new UpdateMcAccident2InfoResult { Success = false, IsAlreadyEdited = true, Accident = stored };

@@ -135,8 +135,9 @@ namespace Ralvero.Valvario.KMC
         public void SetDataDisclosuresToMachineMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToMachineMaker", OperationUserName, list);
         public List<DataDisclosureInfo> GetDataDisclosuresToToolMaker() => Get<List<DataDisclosureInfo>>("DataDisclosureToToolMaker", OperationUserName) ?? new List<DataDisclosureInfo>();
         public void SetDataDisclosuresToToolMaker(List<DataDisclosureInfo> list) => Put("DataDisclosureToToolMaker", OperationUserName, list);
-        public OperationRateThreshold GetOperationRateThresholds() => Get<OperationRateThreshold>(nameof(OperationRateThreshold), "") ?? new OperationRateThreshold();
-        public void UpdateOperationRateThresholds(OperationRateThreshold threshold) => Put(nameof(OperationRateThreshold), "", threshold);
+        /// <summary> The one record of the thresholds (a put with an empty id would make a new record each time). </summary>
+        public OperationRateThreshold GetOperationRateThresholds() => Get<OperationRateThreshold>(nameof(OperationRateThreshold), "Default") ?? new OperationRateThreshold();
+        public void UpdateOperationRateThresholds(OperationRateThreshold threshold) => Put(nameof(OperationRateThreshold), "Default", threshold);
 
         public List<CycleTimeAnalysisInfo> SearchCycleTimeAnalysisInfos(CycleTimeAnalysisSearchCondition condition) => Find<CycleTimeAnalysisInfo>(nameof(CycleTimeAnalysisInfo), condition);
         public List<CycleTimeAnalysisHistoryData> SearchCycleTimeHistory(SearchCycleTimeHistoryArgs args) => Find<CycleTimeAnalysisHistoryData>(nameof(CycleTimeAnalysisHistoryData), args);

@@ -12,5 +12,11 @@ namespace GalleVio.McAccidentStatus2
         public DateTimeOffset RequestedDate { get; set; }
         public McAccident2Docs Docs { get; set; } = new McAccident2Docs();
         public McAccident2Request Request { get; set; } = new McAccident2Request();
+
+        /// <summary>Equal when every value is (the same accident read twice from the server).</summary>
+        public override bool Equals(object obj) =>
+            obj is McAccident2Info other && Newtonsoft.Json.JsonConvert.SerializeObject(this) == Newtonsoft.Json.JsonConvert.SerializeObject(other);
+
+        public override int GetHashCode() => Id?.GetHashCode() ?? 0;
     }
 }

@@ -109,8 +109,8 @@ namespace Ralvero.Tests.KMV
             timer.Start();
         }
 
-        /// <summary>Answers the next message box the code shows by clicking its button for answer.</summary>
-        public static void AnswerMsgBox(Ralvero.Common.UI.MsgBoxButtons answer)
+        /// <summary>Answers the next message box the code shows by clicking its button for answer (disposing the timer returned stops waiting).</summary>
+        public static Timer AnswerMsgBox(Ralvero.Common.UI.MsgBoxButtons answer)
         {
             var timer = new Timer { Interval = 100 };
             var until = DateTime.Now.AddSeconds(20);
@@ -124,6 +124,7 @@ namespace Ralvero.Tests.KMV
                 box.Controls.Cast<Control>().SelectMany(x => x.Controls.OfType<Button>()).First(x => Equals(x.Tag, answer)).PerformClick();
             };
             timer.Start();
+            return timer;
         }
 
         public void Dispose()
