@@ -46,11 +46,19 @@ namespace Ralvero.VALVARIO.KMLL
         public List<int> LastDataAttribute { get; } = new List<int>();
 
         /// <summary>
+        /// The process that ended at the last read (the run went from start or hold to stop), else null.
+        /// </summary>
+        public CutResult EndedProcess { get; private set; }
+
+        private DateTime _processBegin;
+
+        /// <summary>
         /// Reads the path's state and the given macro variables; returns the alarms that were not
         /// there at the loop before.
         /// </summary>
         public List<AlmData> Read(List<int> macroNos)
         {
+            var previous = OperationType;
             if (!IsConnect)
             {
                 IsConnect = Focas1.cnc_allclibhndl3(_ip, _port, TimeoutSec, out _handle) == Focas1.EW_OK;
@@ -66,6 +74,15 @@ namespace Ralvero.VALVARIO.KMLL
                 OperationType = OperationType.Nodata;
                 MacroValues = new Dictionary<int, double>();
                 alarms = new List<AlmData>();
+            }
+            EndedProcess = null;
+            if (OperationType == OperationType.Runing && (previous == OperationType.Stop || previous == OperationType.Nodata))
+            {
+                _processBegin = DateTime.Now;
+            }
+            else if (OperationType == OperationType.Stop && (previous == OperationType.Runing || previous == OperationType.Pause))
+            {
+                EndedProcess = new CutResult { BeginDate = _processBegin, EndDate = DateTime.Now, MainPgInfo = MainPrgInfo, LastMacroValues = MacroValues };
             }
             var newAlarms = alarms.Where(x => !_alarmNos.Contains(x.AlmNo)).ToList();
             _alarmNos = alarms.Select(x => x.AlmNo).ToList();

@@ -66,7 +66,7 @@ namespace Ralvero.VALVARIO.KMLL
         }
 
         /// <summary>
-        /// The plain read loop: once a second each path is read, then the logger plug-ins hear of its new alarms and of the loop's end.
+        /// The plain read loop: once a second each path is read, then the logger plug-ins hear of its new alarms, of the loop's end and of a process that ended.
         /// </summary>
         internal void StartNcLoop()
         {
@@ -87,6 +87,10 @@ namespace Ralvero.VALVARIO.KMLL
                 {
                     alarms.ForEach(x => plugin.OnAlarm(path, x));
                     plugin.OnOneLoopEnd(path);
+                    if (path.EndedProcess != null)
+                    {
+                        plugin.OnProcessEnd(path, path.EndedProcess);
+                    }
                 }
             }
         }

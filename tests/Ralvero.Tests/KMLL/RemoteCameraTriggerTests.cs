@@ -20,7 +20,7 @@ namespace Ralvero.Tests.KMLL
     public class RemoteCameraTriggerTests
     {
         [Fact]
-        public void MacroChangeWhileRunningAsksTheCameraAndItsCompletionClearsTheMacro()
+        public void MacroChangeAlarmAndProcessEndAskTheCamerasAndACompletionClearsTheMacro()
         {
             var dir = Path.Combine(Path.GetTempPath(), "gv" + Guid.NewGuid().ToString("N"));
             var port = FreePort();
@@ -33,6 +33,7 @@ namespace Ralvero.Tests.KMLL
                 {
                     new JObject { ["WhenMacroChanged"] = true, ["MacroNo"] = 500 },
                     new JObject { ["WhenAlarm"] = true, ["AlarmNos"] = new JArray { 1000 } },
+                    new JObject { ["WhenProcessEnd"] = true },
                 } },
             });
             server.Start();
@@ -72,6 +73,11 @@ namespace Ralvero.Tests.KMLL
                 lock (cnc) cnc.Alarms.Add((1000, "OVER TRAVEL"));
                 capture = NextCapture();
                 Assert.Equal((1, RemoteCameraTiming.Alarm, "1000", "OVER TRAVEL"), (capture.CameraIndex, capture.Timing, capture.Photo.AlarmNo, capture.Photo.AlarmContent));
+
+                // The program ends (start to reset): the third camera hears of the process end
+                lock (cnc) cnc.Run = 0;
+                capture = NextCapture();
+                Assert.Equal((2, RemoteCameraTiming.ProcessEnd), (capture.CameraIndex, capture.Timing));
             }
             finally
             {
