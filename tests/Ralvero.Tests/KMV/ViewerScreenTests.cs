@@ -159,21 +159,30 @@ namespace Ralvero.Tests.KMV
             Assert.False(config.App.EnableAutoDisplaySoftKey);
         }
 
-        // The machine position screen: on first open the pin moves to the position the server holds for the machine.
+        // A double-clicked row of the machine list opens the machine's pin screen: the pin moves to the position the server holds.
         [Fact]
-        public void TheMachinePositionScreenPutsThePinWhereTheServerHasIt()
+        public void TheMachineListOpensTheMachinesPinWhereTheServerHasIt()
         {
+            _viewer.Server.Store.Put("MachineInfo", "mc-pin", new JObject { ["McId"] = "mc-pin", ["Name"] = "M", ["Enabled"] = true });
             _viewer.Server.Store.Put("PinState", "mc-pin", JObject.FromObject(new PinState { McId = "mc-pin", Latitude = 35.2, Longitude = 136.8 }));
-            using var ctrl = new McPositionEditConfigCtrl { TargetMc = new MachineInfo { McId = "mc-pin", Name = "M" } };
-            ctrl.CreateControl();
+            using var list = new Ralvero.VALVARIO.KMV.Forms.McInfoViewForm();
+            list.Show();
+            var dgv = Field<DataGridView>(list, "dgv");
+            var row = dgv.Rows.Cast<DataGridViewRow>().Single(x => ((MachineInfo)x.DataBoundItem).McId == "mc-pin");
+            (string, double, double)? pin = null;
+            ViewerFixture.WhenShown<Form>(form =>
+            {
+                var map = Field<Ralvero.VALVARIO.KMLib.Controls.McMapView>(form.Controls.OfType<McPositionEditConfigCtrl>().Single(), "map");
+                var until = DateTime.Now.AddSeconds(10);
+                while (DateTime.Now < until && !map.HasTargetMc) Application.DoEvents();
+                pin = (map.TargetMc.McId, map.Map.Markers.Single().Latitude, map.Map.Markers.Single().Longitude);
+                form.Close();
+            }, form => form.Controls.OfType<McPositionEditConfigCtrl>().Any());
 
-            ctrl.InitLazily();
-            var map = Field<Ralvero.VALVARIO.KMLib.Controls.McMapView>(ctrl, "map");
-            var until = DateTime.Now.AddSeconds(10);
-            while (DateTime.Now < until && !map.HasTargetMc) Application.DoEvents();
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, row.Index) });
 
-            Assert.Equal("mc-pin", map.TargetMc.McId);
-            Assert.Equal((35.2, 136.8), (map.Map.Markers.Single().Latitude, map.Map.Markers.Single().Longitude));
+            Assert.Equal(("mc-pin", 35.2, 136.8), pin);
         }
 
         // An EnOcean sensor's position is kept by its id; deleting it stores an empty position (not a removal), and the
