@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GalleVio;
@@ -9,6 +12,7 @@ using GalleVio.SqlServerModel;
 using Ralvero.Common.UI;
 using Ralvero.VALVARIO.KMLL.Configs;
 using Ralvero.VALVARIO.RemoteCameraPlugin;
+using Ralvero.VALVARIO.RemoteCameraPlugin.ChipDetections;
 using Ralvero.Tests.KMV;
 using Xunit;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
@@ -131,6 +135,46 @@ namespace Ralvero.Tests.Plugins
             ViewerFixture.AnswerMsgBox(MsgBoxButtons.OK);
             new ViewerPlugin().ShowImageJudgeResult("RC6", ImageJudgeType.AiAlarm, "AA2");
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), IsResult);
+        }
+
+        /// <summary>
+        /// The chip detection page runs the pipeline the build places beside the viewer on the base and test photos: three chips
+        /// more than the one edge of the base are 300 %, and the base's edge count goes into the setting.
+        /// </summary>
+        [Fact]
+        public void ChipDetectionPageAnalyzesThePhotos()
+        {
+            Directory.CreateDirectory(Path.Combine(KmvProgram.ExePath, "Resources"));
+            File.Copy(Path.Combine(ViewerFixture.RepoDir(), "029_RalveroVALVARIOKMV", "bin", "Debug", "Resources", "ChipDetection.db"), Path.Combine(KmvProgram.ExePath, "Resources", "ChipDetection.db"), true);
+            byte[] Photo(int chips)
+            {
+                using var bmp = new Bitmap(100, 100);
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.Black);
+                    g.FillRectangle(Brushes.White, 10, 10, 20, 20);
+                    for (var i = 0; i < chips; i++) g.FillRectangle(Brushes.White, 50 + i * 10, 60, 5, 5);
+                }
+                using var ms = new MemoryStream();
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+            _server.Store.Put("PhotoFile", "CB", new Newtonsoft.Json.Linq.JObject { ["McId"] = "RC7", ["PhotoId"] = "CB", ["Bytes"] = Photo(0) });
+            _server.Store.Put("PhotoFile", "CT", new Newtonsoft.Json.Linq.JObject { ["McId"] = "RC7", ["PhotoId"] = "CT", ["Bytes"] = Photo(3) });
+            var edit = (ChipDetectionEditSeq)ConfigSeqBase.CreateObj(ImageJudgeType.ChipDetection).EditSeq;
+            edit.New("RC7");
+            edit.Config.BasePhotoId = "CB";
+            edit.Config.TestPhotoId = "CT";
+            edit.Config.AreaRect = new Rectangle(0, 0, 100, 100);
+            edit.Config.EdgeThreshold1 = 128;
+
+            using var form = new Form();
+            form.Controls.Add(edit.CreatePage(edit.GetPages().FindIndex(x => x.pageType == typeof(ChipDetectionPage))));
+            form.Show();
+
+            Assert.Equal(300, edit.NgCountPer);
+            Assert.Equal(new[] { 1 }, edit.Config.BaseEdgeCounts);
+            Assert.Equal(5, edit.AnalyzeImages.Count);
         }
     }
 }
