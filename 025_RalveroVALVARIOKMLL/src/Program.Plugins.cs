@@ -141,7 +141,7 @@ namespace Ralvero.VALVARIO.KMLL
         public KMLib.Plugin.IMachineInfos GetMachineInfos(bool myCompanyOnly) => new MachineInfos();
         public List<string> WorkIds => new List<string>();
         public List<string> PersonIds => new List<string>();
-        public void InstallDotNetAndWebView2() { }
+        public void InstallDotNetAndWebView2() => KMLib.Initializations.WebView2Installer.Install();
         public bool IsMachineDiagnosis => false;
         public INcPath FirstNcPath => _ncPaths.FirstOrDefault();
         public IGeneralData CreateDwhGeneralData() => null;

@@ -24,7 +24,7 @@ namespace Ralvero.Common.Data {
 
     /// <summary>The user or the code cancelled the operation.</summary>
     public class CanceledException : OperationCanceledException {
-        public CanceledException() { }
+        public CanceledException() : base("") { }
         public CanceledException(string message) : base(message) { }
     }
 }
