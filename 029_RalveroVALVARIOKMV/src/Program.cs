@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
@@ -14,6 +15,7 @@ using Ralvero.Common.UI;
 using Ralvero.Valvario.KMC;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Manuals;
+using Ralvero.VALVARIO.KMLib.Viewers;
 using Ralvero.VALVARIO.KMV.Forms;
 
 namespace Ralvero.VALVARIO.KMV
@@ -52,6 +54,8 @@ namespace Ralvero.VALVARIO.KMV
         public static ReadOnlyCollection<string> DisableAppMenuIds { get; set; } = new List<string>().AsReadOnly();
         /// <summary>Started with /IsMenuInfoFileCreateOnly: only the menu information file is written.</summary>
         public static bool IsMenuInfoFileCreateOnly { get; private set; }
+        /// <summary>Started through a viewer link (selsaren-mics-viewer:?MenuId=...): the menu it opens once the menu is shown.</summary>
+        public static ViewerStartupUri StartupUri { get; private set; }
         public static bool IsDesignMode => App.IsDesignMode;
 
         [STAThread]
@@ -60,6 +64,7 @@ namespace Ralvero.VALVARIO.KMV
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             IsMenuInfoFileCreateOnly = new CommandLineArgs(args).ContainsKey(nameof(IsMenuInfoFileCreateOnly));
+            StartupUri = args.Select(ViewerStartupUri.Parse).FirstOrDefault(x => x != null);
             try
             {
                 if (Start() == false) return;

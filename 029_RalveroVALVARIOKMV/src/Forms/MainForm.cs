@@ -29,7 +29,9 @@ namespace Ralvero.VALVARIO.KMV.Forms
         protected override void OnShown(System.EventArgs e)
         {
             base.OnShown(e);
-            Program.AddChildForm(new MenuForm());
+            var menu = new MenuForm();
+            Program.AddChildForm(menu);
+            if (Program.StartupUri?.HasMenuId == true) menu.BeginShowByMenuId(Program.StartupUri.MenuId);
         }
 
         public void SwitchAiChat() => aiChatPanel.Visible = !aiChatPanel.Visible;
