@@ -52,7 +52,7 @@ namespace Ralvero.VALVARIO.KMLL
         }
 
         /// <summary>
-        /// Logs in, then loads the logger plug-ins of the plug-in folder.
+        /// Logs in, hands the service and folders to KMLib's App, then loads the logger plug-ins of the plug-in folder.
         /// </summary>
         public static void Start(string loginId, string password, string mcId)
         {
@@ -60,6 +60,8 @@ namespace Ralvero.VALVARIO.KMLL
             Logger = host;
             Service = new WebService(false, true, SoftName, mcId, host.LoggerMajorType, false);
             Service.Init(loginId, password, "");
+            // KMLib's shared context (its service, folders and name), as the viewer's start gives it.
+            KMLib.App.Initialize(host.AppDataDir, SoftName, host.TempDir, Service, null, Config.ExeDir, null, null, null);
             BeforePluginInit(host);
             PluginMng.Init(PluginPath, SoftName);
             host.NcPluginInitialized = true;
