@@ -52,16 +52,15 @@ namespace Ralvero.VALVARIO.KMLL
         private TimerWork _ncLoop;
 
         /// <summary>
-        /// The machine the logger logs in for; a machine (CNC) logger reads its CNC at the config's address as path 0.
+        /// The machine the logger logs in for; a machine (CNC) logger reads its CNC at the config's address ([Mc]) as path 0.
         /// </summary>
         internal void InitMachine(MachineInfoKey mc)
         {
-            var config = (MockLoggerConfig)Config;
-            config.McInfo = MachineInfo.FromInfoKey(mc);
-            config.MajorType = LoggerMajorType;
+            Program.Config.McInfo = MachineInfo.FromInfoKey(mc);
+            Program.Config.MajorType = LoggerMajorType;
             if (LoggerMajorType.IsMc())
             {
-                _ncPaths.Add(new NcPath(0, Program.Config.IpAdr, Program.Config.Port));
+                _ncPaths.Add(new NcPath(0, Program.Config.Mc.IpAdr, Program.Config.Mc.Port));
             }
         }
 
@@ -117,7 +116,7 @@ namespace Ralvero.VALVARIO.KMLL
         public int RemoteNo => Config.RemoteNo;
         public double CalcWireFeedRate(int configNo, double currect) => currect * configNo;
         public MachineryAttributeType McAttribute => MachineryAttributeType.Unknown;
-        public ILoggerConfig Config { get; } = new MockLoggerConfig();
+        public ILoggerConfig Config => Program.Config;
         public ILoggerConfig EditedConfig => Config;
         public bool WriteEditedConfig() => true;
         public void AddChildForm(Form tabForm) => tabForm.Show();

@@ -52,10 +52,11 @@ namespace Ralvero.VALVARIO.KMLL
         }
 
         /// <summary>
-        /// Logs in, hands the service and folders to KMLib's App, then loads the logger plug-ins of the plug-in folder.
+        /// Reads the settings (Config.ini beside the exe), logs in, hands the service and folders to KMLib's App, then loads the logger plug-ins of the plug-in folder.
         /// </summary>
         public static void Start(string loginId, string password, string mcId)
         {
+            Config.Read();
             var host = new LoggerHost();
             Logger = host;
             Service = new WebService(false, true, SoftName, mcId, host.LoggerMajorType, false);

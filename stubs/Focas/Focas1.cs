@@ -1,11 +1,18 @@
 // Stand-in for the CNC FOCAS library's C# declarations (a device library, not served by any registry).
-// The CNC is a controller object in this process (Cnc.Add registers it under its address and port);
-// cnc_allclibhndl3 connects a handle to it and the reads and writes go to its state. Only the members
+// The CNC is a controller object: one registered in this process (Cnc.Add, as the tests do), or one whose
+// state the user gives from outside the process as a JSON file <folder>/<host>_<port>.json (the Cnc members:
+// Run, PrgName, MainPrgNo, SeqNo, Macros {"500": 1.5}, Alarms {"1000": "OVER TRAVEL"}), the folder named by the
+// setting FocasCncFolder (environment variable FOCAS_CNC_FOLDER, else appSettings). The file is read anew at
+// each call, so the state can change while the logger runs; a macro write is written back to it.
+// cnc_allclibhndl3 connects a handle to the CNC and the reads and writes go to its state. Only the members
 // the logger calls: the tool-life record, macro variables, executing/main program, sequence number,
 // run state and alarm messages.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
 using System.Linq;
+using Newtonsoft.Json;
 
 public class Focas1
 {
@@ -18,7 +25,32 @@ public class Focas1
     {
         private static readonly Dictionary<string, Cnc> _Cncs = new Dictionary<string, Cnc>();
         public static void Add(string host, int port, Cnc cnc) { lock (_Cncs) _Cncs[$"{host}:{port}"] = cnc; }
-        public static Cnc Find(string host, int port) { lock (_Cncs) return _Cncs.TryGetValue($"{host}:{port}", out var c) ? c : null; }
+
+        /// <summary>The CNC registered in this process, else the one of the state file as it is now; null when there is none.</summary>
+        public static Cnc Find(string host, int port)
+        {
+            lock (_Cncs) if (_Cncs.TryGetValue($"{host}:{port}", out var c)) return c;
+            var folder = Environment.GetEnvironmentVariable("FOCAS_CNC_FOLDER") ?? ConfigurationManager.AppSettings["FocasCncFolder"];
+            var file = folder == null ? null : Path.Combine(folder, $"{host}_{port}.json");
+            try
+            {
+                var cnc = File.Exists(file) ? JsonConvert.DeserializeObject<Cnc>(File.ReadAllText(file)) : null;
+                if (cnc != null) cnc._file = file;
+                return cnc;
+            }
+            catch (Exception ex) when (ex is IOException || ex is JsonException)
+            {
+                return null; // a file being written: the CNC does not answer this call
+            }
+        }
+
+        private string _file;
+
+        /// <summary>Writes a CNC of a state file back to it.</summary>
+        internal void Save()
+        {
+            if (_file != null) File.WriteAllText(_file, JsonConvert.SerializeObject(this, Formatting.Indented));
+        }
 
         /// <summary>Macro variables by number (system variables too, e.g. #4120 the modal T code); a missing one is vacant.</summary>
         public Dictionary<int, double> Macros { get; } = new Dictionary<int, double>();
@@ -27,20 +59,25 @@ public class Focas1
         public int SeqNo { get; set; }
         /// <summary>Automatic operation state (ODBST.run): 0 reset, 1 stop, 2 hold, 3 start.</summary>
         public short Run { get; set; }
-        public List<(int no, string msg)> Alarms { get; } = new List<(int, string)>();
+        /// <summary>Current alarms: number and message.</summary>
+        public Dictionary<int, string> Alarms { get; } = new Dictionary<int, string>();
     }
 
-    private static readonly Dictionary<ushort, Cnc> _Handles = new Dictionary<ushort, Cnc>();
+    private static readonly Dictionary<ushort, (string ip, ushort port)> _Handles = new Dictionary<ushort, (string, ushort)>();
     private static ushort _LastHandle;
 
-    private static Cnc Of(ushort handle) { lock (_Handles) return _Handles.TryGetValue(handle, out var c) ? c : null; }
+    private static Cnc Of(ushort handle)
+    {
+        (string ip, ushort port) at;
+        lock (_Handles) if (!_Handles.TryGetValue(handle, out at)) return null;
+        return Cnc.Find(at.ip, at.port);
+    }
 
     public static short cnc_allclibhndl3(string ip, ushort port, int timeout, out ushort FlibHndl)
     {
         FlibHndl = 0;
-        var cnc = Cnc.Find(ip, port);
-        if (cnc == null) return EW_SOCKET;
-        lock (_Handles) _Handles[FlibHndl = ++_LastHandle] = cnc;
+        if (Cnc.Find(ip, port) == null) return EW_SOCKET;
+        lock (_Handles) _Handles[FlibHndl = ++_LastHandle] = (ip, port);
         return EW_OK;
     }
 
@@ -76,6 +113,7 @@ public class Focas1
         var cnc = Of(FlibHndl);
         if (cnc == null) return EW_HANDLE;
         lock (cnc) cnc.Macros[number] = mcr_val / Math.Pow(10, dec_val);
+        cnc.Save();
         return EW_OK;
     }
 
@@ -116,10 +154,10 @@ public class Focas1
     {
         var cnc = Of(FlibHndl);
         if (cnc == null) return EW_HANDLE;
-        List<(int no, string msg)> alarms;
+        List<KeyValuePair<int, string>> alarms;
         lock (cnc) alarms = cnc.Alarms.Take(Math.Min((int)num, almmsg.msg.Length)).ToList();
         for (var i = 0; i < alarms.Count; i++)
-            almmsg.msg[i] = new ODBALMMSG2_data { alm_no = alarms[i].no, msg_len = (short)alarms[i].msg.Length, alm_msg = alarms[i].msg };
+            almmsg.msg[i] = new ODBALMMSG2_data { alm_no = alarms[i].Key, msg_len = (short)alarms[i].Value.Length, alm_msg = alarms[i].Value };
         num = (short)alarms.Count;
         return EW_OK;
     }

@@ -11,6 +11,7 @@ using GalleVio.ServiceArgses;
 using Newtonsoft.Json.Linq;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLL;
+using Ralvero.VALVARIO.KMLL.Configs;
 using Xunit;
 using Server = GalleVioServer.Server;
 
@@ -20,7 +21,7 @@ namespace Ralvero.Tests.KMLL
     public class RemoteCameraTriggerTests
     {
         [Fact]
-        public void MacroChangeAlarmAndProcessEndAskTheCamerasAndACompletionClearsTheMacro()
+        public void MacroChangeAlarmAndProcessEndAskTheCamerasAndACompletionClearsTheMacroAndWritesTheNgValues()
         {
             var dir = Path.Combine(Path.GetTempPath(), "gv" + Guid.NewGuid().ToString("N"));
             var port = FreePort();
@@ -47,8 +48,11 @@ namespace Ralvero.Tests.KMLL
             var exeDir = Directory.CreateDirectory(Path.Combine(dir, "exe")).FullName;
             var plugin = Path.Combine(LoggerStartTests.RepoDir(), "025_RalveroVALVARIOKMLL", "bin", "Debug", "Plugins", "Ralvero.VALVARIO.RemoteCameraTriggerPlugin.dll");
             File.Copy(plugin, Path.Combine(Directory.CreateDirectory(Path.Combine(exeDir, "Plugins")).FullName, Path.GetFileName(plugin)));
-            var (exeDirBefore, ipBefore, portBefore) = (Program.Config.ExeDir, Program.Config.IpAdr, Program.Config.Port);
-            (Program.Config.ExeDir, Program.Config.IpAdr, Program.Config.Port) = (exeDir, "127.0.0.1", cncPort);
+            // The logger's settings: its CNC, and the macros two judgement types write to (the second one not written)
+            File.WriteAllLines(Path.Combine(exeDir, "Config.ini"), new[] { "[Mc]", "IpAdr=127.0.0.1", $"Port={cncPort}",
+                "[ImageJudge.ToolWear]", "MacroWriteEnabled=True", "MacroNo=510", "[ImageJudge.ChipDetection]", "MacroNo=511" });
+            var exeDirBefore = Program.Config.ExeDir;
+            Program.Config.ExeDir = exeDir;
             try
             {
                 Program.Start("mcuser", "pw", "mc1");
@@ -66,11 +70,13 @@ namespace Ralvero.Tests.KMLL
                 Assert.Equal((0, RemoteCameraTiming.MacroChanged), (capture.CameraIndex, capture.Timing));
                 Assert.Equal(("O1234", "O1000", 42), (capture.Photo.PrgNo, capture.Photo.MainPrgNo, capture.Photo.PrgRow));
 
-                Program.Service.NotifyRemoteCameraComplete(new NotifyRemoteCameraCompleteArgs { TargetMcId = "mc1", CameraIndex = 0, Success = true });
-                Assert.True(SpinWait.SpinUntil(() => { lock (cnc) return cnc.Macros[500] == 0; }, 20000));
+                Program.Service.NotifyRemoteCameraComplete(new NotifyRemoteCameraCompleteArgs { TargetMcId = "mc1", CameraIndex = 0, Success = true,
+                    JudgeNgMacroValues = { [ImageJudgeType.ToolWear] = 2, [ImageJudgeType.ChipDetection] = 3 } });
+                Assert.True(SpinWait.SpinUntil(() => { lock (cnc) return cnc.Macros[500] == 0 && cnc.Macros.ContainsKey(510); }, 20000));
+                lock (cnc) Assert.Equal((2.0, false), (cnc.Macros[510], cnc.Macros.ContainsKey(511)));
 
                 // An alarm the second camera waits for, raised while the program runs
-                lock (cnc) cnc.Alarms.Add((1000, "OVER TRAVEL"));
+                lock (cnc) cnc.Alarms.Add(1000, "OVER TRAVEL");
                 capture = NextCapture();
                 Assert.Equal((1, RemoteCameraTiming.Alarm, "1000", "OVER TRAVEL"), (capture.CameraIndex, capture.Timing, capture.Photo.AlarmNo, capture.Photo.AlarmContent));
 
@@ -82,7 +88,7 @@ namespace Ralvero.Tests.KMLL
             finally
             {
                 Program.End();
-                (Program.Config.ExeDir, Program.Config.IpAdr, Program.Config.Port) = (exeDirBefore, ipBefore, portBefore);
+                Program.Config.ExeDir = exeDirBefore;
                 Environment.SetEnvironmentVariable("GALLEVIO_SERVER_URL", before);
             }
         }
@@ -105,12 +111,12 @@ namespace Ralvero.Tests.KMLL
             Assert.Equal((false, OperationType.Nodata), (path.IsConnect, path.OperationType));
 
             var cnc = new Focas1.Cnc { Run = 2 };
-            cnc.Alarms.Add((1000, "OVER TRAVEL"));
+            cnc.Alarms.Add(1000, "OVER TRAVEL");
             Focas1.Cnc.Add("127.0.0.1", port, cnc);
             Assert.Equal(1000, Assert.Single(path.Read(new List<int> { 500 })).AlmNo);
             // a vacant macro variable has no value
             Assert.Equal((true, OperationType.Pause, 0), (path.IsConnect, path.OperationType, path.MacroValues.Count));
-            cnc.Alarms.Add((1001, "SERVO"));
+            cnc.Alarms.Add(1001, "SERVO");
             Assert.Equal(1001, Assert.Single(path.Read(new List<int> { 500 })).AlmNo);
             Assert.Empty(path.Read(new List<int> { 500 }));
         }
