@@ -63,11 +63,12 @@ namespace Ralvero.VALVARIO.KMV
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            IsMenuInfoFileCreateOnly = new CommandLineArgs(args).ContainsKey(nameof(IsMenuInfoFileCreateOnly));
+            var commandLine = new CommandLineArgs(args);
+            IsMenuInfoFileCreateOnly = commandLine.ContainsKey(nameof(IsMenuInfoFileCreateOnly));
             StartupUri = args.Select(ViewerStartupUri.Parse).FirstOrDefault(x => x != null);
             try
             {
-                if (Start() == false) return;
+                if (Start(commandLine) == false) return;
                 MainForm = new MainForm();
                 // The developer's debug screen opens minimized beside the main window when the settings ask for it.
                 if (Config.DeveloperDebug) MainForm.Load += (s, e) => new DebugForm().Show();
@@ -83,16 +84,30 @@ namespace Ralvero.VALVARIO.KMV
             }
         }
 
-        /// <summary>Settings, login, PC authentication, DB and plug-ins; false when the user gives up.</summary>
-        public static bool Start()
+        /// <summary>
+        /// Settings, login, PC authentication, DB and plug-ins; false when the user gives up. A login given on the command
+        /// line (/LoginId=... /LoginPassword=...) takes the place of the saved one and is saved once it has logged in.
+        /// </summary>
+        public static bool Start(CommandLineArgs commandLine)
         {
             Directory.CreateDirectory(AppDataPath);
             Config.Read();
             EditedConfig = Config.CloneAndCast();
 
             var webApi = Config.App.WebApi;
+            var loginGiven = commandLine.ContainsKey(nameof(webApi.LoginId));
+            if (loginGiven)
+            {
+                webApi.LoginId = commandLine[nameof(webApi.LoginId)];
+                webApi.LoginPassword = commandLine.ValueOrDefault(nameof(webApi.LoginPassword));
+            }
             var service = new WebService(true, true, SoftName, "", default(MachineMajorType), false);
             service.Init(webApi.LoginId, webApi.LoginPassword, webApi.DefaultOutUrl);
+            if (loginGiven)
+            {
+                EditedConfig.App.WebApi.CopyFrom(webApi);
+                EditedConfig.Write();
+            }
             DbManager = new DB.DbManager();
             // The machines' data files (operations, cut results) are read through a cache of the server's files.
             var cache = new ServerFileCache();
@@ -120,7 +135,7 @@ namespace Ralvero.VALVARIO.KMV
             PluginMng.Init(PluginPath, SoftName);
         }
 
-        static void End()
+        public static void End()
         {
             PluginMng.Term();
             DbManager?.Term();

@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using Newtonsoft.Json.Linq;
+using Ralvero.Common.CommandLine;
 using Ralvero.VALVARIO.KMV;
 using Xunit;
 using Xunit.Abstractions;
@@ -32,7 +33,7 @@ namespace Ralvero.Tests.KMV
     public class ViewerCollection : ICollectionFixture<ViewerFixture> { }
 
     /// <summary>
-    /// The viewer started once as its exe starts it: a saved login against the server stand-in, and every viewer plug-in the
+    /// The viewer started as its exe starts it: a login given on the command line, then saved, against the server stand-in, and every viewer plug-in the
     /// build places in 029's Plugins folder copied beside a test plug-in (this assembly) into the plug-in folder.
     /// </summary>
     public sealed class ViewerFixture : IDisposable
@@ -60,12 +61,10 @@ namespace Ralvero.Tests.KMV
             Program.ExePath = dir.FullName;
             Program.AppDataPath = Path.Combine(dir.FullName, "AppData");
             Program.TempDir = Path.Combine(dir.FullName, "Temp");
-            Directory.CreateDirectory(Program.AppDataPath);
-            var saved = new Config();
-            saved.App.WebApi.LoginId = "admin";
-            saved.App.WebApi.LoginPassword = "pw";
-            saved.Write();
-            Started = Program.Start();
+            // The first start is given the login on its command line and saves it as it ends; the second logs in with it.
+            Program.Start(new CommandLineArgs(new[] { "/LoginId=admin", "/LoginPassword=pw" }));
+            Program.End();
+            Started = Program.Start(new CommandLineArgs(new string[0]));
         }
 
         /// <summary>Answers the next file dialog the code shows with path, through the dialog's own name box and OK button.</summary>

@@ -18,9 +18,9 @@ namespace Ralvero.Tests.KMV
         readonly ViewerFixture _viewer;
         public ViewerStartTests(ViewerFixture viewer) { _viewer = viewer; }
 
-        // The viewer's start (ViewerFixture): the saved login goes to the server, the PC is authenticated (a master on
-        // the company network needs no token), the DB manager starts and the plug-ins of <exe dir>/Plugins are loaded,
-        // where the build places every viewer plug-in DLL. (005, 021 and 032 hold WPF controls, which Mono lacks; 001
+        // The viewer's start (ViewerFixture): the login given on the command line is saved and a second start without it
+        // logs in with the saved one, the PC is authenticated (a master on the company network needs no token), the DB
+        // manager starts and the plug-ins of <exe dir>/Plugins are loaded, where the build places every viewer plug-in DLL. (005, 021 and 032 hold WPF controls, which Mono lacks; 001
         // is a settings library.)
         [Fact]
         public void TheStartLogsInAuthenticatesThePcAndLoadsTheViewerPlugins()
