@@ -67,7 +67,9 @@ namespace Ralvero.Valvario.KMC
             var self = GetLoginInfo() is { IsMaster: true, IsInternalConnection: true };
             if (!self && !Check("PcAuthenticationRequest", pcKey, "Token", pcToken)) throw new WebServiceException("InvalidToken", "The PC token is wrong.");
             var request = Get<PcAuthenticationRequestInfo>("PcAuthenticationRequest", pcKey);
-            Put("PcAuthentication", pcKey, request == null ? new PcAuthenticationInfo() : Make<PcAuthenticationInfo>(request)); // the requester's personal info
+            var info = new PcAuthenticationInfo();
+            if (request != null) info.CopyPersonalInfoFrom(request); // the requester's personal info
+            Put("PcAuthentication", pcKey, info);
             NewToken("PcAuthentication", pcKey, "Key");
             Delete("PcAuthenticationRequest", pcKey);
             return Get<Newtonsoft.Json.Linq.JObject>("PcAuthentication", pcKey).Value<string>("Key");

@@ -30,8 +30,8 @@ namespace GalleVio.TransferRobots
         public bool IsScheduleStop { get; set; }
         public bool IsPauseOrStop { get; set; }
         public bool HasOperationTypeOnly { get; set; }
-        /// <summary>The schedule run when no machine asks for the robot.</summary>
-        public bool IsDefaultSchedule { get; set; }
+        /// <summary>The empty schedule (no machine): what the robot has when no machine asks for it.</summary>
+        public bool IsDefaultSchedule => string.IsNullOrEmpty(TargetMcId);
         public TransferRobotPauseModelInfo PauseModelInfo { get; } = new TransferRobotPauseModelInfo();
 
         /// <summary>The machine paused (or stopped) when the state's stop began.</summary>

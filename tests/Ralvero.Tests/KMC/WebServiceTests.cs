@@ -75,6 +75,7 @@ namespace Ralvero.Tests.KMC
             Assert.Throws<WebServiceException>(() => _service.SetAccessLevel(new AccessLevelSetInfo { Level = 2 }));
             var mailedToken = (string)_server.Store.Get("PcAuthenticationRequest", pcKey)["Token"];
             Assert.NotEmpty(_service.AuthenticatePc(mailedToken, pcKey));
+            Assert.Equal("a@b.example", (string)_server.Store.Get("PcAuthentication", pcKey)["UserMailAddress"]);
             _service.SetAccessLevel(new AccessLevelSetInfo { Level = 2 });
         }
 

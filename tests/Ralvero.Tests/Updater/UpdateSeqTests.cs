@@ -1,8 +1,10 @@
 extern alias updater;
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
 using System.Reflection;
-using updater::McaoUpdate;
+using System.Threading;
+using Microsoft.CSharp;
 using updater::Ralvero.Ixberia_0040822.McaoUpdate;
 using updater::Ralvero.VALVARIO.KMLib.AutoVersionUp;
 using Xunit;
@@ -24,8 +26,10 @@ namespace Ralvero.Tests.Updater
             Put(Target, "same.txt", "same");
             Put(Update, "sub/added.txt", "added");
             Put(Update, "Updater/McaoUpdate.exe", "self");
-            // Main sets the folders that the retry of a failed copy (KillApps) reads.
-            typeof(Program).GetProperty("TargetFolder", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Target);
+            // The program the updater starts again: it writes the arguments it gets beside itself.
+            var built = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(Target, "Prog.exe") },
+                "class P { static void Main(string[] a) { System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started.txt\", string.Join(\" \", a)); } }");
+            Assert.False(built.Errors.HasErrors);
         }
 
         public void Dispose() => Directory.Delete(root, true);
@@ -39,38 +43,51 @@ namespace Ralvero.Tests.Updater
 
         private string Read(string name) => File.ReadAllText(Path.Combine(Target, name));
 
-        [Fact]
-        public void UpdateCopiesChangedAndNewFilesAndSkipsUpdater()
+        // The README's line: update folder, target folder, program, a process id that is gone, log folder.
+        private int RunUpdater() => (int)typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+            .Invoke(null, new object[] { new[] { Update, Target, "Prog.exe", int.MaxValue.ToString(), Path.Combine(root, "Logs") } });
+
+        // The arguments the started program got (it runs on its own, so it is waited for).
+        private string Started()
         {
-            var seq = new UpdateSeq(Target, Update);
-            seq.CreateUpdateFileList();
-            seq.Update();
-            seq.DeleteBackup();
-            new UpdateResult { IsFaild = false }.Write(new DirectoryInfo(Target));
+            var file = Path.Combine(Target, "started.txt");
+            for (var i = 0; i < 100 && !(File.Exists(file) && File.ReadAllText(file) != ""); i++) Thread.Sleep(100);
+            return File.Exists(file) ? File.ReadAllText(file) : null;
+        }
+
+        private bool ResultIsFailed()
+        {
+            var result = new UpdateResult();
+            Assert.True(result.Read(UpdateResult.GetFile(new DirectoryInfo(Target))));
+            return result.IsFaild;
+        }
+
+        [Fact]
+        public void UpdateCopiesChangedAndNewFilesAndStartsTheProgramAgain()
+        {
+            Assert.Equal(0, RunUpdater());
 
             Assert.Equal("new", Read("App.exe"));
             Assert.Equal("added", Read("sub/added.txt"));
             Assert.False(Directory.Exists(Path.Combine(Target, "Updater")));
             Assert.False(Directory.Exists(BefoSoft));
-            var result = new UpdateResult { IsFaild = true };
-            Assert.True(result.Read(UpdateResult.GetFile(new DirectoryInfo(Target))));
-            Assert.False(result.IsFaild);
+            Assert.False(ResultIsFailed());
+            Assert.Equal("/FileAssoc /Updated", Started());
         }
 
         [Fact]
-        public void FailedUpdateIsRestoredFromBackup()
+        public void FailedUpdateIsRestoredFromBackupAndStartsTheProgramAgain()
         {
             // A file where the update needs a folder makes every copy attempt fail.
             Put(Update, "zblk/f.txt", "x");
             Put(Target, "zblk", "file");
-            var seq = new UpdateSeq(Target, Update);
-            seq.CreateUpdateFileList();
 
-            Assert.ThrowsAny<IOException>(() => seq.Update());
-            seq.RewriteBackup();
+            Assert.Equal(1, RunUpdater());
 
             Assert.Equal("old", Read("App.exe"));
             Assert.False(Directory.Exists(BefoSoft));
+            Assert.True(ResultIsFailed());
+            Assert.Equal("/FileAssoc /Updated", Started());
         }
     }
 }

@@ -182,7 +182,7 @@ namespace Ralvero.Ixberia_0040822.McaoUpdate
         private static global::McaoUpdate.UpdateSeq Seq { get; set; }
         private static string TargetFolder { get; set; }
         private static string UpdateFolder { get; set; }
-        private static string TargetFile => $@"{TargetFolder}\{FileName}";
+        private static string TargetFile => Path.Combine(TargetFolder, FileName);
 
         private static void StartExe(bool isFaild)
         {
