@@ -21,15 +21,12 @@ namespace Ralvero.Common
 
         private ResourceManager ResourceManager { get; }
 
-        public string Get(string category, int no, string language = null)
-        {
-            return ResourceManager.GetString($"{category}_{no}_{language ?? Language}") ?? "";
-        }
+        public string Get(string category, int no, string language = null) => Get(category, no.ToString(), language);
 
         /// <summary>A resource string named by a word instead of a number ("{category}_{name}_{language}").</summary>
-        public string Get(string category, string name, string language = null)
-        {
-            return ResourceManager.GetString($"{category}_{name}_{language ?? Language}") ?? "";
-        }
+        public string Get(string category, string name, string language = null) => Get(ResourceManager, $"{category}_{name}_{language ?? Language}");
+
+        /// <summary>The string of a table; one missing from it (the tables' texts are not in the tree) answers with its own name, as a placeholder.</summary>
+        public static string Get(ResourceManager resourceManager, string name) => resourceManager.GetString(name) ?? name;
     }
 }

@@ -135,8 +135,9 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Ctrls
 			foreach (System.Windows.Forms.DataGridViewColumn c in this.dgvMcAccidentList.Columns)
 			{
 				// Auto-sizing runs first and this caps the result. For example, a 230 px column
-				// becomes 150 and an 80 px column stays 80.
-				c.Width = System.Math.Min(c.Width, 150);
+				// becomes 150 and an 80 px column stays 80; none goes below its minimum (its header's
+				// width), which .NET's setter keeps and Mono's refuses.
+				c.Width = System.Math.Max(System.Math.Min(c.Width, 150), c.MinimumWidth);
 			}
 
 			this.dgvMcAccidentList.Refresh();

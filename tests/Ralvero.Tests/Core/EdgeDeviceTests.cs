@@ -1,10 +1,8 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Resources;
 using GalleVio.SqlServerModel;
 using GalleVioServer;
 using Newtonsoft.Json.Linq;
@@ -20,14 +18,6 @@ namespace Ralvero.Tests.Core
     [Collection("WinForms")]
     public class EdgeDeviceTests : Ralvero.Tests.Core.ServerAppBase
     {
-        public EdgeDeviceTests()
-        {
-            typeof(App).GetProperty(nameof(App.ResStr)).SetValue(null, NamesResStr.New());
-            // The column headers are read from App.ResStr once a process (the viewer's empty texts if its edge-device list opened first).
-            typeof(EdgeDeviceMngColumn).GetField("<AllDisplayHeaders>k__BackingField", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .SetValue(null, EdgeDeviceMngColumn.GetAllDisplayHeaders());
-        }
-
         private void StoreDevice(string id, string pcName, string mcId, bool disused) =>
             Server.Store.Put(nameof(EdgeDeviceMngInfo), id, JObject.FromObject(new EdgeDeviceMngInfo { Id = id, RunningPcName = pcName, McId = mcId, DeviceDisused = disused }));
 

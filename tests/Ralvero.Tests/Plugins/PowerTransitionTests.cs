@@ -81,7 +81,6 @@ namespace Ralvero.Tests.Plugins
         [Fact]
         public void ExcelWritesEnergyCo2AndPriceSheets()
         {
-            using var names = new NamesResStr(typeof(Ralvero.VALVARIO.PowerTransitionPlugin.ViewerPlugin));
             var config = Config(TransitionGroupType.LINE);
             config.Co2Emission.IsEnabled = true;
             config.Co2Emission.Coefficient = 0.5;

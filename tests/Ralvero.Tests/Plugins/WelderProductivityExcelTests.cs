@@ -17,7 +17,6 @@ namespace Ralvero.Tests.Plugins
         [Fact]
         public void OutputWritesTotalAndResultSheets()
         {
-            using var names = new NamesResStr(typeof(Ralvero.VALVARIO.WelderProductivityPlugin.ViewerPlugin));
             var seq = new WelderProductivitySeq();
             var parts = new WelderProductivityColumn { Header = "Parts", DisplayProperty = nameof(WelderProductivityResult.PartsNo) };
             var ct = new WelderProductivityColumn { Header = "CT", DisplayProperty = nameof(WelderProductivityResult.CycleTimeAvg), ValueType = WelderProductivityValueType.CycleTime };

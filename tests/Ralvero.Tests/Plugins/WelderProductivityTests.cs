@@ -23,7 +23,6 @@ namespace Ralvero.Tests.Plugins
         [Fact]
         public void ThresholdDirectionsDetailColumnsAndSheetNames()
         {
-            using var names = new NamesResStr(typeof(Ralvero.VALVARIO.WelderProductivityPlugin.ViewerPlugin));
             var seq = new WelderProductivitySeq();
             var rate = new WelderProductivityColumn { Header = "Rate", DisplayProperty = nameof(WelderProductivityResult.CycleTimeAvg), ValueType = WelderProductivityValueType.ArcTimeRate };
             var ct = new WelderProductivityColumn { Header = "Weld", DisplayProperty = "Weld", CycleTimeOperationType = OperationType.WELD, ValueType = WelderProductivityValueType.CycleTime, IsDetail = true };
