@@ -1,6 +1,14 @@
+using System.ComponentModel;
+using GalleVio.AzureDb.SearchConditions.Plugin;
+using Newtonsoft.Json;
+
 namespace GalleVio.AutomaticProductionLoads
 {
-    /// <summary>What a planned load is for: a part's process, or a main program when no part and process are given.</summary>
+    /// <summary>
+    /// What a planned load is for: a part's process, or a main program when no part and process are given.
+    /// As a dictionary key in JSON it is its JSON text (ToString), read back by the converter; as a value, an object.
+    /// </summary>
+    [TypeConverter(typeof(SearchConditionInfoConverter)), JsonObject]
     public class ScheduleDataKey
     {
         public string PartsNum { get; set; } = "";
@@ -14,5 +22,7 @@ namespace GalleVio.AutomaticProductionLoads
             obj is ScheduleDataKey k && k.PartsNum == PartsNum && k.ProcessName == ProcessName && k.MainProgramName == MainProgramName;
 
         public override int GetHashCode() => (PartsNum ?? "").GetHashCode() ^ (ProcessName ?? "").GetHashCode() * 31 ^ (MainProgramName ?? "").GetHashCode() * 17;
+
+        public override string ToString() => JsonConvert.SerializeObject(this);
     }
 }

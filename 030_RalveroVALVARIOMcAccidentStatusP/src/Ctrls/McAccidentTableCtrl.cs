@@ -135,8 +135,9 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Ctrls
 			foreach (System.Windows.Forms.DataGridViewColumn c in this.dgvMcAccidentList.Columns)
 			{
 				// Auto-sizing runs first and this caps the result. For example, a 230 px column
-				// becomes 150 and an 80 px column stays 80.
-				c.Width = System.Math.Min(c.Width, 150);
+				// becomes 150 and an 80 px column stays 80; a header wider than that (the column's
+				// MinimumWidth) keeps its width.
+				c.Width = System.Math.Min(c.Width, System.Math.Max(150, c.MinimumWidth));
 			}
 
 			this.dgvMcAccidentList.Refresh();

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMV;
 using Xunit;
@@ -34,6 +36,25 @@ namespace Ralvero.Tests.KMV
                 "ToolLifeMonitor", "WelderAbnormalAndonPlugin", "WelderProductivityPlugin", "WorkerLinkagePlugin" };
             Assert.Equal(new string[0], expected.Select(x => "Ralvero.VALVARIO." + x).Except(loaded).ToArray());
             Assert.Contains(Program.PluginMng.GetMenuItems(), x => x.Text == "test menu");
+        }
+
+        // The built viewer's folder holds what the plug-ins it loads need (the tests' own folder holds everything): each
+        // assembly they reference, and those assemblies' references, is beside the exe, in Plugins or in Mono's framework
+        // (which has no WPF).
+        [Fact]
+        public void TheBuiltViewerHoldsWhatItsPluginsReference()
+        {
+            var bin = Path.Combine(ViewerFixture.RepoDir(), "029_RalveroVALVARIOKMV", "bin", "Debug");
+            var framework = Path.GetDirectoryName(typeof(object).Assembly.Location);
+            var dirs = new[] { bin, Path.Combine(bin, "Plugins"), framework, Path.Combine(framework, "Facades") };
+            string Find(string name) => dirs.SelectMany(d => new[] { ".dll", ".exe" }.Select(x => Path.Combine(d, name + x))).FirstOrDefault(File.Exists);
+            var todo = new Queue<string>(Program.PluginMng.ViewerPlugins.Select(x => Find(x.GetType().Assembly.GetName().Name)).Where(x => x?.StartsWith(bin) == true));
+            var seen = new HashSet<string> { "PresentationCore", "PresentationFramework", "WindowsFormsIntegration" };
+            var missing = new List<string>();
+            while (todo.Count > 0)
+                foreach (var name in Assembly.ReflectionOnlyLoadFrom(todo.Dequeue()).GetReferencedAssemblies().Select(x => x.Name).Where(seen.Add))
+                    if (Find(name) is { } file) todo.Enqueue(file); else missing.Add(name);
+            Assert.Empty(missing);
         }
     }
 }

@@ -8,9 +8,11 @@ using GalleVio.AutomaticProductionLoads;
 using GalleVio.SqlServerModel;
 using Newtonsoft.Json.Linq;
 using Ralvero.Common.Data;
+using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin;
 using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.AutoForecast;
 using Ralvero.VALVARIO.AutomaticProductionLoadForecastPlugin.LoadDistribute;
 using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.ProductionSchedules;
 using Ralvero.Tests.KMV;
 using Xunit;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
@@ -68,6 +70,40 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(60 / (17 * 0.85 * 20) * 100, load["LA1"][Feb], 6);
             Assert.Equal(0, load["LA1"][Jan]);
             Assert.Equal(60, load["LA1"].GraphData.MonthRemainCycleTime[Feb]);
+        }
+
+        /// <summary>
+        /// The menu item of the plug-in the viewer loaded: the schedule chosen in the search's dialog comes back from the server
+        /// with its work keys and fills the load table: 160 of P-1/OP10 (30 min) in February = 80 h of 17 h × 0.85 × 20 days.
+        /// </summary>
+        [Fact]
+        public void MenuItemSearchFillsTheLoadTableFromTheChosenSchedule()
+        {
+            PutSchedule("LD");
+            var key = new ScheduleDataKey { PartsNum = "P-1", ProcessName = "OP10" };
+            var data = new ScheduleDataList();
+            data.Values["LD1"] = new Dictionary<ScheduleDataKey, Dictionary<DateTime, double>> { [key] = new Dictionary<DateTime, double> { [Feb] = 160 } };
+            data.CompValues["LD1"] = new Dictionary<ScheduleDataKey, Dictionary<DateTime, double>> { [key] = new Dictionary<DateTime, double> { [Feb] = 0 } };
+            _viewer.Server.Store.Put(nameof(ScheduleDataList), "LDS", JObject.FromObject(data));
+            using var errorBox = ViewerFixture.AnswerMsgBox(Ralvero.Common.UI.MsgBoxButtons.OK);
+            ViewerFixture.WhenShown<ProductionScheduleCsvEditForm>(f =>
+            {
+                var schedules = f.Controls.OfType<DataGridView>().Single();
+                schedules.CurrentCell = schedules.Rows.Cast<DataGridViewRow>().Single(x => ((ProductionScheduleCsvInfo)x.Tag).Id == "LDS").Cells[0];
+                f.Controls.OfType<Button>().Single().PerformClick();
+            });
+
+            KmvProgram.PluginMng.ViewerPlugins.OfType<ViewerPlugin>().Single().GetMenuItems().Single().Action();
+            var form = Application.OpenForms.OfType<LoadDistributeForm>().Last();
+            var controls = form.Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>().Prepend(x)).ToList();
+            var machines = controls.OfType<CheckedListBox>().Single();
+            machines.SetItemChecked(machines.Items.Cast<MachineInfo>().ToList().FindIndex(x => x.McId == "LD1"), true);
+            controls.OfType<DateTimePicker>().ToList().ForEach(x => x.Value = Feb);
+            controls.OfType<Button>().Single().PerformClick();
+
+            var row = controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>().Single();
+            Assert.Equal(new object[] { "LD1", (80 / (17 * 0.85 * 20) * 100).ToString("0.0") }, row.Cells.Cast<DataGridViewCell>().Select(x => x.Value));
+            form.Close();
         }
 
         /// <summary>A machine without capacity shows 0 %; an edit back to the searched count drops the edit; a month's own operation days count.</summary>

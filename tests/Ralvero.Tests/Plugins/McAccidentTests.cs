@@ -95,6 +95,26 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal("B", rows[1].MachineryName);
         }
 
+        // The menu item of the plug-in the viewer loaded, with named column titles: a title wider than the 150 px cap is
+        // the column's minimum width and keeps it; the list draws, and with all chosen machines shown
+        // (the first choice) Add is off.
+        [Fact]
+        public void MenuItemDrawsTheListWithColumnsWiderThanTheCap()
+        {
+            using var names = new NamesResStr(typeof(ViewerPlugin));
+            _viewer.Server.Store.Put("MachineInfo", "sa", new JObject { ["McId"] = "sa", ["Factory"] = "F2", ["Name"] = "A", ["Enabled"] = true });
+            _viewer.Server.Store.Put("MachineInfo", "sb", new JObject { ["McId"] = "sb", ["Factory"] = "F1", ["Name"] = "B", ["Enabled"] = true });
+            ((Config)new ViewerPlugin().GetConfig()).SearchCondition.SelectedMcIdList = new List<string> { "sa", "sb" };
+
+            KmvProgram.PluginMng.ViewerPlugins.OfType<ViewerPlugin>().Single().GetMenuItems().Single().Action();
+
+            var form = Application.OpenForms.OfType<McAccidentStatusForm>().Last();
+            var table = form.Controls.OfType<McAccidentTableCtrl>().Single();
+            Assert.Contains(Ctl<DataGridView>(table, "dgvMcAccidentList").Columns.Cast<DataGridViewColumn>(), x => x.Width > 150);
+            Assert.False(Ctl<Button>(table, "btnAddAccident").Enabled);
+            form.Close();
+        }
+
         [Fact]
         public void StartSetsTheStateAndSendsTheDocumentsWaiting()
         {

@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 
 namespace GalleVio.AzureDb.SearchConditions.Plugin
 {
-    /// <summary>Reads a <see cref="SearchConditionInfo{T}"/> back from its JSON text.</summary>
+    /// <summary>Reads a <see cref="SearchConditionInfo{T}"/> (or a <see cref="AutomaticProductionLoads.ScheduleDataKey"/>) back from its JSON text.</summary>
     public class SearchConditionInfoConverter : TypeConverter
     {
         readonly Type type;
