@@ -48,7 +48,7 @@ namespace Ralvero.VALVARIO.ProductionPlanPlugin
 					plans.Sum.Comment = refs.SumComment.Cell.GetValue("");
 
 					// 開始日
-					plans.Config.DateMin = DateTime.FromOADate(refs.DaySumDate.Cell.GetValue(0.0));
+					plans.Config.DateMin = refs.DaySumDate.Cell.GetValue(new DateTime());
 					// Without a start date no day columns can be placed, so the whole read is
 					// aborted.
 					if (plans.Config.DateMin.IsDefault())

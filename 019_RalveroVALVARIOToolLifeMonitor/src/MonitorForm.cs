@@ -6,7 +6,7 @@ using Ralvero.VALVARIO.ToolLifeMonitor.Forms;
 
 namespace Ralvero.VALVARIO.ToolLifeMonitor
 {
-    /// <summary>One tool-life chart per selected machine, stacked; Refresh reads the data anew.</summary>
+    /// <summary>One tool-life chart per selected machine, stacked; Machines chooses them, Refresh reads the data anew.</summary>
     internal class MonitorForm : Form
     {
         public static Color OkColorBase => Color.LimeGreen;
@@ -21,8 +21,11 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor
             Text = ViewerPlugin.ResStr.Get(nameof(ViewerPlugin), 1);
             var btnRefresh = new Button { Text = "Refresh", Dock = DockStyle.Top };
             btnRefresh.Click += (s, e) => RefreshCharts();
+            var btnMcs = new Button { Text = "Machines", Dock = DockStyle.Top };
+            btnMcs.Click += (s, e) => { if (Seq.SelectMcs(this)) RefreshCharts(); };
             Controls.Add(pnlCharts);
             Controls.Add(btnRefresh);
+            Controls.Add(btnMcs);
             Shown += (s, e) => RefreshCharts();
         }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMVL.CalcSchedules;
@@ -29,6 +30,16 @@ namespace Ralvero.VALVARIO.ToolLifeMonitor
             ToolLives.Clear();
             foreach (var mc in Mcs) ToolLives[mc.McId] = Program.Viewer.Service.GetToolLife(mc.McId);
             ChartsSeq.RefreshDbData(DbData);
+        }
+
+        /// <summary>The machine-choice dialog; the machines chosen are kept in the settings. False when cancelled.</summary>
+        public bool SelectMcs(IWin32Window owner)
+        {
+            var mcs = Program.Viewer.GetMachineInfos(true);
+            var selected = mcs.SelectItemsAndSuccess(owner, false, mcs.Where(x => Config.Search.SelectedMcs.Contains(x.McId)).ToList());
+            if (selected.IsFail) return false;
+            Config.Search.SelectedMcs = selected.Value.Select(x => x.McId).ToList();
+            return true;
         }
 
         public void Show() => Program.Viewer.AddChildForm(new MonitorForm(this));

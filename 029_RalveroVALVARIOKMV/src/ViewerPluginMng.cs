@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Ralvero.Common.Data;
 using Ralvero.VALVARIO.KMLib;
@@ -31,6 +32,26 @@ namespace Ralvero.VALVARIO.KMV
         public void ShowNonAcceptTerms() => ViewerPlugins.Any(x => x.ShowNonAcceptTerms());
 
         public void ShowUpdateInfoTerms(bool forceShow) => ViewerPlugins.Any(x => x.ShowUpdateInfoTerms(forceShow));
+
+        /// <summary>Loads the plug-ins and reads each one's settings (GetConfig) from its file beside the viewer's Config.ini.</summary>
+        public override void Init(string folder, string authenticationKey)
+        {
+            base.Init(folder, authenticationKey);
+            foreach (var (path, config) in Configs)
+                if (File.Exists(path)) config.Read(path);
+        }
+
+        /// <summary>Writes each plug-in's settings beside the viewer's Config.ini, then ends the plug-ins.</summary>
+        public override void Term()
+        {
+            if (Directory.Exists(Program.AppDataPath))
+                foreach (var (path, config) in Configs) config.Write(path);
+            base.Term();
+        }
+
+        /// <summary>The plug-ins' settings, each with its file (AppDataPath\&lt;plug-in name&gt;.ini).</summary>
+        private IEnumerable<(string path, ConfigBase config)> Configs =>
+            ViewerPlugins.Where(x => x.GetConfig() != null).Select(x => (Program.AppDataPath + $@"\{x.Name}.ini", x.GetConfig())).ToList();
 
         private List<MenuItem> Collect(System.Func<ViewerPlugin, IList<MenuItem>> get) =>
             ViewerPlugins.SelectMany(x => get(x) ?? new List<MenuItem>()).ToList();

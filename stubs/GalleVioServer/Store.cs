@@ -66,7 +66,8 @@ namespace GalleVioServer
         /// the same name, else the record's first time); else the field of the same name is equal (or
         /// in the list given); else a list "[Selected]Xs"/"[Selected]XList" holds the record's "X".
         /// "XFilterEnabled": false turns off the fields naming X; a field {Enabled, Info} is the list
-        /// Info when Enabled, else off. Fields the record lacks, and empty values and lists, are ignored.
+        /// Info when Enabled, else off. Fields the record lacks, and empty values and lists, are ignored,
+        /// but for the machines given ("McIds"): an empty list of them matches no machine.
         /// </summary>
         public static bool Matches(JToken item, JObject filter)
         {
@@ -82,7 +83,7 @@ namespace GalleVioServer
                     if (!(bool)f["Enabled"]) continue;
                     v = f["Info"];
                 }
-                if (v.Type == JTokenType.Null || v.Type == JTokenType.String && (string)v == "" || v is JArray none && none.Count == 0
+                if (v.Type == JTokenType.Null || v.Type == JTokenType.String && (string)v == "" || v is JArray none && none.Count == 0 && p.Name != "McIds"
                     || v.Type == JTokenType.Date && ((DateTime)v == DateTime.MinValue || (DateTime)v == DateTime.MaxValue)) continue;
                 var (name, min) = Bound(p.Name);
                 if (v is JValue bv && name != null

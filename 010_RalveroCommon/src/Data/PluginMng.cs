@@ -180,7 +180,7 @@ namespace Ralvero.Common.Data
 			this._Plugins.Add(plugin);
 		}
 
-		public void Term()
+		public virtual void Term()
 		{
 			foreach (var plugin in this._Plugins)
 			{

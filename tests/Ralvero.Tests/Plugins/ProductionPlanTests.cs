@@ -9,6 +9,7 @@ using Ralvero.Common.Data.EPPlus;
 using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.ProductionPlanPlugin;
 using Ralvero.Tests.KMV;
+using Ralvero.VALVARIO.KMV;
 using Xunit;
 
 namespace Ralvero.Tests.Plugins
@@ -63,6 +64,43 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(5, read.Items[0].SpareRate, 6);
             Assert.Equal(30, read.Items[0].FirstSetupMinute);
             ExcelEPPlus.Read(path, book => Assert.Equal("Shaft", new PlanExcelCellReferences(book).PartsNameList.Cell.GetValue("")));
+        }
+
+        /// <summary>
+        /// The menu item's window reads a written workbook back: each plan's count is the total of its days; a workbook whose
+        /// start date is cleared stops with the "no start date" message.
+        /// </summary>
+        [Fact]
+        public void MenuWindowReadsPlanCountsAndStopsWithoutStartDate()
+        {
+            var plans = new ProductionPlanList();
+            plans.Config.DateMin = Day;
+            plans.Config.DateMax = Day.AddDays(2);
+            foreach (var (id, order, parts, process, counts) in new[] { ("PL-A", "ORD-11", "Gear", "OP10", new[] { 15, 10 }), ("PL-B", "ORD-12", "Shaft", "OP40", new[] { 8 }) })
+            {
+                var plan = new ProductionPlan { Id = id, OrderNo = order, PartsName = parts, ProcessName = process };
+                foreach (var (count, i) in counts.Select((x, i) => (x, i))) plan.Add(Day.AddDays(i)).PlanCount = count;
+                plans.Items.Add(plan);
+            }
+            var path = Path.Combine(_viewer.Dir, "plans.xlsm");
+            var cleared = Path.Combine(_viewer.Dir, "cleared.xlsm");
+            using var owner = new Form();
+            ViewerFixture.AnswerFileDialog(path);
+            new ProductionPlanExcel().Write(owner, plans, new MachineInfo { McId = "PP2", Name = "Gear line" }, new List<PipeProcessInfo>());
+            Assert.True(ExcelEPPlus.Write(cleared, path, book => new PlanExcelCellReferences(book).DaySumDate.Cell.SetValue(null)));
+            Program.PluginMng.ViewerPlugins.OfType<ViewerPlugin>().Single().GetMenuItems().Single().Action();
+            var form = Application.OpenForms.OfType<ProductionPlanForm>().Last();
+            var btnRead = form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(x => x.Text == "Read");
+
+            ViewerFixture.AnswerFileDialog(path);
+            btnRead.PerformClick();
+            var rows = form.Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>();
+            Assert.Equal(new[] { "PL-A ORD-11 Gear OP10 25", "PL-B ORD-12 Shaft OP40 8" }, rows.Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+
+            ViewerFixture.AnswerFileDialog(cleared);
+            var ex = Assert.ThrowsAny<Exception>(() => btnRead.PerformClick());
+            Assert.Equal(ViewerPlugin.ResStr.Get("ProductionPlanExcel", 2), ex.Message);
+            form.Close();
         }
     }
 }

@@ -11,6 +11,9 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using Ralvero.VALVARIO.ToolLifeMonitor.Forms;
 using Ralvero.Tests.KMV;
+using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.Forms;
+using System.IO;
 using Xunit;
 using KmvProgram = Ralvero.VALVARIO.KMV.Program;
 
@@ -109,6 +112,33 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(new[] { false, true }, tools.Select(x => x.Gradient.Visible).ToArray());
             Assert.Equal(2, graph.Series.Count(x => x.Tag is ScheduleInfo));
             form.Close();
+        }
+
+        /// <summary>
+        /// The menu item's window with no machine chosen charts none (the search gives no other machine's jobs); the machine
+        /// chosen in the machine-choice dialog is charted and kept in the plug-in's settings, written beside Config.ini.
+        /// </summary>
+        [Fact]
+        public void MenuWindowChartsTheMachineChosenAndKeepsTheChoice()
+        {
+            Refresh("TX2", new List<ToolLife> { Life("TX2", "T1", 10) }, x => 5, (1, 2));
+            Refresh("TX1", new List<ToolLife> { Life("TX1", "T1", 60) }, x => 50, (-3, -2), (1, 2));
+            ViewerPlugin.Config.Search.SelectedMcs = new List<string>();
+
+            KmvProgram.PluginMng.ViewerPlugins.OfType<ViewerPlugin>().Single().GetMenuItems().Single().Action();
+            var form = Application.OpenForms.OfType<MonitorForm>().Last();
+            for (var sw = Stopwatch.StartNew(); sw.ElapsedMilliseconds < 1000;) Application.DoEvents();
+            Assert.Null(Find<ChartViewChildCtrl>(form));
+
+            ViewerFixture.WhenShown<KmTreeSelectForm<MachineInfo>>(f => { f.SetSelectedValues(new List<MachineInfo> { new MachineInfo { McId = "TX1" } }); f.DialogResult = DialogResult.OK; });
+            form.Controls.OfType<Button>().Single(x => x.Text == "Machines").PerformClick();
+
+            var graph = Find<Ralvero.Common.UI.TChartEx>(Find<ChartViewChildCtrl>(form));
+            Assert.Equal(2, graph.Series.Count(x => x.Tag is ScheduleInfo));
+            Assert.Contains(graph.Series.Select(x => x.Tag).OfType<ToolChartInfo>(), x => x.LifeState == ToolLifeStateType.LimitOverInProcess);
+            form.Close();
+            KmvProgram.InitPlugins();
+            Assert.Contains("TX1", File.ReadAllText(Path.Combine(KmvProgram.AppDataPath, "Ralvero.VALVARIO.ToolLifeMonitor.ini")));
         }
 
         private static T Find<T>(Control parent) where T : Control =>
