@@ -18,7 +18,7 @@ namespace Ralvero.VALVARIO.KMV
     /// </summary>
     public static class LoadResultFormSeq
     {
-        public static LoadResultConfig Config { get; private set; } = new LoadResultConfig();
+        public static LoadResultConfig Config { get; internal set; } = new LoadResultConfig();
 
         public static void Show(IList<LoadGraphType> types)
         {
@@ -27,21 +27,20 @@ namespace Ralvero.VALVARIO.KMV
 
         public static Form CreateForm(LoadResult result, IList<LoadGraphType> types, AppDashboardSeq seq)
         {
-            Config = result.Config;
             return new LoadResultForm(result, types.ToList(), seq ?? new AppDashboardSeq());
         }
 
-        /// <summary>The view of a graph type: the operation rate by date, operation spans for the other operation graphs,
-        /// load statistics for the rest.</summary>
+        /// <summary>The view of a graph type: the operation rate by date (the aggregate view draws Today), operation spans
+        /// for the other operation graphs, load statistics for the rest.</summary>
         internal static LoadViewBase CreateView(LoadGraphType type)
         {
-            if (type == LoadGraphType.OperationRate)
+            if (type == LoadGraphType.Today)
             {
                 var view = new OperationAggeregateView();
                 view.Init(App.AppValues);
                 return view;
             }
-            return type.EqualsAny(LoadGraphType.Today, LoadGraphType.Maintenance, LoadGraphType.StopReason)
+            return type.EqualsAny(LoadGraphType.Maintenance, LoadGraphType.StopReason)
                 ? new OperationView()
                 : new LoadView();
         }

@@ -21,9 +21,9 @@ namespace Ralvero.VALVARIO.KMV
         {
             MessageType.CuttingCondition, MessageType.Alarm, MessageType.Aggregate, MessageType.ProcessEnd,
             MessageType.MeasStartEnd, MessageType.ProcessPause, MessageType.ProcessStop, MessageType.McPowerOnOff,
-            MessageType.LatestCuttingCondition, MessageType.Welding, MessageType.LatestWelding,
+            MessageType.LatestCuttingCondition, MessageType.WeldingCondition, MessageType.LatestWeldingCondition,
             MessageType.CuttingChipsChange, MessageType.ProductionVolume, MessageType.AiAlarm, MessageType.ProcessStart,
-            MessageType.Tooling, MessageType.AnonymousCuttingCondition, MessageType.Photo, MessageType.Hob,
+            MessageType.ToolingList, MessageType.AnonymousCuttingCondition, MessageType.Photo, MessageType.Hob,
             MessageType.ProcessRecord, MessageType.McIndicatorData, MessageType.ConsumableChange,
             MessageType.CraneInspection, MessageType.ImageJudge,
         };
@@ -51,7 +51,7 @@ namespace Ralvero.VALVARIO.KMV
                 case MessageType.CuttingChipsChange: return new CuttingChipsChangeSearchCondition();
                 case MessageType.CuttingCondition: return new CuttingConditionSearchCondition();
                 case MessageType.LatestCuttingCondition: return new LatestCuttingConditionSearchCondition();
-                case MessageType.LatestWelding: return new LatestWeldingConditionSearchCondition();
+                case MessageType.LatestWeldingCondition: return new LatestWeldingConditionSearchCondition();
                 case MessageType.McPowerOnOff: return new McPowerOnOffSearchCondition();
                 case MessageType.MeasStartEnd: return new MeasStartEndSearchCondition();
                 case MessageType.ProcessEnd: return new ProcessEndSearchCondition();
@@ -59,8 +59,8 @@ namespace Ralvero.VALVARIO.KMV
                 case MessageType.ProcessStart: return new ProcessStartSearchCondition();
                 case MessageType.ProcessStop: return new ProcessStopSearchCondition();
                 case MessageType.ProductionVolume: return new ProductionVolumeSearchCondition();
-                case MessageType.Tooling: return new ToolingListSearchCondition();
-                case MessageType.Welding: return new WeldingConditionSearchCondition();
+                case MessageType.ToolingList: return new ToolingListSearchCondition();
+                case MessageType.WeldingCondition: return new WeldingConditionSearchCondition();
                 default: throw new ArgumentOutOfRangeException(nameof(type));
             }
         }
@@ -88,8 +88,12 @@ namespace Ralvero.VALVARIO.KMV
         public static Type ColumnsType(this MessageType type) =>
             type.IsPhoto() ? typeof(PhotoColumns)
             : type.IsImageJudge() ? typeof(ImageJudgeColumns)
-            : type == MessageType.HighSpeedSamplingToolMonitor ? typeof(HighSpeedSamplingToolMonitorColumns)
-            : typeof(ColumnsBase);
+            : type is MessageType.CuttingCondition or MessageType.LatestCuttingCondition or MessageType.AnonymousCuttingCondition ? typeof(CuttingCondition2Columns)
+            : type == MessageType.McPowerOnOff ? typeof(MeasStartEndColumns)
+            : type == MessageType.ToolingList ? typeof(ToolingColumns)
+            : type == MessageType.LatestWeldingCondition ? typeof(WeldingConditionColumns)
+            // The other kinds' row classes are named after them (ProcessEndColumns, AlarmColumns ...).
+            : typeof(ProcessEndColumns).Assembly.GetType($"{typeof(ProcessEndColumns).Namespace}.{type}Columns") ?? typeof(ColumnsBase);
 
         /// <summary>The databases of standard conditions, edited among the settings.</summary>
         public static bool IsConditionDb(this MessageType type) =>
@@ -117,14 +121,14 @@ namespace Ralvero.VALVARIO.KMV
         {
             switch (type)
             {
-                case MessageType.Welding:
-                case MessageType.LatestWelding:
+                case MessageType.WeldingCondition:
+                case MessageType.LatestWeldingCondition:
                     return new List<MachineMajorType> { MachineMajorType.ArcWelder, MachineMajorType.LaserWelder };
                 case MessageType.CuttingCondition:
                 case MessageType.LatestCuttingCondition:
                 case MessageType.AnonymousCuttingCondition:
                 case MessageType.CuttingChipsChange:
-                case MessageType.Tooling:
+                case MessageType.ToolingList:
                 case MessageType.Hob:
                     return new List<MachineMajorType> { MachineMajorType.Machine };
                 default:

@@ -170,7 +170,9 @@ namespace Ralvero.Valvario.KMC
             Put("WorkIdSchedule", args.McId, args.Schedule);
         }
 
-        public LoadViewsResult GetLoadViewData(LoadViewsArgs args) => Find<LoadViewsResult>("LoadView", args).FirstOrDefault() ?? new LoadViewsResult();
+        /// <summary> A machine without statistics gets none, of the raw-value kind (LoadView draws a kind that has a graph type). </summary>
+        public LoadViewsResult GetLoadViewData(LoadViewsArgs args) =>
+            Find<LoadViewsResult>("LoadView", args).FirstOrDefault() ?? new LoadViewsResult { MeasValueType = GalleVio.LoadViews.LoadMeasValueType.CutTorqueCutForce };
 
         public SearchResult<UnusualPcOff> SearchUnusualPcOffHistory(UnusualPcOffSearchCondition condition) => Search<UnusualPcOff>(condition, int.MaxValue, 0);
 

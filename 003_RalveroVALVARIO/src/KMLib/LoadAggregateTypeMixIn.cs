@@ -38,6 +38,7 @@ namespace Ralvero.VALVARIO.KMLib
                     {
                         return TimeSpan.FromDays(Week);
                     }
+                case LoadAggregateType.TotalTimeToDay:
                 case LoadAggregateType.Day:
                     {
                         return TimeSpan.FromDays(1);
@@ -99,6 +100,7 @@ namespace Ralvero.VALVARIO.KMLib
                     {
                         return LoadAggregateType.Day.TotalTime() * Week;
                     }
+                case LoadAggregateType.TotalTimeToDay:
                 case LoadAggregateType.Day:
                     {
                         return 24;

@@ -5,6 +5,7 @@ namespace GalleVio.AzureDb
 {
     public class ProcessEnd
     {
+        public string McId { get; set; }
         public DateTime EndDate { get; set; }
         public TimeSpan Span { get; set; }
         public DateTime StartDate { get; set; }

@@ -9,12 +9,15 @@ namespace Ralvero.VALVARIO.KMV.Configs
     /// <summary>The grid columns shown for each kind of history record, by property name.</summary>
     public class ColumnVisibilityConfig : ConfigBase
     {
-        public Dictionary<MessageType, HashSet<string>> DisplayInfo { get; set; } = new Dictionary<MessageType, HashSet<string>>();
+        public Dictionary<MessageType, HashSet<string>> DisplayInfo { get; set; } = NewDisplayInfo();
+
+        /// <summary>A set for each kind the history search shows (it fills an empty one with the kind's columns).</summary>
+        static Dictionary<MessageType, HashSet<string>> NewDisplayInfo() => MessageTypeMixIn.GetSupported().ToDictionary(x => x, x => new HashSet<string>());
 
         /// <summary>The kinds are listed under "Types", the columns of each under its name.</summary>
         protected override bool ReadInner(IniBase ini)
         {
-            DisplayInfo = new Dictionary<MessageType, HashSet<string>>();
+            DisplayInfo = NewDisplayInfo();
             foreach (var name in ini.GetValue("Types", new List<string>()))
             {
                 if (Enum.TryParse(name, out MessageType type))

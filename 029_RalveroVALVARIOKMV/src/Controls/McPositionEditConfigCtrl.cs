@@ -144,7 +144,8 @@ namespace Ralvero.VALVARIO.KMV.Controls {
                     map.Map.AddBasicMarker(0, 0);
                     Marker.SetDraggable(true);
                     await Task.Delay(1000);
-                    SetMc(TargetMc);
+                    // A check that fails here (a machine without a pin) would end in the task unseen.
+                    Ralvero.Common.Data.Skin.ExceptionMsg(() => SetMc(TargetMc));
 
                     var floorPlans = Program.Service.GetFloorPlanInfos(false, null);
                     foreach (var floorPlan in floorPlans) {

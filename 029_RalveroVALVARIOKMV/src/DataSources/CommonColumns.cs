@@ -67,6 +67,7 @@ namespace Ralvero.VALVARIO.KMV.DataSources
 
         public static ProcessEndColumns ToColumns(this ProcessEnd x) => new ProcessEndColumns
         {
+            McId = x.McId,
             StartDate = x.StartDate,
             WorkPartsNo = x.WorkPartsNo,
         };

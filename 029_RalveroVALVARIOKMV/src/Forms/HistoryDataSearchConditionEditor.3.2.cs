@@ -224,7 +224,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         
         // This is a different message type from the plain cutting-condition editor, even though
         // both use the same config.
-        MessageType IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.Type => MessageType.CuttingCondition2;
+        MessageType IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.Type => MessageType.LatestCuttingCondition;
 
         void IHistoryDataSearchConditionEditor<LatestCuttingConditionSearchCondition>.ConfigToCtl()
         {

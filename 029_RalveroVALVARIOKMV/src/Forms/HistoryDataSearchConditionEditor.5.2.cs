@@ -202,7 +202,7 @@ IHistoryDataSearchConditionEditor<WeldingConditionSearchCondition>
 
         IHistoryDataSearchConditionEditor<MeasStartEndSearchCondition> MeasStartEnd => this;
         MeasStartEndSearchCondition IHistoryDataSearchConditionEditor<MeasStartEndSearchCondition>.Config { get; } = new MeasStartEndSearchCondition();
-        MessageType IHistoryDataSearchConditionEditor<MeasStartEndSearchCondition>.Type => MessageType.Meas;
+        MessageType IHistoryDataSearchConditionEditor<MeasStartEndSearchCondition>.Type => MessageType.MeasStartEnd;
 
         void IHistoryDataSearchConditionEditor<MeasStartEndSearchCondition>.ConfigToCtl() 
         {

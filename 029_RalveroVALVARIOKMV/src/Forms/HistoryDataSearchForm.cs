@@ -798,7 +798,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // starts with no visible columns.
                 if (clmConfig.DisplayInfo[key].Count <= 0)
                 {
-                    GridDisplayInfo.GetDisplayColumns(LastDisplayMsgType.ColumnsType(), Program.Service?.AccountLengthUnit).Where(x => x.IsObsolate.Not()).ToList().ForEach(x => clmConfig.DisplayInfo[key].Add(x.DisplayProperty));
+                    GridDisplayInfo.GetDisplayColumns(key.ColumnsType(), Program.Service?.AccountLengthUnit).Where(x => x.IsObsolate.Not()).ToList().ForEach(x => clmConfig.DisplayInfo[key].Add(x.DisplayProperty));
                 }
             }
             // This refers to the config's own dictionary, so column choices change the config

@@ -28,6 +28,7 @@ namespace Ralvero.VALVARIO.KMV.LoadResultForms
         public LoadResultForm(LoadResult result, List<LoadGraphType> types, AppDashboardSeq seq)
         {
             Result = result;
+            LoadResultFormSeq.Config = result.Config;
             Types = types;
             DashboardSeq = seq;
             ConfigPanelVisible = false;

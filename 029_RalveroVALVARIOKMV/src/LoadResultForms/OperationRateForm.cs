@@ -5,11 +5,11 @@ using GalleVio.LoadViews;
 
 namespace Ralvero.VALVARIO.KMV.LoadResultForms
 {
-    /// <summary>The operation rate: a load result screen of the operation rate graph.</summary>
+    /// <summary>The operation rate: a load result screen of the operation rate by date (OperationAggeregateView draws Today).</summary>
     public class OperationRateForm : LoadResultForm
     {
         public OperationRateForm()
-            : base(new LoadResult(), new List<LoadGraphType> { LoadGraphType.OperationRate }, new AppDashboardSeq())
+            : base(new LoadResult { Config = { AggregateType = LoadAggregateType.TotalTimeToDay } }, new List<LoadGraphType> { LoadGraphType.Today }, new AppDashboardSeq())
         {
         }
 

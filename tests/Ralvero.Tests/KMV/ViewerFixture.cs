@@ -66,6 +66,9 @@ namespace Ralvero.Tests.KMV
             saved.App.WebApi.LoginPassword = "pw";
             saved.Write();
             Started = Program.Start();
+            // As Main goes on: the main window, the screens' MDI parent (its menu panel is WPF, which Mono can't load).
+            typeof(Program).GetProperty(nameof(Program.MainForm)).SetValue(null, new Ralvero.VALVARIO.KMV.Forms.MainForm());
+            try { Program.MainForm.Show(); } catch (TypeLoadException) { }
         }
 
         /// <summary>Answers the next file dialog the code shows with path, through the dialog's own name box and OK button.</summary>

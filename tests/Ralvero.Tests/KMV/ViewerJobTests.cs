@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using GalleVio.AzureDb;
 using GalleVio.AzureDb.SearchConditions;
 using Newtonsoft.Json.Linq;
@@ -20,20 +22,66 @@ namespace Ralvero.Tests.KMV
         readonly ViewerFixture _viewer;
         public ViewerJobTests(ViewerFixture viewer) { _viewer = viewer; }
 
-        // The history search window searches the stored process ends of the condition's date range through its editor.
+        static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+
+        /// <summary>The history search of the kind opened as its menu item opens it, searched with the user's saved date range
+        /// (which the window copies into its editor) once its rows are bound.</summary>
+        internal static HistoryDataSearchForm Search(MessageType type, DateTime from, DateTime to)
+        {
+            var condition = (SearchConditionBase)Program.EditedConfig.Searchs[type];
+            (condition.FromDate, condition.ToDate) = (from, to);
+            HistoryDataSearchForm.Show(new List<MessageType> { type });
+            var form = Program.MainForm.MdiChildren.OfType<HistoryDataSearchForm>().Last();
+            Field<Button>(form, "btnUpdate").PerformClick();
+            var until = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < until && Field<DataGridView>(form, "dgv").Rows.Count == 0) Application.DoEvents();
+            return form;
+        }
+
+        // The process-end history as its menu item opens it: the process ends of the saved date range are found and shown in the
+        // process-end columns, each row with its machine.
         [Fact]
         public void TheHistorySearchFindsTheProcessEndsOfTheDateRange()
         {
-            _viewer.Server.Store.Put("ProcessEnd", "in", new JObject { ["StartDate"] = new DateTime(2026, 3, 2, 8, 0, 0), ["WorkPartsNo"] = "P-1" });
-            _viewer.Server.Store.Put("ProcessEnd", "out", new JObject { ["StartDate"] = new DateTime(2026, 5, 2, 8, 0, 0), ["WorkPartsNo"] = "P-2" });
-            using var form = new HistoryDataSearchForm();
-            form.InitTypeAndCondition(MessageType.ProcessEnd, new ProcessEndSearchCondition { FromDate = new DateTime(2026, 3, 1), ToDate = new DateTime(2026, 3, 31) });
-            form.Init(false);
+            _viewer.Server.Store.Put("ProcessEnd", "in", new JObject { ["McId"] = "mc-in", ["StartDate"] = new DateTime(2026, 3, 2, 8, 0, 0), ["WorkPartsNo"] = "P-1" });
+            _viewer.Server.Store.Put("ProcessEnd", "out", new JObject { ["McId"] = "mc-out", ["StartDate"] = new DateTime(2026, 5, 2, 8, 0, 0), ["WorkPartsNo"] = "P-2" });
 
-            var (rows, count, _) = form.GetData(1);
+            using var form = Search(MessageType.ProcessEnd, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
 
-            Assert.Equal(1, count);
-            Assert.Equal("P-1", rows.Cast<ProcessEndColumns>().Single().WorkPartsNo);
+            var dgv = Field<DataGridView>(form, "dgv");
+            var row = (ProcessEndColumns)dgv.Rows.Cast<DataGridViewRow>().Single().DataBoundItem;
+            Assert.Equal(("P-1", "mc-in"), (row.WorkPartsNo, row.McId));
+            Assert.Equal(new[] { "StartDate", "WorkPartsNo" }, dgv.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).Select(x => x.DataPropertyName));
+        }
+
+        // The photo history as its menu item opens it: the photos on the server are bound to the grid, the selected row's photo is
+        // shown beside it, and the export puts every photo found into the zip named in the save dialog.
+        [Fact]
+        public void ThePhotoSearchShowsAndExportsThePhotosFound()
+        {
+            using var bmp = new System.Drawing.Bitmap(4, 3);
+            using var png = new MemoryStream();
+            bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            foreach (var id in new[] { "ph1", "ph2" })
+            {
+                _viewer.Server.Store.Put("Photo", id, new JObject { ["Id"] = id, ["McId"] = "mc-" + id });
+                _viewer.Server.Store.Put("PhotoFile", id, JObject.FromObject(new { McId = "mc-" + id, PhotoId = id, IsDriveRecorder = false, FileName = id + ".png", Bytes = png.ToArray() }));
+            }
+            using var form = Search(MessageType.Photo, new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
+            var dgv = Field<DataGridView>(form, "dgv");
+            Assert.Equal(new[] { "ph1", "ph2" }, dgv.Rows.Cast<DataGridViewRow>().Select(x => ((PhotoColumns)x.DataBoundItem).PhotoId));
+
+            dgv.Rows[1].Selected = true;
+            var image = Field<Ralvero.Common.UI.ImageView>(Field<HistoryDataSearchImageView>(form, "imageView"), "captireImageView");
+            var until = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < until && image.Image == null) Application.DoEvents();
+            Assert.Equal(new System.Drawing.Size(4, 3), image.Image?.Size);
+
+            var zip = Path.Combine(App.TempDir, "photos.zip");
+            ViewerFixture.AnswerFileDialog(zip);
+            Field<ToolStripMenuItem>(form, "PhotoExportMenu").PerformClick();
+            using var entries = System.IO.Compression.ZipFile.OpenRead(zip);
+            Assert.Equal(new[] { "ph1.png", "ph2.png" }, entries.Entries.Select(x => x.FullName).OrderBy(x => x));
         }
 
         // The machine position editor registers the pin, finds it again, and deletes it.

@@ -122,8 +122,8 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		}
 
 		/// <summary>
-		/// Reads the aggregates of Config's machine and period, then fills their part data from
-		/// the program settings.
+		/// Reads the aggregates of Config's machine and period (a day each for the per-day operation graphs), then
+		/// fills their part data from the program settings.
 		/// </summary>
 		private TAggregates GetAggregates<TAggregates, TItem, TValue>()
 		where TAggregates : Aggregates<TAggregates, TItem, TValue>, new()
@@ -132,6 +132,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		{
 			var ret = new TAggregates();
 			ret.Read(Config);
+			if (Config.AggregateType.IsDayType()) ret = ret.GetDaySpans(Config);
 			CopyPrgInfo<TAggregates, TItem, TValue>(ret, GetPrgInfos());
 			return ret;
 		}
