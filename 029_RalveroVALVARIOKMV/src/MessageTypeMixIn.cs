@@ -101,7 +101,7 @@ namespace Ralvero.VALVARIO.KMV
 
         /// <summary>Latest-data kinds have no time range.</summary>
         public static bool IsLatest(this MessageType type) =>
-            type == MessageType.LatestCuttingCondition || type == MessageType.LatestWelding || type == MessageType.LatestWeldingCondition;
+            type == MessageType.LatestCuttingCondition || type == MessageType.LatestWeldingCondition;
 
         /// <summary>
         /// The detailed cutting conditions are shown only for machines with full access; the others

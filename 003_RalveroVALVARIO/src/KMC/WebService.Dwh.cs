@@ -33,10 +33,13 @@ namespace Ralvero.Valvario.KMC
         public SearchResult<WeldingCondition> SearchDwhLatestWeldingCondition(WeldingConditionSearchCondition condition, int limit, int offset) =>
             Latest<WeldingCondition>(condition, limit, offset);
 
-        /// <summary> The newest record (by its first time) of each machine. </summary>
+        /// <summary> The newest record (by its first time) of each machine; a latest search has no time range (the viewer hides it). </summary>
         private SearchResult<T> Latest<T>(object condition, int limit, int offset)
         {
-            var latest = Find<JObject>(typeof(T).Name, condition).GroupBy(x => (string)x["McId"])
+            var filter = JObject.FromObject(condition, FilterSerializer);
+            filter.Remove("FromDate");
+            filter.Remove("ToDate");
+            var latest = Find<JObject>(typeof(T).Name, filter).GroupBy(x => (string)x["McId"])
                 .Select(g => g.OrderByDescending(x => (DateTime?)x.Properties().FirstOrDefault(p => p.Value.Type == JTokenType.Date)?.Value ?? DateTime.MinValue).First())
                 .Select(x => FromJson<T>(x)).ToList();
             return new SearchResult<T> { ResultList = latest.Skip(offset).Take(limit).ToList(), Count = latest.Count, Message = "" };

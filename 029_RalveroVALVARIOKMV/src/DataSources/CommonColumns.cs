@@ -83,8 +83,8 @@ namespace Ralvero.VALVARIO.KMV.DataSources
 
         public static ProductionVolumeColumns ToColumns(this ProductionVolume x) => new ProductionVolumeColumns();
 
-        public static ToolingColumns ToColumns(this GalleVio.SqlServerModel.ToolingList x) => new ToolingColumns();
+        public static ToolingColumns ToColumns(this GalleVio.SqlServerModel.ToolingList x) => new ToolingColumns { McId = x.McId, ToolName = x.ToolName };
 
-        public static WeldingConditionColumns ToColumns(this WeldingCondition x) => new WeldingConditionColumns();
+        public static WeldingConditionColumns ToColumns(this WeldingCondition x) => new WeldingConditionColumns { McId = x.McId, StartDate = x.StartDate };
     }
 }

@@ -9,6 +9,9 @@ namespace Ralvero.VALVARIO.KMV.DataSources
 
         public static ToolInfos ToolInfos { get; set; }
 
+        [GridDisplay(IsDisplay = true, IsSortEnable = true, ColumnOrder = 1, Resource = nameof(ToolName))]
+        public string ToolName { get; set; } = "";
+
         public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
     }
 }

@@ -188,7 +188,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         public (IList, int, string) GetData(MessageType msgType, int offset, int limit, bool forGrid)
         {
             // Every message type needs its own Case here; one that is not listed falls through to
-            // Exception(). Tooling is served by ToolingList, not a member named Tooling.
+            // Exception().
             return msgType.Switch()
                 .Case(MessageType.CuttingCondition, () => CuttingCondition.GetData(offset, limit, forGrid))
                 .Case(MessageType.Alarm, () => Alarm.GetData(offset, limit, forGrid))
@@ -199,13 +199,13 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 .Case(MessageType.ProcessStop, () => ProcessStop.GetData(offset, limit, forGrid))
                 .Case(MessageType.McPowerOnOff, () => McPowerOnOff.GetData(offset, limit, forGrid))
                 .Case(MessageType.LatestCuttingCondition, () => LatestCuttingCondition.GetData(offset, limit, forGrid))
-                .Case(MessageType.Welding, () => Welding.GetData(offset, limit, forGrid))
-                .Case(MessageType.LatestWelding, () => LatestWelding.GetData(offset, limit, forGrid))
+                .Case(MessageType.WeldingCondition, () => Welding.GetData(offset, limit, forGrid))
+                .Case(MessageType.LatestWeldingCondition, () => LatestWelding.GetData(offset, limit, forGrid))
                 .Case(MessageType.CuttingChipsChange, () => CuttingChipsChange.GetData(offset, limit, forGrid))
                 .Case(MessageType.ProductionVolume, () => ProductionVolume.GetData(offset, limit, forGrid))
                 .Case(MessageType.AiAlarm, () => AiAlarm.GetData(offset, limit, forGrid))
                 .Case(MessageType.ProcessStart, () => ProcessStart.GetData(offset, limit, forGrid))
-                .Case(MessageType.Tooling, () => ToolingList.GetData(offset, limit, forGrid))
+                .Case(MessageType.ToolingList, () => ToolingList.GetData(offset, limit, forGrid))
                 .Case(MessageType.AnonymousCuttingCondition, () => AnonymousCuttingCondition.GetData(offset, limit, forGrid))
                 .Case(MessageType.Photo, () => Photo.GetData(offset, limit, forGrid))
                 .Case(MessageType.Hob, () => Hob.GetData(offset, limit, forGrid))

@@ -54,6 +54,28 @@ namespace Ralvero.Tests.KMV
             Assert.Equal(new[] { "StartDate", "WorkPartsNo" }, dgv.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).Select(x => x.DataPropertyName));
         }
 
+        // The welding-condition and tooling-list histories as their menu items open them: the records of the kind are found and shown
+        // in the kind's column, each row with its machine.
+        [Theory]
+        [InlineData(MessageType.WeldingCondition, "StartDate")]
+        [InlineData(MessageType.ToolingList, "ToolName")]
+        public void TheWeldingConditionAndToolingSearchesShowTheirRecords(MessageType type, string column)
+        {
+            var records = new[] { "mc-w1", "mc-w2" }.Select((mc, i) => new JObject { ["McId"] = mc, ["StartDate"] = new DateTime(2026, 4, 2 + i, 8, 0, 0), ["ToolName"] = "T-" + i }).ToList();
+            records.ForEach(x => _viewer.Server.Store.Put(type.ToString(), (string)x["McId"], x));
+            // The two welding kinds' editor parts share one condition, which takes the latest kind's saved search last.
+            var latest = (SearchConditionBase)Program.EditedConfig.Searchs[MessageType.LatestWeldingCondition];
+            (latest.FromDate, latest.ToDate) = (new DateTime(2026, 4, 1), new DateTime(2026, 4, 30));
+
+            using var form = Search(type, new DateTime(2026, 4, 1), new DateTime(2026, 4, 30));
+
+            var dgv = Field<DataGridView>(form, "dgv");
+            var shown = dgv.Columns.Cast<DataGridViewColumn>().Single(x => x.Visible);
+            Assert.Equal(column, shown.DataPropertyName);
+            Assert.Equal(records.Select(x => ((string)x["McId"], x[column].ToObject<object>())),
+                dgv.Rows.Cast<DataGridViewRow>().Select(x => (((Ralvero.VALVARIO.KMV.Columns.IMcColumns)x.DataBoundItem).McId, x.Cells[shown.Index].Value)));
+        }
+
         // The photo history as its menu item opens it: the photos on the server are bound to the grid, the selected row's photo is
         // shown beside it, and the export puts every photo found into the zip named in the save dialog.
         [Fact]
