@@ -51,19 +51,19 @@ namespace Ralvero.VALVARIO.KMV.DataSources
             AggregateFrom = x.AggregateFrom,
         };
 
-        public static AiAlarmColumns ToColumns(this AiAlarm x) => new AiAlarmColumns();
+        public static AiAlarmColumns ToColumns(this AiAlarm x) => new AiAlarmColumns { McId = x.McId, StartDate = x.StartDate, LearningResultName = x.LearningResultName };
 
-        public static AlarmColumns ToColumns(this Alarm x) => new AlarmColumns();
+        public static AlarmColumns ToColumns(this Alarm x) => new AlarmColumns { McId = x.McId, StartDate = x.StartDate, AlarmNo = x.AlarmNo, AlarmContent = x.AlarmContent };
 
-        public static CuttingChipsChangeColumns ToColumns(this CuttingChipsChange x) => new CuttingChipsChangeColumns();
+        public static CuttingChipsChangeColumns ToColumns(this CuttingChipsChange x) => new CuttingChipsChangeColumns { McId = x.McId, Date = x.Date };
 
-        public static CuttingCondition2Columns ToColumns(this CuttingCondition3 x) => new CuttingCondition2Columns();
+        public static CuttingCondition2Columns ToColumns(this CuttingCondition3 x) => new CuttingCondition2Columns { McId = x.McId, ProcessBeginDate = x.ProcessBeginDate, ToolName = x.ToolName };
 
-        public static CuttingCondition2Columns ToAnonymousCol(this AnonymousCuttingCondition x) => new CuttingCondition2Columns();
+        public static CuttingCondition2Columns ToAnonymousCol(this AnonymousCuttingCondition x) => new CuttingCondition2Columns { ProcessBeginDate = x.ProcessBeginDate, ToolName = x.ToolName };
 
-        public static McIndicatorDataColumns ToColumns(this McIndicatorData x) => new McIndicatorDataColumns();
+        public static McIndicatorDataColumns ToColumns(this McIndicatorData x) => new McIndicatorDataColumns { McId = x.McId, Date = x.Date, IndicatorName = x.IndicatorName };
 
-        public static MeasStartEndColumns ToColumns(this MeasStartEnd x) => new MeasStartEndColumns();
+        public static MeasStartEndColumns ToColumns(this MeasStartEnd x) => new MeasStartEndColumns { McId = x.McId, StartDate = x.StartDate };
 
         public static ProcessEndColumns ToColumns(this ProcessEnd x) => new ProcessEndColumns
         {
@@ -72,16 +72,18 @@ namespace Ralvero.VALVARIO.KMV.DataSources
             WorkPartsNo = x.WorkPartsNo,
         };
 
-        public static ProcessPauseColumns ToColumns(this ProcessPause x) => new ProcessPauseColumns();
+        public static ProcessPauseColumns ToColumns(this ProcessPause x) => new ProcessPauseColumns { McId = x.McId, StartDate = x.StartDate, PauseFactor = x.PauseFactor };
 
         public static ProcessStartColumns ToColumns(this ProcessStart x) => new ProcessStartColumns
         {
             McId = x.McId,
+            StartDate = x.StartDate,
+            WorkPartsNo = x.WorkPartsNo,
         };
 
-        public static ProcessStopColumns ToColumns(this ProcessStop x) => new ProcessStopColumns();
+        public static ProcessStopColumns ToColumns(this ProcessStop x) => new ProcessStopColumns { McId = x.McId, StartDate = x.StartDate };
 
-        public static ProductionVolumeColumns ToColumns(this ProductionVolume x) => new ProductionVolumeColumns();
+        public static ProductionVolumeColumns ToColumns(this ProductionVolume x) => new ProductionVolumeColumns { McId = x.McId, Date = x.Date, WorkPartsName = x.WorkPartsName };
 
         public static ToolingColumns ToColumns(this GalleVio.SqlServerModel.ToolingList x) => new ToolingColumns { McId = x.McId, ToolName = x.ToolName };
 

@@ -1,3 +1,4 @@
+using System;
 using GalleVio.SqlServerModel;
 using Ralvero.VALVARIO.KMLib.ToolRelated;
 using System.Collections.Generic;
@@ -12,6 +13,12 @@ namespace Ralvero.VALVARIO.KMV.DataSources
         public static ToolInfos ToolInfos { get; set; }
 
         public static List<WorkMaterial> WorkMaterials { get; set; }
+
+        [GridDisplay(IsDisplay = true, IsSortEnable = true, ColumnOrder = 1, Resource = nameof(ProcessBeginDate))]
+        public DateTime ProcessBeginDate { get; set; }
+
+        [GridDisplay(IsDisplay = true, IsSortEnable = true, ColumnOrder = 2, Resource = nameof(ToolName))]
+        public string ToolName { get; set; } = "";
 
         public override object BeforeGetGraphValue(GraphItemInfo graphItemInfo) => null;
     }

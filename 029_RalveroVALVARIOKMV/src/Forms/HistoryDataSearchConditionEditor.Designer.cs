@@ -16,6 +16,9 @@ namespace Ralvero.VALVARIO.KMV.Forms
             ExistParts3DData = new System.Collections.Generic.Dictionary<string, bool>();
             // The machines an AI alarm can come from: those with AI learning results, read on first use.
             AiAlarmMcInfosLazy = new System.Lazy<System.Collections.Generic.List<GalleVio.MachineInfoKey>>(Ralvero.VALVARIO.MideRa.Ai.LearningResultInfoMixIn.GetMcInfos);
+            // The tool types of the database, read on first use; the pause reasons chosen, none yet.
+            _dbToolType = new System.Lazy<System.Collections.Generic.List<string>>(ToolTypeFromDb);
+            SelectedPauseFactors = new System.Collections.Generic.List<GalleVio.KaizenApps.PauseReasons>();
         }
 
         private void InitializeComponent()

@@ -212,7 +212,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         /// <param name="condition"></param>
         public static void Show(McIndicatorDataSearchCondition condition, bool doSearch)
         {
-            Show(MessageType.MachineIndicatorData, condition, doSearch);
+            Show(MessageType.McIndicatorData, condition, doSearch);
         }
 
         /// <summary>
@@ -1114,7 +1114,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
             }
 
             // Machine indicator data uses its own graph in place of the general one.
-            if (LastDisplayMsgType == MessageType.MachineIndicatorData)
+            if (LastDisplayMsgType == MessageType.McIndicatorData)
             {
                 McIndicatorVisible = true;
                 graph.Visible = false;

@@ -383,7 +383,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // 加工中停止履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(36),
-                    new List<MessageType>() { MessageType.PrgStop },
+                    new List<MessageType>() { MessageType.ProcessPause },
                     Resources.StopInPrg,
                     40,
                     ResStr(67)));
@@ -391,7 +391,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // エラー停止履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(50),
-                    new List<MessageType>() { MessageType.PrgError },
+                    new List<MessageType>() { MessageType.ProcessStop },
                     Resources.ProcessStop,
                     41,
                     ResStr(68)));
@@ -399,7 +399,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // 稼働履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(37),
-                    new List<MessageType>() { MessageType.OperationState },
+                    new List<MessageType>() { MessageType.Aggregate },
                     Resources.OperatingStatus,
                     50,
                     ResStr(69)));
@@ -407,7 +407,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // オンオフ履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(38),
-                    new List<MessageType>() { MessageType.PowerOn, MessageType.PowerOff },
+                    new List<MessageType>() { MessageType.McPowerOnOff },
                     Resources.OnOff,
                     60,
                     ResStr(70)));
@@ -415,7 +415,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // チップ交換履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(43),
-                    new List<MessageType> { MessageType.ChipChange },
+                    new List<MessageType> { MessageType.CuttingChipsChange },
                     Resources.ChipChangeMenu,
                     70,
                     ResStr(71)));
@@ -431,7 +431,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 // 生産数履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(49),
-                    new List<MessageType>() { MessageType.ProductionCount },
+                    new List<MessageType>() { MessageType.ProductionVolume },
                     Resources.ProductionVolumeHistory,
                     80,
                     ResStr(72)));
@@ -471,7 +471,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 //各テータ履歴
                 items.Add(NewHistoryMenuItem(
                     ResStr(98),
-                    new List<MessageType>() { MessageType.Indicator },
+                    new List<MessageType>() { MessageType.McIndicatorData },
                     Resources.IndicatorHistoryMenu,
                     110,
                     ResStr(99)));
@@ -935,7 +935,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         System.Func<AppDashboardSeq, Form> GetHistoryDataSearchFormFunc(IList<MessageType> types)
         {
             // A dashboard form is only offered for a single, supported message type. Multi-type
-            // items such as the on/off history get null.
+            // items get null.
             if (types.Count != 1)
             {
                 return null;

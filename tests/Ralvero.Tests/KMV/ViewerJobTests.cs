@@ -76,6 +76,39 @@ namespace Ralvero.Tests.KMV
                 dgv.Rows.Cast<DataGridViewRow>().Select(x => (((Ralvero.VALVARIO.KMV.Columns.IMcColumns)x.DataBoundItem).McId, x.Cells[shown.Index].Value)));
         }
 
+        // The histories the menu items open under the editor's kinds (stops in a program and error stops, the operation
+        // aggregate, power on/off, chip changes, production volumes, indicator data) and the alarms, AI alarms, process starts and
+        // cutting conditions: the records of the kind are found and shown, in the kind's date column.
+        [Theory]
+        [InlineData(MessageType.Alarm, "Alarm", "StartDate")]
+        [InlineData(MessageType.AiAlarm, "AiAlarm", "StartDate")]
+        [InlineData(MessageType.CuttingCondition, "CuttingCondition3", "ProcessBeginDate")]
+        [InlineData(MessageType.AnonymousCuttingCondition, "CuttingCondition3", "ProcessBeginDate")]
+        [InlineData(MessageType.ProcessStart, "ProcessStart", "StartDate")]
+        [InlineData(MessageType.ProcessPause, "ProcessPause", "StartDate")]
+        [InlineData(MessageType.ProcessStop, "ProcessStop", "StartDate")]
+        [InlineData(MessageType.Aggregate, "Aggregate", "AggregateFrom")]
+        [InlineData(MessageType.McPowerOnOff, "MeasStartEnd", "StartDate")]
+        [InlineData(MessageType.CuttingChipsChange, "CuttingChipsChange", "Date")]
+        [InlineData(MessageType.ProductionVolume, "ProductionVolume", "Date")]
+        [InlineData(MessageType.McIndicatorData, "McIndicatorData", "Date")]
+        public void TheHistoriesShowTheRecordsOfTheirKind(MessageType type, string kind, string date)
+        {
+            // Days of the kind's own, as two kinds read the cutting conditions.
+            var day = new DateTime(2026, 8, 1).AddDays(3 * (int)type);
+            var dates = new[] { day.AddHours(8), day.AddHours(32) };
+            foreach (var d in dates) _viewer.Server.Store.Put(kind, type + d.Ticks.ToString(), new JObject { ["McId"] = "mc-h", [date] = d });
+            // The cutting conditions' editor parts share one condition, which takes the latest kind's saved search last.
+            var latest = (SearchConditionBase)Program.EditedConfig.Searchs[MessageType.LatestCuttingCondition];
+            (latest.FromDate, latest.ToDate) = (day, day.AddDays(2));
+
+            using var form = Search(type, day, day.AddDays(2));
+
+            var dgv = Field<DataGridView>(form, "dgv");
+            var column = dgv.Columns.Cast<DataGridViewColumn>().Single(x => x.Visible && x.DataPropertyName == date);
+            Assert.Equal(dates.Cast<object>(), dgv.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[column.Index].Value));
+        }
+
         // The photo history as its menu item opens it: the photos on the server are bound to the grid, the selected row's photo is
         // shown beside it, and the export puts every photo found into the zip named in the save dialog.
         [Fact]
