@@ -75,7 +75,7 @@ namespace Ralvero.VALVARIO.KMV
             type == MessageType.Photo || type == MessageType.Transfer_From_RPU;
 
         public static bool IsImageJudge(this MessageType type) =>
-            type == MessageType.ImageJudge || type == MessageType.ImageJudgement || type == MessageType.StationaryPhotoRegisterPd20;
+            type == MessageType.ImageJudge || type == MessageType.StationaryPhotoRegisterPd20;
 
         /// <summary>Rows of these kinds point at a photo, shown in the image view.</summary>
         public static bool CanImage(this MessageType type) => type.IsPhoto() || type.IsImageJudge();

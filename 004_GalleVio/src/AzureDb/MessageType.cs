@@ -24,7 +24,6 @@ namespace GalleVio.AzureDb
         MeasStartEnd,
         Hob,
         ConsumableChange,
-        ImageJudgement,
         HighSpeedSamplingToolMonitor,
         WeldingCondition,
         LatestWeldingCondition,

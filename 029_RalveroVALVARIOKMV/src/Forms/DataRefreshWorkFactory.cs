@@ -42,7 +42,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         /// <returns>データ更新するワーク</returns>
         public static AsyncWork Create(HistoryDataSearchForm form)
         {
-            if (form.LastDisplayMsgType == GalleVio.AzureDb.MessageType.ImageJudgement)
+            if (form.LastDisplayMsgType == GalleVio.AzureDb.MessageType.ImageJudge)
             {
                 return CreateForImageJudge(form);
             }

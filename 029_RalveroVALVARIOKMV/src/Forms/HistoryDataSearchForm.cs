@@ -320,7 +320,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         bool AllProcessDataExportSupport => LastDisplayMsgType == MessageType.ProcessEnd;
 
-        bool AllPhotoExportSupport => LastDisplayMsgType.EqualsAny(MessageType.Photo, MessageType.ImageJudgement);
+        bool AllPhotoExportSupport => LastDisplayMsgType.EqualsAny(MessageType.Photo, MessageType.ImageJudge);
 
         bool GraphEtcVisible
         {
@@ -1656,7 +1656,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         public void OnSelectedFileTypeChanged()
         {
-            if (LastDisplayMsgType == MessageType.ImageJudgement)
+            if (LastDisplayMsgType == MessageType.ImageJudge)
             {
                 Invoke(new System.Action(() =>
                 {
@@ -1703,7 +1703,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
         private void PhotoExportMenu_Click(object sender, EventArgs e)
         {
-            if (LastDisplayMsgType.EqualsAny(MessageType.Photo, MessageType.ImageJudgement).IsFalse())
+            if (LastDisplayMsgType.EqualsAny(MessageType.Photo, MessageType.ImageJudge).IsFalse())
             {
                 return;
             }

@@ -139,6 +139,25 @@ namespace Ralvero.Tests.KMV
             Assert.Equal(new[] { "ph1.png", "ph2.png" }, entries.Entries.Select(x => x.FullName).OrderBy(x => x));
         }
 
+        // The image judgement history as its menu item opens it: its refresh work loads the shown row's photo into the grid.
+        [Fact]
+        public void TheImageJudgeSearchLoadsThePhotoOfTheShownRow()
+        {
+            using var bmp = new System.Drawing.Bitmap(4, 3);
+            using var png = new MemoryStream();
+            bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            foreach (var id in new[] { "j1", "j2" })
+            {
+                _viewer.Server.Store.Put("ImageJudge", id, new JObject { ["Id"] = id, ["McId"] = "mc-" + id, ["PhotoId"] = "p" + id });
+                _viewer.Server.Store.Put("PhotoFile", "p" + id, JObject.FromObject(new { McId = "mc-" + id, PhotoId = "p" + id, IsDriveRecorder = false, FileName = id + ".png", Bytes = png.ToArray() }));
+            }
+            using var form = Search(MessageType.ImageJudge, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
+            var row = (ImageJudgeColumns)Field<DataGridView>(form, "dgv").Rows[0].DataBoundItem;
+            var until = DateTime.Now.AddSeconds(15);
+            while (DateTime.Now < until && row.CaptireImageIsDefault) Application.DoEvents();
+            Assert.Equal(new System.Drawing.Size(4, 3), row.CaptireImage?.Size);
+        }
+
         // The machine position editor registers the pin, finds it again, and deletes it.
         [Fact]
         public void TheMachinePositionIsRegisteredReadAndDeleted()
