@@ -109,18 +109,24 @@ namespace Ralvero.Tests.KMV
             Assert.Equal(dates.Cast<object>(), dgv.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[column.Index].Value));
         }
 
+        /// <summary>A 4 x 3 photo file &lt;photoId&gt;.png of the machine on the server.</summary>
+        void PutPhotoFile(string mcId, string photoId)
+        {
+            using var bmp = new System.Drawing.Bitmap(4, 3);
+            using var png = new MemoryStream();
+            bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            _viewer.Server.Store.Put("PhotoFile", photoId, JObject.FromObject(new { McId = mcId, PhotoId = photoId, IsDriveRecorder = false, FileName = photoId + ".png", Bytes = png.ToArray() }));
+        }
+
         // The photo history as its menu item opens it: the photos on the server are bound to the grid, the selected row's photo is
         // shown beside it, and the export puts every photo found into the zip named in the save dialog.
         [Fact]
         public void ThePhotoSearchShowsAndExportsThePhotosFound()
         {
-            using var bmp = new System.Drawing.Bitmap(4, 3);
-            using var png = new MemoryStream();
-            bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             foreach (var id in new[] { "ph1", "ph2" })
             {
                 _viewer.Server.Store.Put("Photo", id, new JObject { ["Id"] = id, ["McId"] = "mc-" + id });
-                _viewer.Server.Store.Put("PhotoFile", id, JObject.FromObject(new { McId = "mc-" + id, PhotoId = id, IsDriveRecorder = false, FileName = id + ".png", Bytes = png.ToArray() }));
+                PutPhotoFile("mc-" + id, id);
             }
             using var form = Search(MessageType.Photo, new DateTime(2026, 2, 1), new DateTime(2026, 2, 28));
             var dgv = Field<DataGridView>(form, "dgv");
@@ -143,13 +149,10 @@ namespace Ralvero.Tests.KMV
         [Fact]
         public void TheImageJudgeSearchLoadsThePhotoOfTheShownRow()
         {
-            using var bmp = new System.Drawing.Bitmap(4, 3);
-            using var png = new MemoryStream();
-            bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             foreach (var id in new[] { "j1", "j2" })
             {
                 _viewer.Server.Store.Put("ImageJudge", id, new JObject { ["Id"] = id, ["McId"] = "mc-" + id, ["PhotoId"] = "p" + id });
-                _viewer.Server.Store.Put("PhotoFile", "p" + id, JObject.FromObject(new { McId = "mc-" + id, PhotoId = "p" + id, IsDriveRecorder = false, FileName = id + ".png", Bytes = png.ToArray() }));
+                PutPhotoFile("mc-" + id, "p" + id);
             }
             using var form = Search(MessageType.ImageJudge, new DateTime(2026, 3, 1), new DateTime(2026, 3, 31));
             var row = (ImageJudgeColumns)Field<DataGridView>(form, "dgv").Rows[0].DataBoundItem;
