@@ -108,20 +108,23 @@ namespace Ralvero.Tests.KMV
         }
 
         // The operation rate as its menu item opens it (OperationRateForm): a bar a day of each operation type from the machine's
-        // operation file, and the day's operation rate.
+        // operation file, the sum of the day's runs of the type, and the day's operation rate; its Excel table the same.
         [Fact]
         public void TheOperationRateShowsTheDayOfEachMachine()
         {
             PutMachines("mc-rate1", "mc-rate2");
-            PutOperations("mc-rate1", Run(Day1.AddHours(8), 360, "O1000"));
-            PutOperations("mc-rate2", Run(Day1.AddHours(8), 720, "O1000"));
+            PutOperations("mc-rate1", Run(Day1.AddHours(8), 720, "O1000"));
+            PutOperations("mc-rate2", Run(Day1.AddHours(7), 300, "O1000"), Run(Day1.AddHours(13), 60, "O1000"));
             Program.AddChildForm(new OperationRateForm());
             using var form = Program.MainForm.MdiChildren.OfType<OperationRateForm>().Last();
 
             var drawn = DrawEach<OperationAggeregateView>(form, "mc-rate1", "mc-rate2");
 
-            Assert.Equal(new[] { (360.0, 25.0), (720.0, 50.0) },
+            Assert.Equal(new[] { (720.0, 50.0), (360.0, 25.0) },
                 drawn.Select(x => (x.Single(y => Equals(y.Tag, OperationType.Cutting)).YValues[0], x.OfType<Line>().First().YValues[0])));
+            var view = Field<List<LoadViewBase>>(form, "views").OfType<OperationAggeregateView>().Last();
+            var (titles, rows) = Field<OperationAggeregateViewSeq>(view, "<Seq>k__BackingField").CreateTable();
+            Assert.Equal(new[] { 360.0, 25.0 }, new[] { rows[0].Value[titles.IndexOf(OperationType.Cutting.Name()) - 1], rows[0].Value[titles.Count - 3] });
         }
 
         // The operation graph of the operating-status detail: the operation files of the days (written by the core's writer, kept on

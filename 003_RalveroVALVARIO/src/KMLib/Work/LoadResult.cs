@@ -122,7 +122,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		}
 
 		/// <summary>
-		/// Reads the aggregates of Config's machine and period (a day each for the per-day operation graphs), then
+		/// Reads the aggregates of Config's machine and period (one a day and kind for the per-day operation graphs), then
 		/// fills their part data from the program settings.
 		/// </summary>
 		private TAggregates GetAggregates<TAggregates, TItem, TValue>()
@@ -132,7 +132,9 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		{
 			var ret = new TAggregates();
 			ret.Read(Config);
-			if (Config.AggregateType.IsDayType()) ret = ret.GetDaySpans(Config);
+			// A day graph reads one span a day and kind: the day's runs are joined by the config's ignore flags.
+			if (Config.AggregateType.IsDayType())
+				ret = ret.GetDaySpans(Config).Join(Config.IgnorePrg, !Config.ToolNoEnable, false, !Config.EnabledPauseReasonFilter, Config.IgnoreProcessName, false, false, Config.IgnoreSubProcessName);
 			CopyPrgInfo<TAggregates, TItem, TValue>(ret, GetPrgInfos());
 			return ret;
 		}
