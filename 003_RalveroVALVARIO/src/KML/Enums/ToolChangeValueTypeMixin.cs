@@ -264,7 +264,7 @@ namespace Ralvero.VALVARIO.KML.Enums
         public static GalleVio.Enums.ToolChangeValueType FromInt(int intVal)
         {
             GalleVio.Enums.ToolChangeValueType newVal;
-            if (!Enum.TryParse<GalleVio.Enums.ToolChangeValueType>(intVal.ToString(), out newVal)) return GalleVio.Enums.ToolChangeValueType.Distance;
+            if (!Enum.TryParse<GalleVio.Enums.ToolChangeValueType>(intVal.ToString(), out newVal) || !Enum.IsDefined(typeof(GalleVio.Enums.ToolChangeValueType), newVal)) return GalleVio.Enums.ToolChangeValueType.Distance;
 
             return newVal;
         }
