@@ -147,6 +147,7 @@ namespace Ralvero.VALVARIO.KMLib
             clone.MainPrgName = MainPrgName;
             clone.CutBeginDate = CutBeginDate;
             clone.ToolNo = ToolNo;
+            clone.IsH = IsH;
             clone.Value = CloneValue();
             clone.ProcessName = ProcessName;
             clone.PauseComment = PauseComment;
