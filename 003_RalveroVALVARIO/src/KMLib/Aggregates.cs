@@ -227,13 +227,13 @@ namespace Ralvero.VALVARIO.KMLib
                     // This branch is for a shift that crosses midnight. With beginTime 20:00 and
                     // continueTime 12:00: 03:00 goes to the previous day at 20:00, 10:00 goes to
                     // the same day at 08:00, and 21:00 goes to the same day at 20:00.
-                    if (continueTime <= beginTime)
+                    if (beginTime + continueTime > TimeSpan.FromDays(1))
                     {
-                        if (newAggregate.BeginDate.TimeOfDay < beginTime - continueTime)
+                        if (newAggregate.BeginDate.TimeOfDay < beginTime + continueTime - TimeSpan.FromDays(1))
                         {
                             newAggregate.BeginDate = newAggregate.BeginDate.Date.AddDays(-1).Add(beginTime);
                         }
-                        else if (beginTime - continueTime <= newAggregate.BeginDate.TimeOfDay && newAggregate.BeginDate.TimeOfDay < beginTime)
+                        else if (beginTime + continueTime - TimeSpan.FromDays(1) <= newAggregate.BeginDate.TimeOfDay && newAggregate.BeginDate.TimeOfDay < beginTime)
                         {
                             newAggregate.BeginDate = newAggregate.BeginDate.Date.AddDays(-1).Add(beginTime + continueTime);
 
