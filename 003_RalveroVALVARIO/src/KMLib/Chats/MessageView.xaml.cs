@@ -42,9 +42,9 @@ namespace Ralvero.VALVARIO.KMLib.Chats
             // Only leading and trailing line breaks are removed; spaces stay.
             balloonText.Text = Message.Text.Trim(new char[] { '\n', '\r' });
 
-            // Balloon covers 3 of the 5 equal columns (60% width): columns 0 to 2 when mine, 2 to
-            // 4 otherwise.
-            Grid.SetColumn(Balloon, IsMine ? 0 : 2);
+            // Balloon covers 3 of the 5 equal columns (60% width): columns 2 to 4 when mine, 0 to
+            // 2 otherwise.
+            Grid.SetColumn(Balloon, IsMine ? 2 : 0);
             Grid.SetColumnSpan(Balloon, 3);
 
             // Blank fields are dropped and the rest are shown one per line.
