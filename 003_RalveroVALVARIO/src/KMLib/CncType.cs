@@ -22,8 +22,9 @@ namespace Ralvero.VALVARIO.KMLib {
 
     public bool IsIespCnc(string modelInfo) {
       if (Is3x) { return true; }
-      // A "0" type counts only when modelInfo is non-empty. The 3x types need no modelInfo.
-      return Is0i && (modelInfo.IsNullOrEmpty().Not() || modelInfo.EqualsIgnoreCase("None"));
+      // A "0" type counts only when modelInfo is non-empty and not "None". The 3x types need no
+      // modelInfo.
+      return Is0i && (modelInfo.IsNullOrEmpty().Not() && modelInfo.EqualsIgnoreCase("None").Not());
     }
 
     public static readonly CncType S15 = new CncType( "15" );
