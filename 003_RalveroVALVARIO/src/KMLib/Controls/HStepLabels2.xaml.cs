@@ -73,7 +73,7 @@ namespace Ralvero.VALVARIO.KMLib.Controls
                 // Steps without a matching name show empty text.
                 ch.Text = Names.ValueOrDefault(ch.No - 1, "");
                 ch.IsHighlighted = ch.No == No;
-                ch.SetVisible(true);
+                ch.SetVisible(ch.No >= 1);
             }
         }
 
