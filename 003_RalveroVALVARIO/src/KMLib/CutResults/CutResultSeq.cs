@@ -410,10 +410,11 @@ namespace Ralvero.VALVARIO.KMLib.CutResults
             LoadResultConfig config)
         {
             // Replaces every machine with one freshly built result on path 0. Added machines are
-            // dropped, and no event is raised here.
+            // dropped; SelectedMcChanged is raised only if the selected index has to move.
             var result = CutResult.Create(cutBeginDate, info, config);
             _Mcs.Clear();
             _Mcs.Add(new CutResultSeqMcInfo(result, 0));
+            Validate();
             // Always true; an exception from CutResult.Create propagates instead.
             return true;
         }
