@@ -100,9 +100,9 @@ namespace Ralvero.VALVARIO.KMLib.CutResults
         {
             get
             {
-                // The null object yields an empty list. Any other result needs a PathResult for
-                // PathIndex.
-                if (Result == null || Result is CutResultNull) return new List<CutResultTrendInfo>();
+                // The null object, or a result without a PathResult for PathIndex, yields an
+                // empty list.
+                if (Result == null || Result is CutResultNull || PathResult == null) return new List<CutResultTrendInfo>();
 
                 return PathResult.TrendInfos(Result);
             }
