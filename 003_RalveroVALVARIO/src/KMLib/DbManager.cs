@@ -180,7 +180,8 @@ namespace Ralvero.VALVARIO.KMLib {
         /// <summary>
         /// An empty list is never sent and leaves the previous list in place. The first non-empty
         /// list is always sent. After that, sending is skipped when every previously sent entry
-        /// matches some entry of the new list by EqualsToolInfo.
+        /// matches some entry of the new list, and every new entry matches some previously sent
+        /// entry, by EqualsToolInfo.
         /// </summary>
         protected void UpdateToolLife(List<ToolLife> lifeList) {
             Skin.TryLock(ToolLifeLockObj,
@@ -189,7 +190,8 @@ namespace Ralvero.VALVARIO.KMLib {
                         return;
                     }
                     if (BefoToolLifeList.Count > 0) {
-                        if (BefoToolLifeList.All(x => lifeList.Any(y => y.EqualsToolInfo(x)))) {
+                        if (BefoToolLifeList.All(x => lifeList.Any(y => y.EqualsToolInfo(x)))
+                            && lifeList.All(y => BefoToolLifeList.Any(x => y.EqualsToolInfo(x)))) {
                             return;
                         }
                     }
