@@ -33,7 +33,7 @@ namespace Ralvero.VALVARIO.KMLib.FactoryComparisonFuncs
             RunningRateIndex = list.Count;
             LabelHeaderStart = list.Count + 1;
             // TargetDatas needs at least one entry, because Max throws on an empty sequence.
-            var labelLen = TargetDatas.Max(x => x.Key.CreateDispList(TargetSearchCondition.GroupType, true).Count());
+            var labelLen = TargetDatas.Max(x => x.Key.CreateDispList(TargetSearchCondition.DisplayGroupType, true).Count());
             LabelHeaderEnd = LabelHeaderStart + labelLen - 1;
             return list;
         }
