@@ -237,7 +237,7 @@ namespace Ralvero.VALVARIO.KMLib.Forms
 					}
 					else
 					{
-						equal = x.Value.Equals(value);
+						equal = object.Equals(x.Value, value);
 					}
 
 					if (equal)
@@ -287,13 +287,19 @@ namespace Ralvero.VALVARIO.KMLib.Forms
 
 		private void btnAsc_Click(object sender, EventArgs e)
 		{
+			RefreshIndex();
+			var selected = SelectedIndex >= 0 ? Items[SelectedIndex] : null;
 			Items = Items.OrderBy(x => x.Name).ToList();
+			SelectedIndex = selected == null ? -1 : Items.IndexOf(selected);
 			Draw();
 		}
 
 		private void btnDesc_Click(object sender, EventArgs e)
 		{
+			RefreshIndex();
+			var selected = SelectedIndex >= 0 ? Items[SelectedIndex] : null;
 			Items = Items.OrderBy(true, x => x.Name).ToList();
+			SelectedIndex = selected == null ? -1 : Items.IndexOf(selected);
 			Draw();
 		}
 
