@@ -727,7 +727,7 @@ namespace Ralvero.VALVARIO.KMLib.ManageEdgeDevices
                             break;
                         case nameof(PcRemovalDateUTC):
                             if (DateTime.TryParse(rowValues[i], out DateTime pr))
-                                c.PcRemovalDate = pr;
+                                c.PcRemovalDate = DateTime.SpecifyKind(pr, DateTimeKind.Utc);
                             else if (rowValues[i].IsNullOrEmpty().Not())
                                 return (false, null);
                             break;
@@ -738,9 +738,14 @@ namespace Ralvero.VALVARIO.KMLib.ManageEdgeDevices
                             break;
                         case nameof(IntroductionDateStr): // 一覧での表示順と、編集画面への配置順と、貼り付け時の順を合わせておく
                             if (DateTime.TryParse(rowValues[i], out DateTime id))
-                                c.IntroductionDate = id.ToLocalTime();
+                                c.IntroductionDate = id;
                             else if (rowValues[i].IsNullOrEmpty().Not())
                                 return (false, null);
+                            break;
+                        case nameof(TotalDeviceUsageTimeStr):
+                            // 表示書式で0以下は "-" となるため、数値でなければ既定値のままとする
+                            if (double.TryParse(rowValues[i], out double du))
+                                c.TotalDeviceUsageTime = du;
                             break;
                         case nameof(LoggerOperatingHours):
                         case nameof(TargetOperationRate):
