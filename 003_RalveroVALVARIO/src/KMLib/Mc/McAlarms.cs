@@ -237,7 +237,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
             // 10:05–11:00.
             foreach (var list in _Items.Where(x => x.Key.Date.Equals(beginDate.Date) || x.Key.Date.Equals(endDate.Date)).ToList().Values())
             {
-                ret.AddRange(list.Where(x => (x.EndDate >= beginDate) && (x.BeginDate <= endDate)));
+                ret.AddRange(list.Where(x => (x.EndDate == new DateTime() || x.EndDate >= beginDate) && (x.BeginDate <= endDate)));
             }
 
             return ret;
@@ -257,7 +257,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
             // pathCount is used as the path index and must lie in 0 to App.MaxPath - 1.
             foreach (var list in _PathItems[pathCount].Where(x => x.Key.Date.Equals(beginDate.Date) || x.Key.Date.Equals(endDate.Date)).ToList().Values())
             {
-                ret.AddRange(list.Where(x => (x.EndDate >= beginDate) && (x.BeginDate <= endDate)));
+                ret.AddRange(list.Where(x => (x.EndDate == new DateTime() || x.EndDate >= beginDate) && (x.BeginDate <= endDate)));
             }
 
             return ret;
