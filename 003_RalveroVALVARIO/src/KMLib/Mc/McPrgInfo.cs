@@ -206,8 +206,8 @@ namespace Ralvero.VALVARIO.KMLib.Mc
 			this.ProcessName = ini.GetValue( "ProcessName", "" );
 			this.Material = ini.GetValue( "Material", "" );
 			this.HeatTreatmentSymbol = ini.GetValue( "HeatTreatmentSymbol", "" );
-			this.WorkLength = ini.GetValue( "WorkLength", 0 );
-			this.WorkDiameter = ini.GetValue( "WorkDiameter", 0 );
+			this.WorkLength = ini.GetValue( "WorkLength", 0.0 );
+			this.WorkDiameter = ini.GetValue( "WorkDiameter", 0.0 );
 
 			this.VolumeCommentEnabled = ini.GetValue( "VolumeCommentEnabled", false );
 			this.VolumeCount = ini.GetValue( "VolumeCount", 1 );
