@@ -99,7 +99,7 @@ namespace Ralvero.VALVARIO.KMLib.Mc
             if (mcPartsNumFormatInfos?.Count <= 0 && identifyState)
                 mcPartsNumFormatInfos?.AddRange(list.Where(x=>x.IsAllData));
 
-            if (attNos == null && list == null ||
+            if (list == null ||
                  mcPartsNumFormatInfos != null && mcPartsNumFormatInfos.Any(x => x.IsAdminFormat) ||
                  mcPartsNumFormatInfos != null && mcPartsNumFormatInfos.Count <= 0)
             {
