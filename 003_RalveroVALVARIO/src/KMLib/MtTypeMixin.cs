@@ -141,6 +141,7 @@ namespace Ralvero.VALVARIO.KMLib
                 case "HandlingRobot": return MtType.HandlingRobot;
                 case "Remote": return MtType.Remote;
                 case "TransferRobotAndArm": return MtType.TransferRobotAndArm;
+                case "TransferRobot": return MtType.TransferRobot;
                 case "FallbackServer": return MtType.FallbackServer;
                 // An unknown code is read as M, not rejected, so callers cannot tell a bad code
                 // from a real M.
