@@ -450,9 +450,9 @@ namespace Ralvero.VALVARIO.KMLib.OperationForecasts
     /// <returns></returns>
     public McProcessModel Clone()
     {
-      // The constructor re-sorts the cloned items and re-reads the header fields, including
-      // ProcessStartDate, from the first clone.
-      return new McProcessModel(Items.ToList(x => x.Clone()));
+      // The constructor re-sorts the cloned items and re-reads the header fields from the first
+      // clone. ProcessStartDate is then taken from this model.
+      return new McProcessModel(Items.ToList(x => x.Clone())) { ProcessStartDate = this.ProcessStartDate };
     }
 
     /// <summary>
