@@ -63,9 +63,11 @@ public class Statics
     /// </summary>
     public void Merge(Statics statics)
     {
+        var wasEmpty = Count == 0;
         Sum += statics.Sum;
         Count += statics.Count;
-        Max = Max.ToOver(statics.Max);
+        if (wasEmpty) Max = statics.Max;
+        else if (statics.Count > 0) Max = Max.ToOver(statics.Max);
         Min = Min.ToUnder(statics.Min);
     }
 
