@@ -294,6 +294,7 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances {
             // While the list dialog reports an edit, it is opened again. lastSelectedId carries
             // the previous selection over to the next pass.
             do {
+                reshow = false;
                 // The item and its calendar are looked up again on each pass. If the item is gone,
                 // the method returns.
                 if (!AllMaintenanceItems.TryGetValue(maintenanceId, out var item)) {
