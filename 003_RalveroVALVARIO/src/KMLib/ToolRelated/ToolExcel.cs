@@ -181,7 +181,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
                                                                                                  addData != null, pt.Key,
                                                                                                  offset,
                                                                                                  ignoreProcessInfo,
-                                                                                                 addData);
+                                                                                                 addData == null ? null : pAdd[pt.Key]);
                                                                           var result = r.Item1;
                                                                           // Each group starts where the previous one stopped.
                                                                           offset = r.Item2;
@@ -470,7 +470,7 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
                         }
                     }
 
-                    CellReferences.KM_TNo.Offset(clm, 0).SetValue(ignoreProcessInfo ? IgnoreProcessName : tool.ToolNoStr);
+                    CellReferences.KM_TNo.Offset(clm, 0).SetValue(tool.ToolNoStr);
                     CellReferences.KM_TName.Offset(clm, 0).SetValue(tool.Name);
                     var category = Infos.FindCategory(tool.ToolCategory).GetName();
                     CellReferences.KM_TCate.Offset(clm, 0).SetValue(category);
