@@ -316,11 +316,10 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
                 return false;
             }
 
-            // Path numbers are taken as 0..Count-1. A number not present falls back to the first
-            // path through GetPathTools, so that path is checked twice.
+            // Paths are taken in the dictionary's enumeration order, whatever their numbers.
             for (var i = 0; i < Paths.Count; ++i)
             {
-                containsDuplications.Add(GetPathTools(i).CheckUnDuplication(out var duplications));
+                containsDuplications.Add(Paths.Values.ElementAt(i).CheckUnDuplication(out var duplications));
                 duplicationsDict.Add(i, duplications);
             }
 
@@ -407,9 +406,8 @@ namespace Ralvero.VALVARIO.KMLib.ToolRelated
             for (var i = 0; i < Paths.Count; ++i)
             {
                 var macroDict = new Dictionary<int, List<string>>();
-                // Paths[i] requires path numbers to run 0..Count-1; any other number throws
-                // KeyNotFoundException.
-                var pathTools = Paths[i];
+                // Paths are taken in the dictionary's enumeration order, whatever their numbers.
+                var pathTools = Paths.Values.ElementAt(i);
 
                 //通常の工具
                 foreach (var toolNo in pathTools.Items.Keys.ToList())
