@@ -548,7 +548,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
                     // the dates found for the earlier days are returned.
                     if (Directory.Exists(checkDir).Not())
                     {
-                        return cutDates;
+                        break;
                     }
                     directories.AddRange(Directory.GetDirectories(checkDir, "Cut_*_*").ToList());
                 }
