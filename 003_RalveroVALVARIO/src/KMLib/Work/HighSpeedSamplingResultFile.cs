@@ -143,7 +143,7 @@ namespace Ralvero.VALVARIO.KMLib.Work
                         var value = info.Trends[j][i];
                         // A missing threshold becomes -1, and a negative threshold is written as
                         // an empty cell.
-                        var judgeThreshold = (float?)info.JudgeTrends.ValueOrDefault(j)?.ValueOrDefault(i, -1) ?? null;
+                        var judgeThreshold = (float?)info.JudgeTrends.ValueOrDefault(j)?.ValueOrDefault(i, -1) ?? -1f;
                         lstItem.Add(value);
                         lstItem.Add(judgeThreshold < 0f ? "" : (object?)judgeThreshold);
                     }
