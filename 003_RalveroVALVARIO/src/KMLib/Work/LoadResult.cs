@@ -333,7 +333,19 @@ namespace Ralvero.VALVARIO.KMLib.Work
 		{
 			var ret = NewOperations();
 			ret.Read(mcInfo, Config.BeginDate, Config.EndDate);
-			ret.CopyPrgInfo(GetPrgInfos());
+			if (mcInfo.McId == Config.TargetMc.McId)
+			{
+				ret.CopyPrgInfo(GetPrgInfos());
+				return ret;
+			}
+			var mcPrgInfos = new McPrgInfos();
+			var path = Path.Combine(FileCache.McDataCacheDirectory(mcInfo.McId), McPrgInfos.FileName);
+			var relativePath = path.Substring(FileCache.RootDirectory.Length + 1);
+			if (!App.Cache.RefreshFiles(new List<string> { relativePath }))
+				App.ThrowException();
+			if (!mcPrgInfos.Read(path))
+				App.ThrowException();
+			ret.CopyPrgInfo(mcPrgInfos);
 			return ret;
 		}
 
