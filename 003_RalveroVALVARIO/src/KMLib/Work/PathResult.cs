@@ -629,13 +629,13 @@ namespace Ralvero.VALVARIO.KMLib.Work
                 PrgSpan result1 = null;
                 // logIndex carries over between dates, so dts must be ascending and PrgSpans in
                 // time order; a later date never looks at spans before the previous match. When no
-                // span contains a date, the last span examined is added, not null, and the next
-                // date starts searching from there.
+                // span contains a date, the first span ending after it, or else the last span, is
+                // added, not null, and the next date starts searching from there.
                 for (int i = logIndex; i < PrgSpans.Count; i++)
                 {
                     result1 = PrgSpans[i];
                     logIndex = i;
-                    if (!(result1.BeginDate > dt || result1.EndDate < dt))
+                    if (result1.EndDate >= dt)
                     {
                         break;
                     }
@@ -734,10 +734,8 @@ namespace Ralvero.VALVARIO.KMLib.Work
             startIndex = startIndex.ToOver(0);
             var endIndex = Math.Ceiling(DateToTrendIndex(range.EndDate)).ToInt();
             endIndex = endIndex.ToUnder(Trends[type].LastIndex());
-            // Enumerable.Range takes end - begin as the count, so endIndex itself is excluded. A
-            // begin past the last sample makes the count negative, which Enumerable.Range rejects
-            // with ArgumentOutOfRangeException.
-            return Enumerable.Range(startIndex, endIndex - startIndex).ToList();
+            // endIndex itself is included. A begin past the last sample gives an empty list.
+            return Enumerable.Range(startIndex, Math.Max(0, endIndex - startIndex + 1)).ToList();
         }
 
         /// <summary>
@@ -927,11 +925,14 @@ namespace Ralvero.VALVARIO.KMLib.Work
                     }
                     else
                     {
-                        // When a recording has no entry for this info, the base path's complete
-                        // trend is appended after whatever temList already holds. The list can
-                        // then grow beyond rangeCnt, and later recordings compare against the
-                        // appended values.
-                        temList.AddRange(pathResult.GetTrend(info).ToArray());
+                        // When a recording has no entry for this info, the base path's trend
+                        // takes its place and is merged position by position up to rangeCnt.
+                        var baseValues = pathResult.GetTrend(info);
+                        for (int j = 0; j < rangeCnt; j++)
+                        {
+                            if (temList.Count <= j) { temList.Add(float.MinValue); }
+                            temList[j] = Math.Max(baseValues[j], temList[j]);
+                        }
                     }
                 }
 
