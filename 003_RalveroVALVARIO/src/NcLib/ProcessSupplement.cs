@@ -94,8 +94,15 @@ namespace Ralvero.VALVARIO.NcLib
             App.AddLog(this.Method(nameof(CreateZipFile)), new { FileCount = files.Count, DirCount = dirs.Count }.GetDump());
 
             // The zip is built inside the source folder under a fixed name. Any zip left from an
-            // earlier run is removed first.
+            // earlier run is renamed first and packed like the other files.
             FileInfo request = SrcDir.GetFile("ProcessSupplement.zip");
+
+            if (request.Exists)
+            {
+                FileInfo kept = new FileInfo(Path.Combine(SrcDir.FullName, "ProcessSupplement_" + Guid.NewGuid().ToString("N") + ".zip"));
+                File.Move(request.FullName, kept.FullName);
+                files = files.Select(x => string.Equals(x.FullName, request.FullName, StringComparison.OrdinalIgnoreCase) ? kept : x).ToList();
+            }
 
             request.Delete();
 
