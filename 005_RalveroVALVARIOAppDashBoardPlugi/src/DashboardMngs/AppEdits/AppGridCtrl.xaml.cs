@@ -298,10 +298,15 @@ namespace Ralvero.VALVARIO.AppDashBoardPlugin.DashboardMngs.AppEdits
 
             // The stored size is kept, and the move is accepted only when the whole tile stays
             // inside the grid.
-            if (!newX.IsBetween(0, GridColumnCount - 1)) return;
-            if (!newY.IsBetween(0, GridRowCount - 1)) return;
-            if (!(newX + config.AppPosition.Width).IsBetween(1, GridColumnCount)) return;
-            if (!(newY + config.AppPosition.Height).IsBetween(1, GridRowCount)) return;
+            if (!(newX.IsBetween(0, GridColumnCount - 1)
+                && newY.IsBetween(0, GridRowCount - 1)
+                && (newX + config.AppPosition.Width).IsBetween(1, GridColumnCount)
+                && (newY + config.AppPosition.Height).IsBetween(1, GridRowCount)))
+            {
+                Panel.SetZIndex(ctrl, 0);
+                Draw();
+                return;
+            }
 
             var newLocation = new Point(newX, newY);
             CalcAndUpdatePosition(newLocation, config.AppPosition.Size, id);
