@@ -96,7 +96,9 @@ namespace Ralvero.Common.Data
 		{
 			// An existing byte[] is used as is; other sequences are copied to an array first.
 			byte[] buff = bytes as byte[] ?? bytes.ToArray();
-			using (var bitStream = new MemoryStream(buff)) {
+			// The stream is left open because the bitmap reads from it for as long as it lives.
+			var bitStream = new MemoryStream(buff);
+			{
 				var bmp = new Bitmap(bitStream);
 
 				// Jpeg RGB読み取り時に発生する内部エラーをコピーで回避する
