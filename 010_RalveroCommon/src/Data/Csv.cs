@@ -221,7 +221,7 @@ namespace Ralvero.Common.Data
 
 				if ( line[ i ] == Bracket )
 				{
-					if ( i == 0 || line[ i - 1 ] == Separator[ 0 ] )
+					if ( !braketMark && ( i == 0 || line[ i - 1 ] == Separator[ 0 ] ) )
 					{
 						// 行頭、もしくは区切り文字の直後なら、開始扱い。
 						braketMark = true;
@@ -306,6 +306,7 @@ namespace Ralvero.Common.Data
 			this.Separator = src.Separator;
 			this.NewLine = src.NewLine;
 			this.BracketMode = src.BracketMode;
+			this.Encoding = src.Encoding;
 		}
 
 		public bool ContainsIndex( int row, int col )
