@@ -74,7 +74,7 @@ namespace Ralvero.Common.Data {
             if(items == null) return false;
 
             foreach(var v in items) {
-                if(v.Value.Equals(value)) {
+                if(EqualityComparer<TValue>.Default.Equals(v.Value, value)) {
                     return true;
                 }
             }
