@@ -45,6 +45,7 @@ namespace Ralvero.Common.Data
         private int ScreenCaptureKeepCount { get; } = 10;
 
         private AsyncWork Work { get; set; }
+        private readonly object mWriteLock = new object();
         public long MaxSumSize { get; set; }
         public bool IsImmediateWriting { get; set; }
         public string Header { get; set; } = "";
@@ -173,10 +174,10 @@ namespace Ralvero.Common.Data
             {
                 Thread.Sleep(200);
 
-                if (!IsImmediateWriting)
+                if (!IsImmediateWriting || Work.CancellationPending)
                 {
                     // In immediate mode WriteLine flushes on the caller's thread, so the worker
-                    // only idles here until it is cancelled.
+                    // only idles here until it is cancelled, then writes what remains.
                     RefreshFile();
                 }
             }
@@ -186,6 +187,7 @@ namespace Ralvero.Common.Data
         {
             // Any I/O failure is swallowed so the worker thread survives. Items already dequeued
             // in that pass are lost, not retried.
+            lock (mWriteLock)
             try
             {
                 WriteLogFileByQ();
