@@ -95,6 +95,11 @@ namespace Ralvero.Common.Data
 				{
 					if (this.Terminating == false) Log.Add(ex);
 					Skin.ExceptionLog(listener.Dispose);
+					lock (this.ListenLock)
+					{
+						if (this.Listener == listener) this.Listener = null;
+					}
+					Skin.ExceptionLog(this.BeginListen);
 					return;
 				}
 
