@@ -77,9 +77,8 @@ namespace Ralvero.Common.Data {
         /// <param name="thisValue">値</param>
         /// <returns>true:0 false:0ではない</returns>
         public static bool Nearly0(this double? thisValue) {
-            // True only when the value's string form is exactly "0", and null gives false. E.g.
-            // 0.0 prints "0", while 1E-20 does not and gives false.
-            return thisValue.HasValue && thisValue.ToString() == "0";
+            // True when the value is nearly equal to zero per NearlyEquals, and null gives false.
+            return thisValue.HasValue && thisValue.Value.NearlyEquals(0.0);
         }
 
         /// <summary>
@@ -120,8 +119,8 @@ namespace Ralvero.Common.Data {
         /// <param name="thisValue">値</param>
         /// <returns>true:0 false:0ではない</returns>
         public static bool Nearly0(this float? thisValue) {
-            // As for double: true only if the string form is exactly "0".
-            return thisValue.HasValue && thisValue.ToString() == "0";
+            // As for double: true if the value is nearly equal to zero.
+            return thisValue.HasValue && thisValue.Value.NearlyEquals(0f);
         }
 
         /// <summary>
