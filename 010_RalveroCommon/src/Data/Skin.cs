@@ -128,7 +128,8 @@ namespace Ralvero.Common.Data
                 Task continuation = task.ContinueWith(_ => {
                     ProgressCounter.Down();
                     work.CancelAndWait(false, 500.0);
-                });
+                    return task;
+                }).Unwrap();
                 // The caller gets the continuation, which completes only after the cleanup has
                 // run.
                 return (TResult) (object) continuation;
@@ -614,7 +615,14 @@ namespace Ralvero.Common.Data
                 }
                 // For a Task result, the END line is written when the task finishes, so Time
                 // covers the whole asynchronous run.
-                task = task.ContinueWith(_ => addEndLog());
+                task = task.ContinueWith(t => {
+                    if (t.IsFaulted)
+                    {
+                        Err.Common.SetErr(t.Exception.InnerExceptions.First<Exception>());
+                    }
+                    addEndLog();
+                    return t;
+                }).Unwrap();
                 return (TResult) (object) task;
             }
             try
