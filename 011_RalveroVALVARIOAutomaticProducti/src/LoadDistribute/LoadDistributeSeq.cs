@@ -195,7 +195,7 @@ using static Ralvero.VALVARIO.ViewerPluginBase.Program;
         {
             List<DateTime> dateList = new List<DateTime>();
 
-            for (DateTime date = CurrentSearchedInfo.SpanStart; date <= CurrentSearchedInfo.SpanEnd; date = date.AddMonths(1))
+            for (DateTime date = new DateTime(CurrentSearchedInfo.SpanStart.Year, CurrentSearchedInfo.SpanStart.Month, 1); date <= CurrentSearchedInfo.SpanEnd; date = date.AddMonths(1))
             {
                 // Keys are normalised to the first of each month so they match the month keys of
                 // the schedule and capacity dictionaries.
