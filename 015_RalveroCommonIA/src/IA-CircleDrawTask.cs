@@ -128,6 +128,7 @@ namespace Ralvero.Common.IA
 
 			#endregion
 
+			if (srcImg == null) { return; }
 
 			//編集用画像
 			var dstImg = Cv.CreateImage(srcImg.Size, srcImg.Depth, srcImg.ElemChannels);

@@ -142,6 +142,9 @@ namespace Ralvero.Common.IA
             if (x.Count != height.Count) { throw new Exception("Height Count error"); }
             if (x.Count != angles.Count) { throw new Exception("Angle Count error"); }
 
+            // Without a source image there is nothing to draw on.
+            if (srcImg == null) { return; }
+
             // Drawing goes into a copy, so the source image stays unchanged for later steps.
             IplImage dstImg = Cv.CreateImage(srcImg.Size, srcImg.Depth, srcImg.ElemChannels);
             srcImg.Copy(dstImg);

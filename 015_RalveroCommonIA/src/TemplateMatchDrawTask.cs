@@ -82,6 +82,7 @@ namespace Ralvero.Common.IA {
 
 			IList<TemplateMatchResult> results = GetObjects<TemplateMatchResult>(config.MatchResultKey).Values;
 			var color = GetObject<Color>(config.Color);
+			if (srcImg == null) { return; }
 
 			var retImage = Action(srcImg, results, color, config.LineWidth);
 			taskResult.Images.Add(@"", retImage);

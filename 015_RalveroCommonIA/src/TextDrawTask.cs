@@ -199,6 +199,7 @@ namespace Ralvero.Common.IA {
 					colorList.Add(colors[index]);
 					backColorList.Add(backColors[index]);
 				}
+				if (srcImg == null) { return; }
 				var offset = new Point(config.OffsetX, config.OffsetY);
 				IplImage retImage;
 				if (config.IsDotNetRendering)/*.NetLibraryのレンダリングを使用する場合*/ {
