@@ -97,6 +97,7 @@ namespace Ralvero.Common.IA
             this.GetObjects<CvSeq<CvPoint>>(config.ContourKey).ForEach((index,contour) =>
             {
                 // OpenCV needs at least five points in a contour to fit an ellipse.
+                if (contour.Total < 5) { return; }
                 CvBox2D box = Cv.FitEllipse2(contour);
                 // Keys are prefixed with the contour index, e.g. contour 2 yields "2.Center.X",
                 // "2.Size.Width" and "2.Angle".
