@@ -501,6 +501,10 @@ namespace Ralvero.Common.IA
             {
                 return IniBase.StrToT<T>(IniBase.TToStr(obj));
             }
+            if (obj == null)
+            {
+                return default(T);
+            }
             if (obj.GetType().IsEnum.Not() && typeof(T).IsEnum)
             {
                 return IniBase.StrToT<T>(IniBase.TToStr(obj));
