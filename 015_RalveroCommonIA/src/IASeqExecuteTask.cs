@@ -267,7 +267,8 @@ namespace Ralvero.Common.IA
 							taskResult.Objects.Add(prefix + pair.Key, pair.Value);
 					}
 				}
-				IAResult.FailedKeys.AddRange(seq.Result.FailedKeys);
+				lock(IAResult.FailedKeys)
+					IAResult.FailedKeys.AddRange(seq.Result.FailedKeys);
 			}
 			finally
 			{
