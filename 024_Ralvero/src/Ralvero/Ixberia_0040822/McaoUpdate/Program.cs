@@ -43,9 +43,10 @@ namespace Ralvero.Ixberia_0040822.McaoUpdate
                 UpdateFolder = args[0];
                 TargetFolder = args[1];
                 var target = args[2];
-                // The extension is removed twice, so a name like "App.exe.config" also gives
-                // "App.exe".
-                FileName = Path.GetFileNameWithoutExtension(Path.GetFileNameWithoutExtension(target)) + ".exe";
+                // A ".exe" left after removing the extension is removed too, so a name like
+                // "App.exe.config" also gives "App.exe".
+                var baseName = Path.GetFileNameWithoutExtension(target);
+                FileName = (baseName.EndsWith(".exe", StringComparison.OrdinalIgnoreCase) ? Path.GetFileNameWithoutExtension(baseName) : baseName) + ".exe";
                 var processId = int.MinValue;
                 if (args.ContainsIndex(3))
                 {
