@@ -83,6 +83,7 @@ namespace FRRJIf
         public bool WriteRDO(int start, short[] values, int count) => Write("RDO", start, values, count);
         public bool WriteSO(int start, short[] values, int count) => Write("SO", start, values, count);
         public bool WriteUO(int start, short[] values, int count) => Write("UO", start, values, count);
+        public bool WriteUI(int start, short[] values, int count) => Write("UI", start, values, count);
         public bool WriteGI(int start, int[] values, int count) => Write("GI", start, values, count);
         public bool WriteGO(int start, int[] values, int count) => Write("GO", start, values, count);
     }

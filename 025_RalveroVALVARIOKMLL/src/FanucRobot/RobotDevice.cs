@@ -517,7 +517,7 @@ namespace Ralvero.VALVARIO.KMLL.FanucRobot
                 }
                 break;
                 case IoType.UI:
-                ret = this.Core.WriteUO(startNo, values.ToArray(), values.Count);
+                ret = this.Core.WriteUI(startNo, values.ToArray(), values.Count);
                 break;
                 case IoType.SDI:
                 ret = this.Core.WriteSDI(startNo, values.ToArray(), values.Count);
