@@ -189,7 +189,7 @@ public class PgDiffCreator
                         case Operation.DELETE:
                         {
                             // 前行がEQUALのときは、補充で変更行追加
-                            if (prevOperation.Equals(Operation.EQUAL) && changedRow != null)
+                            if (prevOperation.Equals(Operation.EQUAL) && changedRow != null && (aftList.Count == 0 || aftList.Last().RowNo != aftRowNo - 1))
                                 addEqualsInfo(changedRow, aftRowNo - 1, befoRowNo - 1);
 
                             // finally has already advanced both counters past changedRow, so the
@@ -204,7 +204,7 @@ public class PgDiffCreator
                         case Operation.INSERT:
                         {
                             // 前行がEQUALのときは、補充で変更行追加
-                            if (prevOperation.Equals(Operation.EQUAL) && changedRow != null)
+                            if (prevOperation.Equals(Operation.EQUAL) && changedRow != null && (aftList.Count == 0 || aftList.Last().RowNo != aftRowNo - 1))
                                 addEqualsInfo(changedRow, aftRowNo - 1, befoRowNo - 1);
 
                             AddChangeInfoRow(ref aftList, ProgramChangeType.INSERT, row, aftRowNo);
