@@ -918,7 +918,7 @@ namespace Ralvero.VALVARIO.KMLL.TransferRobots
                     // With the fixed order and process-stop linkage disabled for the current
                     // machine, a next-machine state with nothing to serve passes the turn on, so
                     // the order does not stall.
-                    if (linkInfoConfig.RunOrderType.IsSpecifiedOrder() && !linkInfoConfig.McConfigs[LastLinkageInfo.LastMcId].ProcessStopLinkEnabled)
+                    if (linkInfoConfig.RunOrderType.IsSpecifiedOrder() && linkInfoConfig.McConfigs.ValueOrDefault(LastLinkageInfo.LastMcId)?.ProcessStopLinkEnabled == false)
                     {
                         var infoPair = ScheduleInfos.Schedules.FirstOrDefault(x => x.Value.TargetMcId == LastLinkageInfo.LastMcId);
                         if (infoPair.Value?.IsNextMcState() == true)
