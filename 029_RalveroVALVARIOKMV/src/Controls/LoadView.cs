@@ -268,6 +268,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
                 }
 
                 this.graph.Series.Clear();
+                this.CurrentStatics = null;
 
                 // キャンセルされた
                 if (statices.ReadIsCanceled) return;
@@ -342,9 +343,8 @@ namespace Ralvero.VALVARIO.KMV.Controls
         {
             try
             {
-                // This exports what is currently drawn. If nothing has been drawn yet,
-                // CurrentStatics is null and the resulting exception ends up in the catch block
-                // below.
+                // This exports what is currently drawn. If nothing is drawn, CurrentStatics is
+                // null and the resulting exception ends up in the catch block below.
                 var items = this.CurrentStatics;
                 List<string> titles = new List<string>
                 {

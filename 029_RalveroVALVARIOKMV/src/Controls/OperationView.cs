@@ -364,6 +364,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
 
             //前回の描画結果を削除
             this.graph.Series.Clear();
+            CurrentSpans = null;
 
 
             if (spans.Count(SelectedPathIndex) >= 1)
@@ -469,7 +470,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
         {
             try
             {
-                // Export fails until a bar graph has been drawn at least once.
+                // Export fails while no bar graph is drawn.
                 if (CurrentSpans == null) { return false; }
 
                 var spans = CurrentSpans;
