@@ -136,6 +136,8 @@ namespace Ralvero.VALVARIO.KMV.Controls {
             // The continuation runs after the map has been created; the marker and machine setup
             // are marshalled back to this control through InvokeAndCast.
             map.InitLazily().ContinueWith(async _ => {
+                try {
+                await _;
                 // スレッドの問題で一旦クロージャを書いている
                 await this.InvokeAndCast(async () => {
                     // This is the only place in this control a marker is added, so Marker (the
@@ -144,7 +146,8 @@ namespace Ralvero.VALVARIO.KMV.Controls {
                     map.Map.AddBasicMarker(0, 0);
                     Marker.SetDraggable(true);
                     await Task.Delay(1000);
-                    // A check that fails here (a machine without a pin) would end in the task unseen.
+                    // A check that fails here (a machine without a pin) is shown, and the floor plans
+                    // are still added.
                     Ralvero.Common.Data.Skin.ExceptionMsg(() => SetMc(TargetMc));
 
                     var floorPlans = Program.Service.GetFloorPlanInfos(false, null);
@@ -152,6 +155,9 @@ namespace Ralvero.VALVARIO.KMV.Controls {
                         map.Map.AddFloorPlan(floorPlan);
                     }
                 });
+                } catch (Exception ex) {
+                    BeginInvoke(new Action(() => Toast.Show(ex.Message)));
+                }
             });
 
             // This runs before the continuation, so the pin buttons reflect whatever target the
