@@ -467,7 +467,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
                     // 総合稼動日報
                     labels.Add($"{date.ToYYMMDD()}-");
                 }
-                if (Result.Config.EnableDayNightShiftTime)
+                else if (Result.Config.EnableDayNightShiftTime)
                 {
                     // 日勤交替有効
                     labels.Add(ResStr(11).FormatStr(date.ToYYMMDD(), date.ToString(ResStr(12))));
