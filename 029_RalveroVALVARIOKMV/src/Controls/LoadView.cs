@@ -79,7 +79,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
             this.graph.YAxis.Minimum = 0;
             this.graph.YAxis.AutomaticMaximum = true;
             this.graph.YAxis.MaximumOffset = 50;
-            this.graph.Panning.Allow = Steema.TeeChart.ScrollModes.Vertical;
+            this.graph.Panning.Allow = Steema.TeeChart.ScrollModes.Horizontal;
             this.graph.Panning.MouseButton = System.Windows.Forms.MouseButtons.Left;
 
             #region 凡例の描画を設定します。

@@ -418,7 +418,7 @@ namespace Ralvero.VALVARIO.KMV.Controls
             // 1000/25 = 40 units wide.
             if (GraphAreaWidth / GraphCount < BarWidthMinThreshold)
             {
-                this.graph.Panning.Allow = ScrollModes.Vertical;
+                this.graph.Panning.Allow = ScrollModes.Horizontal;
                 this.graph.Panning.MouseButton = MouseButtons.Left;
                 
                 this.graph.XAxis.Maximum = GraphAreaWidth / BarWidthMinThreshold;
