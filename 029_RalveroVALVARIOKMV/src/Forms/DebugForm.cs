@@ -552,6 +552,8 @@ namespace Ralvero.VALVARIO.KMV.Forms
                 }
             }
 
+            if (results.All(x => x.Value != currentParam)) AddResult(currentParam, currentToolNo, results);
+
             Csv outCsv = new Csv();
             string destDir = Path.GetDirectoryName(readPath);
             string destPath = StringMixIn.FormatStr(@"{0}\{1}_result.csv", destDir,
