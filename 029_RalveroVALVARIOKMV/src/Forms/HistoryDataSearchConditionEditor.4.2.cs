@@ -161,6 +161,10 @@ public partial class HistoryDataSearchConditionEditor : IHistoryDataSearchCondit
         ((CuttingConditionSearchCondition)condition).ToolDiameterTo = 100;
         ((CuttingConditionSearchCondition)condition).ToolIdFilterEnabled = false;
         ((CuttingConditionSearchCondition)condition).SelectedToolIdList = null;
+        condition.CuttingRoughnessFilterEnabled = false;
+        condition.SelectedCuttingRoughnessList = null;
+        condition.WorkPartsNameFilterEnabled = false;
+        condition.SelectedWorkPartsNameList = null;
         ((CuttingConditionSearchCondition)condition).WorkPartsNoFilterEnabled = false;
         ((CuttingConditionSearchCondition)condition).SelectedWorkPartsNoList = null;
     }
