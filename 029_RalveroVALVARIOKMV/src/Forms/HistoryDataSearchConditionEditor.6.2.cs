@@ -131,6 +131,8 @@ namespace Ralvero.VALVARIO.KMV.Forms
             cond.SelectedProcessNameList = null;
             cond.MainProgramFilterEnabled = false;
             cond.SelectedMainProgramList = null;
+            cond.ToolIdFilterEnabled = false;
+            cond.SelectedToolIdList = null;
         }
 
         // This condition type has no checks.
