@@ -122,8 +122,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
         private IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>
             ProductionVolume { get => this; }
 
-        // This is get-only, so only a constructor can assign it. If nothing does, it stays null
-        // and every member using it fails.
+        // This is get-only, so it is created once by its initializer and never replaced.
         ProductionVolumeSearchCondition IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Config { get; } = new ProductionVolumeSearchCondition();
 
         MessageType IHistoryDataSearchConditionEditor<ProductionVolumeSearchCondition>.Type =>
