@@ -1085,7 +1085,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
 
             CurrentMenus = currentItems;
 
-            Draw();
+            Program.MainForm?.Invoke(new System.Action(Draw));
         }
 
         void AddHistoryAction(List<KMLib.MenuItem> menuItems)
