@@ -31,12 +31,12 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin.Documents
 			}
 
 			// 各種settingの表示設定
-			pnlItem.Visible = ctrlMcAccident.Visible = seq.IsDisplayedMainInfo;
+			pnlItem.Visible = ctrlMcAccident.Visible = seq.IsDisplayedMainInfo && seq.Accident != null;
 
 			// Runs even when the accident section is hidden.
-			seq.Accident.Validate();
+			if (seq.Accident != null) seq.Accident.Validate();
 
-			if (seq.IsDisplayedMainInfo)
+			if (seq.IsDisplayedMainInfo && seq.Accident != null)
 			{
 				// Passes an empty document-info list.
 				ctrlMcAccident.Init(McAccidentCtrlMode.ReadOnlyShort, seq.Accident, new List<McAccidentDocumentInfo>());
