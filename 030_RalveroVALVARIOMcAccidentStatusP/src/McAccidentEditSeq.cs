@@ -46,10 +46,10 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin
                 {
                     // When the warehouse has no entry for this id, ValueOrDefault yields an empty
                     // list rather than null.
-                    documents = Program.Viewer.Service.SearchDwhMcAccidentDocumentInfos(new SearchMcAccidentDocumentInfoArgs()
+                    Skin.ExceptionResult(() => documents = Program.Viewer.Service.SearchDwhMcAccidentDocumentInfos(new SearchMcAccidentDocumentInfoArgs()
                     {
                         MaintenanceIds = new List<string>() { res.Accident.Id }
-                    }).ValueOrDefault(res.Accident.Id, new List<McAccidentDocumentInfo>());
+                    }).ValueOrDefault(res.Accident.Id, new List<McAccidentDocumentInfo>()));
                 }
             }
             
