@@ -268,9 +268,8 @@ namespace Ralvero.VALVARIO.McAccidentStatusPlugin {
 
         public void AddAccident() {
             var form = new McAccidentAddForm();
-            // Clone is called with no null check, so this needs a single displayed machine that
-            // has an image.
-            form.Init( DisplayMc, DisplayMcImg.Clone() as Bitmap);
+            // The image is null when no single machine is displayed or the machine has no image.
+            form.Init( DisplayMc, DisplayMcImg?.Clone() as Bitmap);
             if ( form.ShowDialogAndDispose( Form).IsOk()) {
                 UpdateForm();
             }
