@@ -77,6 +77,24 @@ namespace Ralvero.Tests.Core
             Assert.Equal(1, ran);
         }
 
+        // Sorting moves the rows, and the picked item stays picked: OK returns it, not the one now at its old row.
+        [Fact]
+        public void SortingKeepsThePickedItem()
+        {
+            using (var form = new KmSelectForm<string> { Sortable = true })
+            {
+                form.SetItems(new List<string> { "b", "c", "a" });
+                form.SelectedValue = "a";
+                form.Show();
+
+                Click(Find<Button>(form, "btnAsc"));
+                Find<Button>(form, "btnOk").PerformClick();
+
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("a", form.SelectedValue);
+            }
+        }
+
         // On a shown screen the screen set-up (Gui.Init) styles a framed button as an Office button and gives a flat one
         // in dark mode the inverted and disabled images of its picture and the text colour; a click reaches the handler.
         [Fact]
