@@ -37,6 +37,20 @@ namespace Ralvero.Tests.Common
         }
 
         [Fact]
+        public void CsvReadsBackAFieldThatEndsWithTheSeparator()
+        {
+            var path = TempPath(".csv");
+            var csv = new Csv { BracketMode = CsvBracketMode.Mix };
+            csv.Add("a,", "b", "c");
+            Assert.True(csv.Write(path));
+
+            var back = new Csv();
+            Assert.True(back.Read(path));
+            Assert.Equal(new[] { "a,", "b", "c" }, back[0]);
+            File.Delete(path);
+        }
+
+        [Fact]
         public void CryptoRoundTrips()
         {
             var enc = CryptoString.Encrypto("秘密 text", "key1");

@@ -39,5 +39,19 @@ namespace Ralvero.Tests.Common
             Assert.False(File.Exists(f3));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void ImmediateLogWritesTheLastMessagesWhenStopped()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var log = new Log(dir) { IsImmediateWriting = true, FileNameFormat = "yyyyMMddHH" };
+            log.StartLog(true, false);
+            Log.Add("Test", "last message");
+            log.StopLog();
+
+            var current = Path.Combine(dir, DateTime.Now.ToString("yyyyMMddHH") + ".log");
+            Assert.Contains("[Test]last message", File.ReadAllText(current, SJis.Encoding));
+            Directory.Delete(dir, true);
+        }
     }
 }
