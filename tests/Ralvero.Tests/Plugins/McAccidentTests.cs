@@ -176,6 +176,23 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(McAccidentCtrlMode.EditableWhenStart, Ctl<McAccidentCtrl>(edit, "ctrlMcAccident").Mode);
         }
 
+        // The edit form's document button opens the accident's document list (the control passes no accident).
+        [Fact]
+        public void TheEditFormsDocumentButtonOpensTheDocumentList()
+        {
+            var accident = Add("e", McAccidentState.Started);
+            using var form = new McAccidentEditForm();
+            form.Init(new Ralvero.VALVARIO.KMLib.MachineInfo { McId = "e" }, null, accident, new List<McAccidentDocumentInfo>());
+            var ctrl = Ctl<McAccidentCtrl>(form, "ctrlMcAccident");
+            var shown = false;
+            ViewerFixture.WhenShown<McAccidentDocumentForm>(f => { shown = true; f.DialogResult = DialogResult.Cancel; });
+
+            try { typeof(McAccidentCtrl).GetMethod("btnDocuments_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctrl, new object[] { null, EventArgs.Empty }); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+
+            Assert.True(shown);
+        }
+
         [Fact]
         public void CompleteSetsTheStateAndSendsTheDocumentsWaiting()
         {
