@@ -107,6 +107,29 @@ namespace Ralvero.Tests.KMV
             Assert.DoesNotContain(drawn[1], x => x is Bar);
         }
 
+        // The load tab drawn for a machine without statistics after one with has nothing to export: its Excel output stops
+        // with a message and writes no figures of the machine before.
+        [Fact]
+        public void TheLoadViewExportsNothingForAMachineWithoutStatistics()
+        {
+            PutMachines("mc-load2", "mc-nostat2");
+            LoadResultFormSeq.Show(new List<LoadGraphType> { LoadGraphType.StopReason, LoadGraphType.MachineToolNames, LoadGraphType.Load });
+            using var form = Program.MainForm.MdiChildren.OfType<LoadResultForm>().Last();
+            _viewer.Server.Store.Put("LoadView", "lv2", JObject.FromObject(new
+            {
+                McId = "mc-load2", AggType = form.Result.Config.AggregateType, StartDate = Day1, EndDate = Day1, MeasValueType = LoadMeasValueType.WelderCurrent,
+                Values = new Dictionary<int, List<Stat>> { [0] = new List<Stat> { new Stat { OperationType = OperationType.Cut, BeginDate = Day1, Max = 80, Ave = 30, MainPrgName = "O1", ToolNo = 1 } } },
+            }));
+            DrawEach<LoadView>(form, "mc-load2", "mc-nostat2");
+            var view = Field<List<LoadViewBase>>(form, "views").OfType<LoadView>().Last();
+            var path = Path.Combine(App.TempDir, "load.xlsx");
+            File.Delete(path);
+            using var box = ViewerFixture.AnswerMsgBox(MsgBoxButtons.OK);
+
+            Assert.False(view.ResultOutput(path));
+            Assert.False(File.Exists(path));
+        }
+
         // The operation rate as its menu item opens it (OperationRateForm): a bar a day of each operation type from the machine's
         // operation file, the sum of the day's runs of the type, and the day's operation rate; its Excel table the same.
         [Fact]
