@@ -76,5 +76,24 @@ namespace Ralvero.Tests.IA
             Assert.Equal(255, px.Val2);
             Assert.Equal(0, px.Val0);
         }
+
+        [Fact]
+        public void EllipseFit_SkipsSmallBlobAndFitsTheDisc()
+        {
+            var img = IACreateTask.Action(new Size(100, 100), BitDepth.U8, 1, Color.Black);
+            img.DrawCircle(new CvPoint(40, 50), 15, CvColor.White, -1);
+            img.Rectangle(new CvPoint(80, 20), new CvPoint(81, 21), CvColor.White, -1);
+            var config = new IAConfig();
+            config.Tasks.Add(new IAContourTaskConfig { Key = "Contour", SrcImgKey = "Input.Src" });
+            config.Tasks.Add(new IAEllipseFitTaskConfig { Key = "Ellipse", ContourKey = "Contour.#.Contour" });
+            var input = new IATaskResult();
+            input.Images.Add("Src", img);
+
+            using var seq = new IASeq(config, input);
+            seq.Action();
+
+            Assert.Equal(2, seq.Result.GetObject<int>("Contour.Count"));
+            Assert.Equal(40, Assert.Single(seq.Result.GetObjects<float>("Ellipse.#.Center.X").Values), 0);
+        }
     }
 }

@@ -44,8 +44,8 @@ namespace Ralvero.Tests.Updater
         private string Read(string name) => File.ReadAllText(Path.Combine(Target, name));
 
         // The README's line: update folder, target folder, program, a process id that is gone, log folder.
-        private int RunUpdater() => (int)typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
-            .Invoke(null, new object[] { new[] { Update, Target, "Prog.exe", int.MaxValue.ToString(), Path.Combine(root, "Logs") } });
+        private int RunUpdater(string program = "Prog.exe") => (int)typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+            .Invoke(null, new object[] { new[] { Update, Target, program, int.MaxValue.ToString(), Path.Combine(root, "Logs") } });
 
         // The arguments the started program got (it runs on its own, so it is waited for).
         private string Started()
@@ -72,6 +72,16 @@ namespace Ralvero.Tests.Updater
             Assert.False(Directory.Exists(Path.Combine(Target, "Updater")));
             Assert.False(Directory.Exists(BefoSoft));
             Assert.False(ResultIsFailed());
+            Assert.Equal("/FileAssoc /Updated", Started());
+        }
+
+        [Fact]
+        public void ProgramWithDotsInItsNameIsStartedAgain()
+        {
+            File.Copy(Path.Combine(Target, "Prog.exe"), Path.Combine(Target, "Ralvero.Prog.exe"));
+
+            Assert.Equal(0, RunUpdater("Ralvero.Prog.exe"));
+
             Assert.Equal("/FileAssoc /Updated", Started());
         }
 
