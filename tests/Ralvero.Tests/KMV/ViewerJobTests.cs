@@ -54,6 +54,31 @@ namespace Ralvero.Tests.KMV
             Assert.Equal(new[] { "StartDate", "WorkPartsNo" }, dgv.Columns.Cast<DataGridViewColumn>().Where(x => x.Visible).Select(x => x.DataPropertyName));
         }
 
+        // Clearing the process-end conditions turns a saved tool-id filter off: the next search finds the process ends of every tool.
+        [Fact]
+        public void ClearingTheProcessEndConditionsTurnsTheToolIdFilterOff()
+        {
+            foreach (var tool in new[] { "tid-1", "tid-2" })
+                _viewer.Server.Store.Put("ProcessEnd", "clr-" + tool, new JObject { ["McId"] = "mc-clr", ["StartDate"] = DateTime.Today, ["ToolId"] = tool, ["WorkPartsNo"] = tool });
+            var saved = (ProcessEndSearchCondition)Program.EditedConfig.Searchs[MessageType.ProcessEnd];
+            (saved.ToolIdFilterEnabled, saved.SelectedToolIdList) = (true, new List<string> { "tid-1" });
+            using var form = Search(MessageType.ProcessEnd, DateTime.Today, DateTime.Today);
+            var dgv = Field<DataGridView>(form, "dgv");
+            List<string> Shown() => dgv.Rows.Cast<DataGridViewRow>().Select(x => (ProcessEndColumns)x.DataBoundItem).Where(x => x.McId == "mc-clr").Select(x => x.WorkPartsNo).OrderBy(x => x).ToList();
+            Assert.Equal(new[] { "tid-1" }, Shown());
+
+            ViewerFixture.AnswerMsgBox(MsgBoxButtons.OK);
+            Field<Button>(form, "btnReset").PerformClick();
+            Field<Button>(form, "btnUpdate").PerformClick();
+            var until = DateTime.Now.AddSeconds(10);
+            while (DateTime.Now < until && Shown().Count < 2) Application.DoEvents();
+            var shown = Shown();
+            form.Close();
+            (saved.ToolIdFilterEnabled, saved.SelectedToolIdList) = (false, null);
+
+            Assert.Equal(new[] { "tid-1", "tid-2" }, shown);
+        }
+
         // The welding-condition and tooling-list histories as their menu items open them: the records of the kind are found and shown
         // in the kind's column, each row with its machine.
         [Theory]
