@@ -94,6 +94,22 @@ namespace Ralvero.Tests.Core
             Assert.Same(read.GetPathInfos(0), read.GetPathInfos(5));
         }
 
+        // A program's work length and diameter are read back with their fractions.
+        [Fact]
+        public void ProgramSettingsKeepTheWorkSizesFractions()
+        {
+            var infos = new McPrgInfos();
+            infos.AddPath(0);
+            infos.GetPathInfos(0).Items.Add("O1000", new McPrgInfo { Name = "O1000", PartCode = "P-1", WorkLength = 120.5, WorkDiameter = 32.25 });
+            var path = TempFile(McPrgInfos.FileName);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Assert.True(infos.Write(path));
+
+            var read = new McPrgInfos();
+            Assert.True(read.Read(path));
+            Assert.Equal((120.5, 32.25), (read.GetPathInfos(0)["O1000"].WorkLength, read.GetPathInfos(0)["O1000"].WorkDiameter));
+        }
+
         // The time-interval averages: values are gathered for the interval, and the average of the last full interval
         // is the result from the first value after it.
         [Fact]
