@@ -112,7 +112,7 @@ namespace Ralvero.VALVARIO.KMLib
 			Steema.TeeChart.Styles.StringList list = new Steema.TeeChart.Styles.StringList();
 			foreach (string label in labels)
 			{
-				((System.Collections.ArrayList)list).Add((object)label);
+				list.Add(label);
 			}
 			return list;
 		}
@@ -129,9 +129,9 @@ namespace Ralvero.VALVARIO.KMLib
 
 		public static void JoinIni(Ralvero.Common.Data.IniBase ini, string appDataPath, string exePath)
 		{
-			Ralvero.Common.Data.Skin.ExceptionResult((System.Action)delegate
+			Ralvero.Common.Data.Skin.ExceptionResult(delegate
 			{
-				Ralvero.Common.Data.Skin.Dispose((Ralvero.Common.Data.SkinDisposeAction)delegate(Ralvero.Common.Data.DisposableManager dis)
+				Ralvero.Common.Data.Skin.Dispose(delegate(Ralvero.Common.Data.DisposableManager dis)
 				{
 					if (ini.HasFilePath)
 					{
@@ -139,7 +139,7 @@ namespace Ralvero.VALVARIO.KMLib
 						Ralvero.Common.Data.IniBase exeAddIni = dis.Add<Ralvero.Common.Data.IniBase>(Ralvero.Common.Data.AdditionIni.GetAdditionIni(ini, exePath));
 						if (exeAddIni.ExistsFile)
 						{
-							Ralvero.VALVARIO.KMLib.AnyClass.WriteFileUpdateLog(Ralvero.Common.Data.StringMixIn.ToFile(appDataAddIni.FilePath), (System.Action)delegate
+							Ralvero.VALVARIO.KMLib.AnyClass.WriteFileUpdateLog(Ralvero.Common.Data.StringMixIn.ToFile(appDataAddIni.FilePath), delegate
 							{
 								Ralvero.Common.Data.IniBase.Join(appDataAddIni, exeAddIni, false);
 								// This is disposed inside the logged action, so whatever disposing
@@ -228,14 +228,14 @@ namespace Ralvero.VALVARIO.KMLib
 			// list.
 			if (typeof(TValue) == typeof(string))
 			{
-				afterData = System.Linq.Enumerable.ToList<TValue>(System.Linq.Enumerable.Cast<TValue>(Ralvero.Common.Data.StringMixIn.RemoveNullOrWhiteSpace(System.Linq.Enumerable.Cast<string>((System.Collections.IEnumerable)afterData))));
+				afterData = System.Linq.Enumerable.ToList<TValue>(System.Linq.Enumerable.Cast<TValue>(Ralvero.Common.Data.StringMixIn.RemoveNullOrWhiteSpace(System.Linq.Enumerable.Cast<string>(afterData))));
 			}
 			return afterData;
 		}
 
 		public static string GetJsonStr(object obj)
 		{
-			return Ralvero.Common.Data.Skin.ExceptionIgnore<string>("", (System.Func<string>)delegate
+			return Ralvero.Common.Data.Skin.ExceptionIgnore<string>("", delegate
 			{
 				if (obj == null)
 				{
@@ -265,10 +265,10 @@ namespace Ralvero.VALVARIO.KMLib
 						// The DataContract output is parsed again only to re-indent it. The result
 						// is a list of "Name": value pairs without surrounding braces.
 						object jobj = Newtonsoft.Json.JsonConvert.DeserializeObject(Ralvero.Common.Data.ByteMixIn.DecodeToStr(bytes));
-						dict.Add(property.Name, Newtonsoft.Json.JsonConvert.SerializeObject(jobj, Newtonsoft.Json.Formatting.Indented) as string);
+						dict.Add(property.Name, Newtonsoft.Json.JsonConvert.SerializeObject(jobj, Newtonsoft.Json.Formatting.Indented));
 					}
 				}
-				return Ralvero.Common.Data.IListMixIn.JoinStr<System.Collections.Generic.KeyValuePair<string, string>>(dict, ",\n", (System.Func<System.Collections.Generic.KeyValuePair<string, string>, string>)((System.Collections.Generic.KeyValuePair<string, string> item) => "\"" + item.Key + "\": " + item.Value));
+				return Ralvero.Common.Data.IListMixIn.JoinStr<System.Collections.Generic.KeyValuePair<string, string>>(dict, ",\n", (System.Collections.Generic.KeyValuePair<string, string> item) => "\"" + item.Key + "\": " + item.Value);
 			});
 		}
 
@@ -276,7 +276,7 @@ namespace Ralvero.VALVARIO.KMLib
 		{
 			// Both ends are included, and each entry keeps the time of day of start. For example,
 			// Jan 1 10:00 to Jan 3 gives Jan 1, 2 and 3, all at 10:00.
-			return Ralvero.Common.Data.IEnumerableMixIn.ToList<int, System.DateTime>(Ralvero.Common.Data.IntMixIn.Times(Ralvero.Common.Data.DoubleMixIn.ToInt((double)((end.Date - start.Date + Ralvero.Common.Data.IntMixIn.Day(1)).TotalDays))), (System.Func<int, System.DateTime>)((int i) => start + Ralvero.Common.Data.IntMixIn.Day(i)));
+			return Ralvero.Common.Data.IEnumerableMixIn.ToList<int, System.DateTime>(Ralvero.Common.Data.IntMixIn.Times(Ralvero.Common.Data.DoubleMixIn.ToInt((end.Date - start.Date + Ralvero.Common.Data.IntMixIn.Day(1)).TotalDays)), (int i) => start + Ralvero.Common.Data.IntMixIn.Day(i));
 		}
 
 		public static bool CpuIsLowSpec()
@@ -314,7 +314,7 @@ namespace Ralvero.VALVARIO.KMLib
 			try
 			{
 				System.IO.FileInfo mp4File = Ralvero.Common.Data.DirectoryInfoMixIn.GetFile(dir, mp4FileName);
-				Ralvero.Common.Data.Skin.ExceptionResult((System.Action)delegate
+				Ralvero.Common.Data.Skin.ExceptionResult(delegate
 				{
 					// Up to 10 attempts, each waiting 1 s first, to get past a file that another
 					// process still holds.
@@ -367,7 +367,7 @@ namespace Ralvero.VALVARIO.KMLib
 				// This kill also covers the case where an exception was thrown after the start.
 				if (process != null && Ralvero.Common.Data.BoolMixIn.Not(process.HasExited))
 				{
-					Ralvero.Common.Data.Skin.ExceptionResult((System.Action)process.Kill);
+					Ralvero.Common.Data.Skin.ExceptionResult(process.Kill);
 					App.AddLog(Ralvero.Common.Data.Current.Method, "Process.Kill", false);
 				}
 			}

@@ -371,7 +371,7 @@ namespace Ralvero.VALVARIO.KMV.Forms
                         // buffer.
                         ms.Position = 0;
                         var jsonInObject = JsonConvert.DeserializeObject(ms.ToArray().DecodeToStr());
-                        dictionary.Add(prop.Name, JsonConvert.SerializeObject(jsonInObject, Newtonsoft.Json.Formatting.Indented) as string);
+                        dictionary.Add(prop.Name, JsonConvert.SerializeObject(jsonInObject, Newtonsoft.Json.Formatting.Indented));
                     }
                 }
 
