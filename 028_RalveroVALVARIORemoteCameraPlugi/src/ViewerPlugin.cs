@@ -41,11 +41,11 @@ namespace Ralvero.VALVARIO.RemoteCameraPlugin
 
             return new List<MenuItem>
             {
-                new MenuItem(GetResStr(1), ShoeMenu, Properties.Resources.RemoteCamera, 30000, MenuCategory.EditSetting, GetResStr(2), MenuId),
+                new MenuItem(GetResStr(1), ShowMenu, Properties.Resources.RemoteCamera, 30000, MenuCategory.EditSetting, GetResStr(2), MenuId),
             };
         }
 
-        private void ShoeMenu() => Program.Viewer.AddChildForm(new MenuForm());
+        private void ShowMenu() => Program.Viewer.AddChildForm(new MenuForm());
 
         /// <summary>
         /// プラグイン初期化処理

@@ -87,21 +87,21 @@ namespace Ralvero.VALVARIO.KMLib
       sheet.Name = Page2Name;
       WriteInfos(Infos, sheet, true);
     }
-    private static List<List<string>> GetHeaderStrs(bool isDairy, string monthStr)
+    private static List<List<string>> GetHeaderStrs(bool isDaily, string monthStr)
     {
       var ret = new List<List<string>>();
       {
         var temp = new List<string>();
         ret.Add(temp);
-        temp.Add(isDairy ? $"Daily User Statistics for {monthStr}" : $"Monthly User Statistics for {monthStr}");
+        temp.Add(isDaily ? $"Daily User Statistics for {monthStr}" : $"Monthly User Statistics for {monthStr}");
       }
       {
         var temp = new List<string>();
         ret.Add(temp);
         // Header cells are placed by position from column 1, so this order must match the columns
-        // from ToExcelData for the same isDairy value; the Date column exists only on the daily
+        // from ToExcelData for the same isDaily value; the Date column exists only on the daily
         // sheet.
-        if (isDairy) { temp.Add(nameof(UsageInfo.Date)); }
+        if (isDaily) { temp.Add(nameof(UsageInfo.Date)); }
         temp.Add(nameof(UsageInfo.Account));
         temp.Add(nameof(UsageInfo.Name));
         temp.Add("PC Name");
