@@ -383,7 +383,7 @@ namespace Ralvero.VALVARIO.WelderAbnormalAndonPlugin.Dashboards
                 foreach (CutResultTrendType type in
                     WelderAbnormalDetData.AbnormalLvTypes)
                 {
-                    DashboardGraphData dopp = resultDict[type];
+                    DashboardGraphData graphData = resultDict[type];
                     WelderAbnormalLvType lvType = temp.AbnormalLv[type];
                     double xValue =
                         temp.GetXValue(type, Config);
@@ -392,8 +392,8 @@ namespace Ralvero.VALVARIO.WelderAbnormalAndonPlugin.Dashboards
 
                     Dictionary<WelderAbnormalLvType, GraphValues> graphValuesDict =
                         isNewest
-                            ? dopp.NewestLvValues
-                            : dopp.LvValues;
+                            ? graphData.NewestLvValues
+                            : graphData.LvValues;
 
                     graphValuesDict[lvType]
                            .XValues

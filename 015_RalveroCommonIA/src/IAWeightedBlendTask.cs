@@ -103,10 +103,10 @@ namespace Ralvero.Common.IA
 
             var srcImg1 = GetImage(config.SrcImg1Key);
             var srcImg2 = GetImage(config.SrcImg2Key);
-            var woight1 = config.Weight1;
-            var woight2 = config.Weight2;
+            var weight1 = config.Weight1;
+            var weight2 = config.Weight2;
 
-            var image = Action(srcImg1, woight1, srcImg2, woight2);
+            var image = Action(srcImg1, weight1, srcImg2, weight2);
 
             taskResult.Images.Add("", image);
         }

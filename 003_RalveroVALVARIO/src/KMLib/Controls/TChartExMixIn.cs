@@ -193,10 +193,10 @@ namespace Ralvero.VALVARIO.KMLib.Controls
                 ctl.Walls.Back.Pen.Color = cc(Gui.GraphLineColor);
             }
 
-            if (ctl is TChartEx teee)
+            if (ctl is TChartEx chartEx)
             {
-                teee.PosLabelBackColor = cc(Gui.DarkBackColor);
-                teee.PosLabelForeColor = cc(Gui.TextColor);
+                chartEx.PosLabelBackColor = cc(Gui.DarkBackColor);
+                chartEx.PosLabelForeColor = cc(Gui.TextColor);
             }
 
             // Copied after the legend colours are final so the title always matches them.

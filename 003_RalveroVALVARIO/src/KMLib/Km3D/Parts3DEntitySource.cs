@@ -124,14 +124,14 @@ namespace Ralvero.VALVARIO.KMLib.Km3D
             RobotModelConv.ToSTL converter = new RobotModelConv.ToSTL();
             // Result blocks the caller until conversion finishes. An exception from the converter
             // surfaces wrapped in an AggregateException.
-            var hogeList = System.Threading.Tasks.Task.Factory.StartNew(() =>
+            var stlBytes = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 return converter.GetBinaryList(tmpFilePath);
             }).Result;
 
             System.IO.File.Delete(tmpFilePath);
             // Work input is converted, so the entity is tagged STL, not as a work file.
-            return new Parts3DEntitySource(FileType.STL, new MemoryStream(hogeList.ToArray()));
+            return new Parts3DEntitySource(FileType.STL, new MemoryStream(stlBytes.ToArray()));
         }
         /// <summary>
         /// Zip(ary)→Parts3DEntitySource
@@ -253,9 +253,9 @@ namespace Ralvero.VALVARIO.KMLib.Km3D
             RobotModelConv.ToSTL converter = new RobotModelConv.ToSTL();
             // This path overload converts straight from the given file: it writes no temp file and
             // starts no task.
-            var hogeList = converter.GetBinaryList(filePath);
+            var stlBytes = converter.GetBinaryList(filePath);
 
-            return new Parts3DEntitySource(FileType.STL, new MemoryStream(hogeList.ToArray()));
+            return new Parts3DEntitySource(FileType.STL, new MemoryStream(stlBytes.ToArray()));
         }
         /// <summary>
         /// Zip(path)→Parts3DEntitySource
