@@ -254,14 +254,14 @@ namespace Ralvero.Common.Data
 
         public static void Progress(string msg, Action act)
         {
-            ProgressInner<int>(msg, 400, false, _ => {
+            ProgressInner<int>(msg, DefaultProgressDelayMsec, false, _ => {
                 act();
                 return 0;
             });
         }
 
         public static TResult Progress<TResult>(string msg, Func<TResult> func) => 
-            ProgressInner<TResult>(msg, 400, false, _ => func());
+            ProgressInner<TResult>(msg, DefaultProgressDelayMsec, false, _ => func());
 
         public static void Progress(string msg, int delayMsec, Action act)
         {
@@ -276,14 +276,14 @@ namespace Ralvero.Common.Data
 
         public static void Progress(string msg, SkinProgressAction act)
         {
-            ProgressInner<int>(msg, 400, false, args => {
+            ProgressInner<int>(msg, DefaultProgressDelayMsec, false, args => {
                 act(args);
                 return 0;
             });
         }
 
         public static TResult Progress<TResult>(string msg, SkinProgressFunc<TResult> func) => 
-            ProgressInner<TResult>(msg, 400, false, args => func(args));
+            ProgressInner<TResult>(msg, DefaultProgressDelayMsec, false, args => func(args));
 
         public static void Progress(string msg, int delayMsec, SkinProgressAction act)
         {
@@ -347,14 +347,14 @@ namespace Ralvero.Common.Data
 
         public static void CancelableProgress(string msg, SkinCancelableProgressAction act)
         {
-            ProgressInner<int>(msg, 400, true, args => {
+            ProgressInner<int>(msg, DefaultProgressDelayMsec, true, args => {
                 act(args);
                 return 0;
             });
         }
 
         public static TResult CancelableProgress<TResult>(string msg, SkinCancelableProgressFunc<TResult> func) => 
-            ProgressInner<TResult>(msg, 400, true, func);
+            ProgressInner<TResult>(msg, DefaultProgressDelayMsec, true, func);
 
         public static void CancelableProgress(string msg, int delayMsec, SkinCancelableProgressAction act)
         {
@@ -369,11 +369,11 @@ namespace Ralvero.Common.Data
 
         public static void ForcedCancelableProgress(string msg, SkinCancelableProgressAction act)
         {
-            ForcedCancelableProgress(msg, 400, act);
+            ForcedCancelableProgress(msg, DefaultProgressDelayMsec, act);
         }
 
         public static TResult ForcedCancelableProgress<TResult>(string msg, SkinCancelableProgressFunc<TResult> func) => 
-            ForcedCancelableProgress<TResult>(msg, 400, func);
+            ForcedCancelableProgress<TResult>(msg, DefaultProgressDelayMsec, func);
 
         public static void ForcedCancelableProgress(string msg, int delayMsec, SkinCancelableProgressAction act)
         {
@@ -414,13 +414,13 @@ namespace Ralvero.Common.Data
         }
 
         /// <summary>
-        /// 0x190 is 400 msec, the same default delay as the synchronous overloads.
+        /// Waits DefaultProgressDelayMsec (400 msec), the same default delay as the synchronous overloads.
         /// </summary>
         public static Task ProgressAsync(string msg, Func<Task> act) => 
-            ProgressAsync(msg, IntMixIn.MSec(0x190), act);
+            ProgressAsync(msg, IntMixIn.MSec(DefaultProgressDelayMsec), act);
 
         public static Task<TResult> ProgressAsync<TResult>(string msg, Func<Task<TResult>> func) => 
-            ProgressAsync<TResult>(msg, IntMixIn.MSec(0x190), func);
+            ProgressAsync<TResult>(msg, IntMixIn.MSec(DefaultProgressDelayMsec), func);
 
         public static Task ProgressAsync(string msg, TimeSpan delay, Func<Task> act) => 
             ProgressAsyncInner<object>(msg, delay, false, _ => act(), _ => null);
@@ -429,10 +429,10 @@ namespace Ralvero.Common.Data
             ProgressAsyncInner<TResult>(msg, delay, false, _ => func(), t => ((Task<TResult>) t).Result);
 
         public static Task ProgressAsync(string msg, Func<SkinProgressArgs, Task> act) => 
-            ProgressAsync(msg, IntMixIn.MSec(0x190), act);
+            ProgressAsync(msg, IntMixIn.MSec(DefaultProgressDelayMsec), act);
 
         public static Task<TResult> ProgressAsync<TResult>(string msg, Func<SkinProgressArgs, Task<TResult>> func) => 
-            ProgressAsync<TResult>(msg, IntMixIn.MSec(0x190), func);
+            ProgressAsync<TResult>(msg, IntMixIn.MSec(DefaultProgressDelayMsec), func);
 
         public static Task ProgressAsync(string msg, TimeSpan delay, Func<SkinProgressArgs, Task> act) => 
             ProgressAsyncInner<object>(msg, delay, false, args => act(args), _ => null);
@@ -441,10 +441,10 @@ namespace Ralvero.Common.Data
             ProgressAsyncInner<TResult>(msg, delay, false, args => func(args), t => ((Task<TResult>) t).Result);
 
         public static Task CancelableProgressAsync(string msg, Func<SkinCancelableProgressArgs, Task> act) => 
-            CancelableProgressAsync(msg, IntMixIn.MSec(0x190), act);
+            CancelableProgressAsync(msg, IntMixIn.MSec(DefaultProgressDelayMsec), act);
 
         public static Task<TResult> CancelableProgressAsync<TResult>(string msg, Func<SkinCancelableProgressArgs, Task<TResult>> func) => 
-            CancelableProgressAsync<TResult>(msg, IntMixIn.MSec(0x190), func);
+            CancelableProgressAsync<TResult>(msg, IntMixIn.MSec(DefaultProgressDelayMsec), func);
 
         public static Task CancelableProgressAsync(string msg, TimeSpan delay, Func<SkinCancelableProgressArgs, Task> act) => 
             ProgressAsyncInner<object>(msg, delay, true, act, _ => null);
