@@ -104,8 +104,9 @@ namespace Ralvero.Common.Data
 
 		private PluginFileInitHint Add(FileInfo file, string authenticationKey, PluginFileInitHint hint)
 		{
-			// If loading throws, the previous hint is returned unchanged.
-			PluginFileInitHint newHint = hint?.CloneAndCast() ?? new PluginFileInitHint(file);
+			// If loading throws, the previous hint is returned unchanged, and a new file gets a blank one,
+			// so the file is scanned again next time.
+			PluginFileInitHint newHint = hint?.CloneAndCast() ?? new PluginFileInitHint();
 
 			// A failing file is skipped; plugins it added before the failure stay loaded.
 			Skin.ExceptionIgnore(() =>
@@ -135,7 +136,7 @@ namespace Ralvero.Common.Data
 				}
 				else
 				{
-					newHint = new PluginFileInitHint(file);
+					PluginFileInitHint scanned = new PluginFileInitHint(file);
 
 					foreach (Type t in asm.GetTypes())
 					{
@@ -143,11 +144,13 @@ namespace Ralvero.Common.Data
 						if (t.IsClass && t.IsPublic && t.IsAbstract == false && t.IsSubclassOf(typeof(PluginBase)))
 						{
 							string className = t.FullName ?? "";
-							newHint.ClassNames.Add(className);
+							scanned.ClassNames.Add(className);
 
 							this.Add(className, asm, authenticationKey);
 						}
 					}
+
+					newHint = scanned;
 				}
 			});
 

@@ -6,6 +6,16 @@ using Xunit;
 
 namespace Ralvero.Tests.Common
 {
+    // Declared first, so a failing scan stops before the plugins below.
+    public class FlakyTestPlugin : PluginBase
+    {
+        public FlakyTestPlugin()
+        {
+            if (AppDomain.CurrentDomain.GetData("FlakyTestPluginFails") != null)
+                throw new FileNotFoundException("dependency missing");
+        }
+    }
+
     public class KeyedTestPlugin : PluginBase
     {
         public override string AuthenticationKey => "TestKey";
@@ -37,6 +47,28 @@ namespace Ralvero.Tests.Common
             // The second scan takes the class names from the hint.
             mng.Init(dir, "TestKey", hint);
             Assert.Single(mng.Plugins);
+            mng.Term();
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void AFileWhoseScanFailedIsScannedAgainNextTime()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var self = typeof(PluginMngTests).Assembly.Location;
+            File.Copy(self, Path.Combine(dir, Path.GetFileName(self)));
+            var hint = new FileInfo(Path.Combine(dir, "hint", "PluginInitHint.ini"));
+
+            var mng = new PluginMng();
+            AppDomain.CurrentDomain.SetData("FlakyTestPluginFails", true);
+            try { mng.Init(dir, "TestKey", hint); }
+            finally { AppDomain.CurrentDomain.SetData("FlakyTestPluginFails", null); }
+
+            mng.Init(dir, "TestKey", hint);
+            var read = new PluginInitHint();
+            Assert.True(read.Read(hint));
+            Assert.Contains(typeof(OtherKeyTestPlugin).FullName, read.Files.Single().ClassNames);
+            Assert.Equal(new[] { typeof(KeyedTestPlugin).FullName }, mng.Plugins.Select(x => x.GetType().FullName));
             mng.Term();
             Directory.Delete(dir, true);
         }
