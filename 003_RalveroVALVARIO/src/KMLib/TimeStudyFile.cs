@@ -225,7 +225,6 @@ namespace Ralvero.VALVARIO.KMLib
                 }
                 else
                     tmpList = pathRes.GetTrend(type, span);
-                enableIndexes = tmpList.Indexes().ToList();
                 var metirialList = tmpList.Indexes().Where(x => enableIndexes.Contains(x)).Select(x => tmpList[x]);
                 var idxAry = metirialList as IList<float> ?? metirialList.ToList();
                 // The count left out of the average for this trend. The static keeps the value

@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using OfficeOpenXml;
 using Ralvero.VALVARIO.KMLib;
+using Ralvero.VALVARIO.KMLib.Enums;
+using Ralvero.VALVARIO.KMLib.Operation;
+using Ralvero.VALVARIO.KMLib.Work;
 using Xunit;
 
 namespace Ralvero.Tests.Core
@@ -54,6 +58,35 @@ namespace Ralvero.Tests.Core
             Assert.Equal(new[] { 5, 7 }, study.SortedList().Select(x => x.Key));
             Assert.Equal((4.0, 1.5), (study[5].Times[TimeAggregateType.Cut], study[5].Times[TimeAggregateType.NotCut]));
             Assert.Equal(3.5, study[7].SumTime);
+        }
+
+        // A tool span is averaged over its real-work samples only: of five samples 250 ms apart the first three are cutting,
+        // the last two idling, so those two are left out of the averages (SubCount) and of the feed length ((0,0) (3,4) (6,8): 10 mm).
+        [Fact]
+        public void AToolSpanIsAveragedOverItsRealWorkSamples()
+        {
+            var t0 = new DateTime(2024, 1, 1, 8, 0, 0);
+            var path = new PathResult { BeginDate = t0, EndDate = t0.AddMilliseconds(1250), TrendInterval = 250 };
+            path.Trends[CutResultTrendType.FAve].AddRange(new float[] { 100, 200, 300, 900, 900 });
+            path.Trends[CutResultTrendType.NotCutTime].AddRange(new float[] { 1, 2, 3, 9, 9 });
+            path.Trends[CutResultTrendType.PosX].AddRange(new float[] { 0, 3, 6, 100, 200 });
+            path.Trends[CutResultTrendType.PosY].AddRange(new float[] { 0, 4, 8, 100, 200 });
+            path.Trends[CutResultTrendType.PosZ].AddRange(new float[] { 0, 0, 0, 0, 0 });
+            var result = new CutResult { BeginDate = t0, EndDate = path.EndDate };
+            result.PathResults[0] = path;
+            var opes = new Operations();
+            opes.AddPath(0);
+            opes.PathItems[0][t0.Date] = new List<Operation>
+            {
+                new Operation { BeginDate = t0, EndDate = t0.AddMilliseconds(600), Type = OperationType.Cutting },
+                new Operation { BeginDate = t0.AddMilliseconds(600), EndDate = t0.AddMilliseconds(1250), Type = OperationType.Idling },
+            };
+
+            var avg = TimeStudyFile.GetAvgList(new ToolSpan { ToolNo = 1, BeginDate = t0, EndDate = path.EndDate }, result, opes, 0, out var feed);
+
+            Assert.Equal((200.0, 2.0), (avg[CutResultTrendType.FAve], avg[CutResultTrendType.NotCutTime]));
+            Assert.Equal(2, TimeStudyFile.SubCount);
+            Assert.Equal(0.01, feed, 6);
         }
 
         // A file of the study that is no workbook fails the whole read.
