@@ -62,6 +62,18 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal(McInspectionsState.Completed, states[new DateTime(2024, 4, 1)]);
         }
 
+        // Setting a period under another unit stores its dates under that unit and leaves the earlier unit's period alone.
+        [Fact]
+        public void ADisplayPeriodIsSetUnderTheGivenUnit()
+        {
+            var condition = new InspectionDisplayCondition { Unit = InspectionDisplayUnit.Monthly, FromDate = new DateTime(2024, 1, 1), ToDate = new DateTime(2024, 12, 31) };
+
+            condition.Set(InspectionDisplayUnit.Daily, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31));
+
+            Assert.Equal((InspectionDisplayUnit.Daily, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)), (condition.Unit, condition.FromDate, condition.ToDate));
+            Assert.Equal((new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)), (condition.FromDates[InspectionDisplayUnit.Monthly], condition.ToDates[InspectionDisplayUnit.Monthly]));
+        }
+
         // The plan steps from the item's start in its cycle unit, keeps the dates inside both the period
         // and the item's own end, and knows only months and days.
         [Fact]

@@ -56,9 +56,9 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances
 
         public void Set(InspectionDisplayUnit unit, DateTime from, DateTime to)
         {
+            Unit = unit;
             FromDate = from;
             ToDate = to;
-            Unit = unit;
         }
 
         public void Set(InspectionDisplayCondition dst) => CopyFrom(dst);
