@@ -74,6 +74,19 @@ namespace Ralvero.Tests.Plugins
             Assert.Equal((new DateTime(2024, 1, 1), new DateTime(2024, 12, 31)), (condition.FromDates[InspectionDisplayUnit.Monthly], condition.ToDates[InspectionDisplayUnit.Monthly]));
         }
 
+        // A copy of the display condition keeps its own dates: changing the original afterwards shows as a difference.
+        [Fact]
+        public void ACopiedDisplayConditionKeepsItsDates()
+        {
+            var condition = new InspectionDisplayCondition { Unit = InspectionDisplayUnit.Monthly, FromDate = new DateTime(2024, 1, 1), ToDate = new DateTime(2024, 12, 31) };
+            var copy = condition.Copy();
+
+            condition.ToDate = new DateTime(2024, 6, 30);
+
+            Assert.Equal(new DateTime(2024, 12, 31), copy.ToDate);
+            Assert.True(condition.HasDiff(copy));
+        }
+
         // The plan steps from the item's start in its cycle unit, keeps the dates inside both the period
         // and the item's own end, and knows only months and days.
         [Fact]

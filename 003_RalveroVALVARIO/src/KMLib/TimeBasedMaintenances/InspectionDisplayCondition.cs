@@ -138,9 +138,12 @@ namespace Ralvero.VALVARIO.KMLib.TimeBasedMaintenances
         /// </summary>
         public InspectionDisplayCondition Copy()
         {
-            // The copy shares the FromDates and ToDates dictionaries with this instance, so
-            // setting FromDate or ToDate on either changes both.
-            return MemberwiseClone() as InspectionDisplayCondition;
+            // The copy gets its own FromDates and ToDates, so setting FromDate or ToDate on
+            // either leaves the other unchanged.
+            var copy = MemberwiseClone() as InspectionDisplayCondition;
+            copy.FromDates = new Dictionary<InspectionDisplayUnit, DateTime>(FromDates);
+            copy.ToDates = new Dictionary<InspectionDisplayUnit, DateTime>(ToDates);
+            return copy;
         }
 
         public bool CheckPeriodIsIncludedInMaintenancePeriod(McMaintenanceItem maintenanceItem)
