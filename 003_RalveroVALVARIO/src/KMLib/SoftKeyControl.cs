@@ -138,9 +138,9 @@ namespace Ralvero.VALVARIO.KMLib
         /// </summary>
         static void CloseKeyboard()
         {
+            KeybordEnabled = false;
             AsyncWork.StartNow(() =>
             {
-                KeybordEnabled = false;
                 System.Threading.Thread.Sleep(500);
                 if (KeybordEnabled) return;
                 SoftKeyboard.Close();

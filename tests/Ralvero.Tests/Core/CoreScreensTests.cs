@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Ralvero.Common.UI;
+using Ralvero.VALVARIO.KMLib;
 using Ralvero.VALVARIO.KMLib.Controls;
 using Ralvero.VALVARIO.KMLib.Forms;
 using Xunit;
@@ -155,6 +156,25 @@ namespace Ralvero.Tests.Core
                 var disabled = Pixels();
                 Assert.Contains(disabled, x => x.ToArgb() == Color.Gray.ToArgb());
                 Assert.DoesNotContain(disabled, x => x.ToArgb() == Gui.TextColor.ToArgb());
+            }
+        }
+
+        // Focus moving from one hooked text box to the next keeps the soft keyboard wanted after the close's half-second wait.
+        [Fact]
+        public void TheSoftKeyboardStaysWhenFocusMovesToTheNextField()
+        {
+            using (var form = new Form())
+            {
+                var first = new TextBox();
+                var next = new TextBox();
+                form.Controls.AddRange(new Control[] { first, next });
+                SoftKeyControl.SetKeyboardEvent(form);
+
+                typeof(Control).GetMethod("OnLostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { EventArgs.Empty });
+                typeof(Control).GetMethod("OnGotFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(next, new object[] { EventArgs.Empty });
+                System.Threading.Thread.Sleep(700);
+
+                Assert.True((bool)typeof(SoftKeyControl).GetProperty("KeybordEnabled", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
             }
         }
     }
