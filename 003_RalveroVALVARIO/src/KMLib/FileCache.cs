@@ -511,14 +511,16 @@ namespace Ralvero.VALVARIO.KMLib {
         private Record GetRecord(string path) {
             // When disabled, the commands are never created, so every lookup reports an empty
             // record.
-            if(GetLastWriteTimeCommand == null)
-                return new Record(path, default, default);
-            var command = (SQLiteCommand)this.GetLastWriteTimeCommand.Clone();
-            command.Parameters[0].Value = path;
-            using(var reader = command.ExecuteReader()) {
-                if(reader.Read().Not())
+            lock(CacheLockObje) {
+                if(GetLastWriteTimeCommand == null)
                     return new Record(path, default, default);
-                return new Record(path, (DateTime)reader[UpdateTimeColumn], (DateTime)reader[AccessTimeColumn]);
+                var command = (SQLiteCommand)this.GetLastWriteTimeCommand.Clone();
+                command.Parameters[0].Value = path;
+                using(var reader = command.ExecuteReader()) {
+                    if(reader.Read().Not())
+                        return new Record(path, default, default);
+                    return new Record(path, (DateTime)reader[UpdateTimeColumn], (DateTime)reader[AccessTimeColumn]);
+                }
             }
         }
 
