@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using GalleVio.KaizenApps;
@@ -214,6 +215,40 @@ namespace Ralvero.Tests.Core
             Assert.Equal(new[] { Day.AddHours(9), Day.AddHours(9.5) }, opes.GetPart(Day.AddHours(8), 0).Select(x => x.EndDate).ToArray());
             Assert.Equal(new[] { "O1000", "O2000" }, opes.GetProcessNames());
             Assert.Equal(TimeSpan.FromHours(1.5), opes.GetOperationTimes(0, new Operation { BeginDate = Day, EndDate = Day.AddHours(9.9) })[OperationType.Cutting]);
+        }
+
+        // Written where the decimal mark is a comma, an operation's, a process's and a potential's fractional values
+        // are stored and read back.
+        [Fact]
+        public void FractionalValuesAreStoredWhereTheDecimalMarkIsAComma()
+        {
+            var path = Path.Combine(App.TempDir, "culture", "Operation.db");
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var file = new OperationFile(false))
+                {
+                    file.Open(path, Day, false);
+                    var cut = Ope(OperationType.Cutting, 8, 9);
+                    cut.SetCurrent = 1.5;
+                    cut.TotalPower = 2.5;
+                    Assert.True(file.Write(cut, 0, false, "mc9", true));
+                    Assert.True(file.WriteOneDayProcess(new OneDayProcessInfo { ProcessEndDt = Day.AddHours(12), AirCutPotential = 0.5 }, "mc9", true));
+                    Assert.True(file.WritePotential(new ProcessPotentialInfo { BeginDate = Day.AddHours(8), EndDate = Day.AddHours(11), ImpPotential = 0.25f }, true));
+                }
+                using (var file = new OperationFile(false))
+                {
+                    var op = Assert.Single(file.Read(path, Day, 0, "mc9"));
+                    Assert.Equal((1.5, 2.5), (op.SetCurrent, op.TotalPower));
+                    Assert.Equal(0.5, Assert.Single(file.ReadAllProcess(path, Day, "mc9")).AirCutPotential);
+                    Assert.Equal(0.25f, Assert.Single(file.ReadAllPotential(path, Day)).ImpPotential);
+                }
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -1205,14 +1205,14 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						pairs.Add( "[MainPrgName]", "".AddWQuote() );
 						pairs.Add( "[PrgName]", "".AddWQuote() );
 						pairs.Add( "[WorkId]", ToSqlText( op.JoinedWorkId ) );
-						pairs.Add( "[SetCurrent]", op.SetCurrent );
+						pairs.Add( "[SetCurrent]", op.SetCurrent.ToString( CultureInfo.InvariantCulture ) );
 						pairs.Add( "[Speed]", op.Speed );
 						pairs.Add( "[DataAttribute]", ToSqlText( op.DataAttributeStr ) );
 						pairs.Add( "[PauseBlockNo]", op.PauseBlockNo );
 						pairs.Add( "[WelderOperatingStatus]", op.WelderOperatingStatus.ToInt() );
 						pairs.Add( "[WelderStatusFlags]", op.WelderStatusFlags.ToInt() );
 						pairs.Add( "[CryptoInfo]", ToSqlText( encStr ) );
-						pairs.Add( "TotalPower".AddBracket(), op.TotalPower );
+						pairs.Add( "TotalPower".AddBracket(), op.TotalPower.ToString( CultureInfo.InvariantCulture ) );
 						pairs.Add( "Powers".AddBracket(), ToSqlText( op.PowersStr ) );
 						pairs.Add( "WattMeterNames".AddBracket(), ToSqlText( wattMeterNamesStr ) );
 						pairs.Add( "Temperatures".AddBracket(), ToSqlText( op.TemperaturesStr ) );
@@ -1351,19 +1351,19 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						//PrgNo-＞Name変換設計中のため、
 						pairs.Add( "[PrgNameEnabled]", 1.ToString() );
 						pairs.Add( "[PrgName]", "".AddWQuote() );
-						pairs.Add( "[ImpPotential2]", $"{info.ImpPotential}" );
+						pairs.Add( "[ImpPotential2]", info.ImpPotential.ToString( CultureInfo.InvariantCulture ) );
 						// Dates are stored as text in the current culture's format and read back
 						// with DateTimeOffset.TryParse.
 						pairs.Add( "[StandardCondUpdateDate]", ToSqlText( $"{info.StandardCondUpdateDate}" ) );
 						pairs.Add( "[StandardCondCreateCompany]", ToSqlText( $"{info.StandardCondCreateCompany}" ) );
-						pairs.Add( "[EqualizePotential]", $"{info.EqualizePotential}" );//作用判定評価値
-						pairs.Add( "[TapFastRewindPotential]", $"{info.TapFastRewindPotential}" );//動作判定評価値
-						pairs.Add( "[AirCutPotential]", $"{info.AirCutPotential}" );//空転判定評価値
+						pairs.Add( "[EqualizePotential]", info.EqualizePotential.ToString( CultureInfo.InvariantCulture ) );//作用判定評価値
+						pairs.Add( "[TapFastRewindPotential]", info.TapFastRewindPotential.ToString( CultureInfo.InvariantCulture ) );//動作判定評価値
+						pairs.Add( "[AirCutPotential]", info.AirCutPotential.ToString( CultureInfo.InvariantCulture ) );//空転判定評価値
 						pairs.Add( "[IsCutEndType]", $"{info.IsCutEndType.To01()}" );
 						//びびり判定評価値
-						pairs.Add( "[ChatterPotential]", $"{info.ChatterPotential}" );
+						pairs.Add( "[ChatterPotential]", info.ChatterPotential.ToString( CultureInfo.InvariantCulture ) );
 						//切り粉噛み時間(ms)
-						pairs.Add( "[ChipFragmentPotentialTime]", $"{info.ChipFragmentPotentialTime}" );
+						pairs.Add( "[ChipFragmentPotentialTime]", info.ChipFragmentPotentialTime.ToString( CultureInfo.InvariantCulture ) );
 						//切削データ存在チェック通常モード
 						pairs.Add( "[DataGetFlagNormalCount]", $"{info.DataGetFlagNormalCount}" );
 						//切削データ存在チェック全チェックモード
@@ -1413,14 +1413,14 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 						// they are read back with new DateTime(ticks) and do not depend on Date.
 						pairs.Add( "[ProcessBeginDate]", $"{info.BeginDate.Ticks}" );
 						pairs.Add( "[ProcessEndDate]", $"{info.EndDate.Ticks}" );
-						pairs.Add( "[ImpPotential]", $"{info.ImpPotential}" );
+						pairs.Add( "[ImpPotential]", info.ImpPotential.ToString( CultureInfo.InvariantCulture ) );
 						pairs.Add( "[StandardCondUpdateDate]", ToSqlText( $"{info.StandardCondUpdateDate}" ) );
 						pairs.Add( "[StandardCondCreateCompany]", ToSqlText( $"{info.StandardCondCreateCompany}" ) );
 						pairs.Add( "[IsCutEndType]", $"{info.IsCutEndType.To01()}" );
-						pairs.Add( "[EqualizePotential]", $"{info.EqualizePotential}" );//作用判定評価値
-						pairs.Add( "[TapFastRewindPotential]", $"{info.TapFastRewindPotential}" );//動作判定評価値
-						pairs.Add( "[AirCutPotential]", $"{info.AirCutPotential}" );//空転判定評価値
-						pairs.Add( "[ChatterVibrationPotential]", $"{info.ChatterVibrationPotential}" );//びびり判定評価値
+						pairs.Add( "[EqualizePotential]", info.EqualizePotential.ToString( CultureInfo.InvariantCulture ) );//作用判定評価値
+						pairs.Add( "[TapFastRewindPotential]", info.TapFastRewindPotential.ToString( CultureInfo.InvariantCulture ) );//動作判定評価値
+						pairs.Add( "[AirCutPotential]", info.AirCutPotential.ToString( CultureInfo.InvariantCulture ) );//空転判定評価値
+						pairs.Add( "[ChatterVibrationPotential]", info.ChatterVibrationPotential.ToString( CultureInfo.InvariantCulture ) );//びびり判定評価値
 
 						var sql = $"replace into [{PotentialTableName}] ({pairs.Keys.ToList().JoinStr( "," )}) values ({pairs.Values.ToList().JoinStr( "," )});";
 						SQLite!.Exec( sql );
