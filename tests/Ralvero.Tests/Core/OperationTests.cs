@@ -250,5 +250,18 @@ namespace Ralvero.Tests.Core
                 CultureInfo.CurrentCulture = culture;
             }
         }
+
+        // A tool span's sample times that fall on no record, in a gap of a stored day or on a day not stored, are
+        // without data.
+        [Fact]
+        public void ToolSpanTimesWithoutARecordAreNoData()
+        {
+            var opes = new Operations();
+            opes.AddPath(0);
+            opes.PathItems[0][Day] = new List<Operation> { Ope(OperationType.Cutting, 8, 9) };
+            var span = new ToolSpan { BeginDate = Day.AddHours(8.5), EndDate = Day.AddHours(33) };
+            Assert.Equal(new[] { OperationType.Cutting, OperationType.Nodata, OperationType.Nodata },
+                opes.GetToolSpanTypes(span, (int)TimeSpan.FromHours(12).TotalMilliseconds, 0).ToArray());
+        }
     }
 }

@@ -485,7 +485,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
         }
 
         public List<OperationType> GetToolSpanTypes(ToolSpan span, int interval, int pathIndex) {
-            return span.GetDates(interval).Select(x => GetOperation(x, pathIndex).Type).ToList();
+            return span.GetDates(interval).Select(x => GetOperation(x, pathIndex)?.Type ?? OperationType.Nodata).ToList();
         }
 
         /// <summary>
