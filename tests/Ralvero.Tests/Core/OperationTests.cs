@@ -263,5 +263,23 @@ namespace Ralvero.Tests.Core
             Assert.Equal(new[] { OperationType.Cutting, OperationType.Nodata, OperationType.Nodata },
                 opes.GetToolSpanTypes(span, (int)TimeSpan.FromHours(12).TotalMilliseconds, 0).ToArray());
         }
+
+        // Reading the same operations again gives the read's potentials once, not once more for each read.
+        [Fact]
+        public void ReadingAgainReplacesWhatTheLastReadGave()
+        {
+            var mc = new MachineInfo { McId = "opemc3", Name = "M3" };
+            using (var file = NewDayFile())
+            {
+                Assert.True(file.Write(Ope(OperationType.Cutting, 8, 9), 0, false, mc.McId));
+                Assert.True(file.WritePotential(new ProcessPotentialInfo { BeginDate = Day.AddHours(8), EndDate = Day.AddHours(9), ImpPotential = 0.25f }));
+            }
+            Upload(RemoteFiles.Operation(mc.McId, Day), OperationFile.CuttingFilePath(Day));
+
+            var opes = new Operations();
+            opes.Read(mc, Day, Day);
+            opes.Read(mc, Day, Day);
+            Assert.Equal(0.25f, Assert.Single(opes.GetPotentialList()).ImpPotential);
+        }
     }
 }

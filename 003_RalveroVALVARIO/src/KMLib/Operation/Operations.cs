@@ -605,6 +605,7 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
 
         private void ReadInner(MachineInfoKey mcInfo, IList<DateTime> dates) {
             this.ProcessInfos.Clear();
+            this.ResetReadOpeFilesData();
             this._PathItems.Clear();
 
             // Every path index must exist before the parallel reads, because they only add days
