@@ -281,5 +281,31 @@ namespace Ralvero.Tests.Core
             opes.Read(mc, Day, Day);
             Assert.Equal(0.25f, Assert.Single(opes.GetPotentialList()).ImpPotential);
         }
+
+        // A cut running past midnight has the next day read as well; that day's records take the process that ends
+        // on it.
+        [Fact]
+        public void TheNextDayReadForACutPastMidnightTakesItsProcess()
+        {
+            var mc = new MachineInfo { McId = "opemc4", Name = "M4" };
+            var next = Day.AddDays(1);
+            File.Delete(OperationFile.CuttingFilePath(next).Replace('\\', '/'));
+            using (var file = NewDayFile())
+            {
+                var before = Ope(OperationType.Cutting, 20, 24, "O2000");
+                before.CutBeginDate = Day.AddHours(20);
+                Assert.True(file.Write(before, 0, false, mc.McId));
+                var after = Ope(OperationType.Cutting, 24, 25, "O2000");
+                after.CutBeginDate = Day.AddHours(20);
+                Assert.True(file.Write(after, 0, false, mc.McId));
+                Assert.True(file.WriteOneDayProcess(new OneDayProcessInfo { ProcessEndDt = next.AddHours(2), PrgName = "O2000", ProcessName = "OP20" }, mc.McId));
+            }
+            Upload(RemoteFiles.Operation(mc.McId, Day), OperationFile.CuttingFilePath(Day));
+            Upload(RemoteFiles.Operation(mc.McId, next), OperationFile.CuttingFilePath(next));
+
+            var opes = new Operations();
+            opes.Read(mc, Day, Day);
+            Assert.Equal("OP20", opes.PathItems[0][next].First(x => x.Type == OperationType.Cutting).ProcessName);
+        }
     }
 }

@@ -816,6 +816,8 @@ namespace Ralvero.VALVARIO.KMLib.Operation {
             try {
                 GetOpeFileFromServer(mcInfo, reDates);
                 ReadProcessInfos(mcInfo, reDates, file);
+                this.ProcessInfos.Sort((x, y) => string.Compare(x.ToStrForComp(), y.ToStrForComp(), StringComparison.Ordinal));
+                this.ProcessInfoForComp = CreateProcessInfoForComp();
                 ReadOpeFilesFromDate(mcInfo, reDates, file);
                 CheckOperation(mcInfo, configEndDate, true);
             }
