@@ -199,5 +199,13 @@ namespace Ralvero.Tests.Core
             config.BeginDate = default;
             Assert.False(config.CheckIsComplete());
         }
+
+        // Each axis's load meter belongs to its axis.
+        [Fact]
+        public void LoadMetersBelongToTheirAxes()
+        {
+            Assert.Equal(new[] { McAxisType.X, McAxisType.Y, McAxisType.Z, McAxisType.B, McAxisType.A, McAxisType.C },
+                new[] { CutResultTrendType.LoadMeterX, CutResultTrendType.LoadMeterY, CutResultTrendType.LoadMeterZ, CutResultTrendType.LoadMeterB, CutResultTrendType.LoadMeterA, CutResultTrendType.LoadMeterC }.Select(x => x.McAxisType()).ToArray());
+        }
     }
 }

@@ -1522,12 +1522,14 @@ namespace Ralvero.VALVARIO.KMLib.Enums
                 case CutResultTrendType.AccYFft:
                 case CutResultTrendType.WorkY:
                 case CutResultTrendType.TOffsetMachineY:
+                case CutResultTrendType.LoadMeterY:
                     return KMLib.McAxisType.Y;
                 case CutResultTrendType.Z:
                 case CutResultTrendType.AccZ:
                 case CutResultTrendType.AccZFft:
                 case CutResultTrendType.WorkZ:
                 case CutResultTrendType.TOffsetMachineZ:
+                case CutResultTrendType.LoadMeterZ:
                     return KMLib.McAxisType.Z;
                 case CutResultTrendType.B:
                 case CutResultTrendType.LoadMeterB:
