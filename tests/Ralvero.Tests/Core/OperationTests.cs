@@ -194,6 +194,15 @@ namespace Ralvero.Tests.Core
             Assert.Equal(new[] { 2, 1 }, sums);
         }
 
+        // An auto-run change outside memory mode with an unset M code is counted with the key without details it
+        // equals.
+        [Fact]
+        public void AnAutoRunChangeWithAnUnsetMCodeCountsWithTheKeyWithoutDetails()
+        {
+            var mdi = new PauseReasonKey { Reason = PauseReasons.AUTORUNCHANGED, Details = new PauseFactorDetails { AutoMode = McAutoRunMode.MDI } };
+            Assert.Single(new[] { new PauseReasonKey { Reason = PauseReasons.AUTORUNCHANGED }, mdi }.GroupBy(x => x));
+        }
+
         // Operation spans: neighbours of one run (same type, program and tool, touching) merge; a program change
         // starts a new one; a run's part gathers the records of its cut start; only program runs with a valid main
         // program give process names.

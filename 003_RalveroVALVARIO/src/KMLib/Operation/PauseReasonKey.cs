@@ -114,12 +114,13 @@ namespace Ralvero.VALVARIO.KMLib.Operation
 			if (obj.Reason.Equals(PauseReasons.AUTORUNCHANGED))
 			{
 				var d = obj.Details;
-				// Returns the bare reason hash so that a Memory key with an unknown M-code hashes
-				// the same as a key without details, which it equals.
+				// Returns the bare reason hash so that a key with an unknown M-code hashes the same
+				// as a key without details, which it equals. Other modes ignore the M-code, so a
+				// known one equals an unknown one of the same mode and hashes bare too.
 				if (d.AutoMode.Equals(McAutoRunMode.Memory))
 					return d.MCode.Equals(int.MinValue) ? obj.Reason.GetHashCode() : (obj.Reason, d.MCode).GetHashCode();
 				else
-					return (obj.Reason, d.AutoMode).GetHashCode();
+					return obj.Reason.GetHashCode();
 			}
 			else
 				return obj.Details.MCode.Equals(int.MinValue) ? obj.Reason.GetHashCode() : (obj.Reason, obj.Details.MCode).GetHashCode();
