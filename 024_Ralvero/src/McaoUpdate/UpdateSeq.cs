@@ -21,8 +21,8 @@ namespace McaoUpdate
         /// </summary>
         private List<string> BackupCompFileList { get; } = new List<string>();
         /// <summary>
-        /// Update-folder paths whose installed counterpart exists and differs, so it needs a backup
-        /// before being overwritten.
+        /// Update-folder paths whose installed counterpart exists and differs or lies in the manual
+        /// folder, so it needs a backup before being overwritten or deleted.
         /// </summary>
         private List<string> NeedBackupFileList { get; } = new List<string>();
         private List<string> UpdateFileList { get; } = new List<string>();
@@ -100,8 +100,9 @@ namespace McaoUpdate
                         var updateFileByte = f.ReadAllBytes();
                         var targetFileByte = x.ReadAllBytes();
                         // Byte-identical files are left out of both lists, so unchanged files are
-                        // neither copied nor backed up.
-                        if (updateFileByte.SequenceEqual(targetFileByte))
+                        // neither copied nor backed up; those in the manual folder are kept, as
+                        // Update deletes that folder whole.
+                        if (updateFileByte.SequenceEqual(targetFileByte) && !x.FullName.StartsWithIgnoreCase(SoftManualFolder(TargetFolder).ToDir().FullName + Path.DirectorySeparatorChar))
                         {
                             continue;
                         }

@@ -76,6 +76,20 @@ namespace Ralvero.Tests.Updater
         }
 
         [Fact]
+        public void UnchangedManualPageIsKeptWhenTheManualFolderIsReplaced()
+        {
+            Put(Update, "Manual/same.txt", "same");
+            Put(Target, "Manual/same.txt", "same");
+            Put(Update, "Manual/changed.txt", "new");
+            Put(Target, "Manual/changed.txt", "old");
+
+            Assert.Equal(0, RunUpdater());
+
+            Assert.Equal("same", Read("Manual/same.txt"));
+            Assert.Equal("new", Read("Manual/changed.txt"));
+        }
+
+        [Fact]
         public void ProgramWithDotsInItsNameIsStartedAgain()
         {
             File.Copy(Path.Combine(Target, "Prog.exe"), Path.Combine(Target, "Ralvero.Prog.exe"));
