@@ -172,12 +172,13 @@ namespace Ralvero.VALVARIO.KMV.Forms
                     dic[type] = item.Bytes.ToBitmap();
                 }
             }
-            // Release the previous record's bitmaps before the new set replaces them. Every
-            // decoded bitmap lives in exactly one dictionary.
-            this.JudgeImages.ClearAndDispose();
-            this.JudgeImages = dic;
             this.InvokeIfRequired(() =>
             {
+                // Release the previous record's bitmaps before the new set replaces them, on the UI
+                // thread that also reads and resets them. Every decoded bitmap lives in exactly one
+                // dictionary.
+                this.JudgeImages.ClearAndDispose();
+                this.JudgeImages = dic;
                 var types = ImageJudgeFileTypeMixIn.GetAll().Where(x => x.ImageJudgeType() == dataItem.JudgeType).ToList();
                 cboJudgeType.Items.Set(types, x => x.Name());
                 cboJudgeType.SelectItem(this.GetSelectedFileType(dataItem.JudgeType));
