@@ -28,13 +28,20 @@ namespace Ralvero.Tests.Common
 
     public class PluginMngTests
     {
-        [Fact]
-        public void LoadsOnlyPluginsWithTheKeyAndRemembersThemInTheHint()
+        // A fresh folder holding a copy of this test assembly, whose test plug-ins the scans find.
+        private static string PluginFolderWithThisAssembly(out FileInfo hint)
         {
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var self = typeof(PluginMngTests).Assembly.Location;
             File.Copy(self, Path.Combine(dir, Path.GetFileName(self)));
-            var hint = new FileInfo(Path.Combine(dir, "hint", "PluginInitHint.ini"));
+            hint = new FileInfo(Path.Combine(dir, "hint", "PluginInitHint.ini"));
+            return dir;
+        }
+
+        [Fact]
+        public void LoadsOnlyPluginsWithTheKeyAndRemembersThemInTheHint()
+        {
+            var dir = PluginFolderWithThisAssembly(out var hint);
 
             var mng = new PluginMng();
             mng.Init(dir, "TestKey", hint);
@@ -54,10 +61,7 @@ namespace Ralvero.Tests.Common
         [Fact]
         public void AFileWhoseScanFailedIsScannedAgainNextTime()
         {
-            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
-            var self = typeof(PluginMngTests).Assembly.Location;
-            File.Copy(self, Path.Combine(dir, Path.GetFileName(self)));
-            var hint = new FileInfo(Path.Combine(dir, "hint", "PluginInitHint.ini"));
+            var dir = PluginFolderWithThisAssembly(out var hint);
 
             var mng = new PluginMng();
             AppDomain.CurrentDomain.SetData("FlakyTestPluginFails", true);
